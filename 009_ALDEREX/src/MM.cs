@@ -1,0 +1,10 @@
+namespace ALDEREX
+{
+    /// <summary>
+    /// Declares no members, so an instance carries no state.
+    /// </summary>
+    public class MM
+    {
+
+    }
+}
