@@ -134,7 +134,7 @@ namespace RCLightningWifiLib
             int vl_funcion = -1;
             // Both markers are needed before parsing; a partial reply would otherwise be split or
             // stored half-read.
-            if (v_datos.Contains("begin") && v_datos.Contains("end"))
+            if (v_datos.Contains("begin") && v_datos.Contains("&end"))
             {
                 if (v_datos.Substring(0, 2) == "&1")
                 {
