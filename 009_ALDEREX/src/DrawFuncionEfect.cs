@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Threading;//para los threads
 using System.Data.SqlClient;
-using System.Printing; //para que se reconosca tpaqueteenvio
-using System.Speech.AudioFormat;
-using System.Speech.Synthesis;
 using System.Management; // usb device info
 
 namespace ALDEREX

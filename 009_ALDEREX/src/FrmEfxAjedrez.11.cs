@@ -1,5 +1,4 @@
 using LAYERDATOS;
-using PANTA_LAYER2;
 using System.Windows.Forms;
 
 namespace ALDEREX

@@ -2,17 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using GIFTECMX0307;
 using System.Xml.Serialization;
-using System.Speech.Synthesis;
-using CapaDatos;
-using PaletaColores;
-using ClassGrafico;
-using Transiciones;
-using Slider;
-using Idiomas;
-using CapaAlias;
-using Etiquetas;
 
 namespace ALDEREX
 {

@@ -1,7 +1,5 @@
-using DibujoController;
 using System;
 using LAYERDATOS;
-using PANTA_LAYER2;
 using System.Collections.Generic;
 using System.Windows.Forms;
 namespace ALDEREX

@@ -1,13 +1,8 @@
-using Lightning;
 using EVVAVEL;
 using PANTA_LAYER;
-using RC.RadioWifiLib;
-using RC_EQUIPMENT.RC82;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using XREngine;
-using XRCtool;
 
 namespace ALDEREX
 {

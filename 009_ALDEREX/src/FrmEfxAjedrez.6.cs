@@ -5,15 +5,10 @@ using LAYERDATOS;
 using ALVEREN;
 using GRAFICODISPLAY;
 using EVVAVEL;
-using GRAFICOFRAMES;
 using RCLightningWifiLib;
-using XRCtool;
 using PANTA_LAYER;
-using PANTA_LAYER2;
-using System.Speech.Synthesis;
 using System.IO.Ports;
 using Microsoft.VisualBasic;
-using LayersXRC;
 using LAYERROBOTICA;
 
 namespace ALDEREX

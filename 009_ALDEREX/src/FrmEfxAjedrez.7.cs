@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using PStructures;
 using LAYERDATOS;
-using PLibRender2d;
 
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GRAFICOCONTROLES;
-using XRCtool;
 using GRAFICODISPLAY;
 using ALVEREN;
 using EVVAVEL;

@@ -2,12 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using LayerDatos;
-using PANTABITMAPS;
-using PANTALLA;
-using LIBRG;
-using Graph2;
-using GraficoFrame;
 
 
 namespace ALDEREX

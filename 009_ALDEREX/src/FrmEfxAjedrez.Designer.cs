@@ -70,8 +70,6 @@ namespace ALDEREX
             panelBtnsColortext.Location = new Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
         }
 
-        public static Color ColorActive=Color.OrangeRed;
-        public static Color ColorInActive=Color.White;
         private void CargarDatosOrbitando()
         {
             RefrescaRGBW1();

@@ -1,5 +1,4 @@
 using LAYERDATOS;
-using PANTA_LAYER2.Generador_Ajedrez_Efectos.PRINCIPAL_EFECTOS_XYZ.LIBRERIA_Efectos;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -39,7 +38,6 @@ namespace ALDEREX
         private MaskedTextBox bluergbw;
         private MaskedTextBox greenrgbw;
         private MaskedTextBox redrgbw;
-        private RadioButton rb3DXY;
         public SliderSpeed Fader_Speed;
         private Button BtnTipoFade;
         private ComboBox CbTipoFade;

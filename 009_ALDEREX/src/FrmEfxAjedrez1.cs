@@ -14,8 +14,6 @@ namespace ALDEREX
         /// These colours are static, so every instance of this form shares them. They must be set
         /// before any toggle runs, or the buttons get the default empty Color.
         /// </summary>
-        public static Color ColorActive;
-        public static Color ColorInActive;
 
         private void PaletaColor1Ajedrez_MouseDown(object sender, MouseEventArgs e)
         {

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PANTAOO;
 using System.Drawing;
-using AnimadorXTD;
-using AdministradorEventos;
 
 namespace ALDEREX
 {
@@ -200,55 +197,21 @@ namespace ALDEREX
 		}
 
 
-        private Panel Panel_Edit_Efect;
-        private Panel panelBtnsColortext;
 
-        private Label lbldoblar;
-        private Label lblinvertir;
-        private Button btnefx;
 
-        private Label lbl_grados;
-        private Button Btn_vaiven;
         
-        private RadioButton rb3DXY;
-        public SliderSpeed Fader_Speed;
-        private Button BtnTipoFade;
-        private ComboBox CbTipoFade;
-        public PaletaColores PaletaColor2Ajedrez;
-        private Label LblPulso1;
-        private RadioButton rb3DY;
-        private RadioButton rb3DX;
-        private RadioButton rb3DNormal;
 
-        private Label Lbl_Sentido;
-        private Button Btn_GifUpDwn;
-        private Button Btn_Figura;  
-          ComboBox Cb_Figura;
 		  
-		private BotonCircular8	Btn_Direccion_8_1;
-		private Button Btn_TextAngulo;
-		private ComboBox Select_Angulo;
-        private DeslizableBrillo Fader_Brillo1;
-	    public CheckBox	Chk_Rnm_Color;
 
-        private BotonCirc Btn_Direccion;
-		public CheckBox Chk_Captura_Pantalla;
-		private Button Btn_Fuente;
-		public TextBox Txt_Text;
-		private Button Btn_Load1;
-		private Button Btn_Borrar;
         
 		/// <summary>
 		/// This array is indexed by slider number. CargarDatosAcercamiento uses 0 to 4 and
 		/// CargarDatosRelleno uses 0 to 7.
 		/// </summary>
-		public Deslizable [ ] SliderA;
 
 		/// <summary>
 		/// This integer scale factor multiplies every base coordinate. Because it is an int, only
 		/// whole-number scaling is possible.
 		/// </summary>
-		int porcentajeX;
-		int porcentajeY;
     }
 }

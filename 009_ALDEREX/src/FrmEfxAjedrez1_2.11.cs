@@ -4,7 +4,6 @@ using LAYERDATOS;
 using System.Management;
 using GRAFICODISPLAY;
 using RCLightningWifiLib;
-using System.Speech.Synthesis;
 using Microsoft.Win32;
 using System.Security.Principal;
 

@@ -6,10 +6,7 @@ using System.Drawing.Drawing2D;
 using EVVAVEL;
 using RCLightningWifiLib;
 using LAYERDATOS;
-using LAYERDATOS.Layer;
-using LAYERDATOS.Numerador;
-using Robotica;
-using VARIABLESGLOBAL;
+using static LAYERDATOS.Numerador;
 
 namespace ALDEREX
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using XRCtool;
 using ALVEREN;
 using EVVAVEL;
-using PANTA_LAYER2;
 using LAYERDATOS;
 using System.Drawing;
 

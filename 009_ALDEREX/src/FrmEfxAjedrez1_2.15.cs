@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using EfectosGraficos;
-using LAYERDATOS20A;
 
 namespace ALDEREX
 {
@@ -12,9 +10,7 @@ namespace ALDEREX
         /// Shared by every instance of this form: button background colours for the active and
         /// inactive states of the toggle buttons.
         /// </summary>
-        public static Color ColorActive;
 
-        public static Color ColorInActive;
 
         /// <summary>
         /// Pressing this palette records that colour edits go to effect 2 of this chessboard layer.

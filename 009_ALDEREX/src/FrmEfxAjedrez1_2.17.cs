@@ -11,15 +11,11 @@ using EVVAVEL;
 
 
 
-using PANTA_LAYER2;
-using GRAFICO;
-using XRCtool;
 using LAYERROBOTICA;
 using PANTA_LAYER;
 using Microsoft.VisualBasic;
 using System.Media;
 
-using GRAFICOFRAMES;
 
 
 using RCLightningWifiLib;

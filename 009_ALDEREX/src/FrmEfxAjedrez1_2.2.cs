@@ -4,31 +4,15 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using XRC.Codes;
-using XRC;
-using XRC.Class;
-using XRC.Construye_XRC;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace ALDEREX
 {
     public partial class FrmEfxAjedrez1_2 : Form
        {
-        private Panel Panel_Edit_Efect;
-        private Panel panelrgbw;
-        public MaskedTextBox whitergbw;
-        private MaskedTextBox bluergbw;
-        private MaskedTextBox greenrgbw;
-        private MaskedTextBox redrgbw;
-        public PaletaColores PaletaColor2Ajedrez;
-        private DeslizableBrillo Fader_Brillo1;
-        private BotonCirc Btn_Direccion;
-
-        public Deslizable[] SliderA;
 
 
-        private int porcentajeX;
-        private int porcentajeY;
+
 
         public void RefreshValueFaderExplosion()
         {

@@ -2,45 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using LAYERDATOS;
-using XRCtool;
 
 namespace ALDEREX
 {
     public partial class FrmEfxAjedrez1_2 : Form
     {
-        private Panel panelBtnsColortext;
-        private Label lbldoblar;
-        private Label lblinvertir;
-        private Button btnefx;
-        private Label lbl_grados;
-        private Button Btn_vaiven;
-        private Panel panelrgbw;
-        private RadioButton rb3DXY;
-        public SliderSpeed Fader_Speed;
-        private Button BtnTipoFade;
-        private ComboBox CbTipoFade;
-        public PaletaColores PaletaColor2Ajedrez;
-        private Label LblPulso1;
-        private RadioButton rb3DY;
-        private RadioButton rb3DX;
-        private RadioButton rb3DNormal;
-        private Label Lbl_Sentido;
-        private Button Btn_GifUpDwn;
-        private Button Btn_Load1;
-        private Button Btn_Fuente;
-        public CheckBox Chk_Captura_Pantalla;
-        public CheckBox Chk_Rnm_Color;
-        public TextBox Txt_Text;
-        private Button Btn_Figura;
-        private BotonCircular8 Btn_Direccion_8_1;
-        private BotonCirc Btn_Direccion;
-        private ComboBox Cb_Figura;
-        public Deslizable[] SliderA;
-        private DeslizableBrillo Fader_Brillo1;
-        private Button Btn_TextAngulo;
-        private ComboBox Select_Angulo;
-        int porcentajeX = 1;
-        int porcentajeY = 1;
 
         /// <summary>
         /// Fills the window for the petals effect from the selected layer of the current button.

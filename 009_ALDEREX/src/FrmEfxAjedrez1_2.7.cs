@@ -1,13 +1,10 @@
 using GRAFICODISPLAY;
-using GRAFICOFRAMES;
 using LAYERDATOS;
 using LAYERROBOTICA;
 using ALVEREN;
 using System;
 using System.Drawing;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
-using XRCtool;
 
 namespace ALDEREX
 {
@@ -302,8 +299,6 @@ namespace ALDEREX
         /// These are shared by every instance of the form, so changing them recolours state buttons
         /// on every open editor.
         /// </summary>
-        public static System.Drawing.Color ColorActive;
-        public static System.Drawing.Color ColorInActive;
 
         #endregion
 

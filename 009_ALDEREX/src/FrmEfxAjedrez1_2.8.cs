@@ -3,12 +3,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Proyecto_17;
 
 using System.Drawing.Printing;
-using Layer;
-using DRARIZA;
-using XRCtool;
 
 using ALVEREN;
 
@@ -17,7 +13,6 @@ using EVVAVEL;
 
 using LAYERDATOS;
 using LAYERROBOTICA;
-using PI;
 
 
 
@@ -106,8 +101,6 @@ namespace ALDEREX
         /// Shared by every instance of this form, these are the background colours for an option
         /// button in the on and off states.
         /// </summary>
-        public static Color ColorActive = Color.FromArgb(255, 190, 0, 0);
-        public static Color ColorInActive = Color.FromArgb(255, 20, 20, 20);
         void CargarDatosVentilador()
         {
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using LibDrariza64;
 
 namespace ALDEREX
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using ALVEREN;
 
-using GRAFICOFRAMES;
 using GRAFICODISPLAY;
 
 

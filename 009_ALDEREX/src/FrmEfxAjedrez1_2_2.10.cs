@@ -3,53 +3,13 @@ namespace ALDEREX
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using LibAjedrez.Ajedrez;
 	using System.Media;
 	using LAYERDATOS;
-	using RCLightningWifi;
 
-	using GraficoLayer;
-	using GraficoColors;
 	using System.Management;
-	using PANTALLADIRECTX;
-	using PublicoDirectX;
 
 	public partial class FrmEfxAjedrez1_2_2 : System.Windows.Forms.Form
 	{
-        private System.Windows.Forms.Panel panelBtnsColortext;
-        private System.Windows.Forms.Label lbldoblar;
-        private System.Windows.Forms.Label lblinvertir;
-        private System.Windows.Forms.Button btnefx;
-        private System.Windows.Forms.Label lbl_grados;
-        private System.Windows.Forms.Button Btn_vaiven;
-        private System.Windows.Forms.RadioButton rb3DXY;
-        public SliderSpeed Fader_Speed;
-        private System.Windows.Forms.Button BtnTipoFade;
-		private System.Windows.Forms.ComboBox CbTipoFade;
-		private System.Windows.Forms.Label LblPulso1;
-		private System.Windows.Forms.RadioButton rb3DY;
-		private System.Windows.Forms.RadioButton rb3DX;
-		private System.Windows.Forms.RadioButton rb3DNormal;
-		private System.Windows.Forms.Label Lbl_Sentido;
-		private System.Windows.Forms.Button Btn_GifUpDwn;
-		private System.Windows.Forms.Button Btn_Figura;
-		private BotonCircular8 Btn_Direccion_8_1;
-		private System.Windows.Forms.ComboBox Cb_Figura;
-		private System.Windows.Forms.Button Btn_TextAngulo;
-		private System.Windows.Forms.ComboBox Select_Angulo;
-		private DeslizableBrillo Fader_Brillo1;
-		private BotonCirc Btn_Direccion;
-		private System.Windows.Forms.Button Btn_Fuente;
-		public System.Windows.Forms.CheckBox Chk_Rnm_Color;
-		public System.Windows.Forms.CheckBox Chk_Captura_Pantalla;
-		public System.Windows.Forms.TextBox Txt_Text;
-		private System.Windows.Forms.Button Btn_Load1;
-		public PaletaColoresB PaletaColor2Ajedrez;
-		public Deslizable[] SliderA;
-		private int porcentajeX;
-		private int porcentajeY;
-		public static System.Drawing.Color ColorActive;
-		public static System.Drawing.Color ColorInActive;
 	
 		/// <summary>
 		/// Loads the plasma layer's stored parameters into the shared controls and repositions

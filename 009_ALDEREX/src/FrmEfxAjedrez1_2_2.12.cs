@@ -1,10 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using XRCGraph;
-using XRCGrafico;
-using XRCtool;
-using XRCscreen;
 using RCLightningWifiLib;
 
 namespace ALDEREX

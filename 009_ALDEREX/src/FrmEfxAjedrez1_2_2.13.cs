@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using SPTLIBRARY;
 
 
 
@@ -13,7 +12,6 @@ namespace ALDEREX
         /// The circular direction control. ImprimeBtnRain sets its four Flag_MouseDwn* flags to
         /// show which arrow is active, so it must be created before that method runs.
         /// </summary>
-        BotonCirc Btn_Direccion;
 
         /// <summary>
         /// Sets the direction to Right on the effect of the selected layer. The layer is found

@@ -7,20 +7,12 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using ALVEREN;
 using GRAFICODISPLAY;
-using CONFIGURACION;
-using COMPONENTIT;
-using VideoPlayerExample;
 
-using GRAFICOFRAMES;
 using EVVAVEL;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 
 using LAYERDATOS;
-using CONF_ETHERNET;
-using LAYER_FRAMES;
 
-using RCLightningWifiControlLib;
 
 namespace ALDEREX
 {

@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using EVVAVEL;
 using PANTA_LAYER;
 using ALVEREN;
-using XRCtool;
 using System.Management;
 using LAYERDATOS;
 using Num = LAYERDATOS.Numerador;

@@ -6,14 +6,10 @@ namespace ALDEREX
 {
     unsafe public partial class FrmEfxAjedrez1_2_2 : Form
     {
-        private bool banderaW1;
         /// <summary>
         /// Both colours are static and shared by every instance of this form. They mark the on and
         /// off state of the toggle buttons.
         /// </summary>
-        public static Color ColorActive = Color.FromArgb(255, 187, 119);
-        public static Color ColorInActive = Color.FromArgb(64, 64, 64);
-        private int EsRGB;
 
         private void PaletaColor2Ajedrez_MouseDown(object sender, MouseEventArgs e)
         {

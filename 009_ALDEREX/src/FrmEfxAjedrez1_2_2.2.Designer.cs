@@ -2,7 +2,6 @@ namespace ALDEREX
 {
     partial class FrmEfxAjedrez1_2_2
     {
-        private bool banderaabrepaletargbwc1;
         private System.Windows.Forms.Button Btn_vaiven;
         private FaderMaster FaderColor;
         private System.Windows.Forms.Panel panelrgbw;

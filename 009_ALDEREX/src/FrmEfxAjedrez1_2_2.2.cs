@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Drawing;
 using System.Windows.Forms;
-using XRCtool;
 using PANTA_LAYER;
 using LAYERDATOS;
 using ALVEREN;
 using EVVAVEL;
-using PANTA_LAYER2;
 
 namespace ALDEREX {
     public partial class FrmEfxAjedrez1_2_2 : System.Windows.Forms.Form {

@@ -1,11 +1,8 @@
-using PANTA_LAYERMASTER;
 using LAYERDATOS;
 using EVVAVEL;
 using ALVEREN;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using LAYERROBOTICA;
-using GRAFICOFRAMES;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ALDEREX.Clases;
 using System.Drawing.Imaging;
 using System.Resources;
 

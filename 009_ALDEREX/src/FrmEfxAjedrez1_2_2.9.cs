@@ -11,12 +11,10 @@ namespace ALDEREX
         /// Funciones utilizadas en los Fuegos
         /// 
        //***************************************************************************
-        public static System.Drawing.Color ColorActive;
         /// <summary>
         /// These two colours are shared by every instance of the form because they are static.
         /// Btn_vaiven uses them to show whether the orbit back-and-forth flag is on or off.
         /// </summary>
-        public static System.Drawing.Color ColorInActive;
 
         #region Fuego
         /// <summary>

@@ -5,8 +5,6 @@ namespace ALDEREX
 {
     public partial class FrmEfxAjedrez1_2_2 :Form
     {
-        private Button Btn_Figura;
-        private ComboBox Cb_Figura;
         private BotonCirc Btn_Direccion;
 
         private void Refresh_Cb_Sel_Figura()

@@ -5,8 +5,6 @@ using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using System.Resources;
 
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
 
 using LAYERDATOS;
 
@@ -52,15 +50,7 @@ namespace ALDEREX
         private System.Windows.Forms.Label lblinvertir;
         private System.Windows.Forms.Button btnefx;
         private System.Windows.Forms.Label lbl_grados;
-        private System.Windows.Forms.Button Btn_vaiven;
-        private FaderMaster FaderColor;
-        private System.Windows.Forms.Panel panelrgbw;
-        public System.Windows.Forms.MaskedTextBox whitergbw;
-        private System.Windows.Forms.MaskedTextBox bluergbw;
-        private System.Windows.Forms.MaskedTextBox greenrgbw;
-        private System.Windows.Forms.MaskedTextBox redrgbw;
         private System.Windows.Forms.RadioButton rb3DXY;
-        public SliderSpeed Fader_Speed;
         private System.Windows.Forms.Button BtnTipoFade;
         private System.Windows.Forms.ComboBox CbTipoFade;
         private System.Windows.Forms.Label LblPulso1;
@@ -68,14 +58,10 @@ namespace ALDEREX
         private System.Windows.Forms.RadioButton rb3DX;
         private System.Windows.Forms.RadioButton rb3DNormal;
         private System.Windows.Forms.Label Lbl_Sentido;
-        private System.Windows.Forms.Button Btn_GifUpDwn;
-        private System.Windows.Forms.Button Btn_Figura;
         private BotonCircular8 Btn_Direccion_8_1;
-        private System.Windows.Forms.ComboBox Cb_Figura;
         private System.Windows.Forms.Button Btn_TextAngulo;
         private System.Windows.Forms.ComboBox Select_Angulo;
         private DeslizableBrillo Fader_Brillo1;
-        private BotonCirc Btn_Direccion;
         private System.Windows.Forms.Button Btn_Fuente;
         public System.Windows.Forms.CheckBox Chk_Rnm_Color;
         public System.Windows.Forms.CheckBox Chk_Captura_Pantalla;
@@ -396,6 +382,5 @@ namespace ALDEREX
         {
             InitializeComponent();
         }
-        private System.ComponentModel.IContainer components = null;
     }
 }

@@ -2,27 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Media;
-using ManejoGraficoJuego;
-using ColoresArgb;
-using EFECTOS_MARQUESINA;
-using EFECTOS_BARRAS_DE_COLECTOR;
-using EFECTOS_BOTONES;
-using EFECTOS_ESCALERA;
-using EFECTOS_RAIN;
-using EFECTOS_CONECTAR_4;
-using EFECTOS_RUNNING_TEXT;
-using EFECTOS_SNAKE;
-using Manejo_Archivos;
-using Creador_de_imagenes;
-using Add_Conector_4;
 using System.Management;
-using GRAFICOD3;
-using LAYER_DATOS;
-using System.Speech;
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
-using Layer_Dmx;
-using RCLightningWifiDLL;
 using System.Xml.Serialization;
 
 namespace ALDEREX

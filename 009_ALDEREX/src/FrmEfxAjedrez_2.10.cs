@@ -6,8 +6,6 @@ namespace ALDEREX
 {
 public partial class FrmEfxAjedrez_2 : Form
 {
-    public static Color ColorActive;
-    public static Color ColorInActive;
 	
 	/// <summary>
 	/// Loads the plasma effect of the selected layer into the form. It shows the first four sliders

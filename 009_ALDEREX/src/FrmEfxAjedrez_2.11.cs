@@ -1,13 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using PanTal;
-using PanTal.Frames;
-using LayerDatos;
-using XRCFunciones;
-using GraficoDisplay.Display;
-using GraficoFrames.Frames;
-using LayerAjedrez;
 
  
 namespace ALDEREX

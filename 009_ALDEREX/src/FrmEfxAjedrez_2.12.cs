@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LayerRobotica;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Speech.Recognition;
 using System.IO.Compression;
 
 namespace ALDEREX

@@ -9,8 +9,6 @@ namespace ALDEREX {
         /// Shared colours that mark a toggle button as on or off; static, so all instances of this
         /// form use the same pair.
         /// </summary>
-        public static System.Drawing.Color ColorActive;
-        public static System.Drawing.Color ColorInActive;
 
         private void PaletaColor2Ajedrez_MouseDown(object sender, MouseEventArgs e) {
             // Pressing the palette sets QueEfxEs to 1 so the shared colour palette knows which

@@ -11,7 +11,6 @@ namespace ALDEREX
     using System.Drawing.Drawing2D;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using XRCtool;
 
     public partial class FrmEfxAjedrez_2 : Form
     {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PANTA_LAYER2;
 using PANTA_LAYER;
 using ALVEREN;
 

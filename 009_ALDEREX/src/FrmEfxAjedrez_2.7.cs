@@ -1,4 +1,3 @@
-using LAYERSDATOS;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

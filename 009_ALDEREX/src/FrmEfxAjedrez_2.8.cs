@@ -1,85 +1,48 @@
-using GraficoFrames;
-using GraficoLayers;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using XRCtool;
 using LAYERDATOS;
 using ALVEREN;
 using EVVAVEL;
 using GRAFICODISPLAY;
-using MAIN;
 namespace ALDEREX
 {
 	public partial class FrmEfxAjedrez_2 : Form
 	{
-		private Panel panelBtnsColortext;
 
-		private Label lbldoblar;
 
-		private Label lblinvertir;
 
-		private Button btnefx;
 
-		private Label lbl_grados;
 
-		private Button Btn_vaiven;
 
-		private Panel panelrgbw;
 
-		private RadioButton rb3DXY;
 
-		public SliderSpeed Fader_Speed;
 
-		private Button BtnTipoFade;
 
-		private ComboBox CbTipoFade;
 
-		private Label LblPulso1;
 
-		private RadioButton rb3DY;
 
-		private RadioButton rb3DX;
 
-		private RadioButton rb3DNormal;
 
-		private Label Lbl_Sentido;
 
-		private Button Btn_GifUpDwn;
 
-		private Button Btn_Figura;
 
-		private BotonCircular8 Btn_Direccion_8_1;
 
-		private ComboBox Cb_Figura;
 
-		private Button Btn_TextAngulo;
 
-		private ComboBox Select_Angulo;
 
-		private DeslizableBrillo Fader_Brillo1;
 
-		private BotonCirc Btn_Direccion;
 
-		private Button Btn_Fuente;
 
-		public CheckBox Chk_Rnm_Color;
 
-		public CheckBox Chk_Captura_Pantalla;
 
-		public TextBox Txt_Text;
 
-		private Button Btn_Load1;
 
-		public PaletaColoresB PaletaColor2Ajedrez;
 
-		public Deslizable[] SliderA;
 
-		private int porcentajeX;
 
-		private int porcentajeY;
 
 		/// <summary>
 		/// Loads the petals effect of the selected layer into the window. Controls that don't apply

@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Windows.Forms.VisualStyles;
 using System.Windows.Forms;
-using MtcGrafico3D;
-using ManejoImagenes;
 using Microsoft.VisualBasic;
 using LAYERDATOS;
 
@@ -19,8 +17,6 @@ namespace ALDEREX
         /// These two colours are static and shared by all instances of the form. Assigning one of
         /// them changes the highlight that every later effect load applies.
         /// </summary>
-        public static System.Drawing.Color ColorActive;
-        public static System.Drawing.Color ColorInActive;
 
         #endregion
         #region Metodos

@@ -7,8 +7,6 @@ using RCLightningWifiLib;
 using GRAFICODISPLAY;
 using ALVEREN;
 using LAYERDATOS;
-using Alvolin.Common;
-using GRAFICOFRAMES;
 using LAYERROBOTICA;
 
 namespace ALDEREX

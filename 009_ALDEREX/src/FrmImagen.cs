@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LayerData;
 using System.Drawing.Drawing2D;
-using PANTALLAS;
 
 namespace ALDEREX
 {

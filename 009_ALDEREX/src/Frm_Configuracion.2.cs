@@ -1,20 +1,13 @@
 using System;
 using System.Windows.Forms;
-using PANTALLA;
-using Graficos;
 using System.Management;
 using System.Media;
 using System.Data.OleDb;
-using LayerNodo_RC;
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
 
 using System;
 using System.Windows.Forms;
-using Slick3D;
 using System.Security.Cryptography;
 using Microsoft.VisualBasic;
-using TimelineNS;
 
 namespace ALDEREX
 {

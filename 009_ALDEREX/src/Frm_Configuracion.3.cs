@@ -6,11 +6,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Management;
 using System.Net.NetworkInformation;
-using System.Speech.Synthesis;
 
 
-using PANTALLAS_TACTILES;
-using RC_Lightning_Wifi_Lib;
 using LAYERDATOS;
 using LAYERROBOTICA;
 

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using LAYERDATOS;
-using XRCTool;
 
 namespace ALDEREX
 {

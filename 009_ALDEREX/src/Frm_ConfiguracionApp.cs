@@ -11,7 +11,6 @@ using RCLightningWifiLib;
 using System.Net;
 using System.Threading;
 using System.Net.NetworkInformation;
-using MOOS.Comunication;
 using System.Net.Sockets;
 
 

@@ -6,11 +6,8 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 
-using PANTA;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 
-using XR;
 
 #endregion Includes
 namespace ALDEREX

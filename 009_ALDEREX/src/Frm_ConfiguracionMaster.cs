@@ -5,23 +5,16 @@ using System.Collections.Generic;           // para usar arreglos
 using System.Drawing;
 using System.IO;                            // Para entradas y salidas de datos
 using System.Net.Sockets;
-using System.Speech.Synthesis;              // para usar voz artificial
 using System.Threading;
 using System.Linq;
 using System.Windows.Forms;                 // para usar formularios
 using System.Management;                    // para usar wmi
 //---------------------------------------------------
-using XRCtool;                              // para usar datos de la XRC
 using LAYERDATOS;                           // para usar datos de las capas
 using GRAFICODISPLAY;                       // para usar graficos y displays
-using LIBRERIAARTNET;                       // para usar clase ARTNET
 using EVVAVEL;                         // para manejar frames 
-using GRAFICOFRAMES;                        // para manejar Frames en la XRC
 using RCLightningWifiLib;                   // para usar Wifi
 using PANTA_LAYER;                          // para usar conversiones binarias, etc  
-using PANTA_LAYER2;                         // para manejar multicast y artnet, sd card
-using LayerOficinaLib;
-using MotosRed;                 // para usar carros robot
 using System.Text;
 //---------------------------------------------------
 

@@ -2,12 +2,8 @@ using LAYERDATOS;
 using System.Windows.Forms;
 using System.IO.Ports;
 using RCLightningWifiLib;
-using System.Speech.Synthesis;
 using System.Resources;
-using XRCtool;
 using ALVEREN;
-using GraficoDisplay;
-using EvvaVel;
 
 namespace ALDEREX
 {
@@ -17,7 +13,6 @@ namespace ALDEREX
         /// Static, so the chosen movement function is shared by every instance and read without a
         /// form instance; starts at ROBOTICA_CENTER_HV.
         /// </summary>
-        public static LAYERDATOS.Numerador.FuncionMoverRobotica Typeeffect = LAYERDATOS.Numerador.FuncionMoverRobotica.ROBOTICA_CENTER_HV;
         /// <summary>
         /// Static like the other settings; starts at zero until set.
         /// </summary>

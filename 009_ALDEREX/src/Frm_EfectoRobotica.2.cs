@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Speech.Recognition;
 using System.Linq;
-using DMXData;
 using LAYERDATOS;
 using Microsoft.VisualBasic;
-using XRControl;
 
 namespace ALDEREX
 {
     public partial class Frm_EfectoRobotica : System.Windows.Forms.Form
     {
-        public static Numerador.FuncionMoverRobotica Typeeffect = Numerador.FuncionMoverRobotica.manual;
 
         private void InitComponentUni()
         {

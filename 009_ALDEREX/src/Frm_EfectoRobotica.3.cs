@@ -7,9 +7,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using LAYERDATOS;
 using System.Linq;
-using System.Speech;
 using RCLightningWifiLib;
-using RCLightningWifiLib.ResultCodes;
 using System.Management;
 namespace ALDEREX
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Threading;
-using XRCtool;
 namespace ALDEREX
 {
     public partial class Frm_EfectoRobotica : Form

@@ -2,24 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using LayerRobot;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using tcp;
 using System.Threading;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Timers;
-using PanelConectionRC3;
-using System.Speech.AudioFormat;
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
 using System.Management;
 using System.Xml.Serialization;
-using Perfromence;
 using System.Data.OleDb;
-using RCLightning;
 
 
 namespace ALDEREX
@@ -29,44 +21,9 @@ namespace ALDEREX
         /// <summary>
         /// Variable del diseñador necesaria.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
-        public Panel PanelEfx;
-        public Button Btn_PlayTestFunction;
-        public Panel Grp_Faders;
-        public Panel panel3;
-        public Button Btn_Loop;
-        public Button BtnLimpiarAll;
-        Button BtnDownSecuencia;
-        Button BtnUpSecuencia;
-        public Label lblSecuencia;
-        public Button Btn_PlaySecuencias;
-        public Panel PnlSave;
-        public Button Btn_SalvaGrupo;
-        public Label TextLoops;
-        public Panel PanelBtnLayer;
-        Button Btn_agregarEscena;
-        Button Btn_eliminarEscena;
-        public Button Btn_Agregar;
-        public Button Btn_LimpiarEfectos;
-        public Button Btn_Eliminar;
-        public FaderMaster FaderWait;
-        public Button Btn_EditSecu;
-        public Panel panelBtnsSecuencias;
-        public Button BtnSecuencia;
-        private bool BanderaBtnSecuencia;
-        public Button Btn_guardaSD;
-        public Button Btn_generar;
-        public Button BTtn_agregarFrames;
-        public NumericUpDown SelectTotalFrames;
 
-        public List<PictureBox> imgn = new List<PictureBox>();
 
-        public int Btn_off;
-        public int Btn_On;
-        public int No_InterfaseRobotica;
-        public int No_BtnModeloRobot;
-        int ValorBarraHoriz;
 
         /// <summary>
         /// Limpiar los recursos que se estén utilizando.
@@ -157,7 +114,6 @@ namespace ALDEREX
             VariablesGlobal.FaderTimeWait = FaderWait.Maximum - FaderWait.Value;
         }
 
-        public bool Flag_EditSecu = false;
 
         private void Btn_EditSecu_Click(object sender, EventArgs e)
         {

@@ -9,14 +9,11 @@ using System.Drawing.Drawing2D;
 using GRAFICODISPLAY;
 using LAYERDATOS;
 using ALVEREN;
-using GRAFICOFRAMES;
 using EVVAVEL;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using System.Linq;
 using RCLightningWifiLib;
 using System.Collections.Generic;
-using XRCtool;
 
 
 
@@ -86,48 +83,29 @@ namespace ALDEREX
         bool BanderaBtnSecuencia = false;
 
 
-        private System.Windows.Forms.Button Btn_Cerrar;
         public System.Windows.Forms.Panel PanelEfx;
 
 
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label2;
         public System.Windows.Forms.Panel panel5;
         public System.Windows.Forms.Button Btn_ResetEfectos;
         public System.Windows.Forms.Button Btn_PlayTestFunction;
         public System.Windows.Forms.PictureBox Display;
-        private System.Windows.Forms.Button Btn_Funcion;
         public System.Windows.Forms.Panel Grp_Faders;
         public System.Windows.Forms.Panel panelFadersFunciones;
-        private System.Windows.Forms.ComboBox Cb_EfectRobot;
         public System.Windows.Forms.Panel panel4;
         public System.Windows.Forms.Label lbl_totalSecuencia;
-        private System.Windows.Forms.Label label4;
         public System.Windows.Forms.Panel panel3;
         public System.Windows.Forms.Button Btn_Loop;
         public System.Windows.Forms.Button BtnLimpiarAll;
-        private System.Windows.Forms.Button BtnDownSecuencia;
-        private System.Windows.Forms.Button BtnUpSecuencia;
         public System.Windows.Forms.Label lblSecuencia;
         public System.Windows.Forms.Button Btn_PlaySecuencias;
         public System.Windows.Forms.Panel PnlSave;
         public System.Windows.Forms.Button Btn_SalvaGrupo;
-        private System.Windows.Forms.Button Btn_Downtime;
-        private System.Windows.Forms.Label label1;
         public System.Windows.Forms.Label TextLoops;
-        private System.Windows.Forms.Button Btn_Uptime;
         public System.Windows.Forms.Panel panelFX;
         public System.Windows.Forms.Panel PanelBtnLayer;
         public System.Windows.Forms.Panel panelEscenas;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Button Btn_agregarEscena;
-        private System.Windows.Forms.Button Btn_eliminarEscena;
         public System.Windows.Forms.Panel panelModelos;
-        private System.Windows.Forms.Button Btn_Out1;
-        private System.Windows.Forms.Button Btn_Out4;
-        private System.Windows.Forms.Button Btn_Out3;
-        private System.Windows.Forms.Button Btn_Out2;
 
         public System.Collections.Generic.List<System.Windows.Forms.PictureBox> imgn = new System.Collections.Generic.List<System.Windows.Forms.PictureBox>();
 
@@ -145,7 +123,6 @@ namespace ALDEREX
             Total_Slider = 0,
             SeparacionFader = 2;
 
-        private System.Windows.Forms.PictureBox AreaDrawRoboticas;
         public bool Flag_FuePresionado = false;
         public Point PosicionMouseInit = new Point();
         public Point PosicionMouseFinal = new Point();
@@ -160,17 +137,10 @@ namespace ALDEREX
             Btn_On = 9;
 
         public DrawFuncionEfect DibujoArea = new DrawFuncionEfect();
-        private FaderMaster Fader_SpdMaster;
         public System.Collections.Generic.List<System.Windows.Forms.Button> Btn_Asignacion = new System.Collections.Generic.List<System.Windows.Forms.Button>();
         public System.Collections.Generic.List<System.Windows.Forms.Button> Btn_AsignacionGral = new System.Collections.Generic.List<System.Windows.Forms.Button>();
         public System.Collections.Generic.List<System.Windows.Forms.Button> Btn_AsignacionManual = new System.Collections.Generic.List<System.Windows.Forms.Button>();
-        private System.Windows.Forms.Button Btn_BlackOut;
         public System.Windows.Forms.Label LblGrp;
-        private System.Windows.Forms.Button Btn_DownGrp;
-        private System.Windows.Forms.Button Btn_upGrp;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button BtnAgregaGrp;
-        private System.Windows.Forms.Label label7;
         public System.Windows.Forms.Panel panelGrupos;
 
         public System.Collections.Generic.List<Color> ColoresGrupos = new System.Collections.Generic.List<Color>();
@@ -178,7 +148,6 @@ namespace ALDEREX
         public int No_InterfaseRobotica = 0;
 
         public System.Windows.Forms.Panel panel6;
-        private System.Windows.Forms.Label label8;
         public System.Windows.Forms.Label LblInterfase;
         public int PAN = 0,
                     TILT = 1,
@@ -187,17 +156,11 @@ namespace ALDEREX
         private bool Flag_BlackOut = false;
 
 
-        private System.Windows.Forms.Button BtnUpInterfase;
-        private System.Windows.Forms.Button BtnDownInterfase;
-        private System.Windows.Forms.Label lblTipo;
 
         string AddresDMXText = "0";
         public System.Windows.Forms.Label lblnameGrp;
         string nameModeloMarcaText = "RC";
         private int ValorBarraHoriz = 0;
-        private System.Windows.Forms.Button Btn_3D;
-        private System.Windows.Forms.Button Btn_SelecAll;
-        private System.Windows.Forms.Button Btn_DeselectTodo;
         public System.Windows.Forms.Button Btn_Agregar;
         public System.Windows.Forms.Button Btn_LimpiarEfectos;
         public System.Windows.Forms.Button Btn_Eliminar;
@@ -209,12 +172,10 @@ namespace ALDEREX
         public System.Collections.Generic.List<int> QueRoboticaEs = new System.Collections.Generic.List<int>();
         public FaderMaster FaderWait;
         public System.Windows.Forms.Label Lbl_monitorciclos;
-        private System.Windows.Forms.Label label9;
         public System.Windows.Forms.Button Btn_EditSecu;
         public System.Windows.Forms.Panel panelBtnsSecuencias;
         public System.Windows.Forms.Button BtnSecuencia;
         public System.Windows.Forms.Label lblFramesRobots;
-        private System.Windows.Forms.Label label10;
         public System.Windows.Forms.Button Btn_guardaSD;
         public System.Windows.Forms.Button Btn_generar;
         public System.Windows.Forms.Button BTtn_agregarFrames;

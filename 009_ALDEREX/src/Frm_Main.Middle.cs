@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Timers;
-using RCLightningPro;
 using System.Management;
-using System.Speech.Synthesis;
 namespace ALDEREX
 {
 public partial class Main_Form : Form
@@ -23,8 +21,6 @@ public partial class Main_Form : Form
 		
 		
 		//ActiveAudio
-			public static Color ColorActive;
-		public static Color ColorInActive; 
 		
 		#region
 		/// <summary>

@@ -9,7 +9,6 @@ namespace ALDEREX
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
-    using XRCtool;
 
     #endregion "Nameclass"
 

@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using XRCtool;
-using Diseñador;
-using XRC23;
 using System.Media;
 using System.Linq;
 using GRAFICODISPLAY;
-using GRAFICOFRAMES;
 using LAYERDATOS;
 using LAYERROBOTICA;
 using RCLightningWifiLib;
-using System.Speech.Recognition;
-using System.Speech.Synthesis;
 using System.Resources;
 
 namespace ALDEREX

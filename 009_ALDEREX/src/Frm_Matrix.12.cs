@@ -4,13 +4,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using GIF;
-using GraficoDisplay;
-using Layer2;
-using Layer2.Integradora;
 using LAYERDATOS;
 using LAYERROBOTICA;
-using LAYERROBOTICA.NamedPipes;
 using Microsoft.VisualBasic;
 using ALVEREN;
 using ALDEREX.Properties;
@@ -24,30 +19,7 @@ namespace ALDEREX
     {
         public static Numerador.ChipType Tipo_Chip;
 
-        public static byte[] MatrizPrueba;
-        private ImageList imageListMatrix;
-        public int ctbrgb;
 
-        public bool fuepresionadotest;
-        private int InitTest;
-        private int ContadorTest;
-        private System.Windows.Forms.GroupBox groupBox6;
-        private System.Windows.Forms.GroupBox grptest;
-        public System.Windows.Forms.NumericUpDown Sel_EndTest;
-        public System.Windows.Forms.NumericUpDown SelTimeTest;
-        public System.Windows.Forms.NumericUpDown Sel_InitTest;
-        private System.Windows.Forms.RadioButton rdioBtnR;
-        private System.Windows.Forms.RadioButton rdioBtnB;
-        private System.Windows.Forms.RadioButton rdioBtnG;
-        private System.Windows.Forms.GroupBox grupoBox3;
-        private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.GroupBox GrupEditarMatriz;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.GroupBox grpRejilla;
-        private System.Windows.Forms.Button btnEncimarPixel;
-        private System.Windows.Forms.RadioButton rdioBtnRGB;
-        private System.ComponentModel.IContainer components;
 
         private void BtnDwnTest_MouseUp(object sender, MouseEventArgs e)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using LAYERDATOS;
-using XRCtool;
 using System.Runtime.InteropServices;
 
 namespace ALDEREX

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using LAYERDATOS;
-using LAYERDATOS.Files;
 
 namespace ALDEREX
 {

@@ -1,14 +1,11 @@
 namespace ALDEREX
 {
-    using CommunicationWifiLightning;
     using global::LAYERDATOS;
     using PANTA_LAYER;
     using ALVEREN;
     using System.Drawing;
     using System.Drawing.Drawing2D;
-    using System.Speech.Recognition;
     using System.Windows.Forms;
-    using XRCtool;
 
     public partial class Frm_Matrix : Form
     {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using GraficoDisplay;
 using LAYERDATOS;
-using XRCtool;
 
 namespace ALDEREX
 {

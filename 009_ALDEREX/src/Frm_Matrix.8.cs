@@ -1,9 +1,7 @@
 using System;
-using GeneralPanaWin;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Microsoft.VisualBasic.CompilerServices;
-using GraphPana;
 
 namespace ALDEREX
 {

@@ -1,8 +1,6 @@
 namespace ALDEREX
 {
 	using LAYERDATOS;
-	using LIBRERIA_XRC;
-	using MASTER;
 	using System.Data.SqlClient;
 	using System.Windows.Forms;
 	using System.Security.Permissions;

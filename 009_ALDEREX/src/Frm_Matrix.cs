@@ -10,13 +10,9 @@ using PANTA_LAYER;
 using RCLightningWifiLib;
 using LAYERDATOS;
 using xrctool = XRCtool;
-using Textura;
 using ALVEREN;
-using GraficoDisplay;
 using Microsoft.VisualBasic;
 using System.Management;
-using FRAMES;
-using XRCtool;
 using EVVAVEL;
 namespace ALDEREX
 {        

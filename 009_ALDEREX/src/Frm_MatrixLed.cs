@@ -5,7 +5,6 @@ using LAYERROBOTICA;
 using System.Windows.Forms;
 using System.Drawing;
 using GRAFICODISPLAY;
-using PANTA_LAYER2;
 using PANTA_LAYER;
 
 namespace ALDEREX

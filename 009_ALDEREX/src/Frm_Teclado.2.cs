@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using LibXRC;
 using System.Media;
 using Timer = System.Threading.Timer;
 using System.Drawing.Imaging;
-using AlveRen;
 
 namespace ALDEREX
 {

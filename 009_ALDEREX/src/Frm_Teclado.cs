@@ -120,7 +120,6 @@ namespace ALDEREX
         /// </summary>
         public List<List<string>> _tabla = new List<List<string>>();
 
-        public static Frm_Teclado frmteclado;
 
         public Frm_Teclado()
         {

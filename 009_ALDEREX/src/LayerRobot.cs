@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LAYERDATOS.Numerador;
+using static LAYERDATOS.Numerador;
 
 namespace ALDEREX
 {

@@ -3,12 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
-using XRCtool;
 using GRAFICODISPLAY;
-using System.Speech.Synthesis;
 using ALVEREN;
 using EVVAVEL;
-using GRAFICOFRAMES;
 using System.Net.NetworkInformation;
 
 namespace ALDEREX

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LAYERDATOS;
 using GRAFICODISPLAY;
-using GrarfSpace;
-using System.Speech.Synthesis;
 namespace ALDEREX
 {
     public partial class Main_Form

@@ -3,29 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO.Ports;
-using System.Speech.Synthesis;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using LayerDatos;
-using MultiEdit;
-using ALVEREN_DMX;
-using GraficoDisplay;
-using SP_Panel_LOGO;
-using XRC5_Lib;
-using Bll_Lib;
 using RCLightningWifiLib;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 
-using LayerDatos.DocumentosDataBase;
-using XRCtool;
-using System.ServiceProcess;
 using System.Management;
 using System.Xml.Serialization;
-using LayerDatos.XRC_MASTER_v12;
-using GraficoCapaFrames;
 
-using DVLD;
 
 namespace ALDEREX
 {
@@ -37,16 +23,12 @@ namespace ALDEREX
         /// Slider arrays for the two editor screens. SliderA serves screen one and SliderB serves
         /// screen two, and the loaders fill them by index.
         /// </summary>
-        public Deslizable[] SliderA;
-        public Deslizable[] SliderB;
 
         #endregion
         /// <summary>
         /// Scale factors for every position in the loaders. Each design coordinate is multiplied by
         /// one of these before conversion to a 16-bit value.
         /// </summary>
-        public float porcentajeX;
-        public float porcentajeY;
         /// <summary>
         /// Cleared by CargarDatosPingB each time it loads.
         /// </summary>
@@ -54,35 +36,19 @@ namespace ALDEREX
 
         #region Objetos del LayerEditor
 
-        private Button Btn_Load1;
         private Panel Panel_Edit_Efect2;
-        private Button Btn_Load2;
-        private Button btnEff1;
         private ComboBox comboEffect1;
-        private Button btnEff2;
         private ComboBox comboEffect2;
    
 
         #region Imprimir Textos
 
-        public TextBox Txt_Text;
-        public CheckBox Chk_Captura_Pantalla;
-        public TextBox Txt_Text2;
-        public CheckBox Chk_Captura_Pantalla2;
    
 
         #endregion
 
         #region Objetos del Layer EQ
 
-        public CheckBox Chk_Rnm_Color;
-        private Button Btn_Borrar;
-        private Button Btn_Fuente;
-        private Button Btn_Fuente2;
-        private Button Btn_Figura2;
-        private ComboBox Cb_Figura2;
-        public CheckBox Chk_Rnm_Color2;
-        private Button Btn_Borrar2;
 
         #endregion
 
@@ -91,7 +57,6 @@ namespace ALDEREX
         //---------------------------------------
         //------------------  NEW  --------------
         //---------------------------------------
-        private BotonCirc Btn_Direccion;
         private BotonCirc Btn_Direccion2;
  
 
@@ -99,80 +64,16 @@ namespace ALDEREX
 
         #region Offset y mas
 
-        private DeslizableBrillo Fader_Brillo1;
 
         #endregion
 
-        private Button Btn_TextAngulo;
-        private ComboBox Select_Angulo;
-        private BotonCircular8 Btn_Direccion_8_1;
-        private BotonCircular8 Btn_Direccion_8_2;
 
-        private Button Btn_TextAngulo2;
-        private ComboBox Select_Angulo2;
-        private DeslizableBrillo Fader_Brillo2;
 
-        private ComboBox Cb_Figura;
-        private Button Btn_ActiveAudio;
-        private Button Btn_OpenAudio;
-        private Button Btn_ActiveAudioB;
-        private Button Btn_OpenAudioB;
 
-        private Button Btn_Figura;
-        private Button Btn_GifUpDwn;
-        private Label Lbl_Sentido;
-        private Button Btn_GifUpDwnB;
-        private Label Lbl_SentidoB;
 
-        private RadioButton rb3DX;
-        private RadioButton rb3DNormal;
-        private RadioButton rb3DY;
-        private RadioButton rb3DY2;
-        private RadioButton rb3DX2;
-        private RadioButton rb3DNormal2;
-        private Label LblPulso1;
-        private Label LblPulso2;
 
-        public PaletaColores PaletaColor1 ;
-        public PaletaColoresB PaletaColor2 ;
 
-        private Button BtnTipoFade;
-        private ComboBox CbTipoFade;
-        private Button BtnTipoFadeB;
-        private ComboBox CbTipoFadeB;
-        private RadioButton rb3DXY;
-        private RadioButton rb3DXY2;
-        private Button BtnMsico;
-        private ComboBox Cb_EfectMosaico;
-        private Button BtnMsico2;
-        private ComboBox Cb_EfectMosaico2;
-        public SliderSpeed Fader_Speed2;
-        public SliderSpeed Fader_Speed;
-        private Button Btn_vaiven;
-        private Label lbl_grados;
-        private Button btnefx;
-        private Label lbldoblar;
-        private Label lblinvertir;
-        private Button Btn_vaiven2;
-        private Button btnefx2;
-        private Label lbl_grados2;
-        private Label lbldoblar2;
-        private Label lblinvertir2;
         public SliderSpeed sliderGiro2;
-        private Panel panelBtnsColortext;
-        private Panel panelBtnsColortext2;
-        private Button btnEff1aj2;
-        private ComboBox cb_ajedrez2;
-        private Button btnEff1aj1;
-        private ComboBox cb_ajedrez1;
-        private Button btnAbrirAj2_1;
-        private Button btnAbrirAj1_1;
-        private Button btnEff1aj2_2;
-        private ComboBox cb_ajedrez2_2;
-        private Button btnEff1aj1_2;
-        private ComboBox cb_ajedrez1_2;
-        private Button btnAbrirAj2_1_2;
-        private Button btnAbrirAj1_1_2;
         //---------------------------------- 
 
         

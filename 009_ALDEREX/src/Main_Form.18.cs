@@ -5,17 +5,12 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Management;
 using LAYERDATOS;
-using XRCtool;
 using System.Security.Permissions;
-using System.Speech.Recognition;
-using System.Speech.Synthesis;
 using ALVEREN;
 using GRAFICODISPLAY;
 using EVVAVEL;
-using GRAFICOFRAMES;
 using RCLightningWifiLib;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using LAYERROBOTICA;
 
 namespace ALDEREX

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 
 using RCLightningWifiLib;
-using GRAFICO;
 using LAYERROBOTICA;
 
 namespace ALDEREX

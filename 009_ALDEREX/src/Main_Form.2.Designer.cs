@@ -3,15 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 using System.Media;
-using System.ComponentModel.DataAnnotations;
-using System.Speech.Synthesis;
 using System.Net.Sockets;
 using System.Management;
 using GRAFICODISPLAY;
 using ALVEREN;
 using LAYERDATOS;
-using XRCtool;
-using GRAFICOFRAMES;
 using System.Security.Cryptography;
 using PANTA_LAYER;
 

@@ -4,8 +4,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Speech.AudioFormat;
-using System.Speech.Recognition;
 using System.Windows.Forms;
 using System.Collections.Generic;
 

@@ -6,7 +6,6 @@ using System.Timers;
 using System.IO.Ports;
 using System.Management;
 using RCLightningWifiLib;
-using XRCtool;
 using ALVEREN;
 using LAYERDATOS;
 

@@ -5,15 +5,11 @@ using System.Xml.Serialization;
 using ALVEREN;
 using EVVAVEL;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using GRAFICODISPLAY;
-using GRAFICOFRAMES;
 using LAYERDATOS;
 using LAYERROBOTICA;
 using System.Drawing.Drawing2D;
 using RW = System.Reflection.Emit;
-using RCLightning.WiFi;
-using RCLightning;
 
 namespace ALDEREX
 {

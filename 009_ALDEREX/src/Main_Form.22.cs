@@ -5,9 +5,6 @@ namespace ALDEREX {
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Xml.Serialization;
-    using System.Speech.Synthesis;
-    using System.Speech.Recognition;
-    using XRCLIB;
     using LAYERDATOS;
 
 

@@ -3,19 +3,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using MtcsColor;
 using System.Runtime.InteropServices;
 using System.Resources;
 using System.Xml.Serialization;
-using GRAFICODISPLAYS;
 using RCLightningWifiLib;
 using System.Linq; // usado para buscar dentro de un array o lista
-using EzUSB_DOWNLOADER;
-using EZU = EzUSB_DOWNLOADER.EzUSB;
 using Microsoft.VisualBasic;
-using XRCtool;
-using System.Speech.Recognition;
-using System.Speech.Synthesis;
 using System.Management;
 
 namespace ALDEREX
@@ -26,95 +19,9 @@ namespace ALDEREX
         public Deslizable[] SliderA = new Deslizable[8];
         public Deslizable[] SliderB = new Deslizable[5];
 
-        public float porcentajeX;
-        public float porcentajeY;
         private System.Windows.Forms.Panel Panel_Edit_Efect;
-        private System.Windows.Forms.Button Btn_Load1;
-        private System.Windows.Forms.Panel Panel_Edit_Efect2;
-        private System.Windows.Forms.Button Btn_Load2;
-        private System.Windows.Forms.Button btnEff1;
-        private System.Windows.Forms.ComboBox comboEffect1;
-        private System.Windows.Forms.Button btnEff2;
-        private System.Windows.Forms.ComboBox comboEffect2;
-        public System.Windows.Forms.TextBox Txt_Text;
-        public System.Windows.Forms.CheckBox Chk_Captura_Pantalla;
-        public System.Windows.Forms.TextBox Txt_Text2;
-        public System.Windows.Forms.CheckBox Chk_Captura_Pantalla2;
-        public System.Windows.Forms.CheckBox Chk_Rnm_Color;
-        private System.Windows.Forms.Button Btn_Borrar;
-        private System.Windows.Forms.Button Btn_Fuente;
-        private System.Windows.Forms.Button Btn_Fuente2;
-        private System.Windows.Forms.Button Btn_Figura2;
-        private System.Windows.Forms.ComboBox Cb_Figura2;
-        public System.Windows.Forms.CheckBox Chk_Rnm_Color2;
-        private System.Windows.Forms.Button Btn_Borrar2;
-        private ALDEREX.BotonCirc Btn_Direccion;
-        private ALDEREX.BotonCirc Btn_Direccion2;
-        private ALDEREX.DeslizableBrillo Fader_Brillo1;
-        private System.Windows.Forms.Button Btn_TextAngulo;
-        private System.Windows.Forms.ComboBox Select_Angulo;
-        private ALDEREX.BotonCircular8 Btn_Direccion_8_1;
-        private ALDEREX.BotonCircular8 Btn_Direccion_8_2;
-        private System.Windows.Forms.Button Btn_TextAngulo2;
-        private System.Windows.Forms.ComboBox Select_Angulo2;
-        private ALDEREX.DeslizableBrillo Fader_Brillo2;
-        private System.Windows.Forms.ComboBox Cb_Figura;
-        private System.Windows.Forms.Button Btn_ActiveAudio;
-        private System.Windows.Forms.Button Btn_OpenAudio;
-        private System.Windows.Forms.Button Btn_ActiveAudioB;
-        private System.Windows.Forms.Button Btn_OpenAudioB;
-        private System.Windows.Forms.Button Btn_Figura;
-        private System.Windows.Forms.Button Btn_GifUpDwn;
-        private System.Windows.Forms.Label Lbl_Sentido;
-        private System.Windows.Forms.Button Btn_GifUpDwnB;
-        private System.Windows.Forms.Label Lbl_SentidoB;
-        private System.Windows.Forms.RadioButton rb3DX;
-        private System.Windows.Forms.RadioButton rb3DNormal;
-        private System.Windows.Forms.RadioButton rb3DY;
-        private System.Windows.Forms.RadioButton rb3DY2;
-        private System.Windows.Forms.RadioButton rb3DX2;
-        private System.Windows.Forms.RadioButton rb3DNormal2;
-        private System.Windows.Forms.Label LblPulso1;
-        private System.Windows.Forms.Label LblPulso2;
-        public PaletaColores PaletaColor1;
-        public PaletaColoresB PaletaColor2;
-        private System.Windows.Forms.Button BtnTipoFade;
-        private System.Windows.Forms.ComboBox CbTipoFade;
-        private System.Windows.Forms.Button BtnTipoFadeB;
-        private System.Windows.Forms.ComboBox CbTipoFadeB;
-        private System.Windows.Forms.RadioButton rb3DXY;
-        private System.Windows.Forms.Button BtnMsico;
-        private System.Windows.Forms.ComboBox Cb_EfectMosaico;
-        public SliderSpeed Fader_Speed2;
-        public SliderSpeed Fader_Speed;
-        private System.Windows.Forms.Button Btn_vaiven;
-        private System.Windows.Forms.Label lbl_grados;
         public SliderSpeed sliderGiro1;
-        private System.Windows.Forms.Button btnefx;
-        private System.Windows.Forms.Label lbldoblar;
-        private System.Windows.Forms.Label lblinvertir;
-        private System.Windows.Forms.Button Btn_vaiven2;
-        private System.Windows.Forms.Button btnefx2;
-        private System.Windows.Forms.Label lbl_grados2;
-        private System.Windows.Forms.Label lbldoblar2;
-        private System.Windows.Forms.Label lblinvertir2;
-        private System.Windows.Forms.Panel panelBtnsColortext;
-        private System.Windows.Forms.Panel panelBtnsColortext2;
-        private System.Windows.Forms.Button btnEff1aj2;
-        private System.Windows.Forms.ComboBox cb_ajedrez2;
-        private System.Windows.Forms.Button btnEff1aj1;
-        private System.Windows.Forms.ComboBox cb_ajedrez1;
-        private System.Windows.Forms.Button btnAbrirAj2_1;
-        private System.Windows.Forms.Button btnAbrirAj1_1;
-        private System.Windows.Forms.Button btnEff1aj2_2;
-        private System.Windows.Forms.ComboBox cb_ajedrez2_2;
-        private System.Windows.Forms.Button btnEff1aj1_2;
-        private System.Windows.Forms.ComboBox cb_ajedrez1_2;
-        private System.Windows.Forms.Button btnAbrirAj2_1_2;
-        private System.Windows.Forms.Button btnAbrirAj1_1_2;
 
-        public static System.Drawing.Color ColorActive; // este es el color activo de panel
-        public static System.Drawing.Color ColorInActive;// este es el color inactivo de los boton
 
 
         private void CargarDatosFuego2()

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using LAYERDATOS;
 using PANTA_LAYER;
-using GRAFICO_FRAME;
 using System.Xml.Serialization;
-using ImagePanel;
 
 namespace ALDEREX
 {

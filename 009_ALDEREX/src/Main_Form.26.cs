@@ -5,22 +5,18 @@ using System.Windows.Forms;
 
 using EVVAVEL;
 using PANTA_LAYER;		//17-04-12
-using PANTA_LAYER2;     //29-NOV-12
 using ALVEREN;		//17-04-12
 
-using EVVAVEL.FRAMES_COMBO;		//15-06-12
 
 
 using System.Runtime.Serialization.Formatters.Binary;
 
 
-using PANTA_LAYER2.BTN_VARIABLES;
 
 
 using System.Management;
 
 using System.Drawing.Drawing2D;
-using ALDEREX.TEMP;
 
 
 

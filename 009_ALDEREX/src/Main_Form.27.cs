@@ -3,19 +3,15 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Media;
-using System.Speech.Recognition;
 using System.Timers;
 using System.Windows.Forms;
 using ALVEREN;
 using EVVAVEL;
 using GRAFICODISPLAY;
-using GRAFICOFRAMES;
 using RCLightningWifiLib;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using LAYERDATOS;
 using LAYERROBOTICA;
-using XRCtool;
 using Microsoft.VisualBasic;
 
 

@@ -9,18 +9,9 @@ using System.Management;
 using ALVEREN;
 using EVVAVEL;
 using GRAFICODISPLAY;
-using GRAFICOFRAMES;
-using PANTA_LAYER2;
 using LAYERDATOS;
-using RgbDevice;
 
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
-using System.Speech.AudioFormat;
 
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.DirectX.Direct3D;
-using Microsoft.DirectX.DirectInput;
 using RCLightningWifiLib;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Json;

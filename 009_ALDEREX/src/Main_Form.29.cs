@@ -4,7 +4,6 @@ namespace ALDEREX
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using XRCtool;
 
     public partial class Main_Form : Form
     {

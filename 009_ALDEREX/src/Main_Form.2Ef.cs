@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Net.Sockets;
-using XRCtool;
-using System.Speech.Recognition;
 
 namespace ALDEREX
 {

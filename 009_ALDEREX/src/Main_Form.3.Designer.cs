@@ -5,16 +5,8 @@ using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using ALVEREN;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using LAYERROBOTICA;
-using PROYECT_FRAMES;
 using LAYERDATOS;
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
-using PROYECT_GRAFICOFRAMES;
-using PROYECT_GRAFICODISPLAY;
-using PROYECT_LAYER_DATOS;
-using PROYECT_GRAFICO_VIDEO;
 using System.Management;
 
 namespace ALDEREX {

@@ -3,19 +3,8 @@ using System.Drawing;
 using System.Timers;
 using System.Media;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
 
-using LibreriaLayerMapeo;
-using LibreriaEffectos;
-using LibreriaElementos;
-using CreadorDatos;
-using LayerRobotica;
-using GraficoFrames;
-using XRCtool;
-using CCDE;
-using VideoCapture;
 /////////////
-using ConwanayDisplay;
 ////////////
 
 namespace ALDEREX

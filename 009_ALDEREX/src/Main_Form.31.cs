@@ -3,8 +3,6 @@ using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Speech.Recognition;
-using System.Speech.Synthesis;
 
 namespace ALDEREX
 {

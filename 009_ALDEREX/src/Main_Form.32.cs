@@ -2,27 +2,21 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using XRCT;
 using LAYERDATOS;
 using static LAYERDATOS.Numerador;
 using ALVEREN;
 
 using RCLightningWifiLib;
 
-using GRAFICOFRAMES;
 
-using ALDEREX.News;
 
-using XRCTool;
 
 using Microsoft.VisualBasic;
 
 
 using GRAFICODISPLAY;
 
-using ALDEREX.PruebasEscenario;
 
-using ALDEREX.LayerRobot;
 
 namespace ALDEREX
 {

@@ -1,8 +1,6 @@
-using EasyHID;
 using LAYERDATOS;
 using EVVAVEL;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using ALVEREN;
 using System;
 using System.Drawing;

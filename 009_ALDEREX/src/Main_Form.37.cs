@@ -2,7 +2,6 @@ namespace ALDEREX
 {
     using LAYERDATOS;
     using EVVAVEL;
-    using PANTA_LAYER2;
     using System;
     using System.Drawing;
     using System.Timers;

@@ -1,14 +1,9 @@
-using AGENTEMASTERIO;
  
-using ConexionDinamica;
  
-using CTRLSINGPAN;
  
 using GRAFICODISPLAY;
  
-using GraficoSprite;
  
-using GraficoSprite.CTRLGRAF;
  
 using LAYERDATOS;
  
@@ -24,12 +19,6 @@ namespace ALDEREX
 {
     public partial class Main_Form : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.Button btnEff1aj2;
-        private System.Windows.Forms.ComboBox cb_ajedrez2;
-        private System.Windows.Forms.Button btnEff1aj1;
-        private System.Windows.Forms.ComboBox cb_ajedrez1;
-        private System.Windows.Forms.Button btnEff1aj1_2;
-        private System.Windows.Forms.ComboBox cb_ajedrez1_2;
  
         /// <summary>
         /// Handles a new pick for the first checkerboard sub-effect of the selected layer on the

@@ -1,7 +1,6 @@
 using System.Management;
 using System.Windows.Forms;
 using System.Media;
-using System.Speech.Recognition;
 
 
 namespace ALDEREX

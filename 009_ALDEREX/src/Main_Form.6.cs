@@ -3,19 +3,13 @@ using System.Drawing.Imaging;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SpeechLib;
 using System.Net.NetworkInformation;
-using RCLightningWifi;
 using System.Media;
 using System.Management;
-using Thetechguys;
 using System.Net.Sockets;
 using System.Drawing.Drawing2D;
 using Microsoft.VisualBasic;
-using GraficoFrames;
-using GraficoDisplay;
 using ALVEREN;
-using XRCtool;
 
 namespace ALDEREX
 {

@@ -6,8 +6,6 @@ namespace ALDEREX
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using XRCclass;
-    using XRCtool;
 
     public partial class Main_Form : Form
     {

@@ -6,7 +6,6 @@ using System.Net.NetworkInformation;
 using System.Management;
 using System.Reflection;
 using System.Collections.Generic;
-using RCLightningWIFI;
 
 namespace ALDEREX
 {

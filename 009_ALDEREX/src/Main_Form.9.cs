@@ -2,36 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Integral_CS;
 using LAYERDATOS;
 using ALVEREN;
-using Estructuras;
-using GRAFICOFRAMES;
 using System.Timers;
-using PANTA_INPUT;
 namespace ALDEREX
 {
     public partial class Main_Form : Form
     {
-        const int WH_KEYBOARD_LL = 13;
 
 
 
        
-        public System.Windows.Forms.TabControl Control_Efectos2;
-        private System.Windows.Forms.Panel Panel_Edit_Efect;
-        public System.Windows.Forms.CheckBox Chk_Captura_Pantalla;
-        public System.Windows.Forms.TabControl Control_Efectos;
 
-        private DeslizableBrillo Fader_Brillo1;
-        private DeslizableBrillo Fader_Brillo2;
-        private Button Btn_ActiveAudio;
-        private Button Btn_ActiveAudioB;
 
-        public PaletaColores PaletaColor1;
-        public PaletaColoresB PaletaColor2;
-        public SliderSpeed Fader_Speed2;
-        public SliderSpeed Fader_Speed;
 
         /// <summary>
         /// This copies every layer of button No_Btn_OLd on side 1 onto the current side-1 button.

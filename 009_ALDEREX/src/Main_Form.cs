@@ -1,21 +1,13 @@
 using System.Windows.Forms;
 using System;
 using System.IO;
-using System.Speech;
-using System.Speech.Synthesis.TtsEngine;
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
 using System.Resources;
 using System.Threading;
 using Microsoft.VisualBasic;
-using PANTALLA_MASTER.MODETECTOR_SPI;
-using WindowsMediaLib;
-using MediaFoundation;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Management;
 using Microsoft.Win32;
-using PANTALLA_MASTER;
 using LAYERDATOS;
 namespace ALDEREX
 {

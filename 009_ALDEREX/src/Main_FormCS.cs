@@ -1,20 +1,15 @@
 namespace ALDEREX
 {
-    using GRAFICOFRAMES;
     using LAYERDATOS;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using PANTA_LAYER;
-    using PANTA_LAYER2;
     using System;
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Management;
     using System.Runtime.CompilerServices;
-    using System.Speech.Synthesis;
-    using System.Speech.Synthesis.TtsEngine;
     using System.Windows.Forms;
-    using XRCtool;
 
     public partial class Main_Form : Form
     {

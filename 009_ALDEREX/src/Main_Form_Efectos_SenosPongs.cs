@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
 using System.Media;
 using System.Drawing.Drawing2D;
-using LayerDatos;
 
 namespace ALDEREX
 {

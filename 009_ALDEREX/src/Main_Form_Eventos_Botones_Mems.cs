@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using RCLightningWifiLib;
 using LAYERDATOS;
-using XRCtool;
 using EVVAVEL;
 using PANTA_LAYER;
 using System.Management;

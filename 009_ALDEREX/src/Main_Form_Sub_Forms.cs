@@ -2,17 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using UDPLibrary;
-using EfectosLibrary;
-using XRCtool;
-using DRARIZA_Clases;
-using VariablesGlobales;
-using DRARIZA.Clases.UsoEquipos;
-using XRCtool.XTools;
-using DRARIZA.Render;
-using DRARIZA.Logica.Global;
-using DRARIZA.Media;
-using DRARIZA.BibliotecasAuxiliares;
 
 namespace ALDEREX
 {

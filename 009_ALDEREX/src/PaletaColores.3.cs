@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using GRAFICACOMPUTARIZADA;
 using GRAFICODISPLAY;
-using ALDEREX.LXR_WIFI;
 
 using LAYERROBOTICA;
 using LAYERDATOS;

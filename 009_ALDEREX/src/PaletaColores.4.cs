@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
 using Microsoft.VisualBasic.CompilerServices;
 namespace ALDEREX
 {

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LAYERROBOTICA;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using ALVEREN;
 
 namespace ALDEREX

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using LAYERDATOS;
 using GRAFICODISPLAY;
 using ALVEREN;
-using GRAFICOFRAMES;
 using RCLightningWifiLib;
-using XRCtool;
 using EVVAVEL;
 using LAYERROBOTICA;
 

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using LAYERDATOS;
-using PANTA_LAYER2;
 using System.Xml.Serialization;
 
 namespace ALDEREX

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using System.Speech.Recognition;
 using RCLightningWifiLib;
-using XRCtool; 
 
 using System.Runtime.InteropServices; // 221016
 

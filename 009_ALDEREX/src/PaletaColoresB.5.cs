@@ -1,25 +1,16 @@
 using Microsoft.VisualBasic;
 using System.Management;
 using System.Media;
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using LAYERDATOS;
 using ALVEREN;
 using LAYERROBOTICA;
-using XRCTOOLPAQ2;
 using GRAFICODISPLAY;
-using GRAFICORED1;
-using XRCTOOLPAQ1;
 using EVVAVEL;
-using GRAFICOFRAMES;
 using RCLightningWifiLib;
 using PANTA_LAYER;
-using XRCTool;
-using PANTA_LAYER2;
-using SonProyecto.Properties;
 namespace ALDEREX
 {
     public partial class PaletaColoresB : System.Windows.Forms.UserControl

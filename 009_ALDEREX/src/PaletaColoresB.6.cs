@@ -6,12 +6,9 @@ using System.Runtime.Serialization.Formatters.Binary; //Necesario para guardar l
 using Microsoft.Win32;
 using System.Runtime;
 
-using System.Speech.AudioFormat;
-using System.Speech.Synthesis;
 
 using System.Drawing.Imaging;
 
-using GestionMaestro;   //Para poder que exista el objeto en c#
 
 using System.Threading;                 //Para correrlo en thread
 using System.Security.Principal;        //Necesario para seguridad de maquina
@@ -20,7 +17,6 @@ using System.Management;                //Este codigo es para poder mostrar la t
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using GestionEspejo;
 using Microsoft.VisualBasic;
 
 

@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 
 using ALVEREN;
-using GRAFICOFRAMES;
 using EVVAVEL;
 using PANTA_LAYER;
 using GRAFICODISPLAY;
-using PANTA_LAYER2;
 using System.Drawing.Drawing2D;
 using LAYERDATOS;
 namespace ALDEREX

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 //
-using XRGeneral;
-using PANTA;  
 
 namespace ALDEREX
 {

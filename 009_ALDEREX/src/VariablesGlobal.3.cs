@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using XRCLIBRERIA;
-using EECAM.PANTA2;
 using System.Data.SqlClient;
 using System.Threading;
 using System.Management;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
-using RNAudio010;
 
 
 

@@ -2,21 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using ALDEREX.DirectMidi;
-using PANTALLA;
-using PANTALLA.DIBUJOS;
 using System.Net;
 using System.Net.Sockets;
-using LayerDatos.Archivos.XRCXMLManager;
-using Lightning_WifiLib;
 using System.Management;
-using ALDEREX.IniciandoControles;
-using Microsoft.SPOT.Debugger;
-using ALDEREX.DatosXml;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using NetworkCard;
-using INTERFACE82XRC;
 
 
 

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
-using System.Speech.Synthesis;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 using System.IO;

@@ -1,5 +1,4 @@
 using System;
-using Com.Colorful.Serial;
 using System.Collections;
 using System.Windows.Forms;
 using Microsoft.Win32;

@@ -11,7 +11,6 @@ using System.Management;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using GRAFICODISPLAY;
-using GRAFICOFRAMES;
 using RCLightningWifiLib;
 
 namespace ALDEREX

@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using LAYERDATOS;
 using System.Management; //biblioteca com.
-using GRAFICOFRAMES;
 using EVVAVEL;
-using XRCtool;
 using GRAFICODISPLAY;
 using RCLightningWifiLib;
-using System.Speech.Synthesis;
 using System.Xml.Serialization;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using LAYERROBOTICA;
 using static LAYERDATOS.Numerador;
 using ALVEREN;

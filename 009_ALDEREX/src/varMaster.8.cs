@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using LAYERDATOS.Numerador;
+using static LAYERDATOS.Numerador;
 
 namespace ALDEREX
 {

@@ -4,7 +4,6 @@ using System.IO;
 using ALVEREN;
 using LAYERDATOS;
 using PANTA_LAYER;
-using PANTA_LAYER2;
 using System.Windows.Forms;
 
 namespace ALDEREX
@@ -49,7 +48,6 @@ namespace ALDEREX
         internal LayerMidi m_lyrmidi;
         internal List<CapasMidi> m_capasmidi;
         internal List<LayerKey> m_key;
-        public static string owner;
 
         public varMaster(string version, int no_pixeles_x, int no_pixeles_y, int combinacion_rgb, int modo_conexion, List<ConfiguraMODE> configmode, string owner, List<MatrizPixel> gen_matrix, List<MatrizPixel> matrixPixeles, List<MatrizPixel> matrixPixelesrbticas,  List<LayerCueCalendar> calendar)
         {
