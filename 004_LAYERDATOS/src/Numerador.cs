@@ -22,7 +22,9 @@ namespace LAYERDATOS
         /// Enum.GetName on 1 or -1 cannot tell them apart. Use the value only as a step sign.
         /// </summary>
         public enum Shift { DWN = 1, UP = -1, LEFT = 1, RIGHT = -1 };
-        public enum ChipType { DMXmono, DMX512, VINTAGERCL, WS2811, WS2811A, WS2812, WS2812B, WS2812S, WS2813, WS2815, WS2818, TM1803, TM1804, TM1809, TM1812, UCS1903, UCS1904, SM16703, UCS5603, UCS2904, APA109, SK6812, SK6818, TM1814, WS2814, UCS8904, WS2805, UCS2905 };
+        public enum ChipType { DMXmono, DMX512, VINTAGERCL, WS2811, WS2811A, WS2812, WS2812B, WS2812S, WS2813, WS2815, WS2818, TM1803, TM1804, TM1809, TM1812, UCS1903, UCS1904, SM16703, UCS5603, UCS2904, APA109, SK6812, SK6818, TM1814, WS2814, UCS8904, WS2805, UCS2905,
+                               DM412, DM514, UCS2903, SM16716, MY9231, GM1913, LB1903, LPD8806, TM1572, APA106, SM16709, INK1003, TM1809Inv, WS2904, TM1913, WS2905, SK9822, Infinity, SM16704,
+                               NETWORK, WS2801, APA102, WS2803, P9813, GS8206, UCS1906, UCS1912, LPD6803, MY9931, NO_CHIP, SPI, Azul_Envidrado, Verde_Envidrado, DINAMICO };
         /// <summary>
         /// Shares names with ChipType but not values (DMX512 is 1 there and 0 here), so convert
         /// between the two by name, not by casting. none = 255 stays inside a byte.
@@ -185,6 +187,7 @@ namespace LAYERDATOS
             R,G,B
             ,Auto
             ,Motor
+            ,AMBAR, UV, PAN_Inv, TILT_Inv, HRR_RR_AR, Path_Sel, Path_Pos, N_C_BACK_VOL, LASER, EFF_MIN_MAX, COL_MIN_MAX, MATRIX, PWM, GRB, RGB_MINIMOS
         }
         
     }
