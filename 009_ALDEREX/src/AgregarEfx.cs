@@ -37,10 +37,10 @@ namespace ALDEREX
         /// </summary>
         public static void AgregaLayerDatosAj(LayerDatosAj lyr)
         {
-            lyr.AnguloImage = Numerador.AngleType.Angle_0;
+            lyr.AnguloImage = Numerador.AngleType.Normal0;
             // AnguloMap holds the integer value of the angle enum, while AnguloImage keeps the
             // enum itself.
-            lyr.AnguloMap = Convert.ToInt32(Numerador.AngleType.Angle_0);
+            lyr.AnguloMap = Convert.ToInt32(Numerador.AngleType.Normal0);
             lyr.TypeEffect = Numerador.Effect_Type.Color;
             lyr.Posicion_X = 0;
             lyr.Posicion_Y = 0;
@@ -59,8 +59,8 @@ namespace ALDEREX
             lyr.Cuenta_Speed_Efect = 25;
             lyr.Fader_Speed = 1500;
             lyr.Fader_CantidadScaleEfectMap = 20;
-            lyr.TypeEffectMap = Numerador.EfectRepeatType.UpUp;
-            lyr.TypeBlend = Numerador.MixEfectType.Nada;
+            lyr.TypeEffectMap = Numerador.EfectRepeatType.Ninguno;
+            lyr.TypeBlend = Numerador.MixEfectType.Arriba;
             lyr.Flag_ContarGiroAnguloMap = false;
             lyr.Flag_GiroAnguloMap = false;
             lyr.Flag_CentrarGiroAnguloMap = false;
@@ -90,7 +90,7 @@ namespace ALDEREX
         public static void AgregaEfxSen(LayerDatosAj lyr)
         {
             lyr.Flag_Init = false;           
-            lyr.TypeEffect = Numerador.Effect_Type.EfxSen;
+            lyr.TypeEffect = Numerador.Effect_Type.Senoide;
             lyr.Size_X = VariablesGlobal.No_Pixeles_X;
             lyr.Size_Y = VariablesGlobal.No_Pixeles_Y;
             // Total_Color_Seno must equal the number of colours added below, which is 6.
@@ -99,7 +99,7 @@ namespace ALDEREX
             lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.Izquierda;
             lyr.LayerSeno.FrecuenciaSeno = 10;
             lyr.LayerSeno.Pitch = 12;
-            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.PixelParpadeando;
+            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.FillRectangulo;
             lyr.LayerSeno.PromedioPitch = 3;
             lyr.LayerSeno.PromedioHeight_Seno = 4;
             lyr.LayerSeno.PromedioWith_Seno = 4;
@@ -120,7 +120,7 @@ namespace ALDEREX
         public static void AgregaEfxChgd(LayerDatosAj lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxCambio;    
+            lyr.TypeEffect = Numerador.Effect_Type.ColorChange;    
             lyr.LayerChgd.Contar_Color_Change = 0;
             // Total_Change must equal the 6 colours appended below. Repeating the call appends
             // duplicates.
@@ -135,21 +135,21 @@ namespace ALDEREX
         public static void AgregaEfxEcualo(LayerDatosAj lyr)
         {                       
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Ecualizador;
+            lyr.TypeEffect = Numerador.Effect_Type.EQ;
             lyr.LayerEq.X_Eq = 0;
             lyr.LayerEq.With_Eq = 10;
             lyr.LayerEq.Height_Eq = 50;
             lyr.LayerEq.Direction_Eq = Numerador.BotonDireccion.Arriba;
             lyr.LayerEq.Y_Eq = 0;
-            lyr.LayerEq.Sel_Figura_Eq = Numerador.FiguraType.Cuadrado;
+            lyr.LayerEq.Sel_Figura_Eq = Numerador.FiguraType.Rectangulo;
             // This effect takes a single colour rather than a colour table.
             lyr.LayerEq.ColorTableEq = Color.Red;
         }
         public static void AgregarEfxGif(LayerDatosAj lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxGif;
-            lyr.LayerGif.AnguloGif = Numerador.AngleType.Angle_0;
+            lyr.TypeEffect = Numerador.Effect_Type.CargarGif;
+            lyr.LayerGif.AnguloGif = Numerador.AngleType.Normal0;
             // No frames are loaded yet, so the frame totals and counters start at zero.
             lyr.LayerGif.Total_Capas_Gif = 0;
             lyr.LayerGif.Contador_Capas_Gif = 0;            
@@ -161,13 +161,13 @@ namespace ALDEREX
         public static void AgregaEfxImagen(LayerDatosAj lyr)
         {            
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxImagen;           
+            lyr.TypeEffect = Numerador.Effect_Type.CargarImagen;           
             lyr.LayerImage.ColorImagen = Color.White;
         }
         public static void AgregaEfxPWM(LayerDatosAj lyr)
         {            
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxPWM;          
+            lyr.TypeEffect = Numerador.Effect_Type.ColorsFade;          
             lyr.LayerPWM.Contar_Color_PWM = 0;
             // Total_PWM matches the 6 colours added below.
             lyr.LayerPWM.Total_PWM = 6;
@@ -181,8 +181,8 @@ namespace ALDEREX
         }
         public static void AgregaEfxRain(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxRain;
-            lyr.LayerRain.Sel_Figura = Numerador.FiguraType.Cuadrado;
+            lyr.TypeEffect = Numerador.Effect_Type.Rain;
+            lyr.LayerRain.Sel_Figura = Numerador.FiguraType.Rectangulo;
             // TotalColor_Rain matches the 6 colours appended below.
             lyr.LayerRain.TotalColor_Rain = 6;
             lyr.LayerRain.ContarColorLluvia = 0;
@@ -209,7 +209,7 @@ namespace ALDEREX
         }
         public static void AgregEfxScroll(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxScroll;
+            lyr.TypeEffect = Numerador.Effect_Type.Scroll;
             lyr.Flag_Init = false;
             // Like the sine effect, scroll restores the layer to the full global display size.
             lyr.Size_X = VariablesGlobal.No_Pixeles_X;
@@ -228,14 +228,14 @@ namespace ALDEREX
             lyr.LayerScroll.ColorTable.Add(Color.Black);
             lyr.LayerScroll.ColorTable.Add(Color.Lime);
             lyr.LayerScroll.ColorTable.Add(Color.Black);
-            lyr.LayerScroll.TypeForm = Numerador.TypeForm.Siete;
+            lyr.LayerScroll.TypeForm = Numerador.TypeForm.Mix;
             lyr.LayerScroll.Direction = Numerador.BotonDireccion.Derecha;    
         }
         public static void AgregaEfxPing(LayerDatosAj lyr)
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxPing;            
+            lyr.TypeEffect = Numerador.Effect_Type.Pongs;            
             // Cantidad_Shapes is 10, and the four position arrays below are also fixed at 10
             // entries. The two must change together, or indexing by shape count will go past the
             // arrays.
@@ -259,9 +259,9 @@ namespace ALDEREX
         {
             lyr.Flag_Init = false;            
             // The shapes effect is stored under the EfxTrebol type value.
-            lyr.TypeEffect = Numerador.Effect_Type.EfxTrebol;
+            lyr.TypeEffect = Numerador.Effect_Type.Objetos;
             lyr.LayerShapes.Total_Color_Shapes = 6;
-            lyr.LayerShapes.Sel_Figura_Shapes = Numerador.FiguraType.Cuadrado;
+            lyr.LayerShapes.Sel_Figura_Shapes = Numerador.FiguraType.Rectangulo;
             lyr.LayerShapes.FaderCantidadShapes = 10;
             lyr.LayerShapes.ContarColor = 0;
             lyr.LayerShapes.ColorTableShapes.Add(Color.Red);
@@ -275,11 +275,11 @@ namespace ALDEREX
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxSnake;
+            lyr.TypeEffect = Numerador.Effect_Type.SnakeColor;
             // Total_Snake matches the 6 colours added below.
             lyr.LayerSnake.Total_Snake = 6;
             lyr.LayerSnake.Direction_Snake = Numerador.BotonDireccion.Abajo;
-            lyr.LayerSnake.Sel_Figura_Snake = Numerador.FiguraType.Cuadrado;
+            lyr.LayerSnake.Sel_Figura_Snake = Numerador.FiguraType.Rectangulo;
             lyr.LayerSnake.Flag_Direccion = false;
             lyr.LayerSnake.Flag_Snake = false;
             lyr.LayerSnake.Apuntar_Color_Snake = 0;
@@ -301,7 +301,7 @@ namespace ALDEREX
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxText;
+            lyr.TypeEffect = Numerador.Effect_Type.RunningText;
             lyr.LayerText.Step_Text = 8;
             lyr.LayerText.Direction_Text = Numerador.BotonDireccion.Izquierda;
             lyr.LayerText.OffSet_X = 0;
@@ -315,7 +315,7 @@ namespace ALDEREX
             lyr.LayerText.Size_Text = 8;
             lyr.LayerText.Fuente = "Arial";
             lyr.LayerText.Texto = "Valtevia";
-            lyr.LayerText.AnguloText = Numerador.AngleType.Angle_0;
+            lyr.LayerText.AnguloText = Numerador.AngleType.Normal0;
             lyr.LayerText.ColorText = Color.White;
             lyr.LayerText.FactorPWM = 0;
             lyr.LayerText.FaderFactorPWM = 0;
@@ -324,7 +324,7 @@ namespace ALDEREX
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxLines;     
+            lyr.TypeEffect = Numerador.Effect_Type.Lineas;     
             // These two counts size the four point arrays below: 3 lines by 2 points gives [3,2].
             // Changing either count later requires reallocating all four arrays.
             lyr.LayerLines.FaderCantidad_Lines = 3; //3
@@ -353,7 +353,7 @@ namespace ALDEREX
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxGusanos;            
+            lyr.TypeEffect = Numerador.Effect_Type.Gusanos;            
             // The ten worms match the 10 entries of the DX and DY step arrays below.
             lyr.LayerGusanos.FaderCantidadGusanos = 10;
             lyr.LayerGusanos.FaderSizeXGusanos = 2;
@@ -372,10 +372,10 @@ namespace ALDEREX
         public static void AgregaEfxExplo(LayerDatosAj lyr)
         {            
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxExplo;
+            lyr.TypeEffect = Numerador.Effect_Type.Explosion;
             // This figure is overwritten with Circulo further down, so Circulo is the value that
             // remains.
-            lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Cuadrado;
+            lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Rectangulo;
             lyr.LayerExplo.Fader_Particle_Step = 1;
             lyr.LayerExplo.Particle_Step = 2;
             lyr.LayerExplo.Gravity = 0;
@@ -411,13 +411,13 @@ namespace ALDEREX
         {                      
             // The video path is left empty, so no file is selected yet.
             lyr.LayerVideo.RutaVideo = "";
-            lyr.TypeEffect = Numerador.Effect_Type.EfxVideo;
+            lyr.TypeEffect = Numerador.Effect_Type.Video;
             lyr.Flag_Init = false;
-            lyr.LayerVideo.AngType = Numerador.AngleType.Angle_0;            
+            lyr.LayerVideo.AngType = Numerador.AngleType.Normal0;            
         }
         public static void AgregaEfxHuracan(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxHuracan;            
+            lyr.TypeEffect = Numerador.Effect_Type.Huracan;            
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;            
             // The list starts with one element, which matches TotalElem = 1.
@@ -430,7 +430,7 @@ namespace ALDEREX
             lyr.LayerHuracan.SlidY = 50;
             lyr.LayerHuracan.SlidRadio = 1;
             lyr.LayerHuracan.Counter_Color = 0;
-            lyr.LayerHuracan.TypeVision = Numerador.TypeTresd.Plano;
+            lyr.LayerHuracan.TypeVision = Numerador.TypeTresd.Normal;
             lyr.LayerHuracan.Total_Color_Huracan = 6;
             lyr.LayerHuracan.ColorTableHuracan.Add(Color.Red);
             lyr.LayerHuracan.ColorTableHuracan.Add(Color.Lime);
@@ -451,7 +451,7 @@ namespace ALDEREX
         }        
         public static void AgregaEfxRadar(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxRadar;            
+            lyr.TypeEffect = Numerador.Effect_Type.Radar;            
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;           
             lyr.LayerRadar.Cantidad = new List<float>() { 0 };
@@ -476,9 +476,9 @@ namespace ALDEREX
         }
         public static void AgregaEfxObjetosInOut(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxObjetosInOut;            
+            lyr.TypeEffect = Numerador.Effect_Type.ObjetosInOut;            
             lyr.Fader_Value = 0;
-            lyr.LayerObjetosInOut.Sel_Figura_InOut = Numerador.FiguraType.Cuadrado;
+            lyr.LayerObjetosInOut.Sel_Figura_InOut = Numerador.FiguraType.Rectangulo;
             lyr.LayerObjetosInOut.Total_ColorInOut = 6;
             lyr.LayerObjetosInOut.Fader_Step = 0;
             lyr.LayerObjetosInOut.StepObjetos = 1;
@@ -497,7 +497,7 @@ namespace ALDEREX
         }                      
         public static void AgregaEfxPetalos(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxPetalos;            
+            lyr.TypeEffect = Numerador.Effect_Type.Petalos;            
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;            
             lyr.LayerPetalos.Tamaño = 0;
@@ -527,11 +527,11 @@ namespace ALDEREX
             // The walk fader is divided by 50, so the default of 0 gives no walk.
             lyr.LayerPetalos.PromedioWalk = lyr.LayerPetalos.FaderWalk / 50.0f;
             lyr.LayerPetalos.Walk = 0;
-            lyr.LayerPetalos.TypeVision = Numerador.TypeTresd.Plano;            
+            lyr.LayerPetalos.TypeVision = Numerador.TypeTresd.Normal;            
         }        
         public static void AgregaEfxMosaico(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxMosaico;            
+            lyr.TypeEffect = Numerador.Effect_Type.Mosaico;            
             lyr.Flag_Init = false;           
             lyr.LayerMosaico.CantidadY = 4;
             lyr.LayerMosaico.CantidadX = 4;
@@ -542,9 +542,9 @@ namespace ALDEREX
         }
         public static void AgregaEfxCaptura(LayerDatosAj lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.EfxCaptura;
+            lyr.TypeEffect = Numerador.Effect_Type.CapturarPantalla;
             lyr.Flag_Init = false;
-            lyr.LayerCaptura.AngType = Numerador.AngleType.Angle_0;
+            lyr.LayerCaptura.AngType = Numerador.AngleType.Normal0;
             lyr.LayerCaptura.PosX = 0;
             lyr.LayerCaptura.PosY = 0;
             lyr.LayerCaptura.Width = 100;
@@ -557,7 +557,7 @@ namespace ALDEREX
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxFuego;
+            lyr.TypeEffect = Numerador.Effect_Type.Fuego;
             lyr.Fader_Value = 0;            
             lyr.LayerFuego.Sel_Figura = Numerador.FiguraType.Circulo;
             lyr.LayerFuego.Pasos = 1;
@@ -594,7 +594,7 @@ namespace ALDEREX
             lyr.GradosFigura = 0;
             lyr.SentidoFigura = 1;
             lyr.Fader_Value = 0;           
-            lyr.LayerOrbita.Sel_Figura = Numerador.FiguraType.PixelParpadeando;
+            lyr.LayerOrbita.Sel_Figura = Numerador.FiguraType.FillRectangulo;
             // Cantidad starts with one element, while TotalElem is 3.
             lyr.LayerOrbita.Cantidad = new List<float>() { 0 };
             lyr.LayerOrbita.Pasos = 1;
@@ -610,7 +610,7 @@ namespace ALDEREX
             lyr.LayerOrbita.FaderSizeY = 15;
             lyr.LayerOrbita.FaderGradosVaiven = 120;
             lyr.LayerOrbita.Counter_Color = 0;
-            lyr.LayerOrbita.TipoInOut = Numerador.TypeInout.InOut;
+            lyr.LayerOrbita.TipoInOut = Numerador.TypeInout.fuera;
             lyr.LayerOrbita.Total_Color = 6;
             lyr.LayerOrbita.ColorTable.Add(Color.Red);
             lyr.LayerOrbita.ColorTable.Add(Color.Lime);
@@ -623,8 +623,8 @@ namespace ALDEREX
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxEspacial;
-            lyr.LayerEspacial.Sel_Figura = Numerador.FiguraType.PixelParpadeando;
+            lyr.TypeEffect = Numerador.Effect_Type.Espacial;
+            lyr.LayerEspacial.Sel_Figura = Numerador.FiguraType.FillRectangulo;
             lyr.LayerEspacial.FaderSize = 10;
             lyr.LayerEspacial.FaderCantidad = 10;
             lyr.LayerEspacial.Total_Color = 6;
@@ -634,7 +634,7 @@ namespace ALDEREX
             lyr.LayerEspacial.ColorTable.Add(Color.Yellow);
             lyr.LayerEspacial.ColorTable.Add(Color.Violet);
             lyr.LayerEspacial.ColorTable.Add(Color.Pink);
-            lyr.LayerEspacial.Direction = Numerador.BotonDireccion.Frente;
+            lyr.LayerEspacial.Direction = Numerador.BotonDireccion.Derecha;
             lyr.Flag_Init = false;
             lyr.Flag_GiroFigura = false;
             lyr.Fader_GiroFigura = 0;
@@ -647,7 +647,7 @@ namespace ALDEREX
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxPlasma;
+            lyr.TypeEffect = Numerador.Effect_Type.Plasma;
             lyr.Fader_Value = 0;          
             lyr.LayerPlasma.Sel_Figura = Numerador.FiguraType.Circulo;
             lyr.LayerPlasma.Avance = 0;
@@ -673,7 +673,7 @@ namespace ALDEREX
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxFan;
+            lyr.TypeEffect = Numerador.Effect_Type.Ventilador;
             lyr.Fader_Value = 0;          
             lyr.Flag_Init = false;
             lyr.LayerFan.Total_Color = 6;
@@ -690,7 +690,7 @@ namespace ALDEREX
             lyr.LayerFan.FaderSpeed2 = 50;
             lyr.LayerFan.FaderPosX = 50;
             lyr.LayerFan.FaderPosY = 50;
-            lyr.LayerFan.MixType = Numerador.TypeForm.Tres;
+            lyr.LayerFan.MixType = Numerador.TypeForm.MinMaxMinS;
             lyr.LayerFan.Direction = false;
             lyr.LayerFan.Flag_Doblar = false;
             lyr.LayerFan.Flag_Fade = true;
@@ -700,7 +700,7 @@ namespace ALDEREX
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxStars;
+            lyr.TypeEffect = Numerador.Effect_Type.Estrellas;
             lyr.FadeValor = 5;
             lyr.Flag_Init = false;
             lyr.LayerStarField.Total_Color = 6;
@@ -717,13 +717,13 @@ namespace ALDEREX
             lyr.LayerStarField.FaderRotx = 0;
             lyr.LayerStarField.FaderRoty = 0;
             lyr.LayerStarField.FaderCantidad = 80;
-            lyr.LayerStarField.Sel_Figura = Numerador.FiguraType.PixelParpadeando;
+            lyr.LayerStarField.Sel_Figura = Numerador.FiguraType.FillRectangulo;
         }
         public static void AgregaEfxGotas(LayerDatosAj lyr)
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxGotas;
+            lyr.TypeEffect = Numerador.Effect_Type.Gotas;
             lyr.FadeValor = 0;
             lyr.Flag_Init = false;
             lyr.LayerGotas.Total_Color = 2;
@@ -733,14 +733,14 @@ namespace ALDEREX
             lyr.LayerGotas.FaderZoom = 90;
             lyr.LayerGotas.FaderSpeed = 20;
             lyr.LayerGotas.Flag_Fade = true;
-            lyr.LayerGotas.TypeForm = Numerador.TypeForm.Seis;
+            lyr.LayerGotas.TypeForm = Numerador.TypeForm.Fade;
             lyr.LayerGotas.FaderCantidad = 1;
         }
         public static void AgregaEfxMeta(LayerDatosAj lyr)
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxMeta;            
+            lyr.TypeEffect = Numerador.Effect_Type.MetaBolas;            
             lyr.FadeValor = 0;
             lyr.Flag_Init = false;
             // The 4 colours added below match Total_Color.
@@ -753,14 +753,14 @@ namespace ALDEREX
             lyr.LayerMetaBolas.FaderSpeed = 20;
             lyr.LayerMetaBolas.Flag_Fade = true;
             lyr.LayerMetaBolas.FaderPixel = 1;
-            lyr.LayerMetaBolas.TypeForm = Numerador.TypeForm.Siete;
+            lyr.LayerMetaBolas.TypeForm = Numerador.TypeForm.Mix;
             lyr.LayerMetaBolas.FaderCantidad = 4;
         }
         public static void AgregaEfxSatelite(LayerDatosAj lyr)
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxSatelite;
+            lyr.TypeEffect = Numerador.Effect_Type.Satelite;
             lyr.FadeValor = 0;
             lyr.Flag_Init = false;
             lyr.LayerSatelite.Total_Color = 4;
@@ -773,13 +773,13 @@ namespace ALDEREX
             lyr.LayerSatelite.FaderAmplitud = 90;
             lyr.LayerSatelite.FaderCantidad = 10;
             lyr.LayerSatelite.FaderGrados = 60;
-             lyr.LayerSatelite.Sel_Figura = Numerador.FiguraType.PixelParpadeando;    
+             lyr.LayerSatelite.Sel_Figura = Numerador.FiguraType.FillRectangulo;    
         }
         public static void AgregaEfxRotacion(LayerDatosAj lyr)
         {
             lyr.Fader_Speed = 1500;
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxRotacion;
+            lyr.TypeEffect = Numerador.Effect_Type.Rotacion;
             lyr.FadeValor = 0;
             lyr.Flag_Init = false;
             lyr.LayerRotacion.Total_Color = 4;
@@ -797,12 +797,12 @@ namespace ALDEREX
             lyr.LayerRotacion.FaderSeparacion = 4;
             lyr.LayerRotacion.Sel_Figura = Numerador.FiguraType.Circulo;
             lyr.LayerRotacion.Flag_Fade = true;
-            lyr.LayerRotacion.TypeForm = Numerador.TypeForm.Tres;  
+            lyr.LayerRotacion.TypeForm = Numerador.TypeForm.MinMaxMinS;  
         }
         public static void AgregaEfxObjetosZoom(LayerDatosAj lyr)
         {
             lyr.FaderVelocidad = 133333;
-            lyr.TypeEffect = Numerador.Effect_Type.EfxObjetoZoom;
+            lyr.TypeEffect = Numerador.Effect_Type.Acercamiento;
             // FadeValor starts at 60 here, while the other effects that set it start at 0 or 5.
             lyr.FadeValor = 60;
             lyr.GradosFigura = 2;
@@ -815,7 +815,7 @@ namespace ALDEREX
             lyr.LayerObjetoZoom.ColorTable.Add(Color.White);
             lyr.LayerObjetoZoom.ColorTable.Add(Color.Chocolate);
             lyr.LayerObjetoZoom.FaderCantidad = 5;
-            lyr.LayerObjetoZoom.Sel_Figura = Numerador.FiguraType.Cuadrado;
+            lyr.LayerObjetoZoom.Sel_Figura = Numerador.FiguraType.Rectangulo;
             lyr.LayerObjetoZoom.FaderSpeed = 10;
             lyr.LayerObjetoZoom.FaderSize = 40;            
         }
@@ -827,7 +827,7 @@ namespace ALDEREX
 
             lyr.FaderVelocidad = 133333;
             // The fill effect is stored under the EfxRectangulo type value.
-            lyr.TypeEffect = Numerador.Effect_Type.EfxRectangulo;
+            lyr.TypeEffect = Numerador.Effect_Type.Relleno;
             lyr.FadeValor = 0;
             lyr.GradosFigura = 2;
             lyr.Size_X = VariablesGlobal.No_Pixeles_X;

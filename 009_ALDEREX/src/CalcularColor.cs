@@ -28,7 +28,7 @@ namespace ALDEREX
             {
                 // The non-black colour wins. If both colours are non-black, color2 wins. If both
                 // are black, the result is color2, which is black.
-                case Numerador.MixEfectType.AMBOS:
+                case Numerador.MixEfectType.Arriba:
                         if (color1.R == 0 && color1.G == 0 && color1.B == 0)
                         {
                             resultado = color2;
@@ -45,13 +45,13 @@ namespace ALDEREX
                 // Channels are promoted to int before shifting, and C# masks an int shift count to
                 // its low 5 bits. For example, 1 << 32 gives 1, not 0. The clamp then caps large
                 // results, such as 200 << 1 = 400 becoming 255.
-                case Numerador.MixEfectType.DESPLAZAR_IZQUIERDA:
+                case Numerador.MixEfectType.MagicoIzq:
                     r = AjustaResultado(color1.R << color2.R );
                     g = AjustaResultado(color1.G << color2.G );
                     b = AjustaResultado(color1.B << color2.B );
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                case Numerador.MixEfectType.DESPLAZAR_DERECHA:
+                case Numerador.MixEfectType.MagicoDer:
                     r = AjustaResultado(color1.R >> color2.R );
                     g = AjustaResultado(color1.G >> color2.G );
                     b = AjustaResultado(color1.B >> color2.B );
@@ -59,13 +59,13 @@ namespace ALDEREX
                     break;
                 // Same as the left shift, but color1 supplies the shift count and color2 is the
                 // value shifted.
-                case Numerador.MixEfectType.DESPLAZAR_IZQUIERDA_INVERTIDO:
+                case Numerador.MixEfectType.MagicoInvIzq:
                     r = AjustaResultado((color2.R << color1.R));
                     g = AjustaResultado((color2.G << color1.G));
                     b = AjustaResultado((color2.B << color1.B));
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                case Numerador.MixEfectType.DESPLAZAR_DERECHA_INVERTIDO:
+                case Numerador.MixEfectType.MagicoInvDer:
                     r = AjustaResultado((color2.R >> color1.R));
                     g = AjustaResultado((color2.G >> color1.G));
                     b = AjustaResultado((color2.B >> color1.B));
@@ -74,7 +74,7 @@ namespace ALDEREX
                 // A black color1 is replaced by color2 wholesale. Otherwise each non-zero channel
                 // of color2 overrides the same channel of color1. For example, (10,20,30) with
                 // (0,99,0) gives (10,99,30).
-                case Numerador.MixEfectType.BASE90:
+                case Numerador.MixEfectType.Especial:
                    
                     if (color1.R == 0 && color1.G == 0 && color1.B == 0)
                     {
@@ -113,7 +113,7 @@ namespace ALDEREX
                     resultado = Color.FromArgb(r, g, b);
                     break;
                 // This is a saturating add: 200 + 100 = 300 is clamped to 255.
-                case Numerador.MixEfectType.SUMA:
+                case Numerador.MixEfectType.Progresivo:
                     r = AjustaResultado(color1.R + color2.R);
                     g = AjustaResultado(color1.G + color2.G);
                     b = AjustaResultado(color1.B + color2.B);
@@ -121,7 +121,7 @@ namespace ALDEREX
                     break;
                 // No clamp is needed because the average of two bytes never exceeds 255. Integer
                 // division truncates, so 255 and 254 give 254.
-                case Numerador.MixEfectType.PROMEDIO:
+                case Numerador.MixEfectType.Promedio:
                     r = ((color1.R + color2.R) / 2);
                     g = ((color1.G + color2.G) / 2);
                     b = ((color1.B + color2.B) / 2);
@@ -129,19 +129,19 @@ namespace ALDEREX
                     break;
                 // Negative differences clamp to 0. For example, 50 - 80 gives 0, not a wrapped
                 // value.
-                case Numerador.MixEfectType.RESTAR_IZQUIERDA:
+                case Numerador.MixEfectType.RestaIzq:
                     r = AjustaResultado(color1.R - color2.R );
                     g = AjustaResultado(color1.G - color2.G );
                     b = AjustaResultado(color1.B - color2.B );
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                case Numerador.MixEfectType.RESTAR_DERECHA:
+                case Numerador.MixEfectType.RestaDer:
                     r = AjustaResultado(color2.R - color1.R );
                     g = AjustaResultado(color2.G - color1.G );
                     b = AjustaResultado(color2.B - color1.B );
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                case Numerador.MixEfectType.RESTAR_ABSOLUTO:
+                case Numerador.MixEfectType.Resta:
                     r = AjustaResultado(Math.Abs(color1.R - color2.R ));
                     g = AjustaResultado(Math.Abs(color1.G - color2.G ));
                     b = AjustaResultado(Math.Abs(color1.B - color2.B ));
@@ -149,19 +149,19 @@ namespace ALDEREX
                     break;
                 // This is the normalised product, which never exceeds either input. For example,
                 // 128 and 128 give 128*128/255 ≈ 64.25, which becomes 64.
-                case Numerador.MixEfectType.MULTIPLY:
+                case Numerador.MixEfectType.Multiplicar:
                     r = AjustaResultado((int)(color1.R / 255.0 * color2.R / 255.0 * 255.0));
                     g = AjustaResultado((int)(color1.G / 255.0 * color2.G / 255.0 * 255.0));
                     b = AjustaResultado((int)(color1.B / 255.0 * color2.B / 255.0 * 255.0));
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                case Numerador.MixEfectType.DARKEN:
+                case Numerador.MixEfectType.Mixmin:
                     r = AjustaResultado((color1.R < color2.R) ? color1.R : color2.R);
                     g = AjustaResultado((color1.G < color2.G) ? color1.G : color2.G);
                     b = AjustaResultado((color1.B < color2.B) ? color1.B : color2.B);
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                case Numerador.MixEfectType.LIGHTEN:
+                case Numerador.MixEfectType.Mixmax:
                     r = AjustaResultado((color1.R > color2.R) ? color1.R : color2.R);
                     g = AjustaResultado((color1.G > color2.G) ? color1.G : color2.G);
                     b = AjustaResultado((color1.B > color2.B) ? color1.B : color2.B);
@@ -170,7 +170,7 @@ namespace ALDEREX
                 // This is the root-mean-square of the two channels, which always lies between
                 // them. For example, 200 and 100 give sqrt(50000)/sqrt(2) ≈ 158.1, which becomes
                 // 158.
-                case Numerador.MixEfectType.OVERLAY:
+                case Numerador.MixEfectType.Mezcla:
                     r = AjustaResultado((int)(Math.Sqrt((color1.R * color1.R + color2.R * color2.R )) / Math.Sqrt(2)));
                     g = AjustaResultado((int)(Math.Sqrt((color1.G * color1.G + color2.G * color2.G )) / Math.Sqrt(2)));
                     b = AjustaResultado((int)(Math.Sqrt((color1.B * color1.B + color2.B * color2.B )) / Math.Sqrt(2)));
@@ -178,7 +178,7 @@ namespace ALDEREX
                     break;
                 // When the two colours share no bits, the result falls back to color1 rather than
                 // black.
-                case Numerador.MixEfectType.AND:
+                case Numerador.MixEfectType.And:
                     r = AjustaResultado(color1.R & color2.R );
                     g = AjustaResultado(color1.G & color2.G );
                     b = AjustaResultado(color1.B & color2.B );
@@ -192,7 +192,7 @@ namespace ALDEREX
                     break;
                 // A black color1 passes color2 through. Otherwise the result is the bitwise AND of
                 // the two, inverted per channel.
-                case Numerador.MixEfectType.NAND:
+                case Numerador.MixEfectType.Nand:
 
                     if (color1.R == 0 && color1.G == 0 && color1.B == 0)
                     {
@@ -210,7 +210,7 @@ namespace ALDEREX
                         resultado = Color.FromArgb(255 - r, 255 - g, 255 - b);
                     }
                     break;
-                case Numerador.MixEfectType.OR:
+                case Numerador.MixEfectType.Or:
                     r = AjustaResultado(color1.R | color2.R );
                     g = AjustaResultado(color1.G | color2.G );
                     b = AjustaResultado(color1.B | color2.B );
@@ -218,7 +218,7 @@ namespace ALDEREX
                     break;
                 // A black color1 passes color2 through. Otherwise each channel is the OR of the
                 // two inverted channels.
-                case Numerador.MixEfectType.NOR:
+                case Numerador.MixEfectType.Nor:
                     if (color1.R == 0 && color1.G == 0 && color1.B == 0)
                     {
                         r = color2.R;
@@ -235,7 +235,7 @@ namespace ALDEREX
                     }
                     break;
                 // Identical colours would XOR to black, so they fall back to color1 instead.
-                case Numerador.MixEfectType.XOR:
+                case Numerador.MixEfectType.Xor:
                     r = AjustaResultado(color1.R ^ color2.R );
                     g = AjustaResultado(color1.G ^ color2.G );
                     b = AjustaResultado(color1.B ^ color2.B );
@@ -248,7 +248,7 @@ namespace ALDEREX
                     resultado = Color.FromArgb(r, g, b);
                     break;
                 // A black color1 stays black in this mode.
-                case Numerador.MixEfectType.XNOR:
+                case Numerador.MixEfectType.Nxor:
                     if (color1.R == 0 && color1.G == 0 && color1.B == 0)
                     {
                         r = color1.R;

@@ -84,31 +84,31 @@ namespace ALDEREX
                     // not listed here leaves the caption as it was before this call.
                     switch(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction)
                     {
-                        case LAYERDATOS.Numerador.BotonDireccion.Down:
+                        case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                             Btn_Figura.Text = "Scroll Abajo";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.Up:
+                        case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                             Btn_Figura.Text = "Scroll Arriba";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.Right:
+                        case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                             Btn_Figura.Text = "Scroll Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.Left:
+                        case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                             Btn_Figura.Text = "Scroll Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.RightUp:
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaDer:
                             Btn_Figura.Text = "Scroll Arr-Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.RightDown:
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajoDer:
                             Btn_Figura.Text = "Scroll Ab-Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.LeftUp:
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaIzq:
                             Btn_Figura.Text = "Scroll Arr-Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.LeftDown:
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajaIzq:
                             Btn_Figura.Text = "Scroll Ab-Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CuadradoDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.CuadroDentro:
                             Btn_Figura.Text = "Rect Dentro";
                             // Inward and outward shape directions have no arrow on the direction
                             // control, so they mark the centre as pressed instead. The eight arrow
@@ -117,7 +117,7 @@ namespace ALDEREX
                             // direction is shown.
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CuadradoFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.CuadroFuera:
                             Btn_Figura.Text = "Rect Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
@@ -145,23 +145,23 @@ namespace ALDEREX
                             Btn_Figura.Text = "Cruz Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.HorizLineaDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.HorLinDentro:
                             Btn_Figura.Text = "HorLinDentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.HorizLineaFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.HorlinFuera:
                             Btn_Figura.Text = "HorLinFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.VerticLineaDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.VerLinDentro:
                             Btn_Figura.Text = "VerLinDentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.VerticLineaFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.VerLinFuera:
                             Btn_Figura.Text = "VerLinFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CirculoDentroFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.CircDentroFuera:
                             Btn_Figura.Text = "CircDentroFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
@@ -170,7 +170,7 @@ namespace ALDEREX
                     // set, so the drawn state reflects the stored scroll direction.
                     ImprimeBtnScroll();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -190,7 +190,7 @@ namespace ALDEREX
                     // shared one.
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSnake.Sel_Figura_Snake);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -207,7 +207,7 @@ namespace ALDEREX
                     Cb_Figura.Items.Add("Texto");
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.Sel_Figura_Seno);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Ping:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -224,7 +224,7 @@ namespace ALDEREX
                     Cb_Figura.Items.Add("Texto");
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Equalizador:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -258,7 +258,7 @@ namespace ALDEREX
                     Cb_Figura.Items.Add("Texto");
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerExplo.Sel_Figura_Explo);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Shapes:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -292,7 +292,7 @@ namespace ALDEREX
                     Cb_Figura.Items.Add("Texto");
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGusanos.Sel_Figura_Gusanos);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.InOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -309,7 +309,7 @@ namespace ALDEREX
                     Cb_Figura.Items.Add("Texto");
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetosInOut.Sel_Figura_InOut);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -343,7 +343,7 @@ namespace ALDEREX
                     Cb_Figura.Items.Add("Texto");
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFuego.Sel_Figura);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -382,7 +382,7 @@ namespace ALDEREX
                     // first, this line must stay after the Add calls.
                     Cb_Figura.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRotacion.Sel_Figura;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ObjetoZoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -418,25 +418,25 @@ namespace ALDEREX
             {
                 // Each arrow case sets exactly one flag true and the other three false, so the
                 // if-else chain below sees a single pressed arrow.
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;

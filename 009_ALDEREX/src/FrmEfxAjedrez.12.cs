@@ -17,11 +17,11 @@ namespace ALDEREX
             // Directions ordered before Centro in the enum are treated as the eight scroll ways,
             // and Centro or any value after it lights the centre. Reordering BotonDireccion
             // changes which stored values land in which branch.
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction < Numerador.BotonDireccion.Centro)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction < Numerador.BotonDireccion.CuadroDentro)
             {
                 switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction)
                 {
-                    case Numerador.BotonDireccion.Down:
+                    case Numerador.BotonDireccion.Abajo:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -31,7 +31,7 @@ namespace ALDEREX
                         this.Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.Up:
+                    case Numerador.BotonDireccion.Arriba:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = true;
@@ -41,7 +41,7 @@ namespace ALDEREX
                         this.Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.Der:
+                    case Numerador.BotonDireccion.Derecha:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = true;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -51,7 +51,7 @@ namespace ALDEREX
                         this.Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.Izq:
+                    case Numerador.BotonDireccion.Izquierda:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = true;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -61,7 +61,7 @@ namespace ALDEREX
                         this.Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.UpDer:
+                    case Numerador.BotonDireccion.ArribaDer:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -71,7 +71,7 @@ namespace ALDEREX
                         this.Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.DwnDer:
+                    case Numerador.BotonDireccion.AbajoDer:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -81,7 +81,7 @@ namespace ALDEREX
                         this.Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.UpIzq:
+                    case Numerador.BotonDireccion.ArribaIzq:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -91,7 +91,7 @@ namespace ALDEREX
                         this.Btn_Direccion_8_1.Flag_MouseDwnUpIzq = true;
                         this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.DwnIzq:
+                    case Numerador.BotonDireccion.AbajaIzq:
                         this.Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         this.Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -121,11 +121,11 @@ namespace ALDEREX
             {
                 // Animation clears only the GIF, and image clears only the still image. Every
                 // other effect type drops both cached images.
-                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Animation)
+                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.CargarGif)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGif.ImageGif = null;
                 }
-                else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.image)
+                else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.CargarImagen)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerImage.miImage = null;
                 }
@@ -144,25 +144,25 @@ namespace ALDEREX
         {
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.Direction_Seno)
             {
-                case Numerador.BotonDireccion.Down:
+                case Numerador.BotonDireccion.Abajo:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case Numerador.BotonDireccion.Up:
+                case Numerador.BotonDireccion.Arriba:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = true;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case Numerador.BotonDireccion.Der:
+                case Numerador.BotonDireccion.Derecha:
                     this.Btn_Direccion.Flag_MouseDwnDer = true;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case Numerador.BotonDireccion.Izq:
+                case Numerador.BotonDireccion.Izquierda:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = true;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
@@ -198,25 +198,25 @@ namespace ALDEREX
         {
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSnake.Direction_Snake)
             {
-                case Numerador.BotonDireccion.Down:
+                case Numerador.BotonDireccion.Abajo:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case Numerador.BotonDireccion.Up:
+                case Numerador.BotonDireccion.Arriba:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = true;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case Numerador.BotonDireccion.Der:
+                case Numerador.BotonDireccion.Derecha:
                     this.Btn_Direccion.Flag_MouseDwnDer = true;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case Numerador.BotonDireccion.Izq:
+                case Numerador.BotonDireccion.Izquierda:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = true;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
@@ -251,25 +251,25 @@ namespace ALDEREX
         {
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerText.Direction_Text)
             {
-                case Numerador.BotonDireccion.Down:
+                case Numerador.BotonDireccion.Abajo:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case Numerador.BotonDireccion.Up:
+                case Numerador.BotonDireccion.Arriba:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = true;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case Numerador.BotonDireccion.Der:
+                case Numerador.BotonDireccion.Derecha:
                     this.Btn_Direccion.Flag_MouseDwnDer = true;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case Numerador.BotonDireccion.Izq:
+                case Numerador.BotonDireccion.Izquierda:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = true;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
@@ -390,7 +390,7 @@ namespace ALDEREX
                 // colour buffer, but the stored direction is left as it was.
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Der;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Derecha;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -398,7 +398,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Izq;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Izquierda;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -406,7 +406,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Up;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Arriba;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -414,7 +414,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Down;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.Abajo;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -422,7 +422,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.UpDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.ArribaDer;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -430,7 +430,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.DwnDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.AbajoDer;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -438,7 +438,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.UpIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.ArribaIzq;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -446,7 +446,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.DwnIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Direction = Numerador.BotonDireccion.AbajaIzq;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -481,20 +481,20 @@ namespace ALDEREX
             }
             // Snake is the only type whose direction is checked again through
             // Checa_direccionSnake. That check runs after Flag_Init has been cleared.
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Snake)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.SnakeColor)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.Flag_Init = false;
                 Checa_direccionSnake();
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Seno)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Senoide)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.Flag_Init = false;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Bullet)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Rain)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.Flag_Init = false;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.BulletConsola)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.RunningText)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.Flag_Init = false;
             }

@@ -31,13 +31,13 @@ namespace ALDEREX
             {
                 // No slider stores anything for these two effect types. Only the flag reset above
                 // and the redraw below take effect.
-                case Numerador.Effect_Type.B_COLLAR:
+                case Numerador.Effect_Type.Color:
 
                     break;
-                case Numerador.Effect_Type.B_EXPLOSION2:
+                case Numerador.Effect_Type.ColorChange:
 
                     break;
-                case Numerador.Effect_Type.B_EXPLOSION:
+                case Numerador.Effect_Type.ColorsFade:
                     if (Slider.NumSlider == 0)
                     {
                         // The cast to byte keeps only the low 8 bits in an unchecked context.
@@ -47,7 +47,7 @@ namespace ALDEREX
 
                     }
                   break;
-                case Numerador.Effect_Type.B_BAJO:
+                case Numerador.Effect_Type.Scroll:
                     if (Slider.NumSlider == 0)
                     {
 
@@ -96,7 +96,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case Numerador.Effect_Type.RAIN:
+                case Numerador.Effect_Type.Rain:
 
 
                     if (Slider.NumSlider == 0)
@@ -137,7 +137,7 @@ namespace ALDEREX
                     RefreshValueFaderRain();
 
                     break;
-                case Numerador.Effect_Type.TEXTO:
+                case Numerador.Effect_Type.RunningText:
                     if (Slider.NumSlider == 0)
                     {
 
@@ -178,7 +178,7 @@ namespace ALDEREX
 
 
                     break;
-                case Numerador.Effect_Type.SNAKE:
+                case Numerador.Effect_Type.SnakeColor:
 
                     if (Slider.NumSlider == 0)
                     {
@@ -229,7 +229,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case Numerador.Effect_Type.SENO:
+                case Numerador.Effect_Type.Senoide:
 
 
                     if (Slider.NumSlider == 0)
@@ -275,7 +275,7 @@ namespace ALDEREX
                     // The labels are refreshed for any sine slider, after the store above.
                     RefreshValueFaderSeno();
                     break;
-                case Numerador.Effect_Type.PING:
+                case Numerador.Effect_Type.Pongs:
 
 
 
@@ -333,7 +333,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case Numerador.Effect_Type.EXPLO2:
+                case Numerador.Effect_Type.Explosion:
                     if (Slider.NumSlider == 0)
                     {
 
@@ -418,7 +418,7 @@ namespace ALDEREX
                     // slider moved.
                     RefreshValueFaderExplosion();
                     break;
-                case Numerador.Effect_Type.LINE:
+                case Numerador.Effect_Type.Lineas:
 
                     if (Slider.NumSlider == 0)
                     {
@@ -479,7 +479,7 @@ namespace ALDEREX
 
                     break;
 
-                case Numerador.Effect_Type.SHAPES:
+                case Numerador.Effect_Type.Objetos:
 
                     if (Slider.NumSlider == 0)
                     {
@@ -518,7 +518,7 @@ namespace ALDEREX
                     RefreshValueFaderObjetos();
 
                     break;
-                case Numerador.Effect_Type.GUSANO:
+                case Numerador.Effect_Type.Gusanos:
 
                     if (Slider.NumSlider == 0)
                     {
@@ -566,7 +566,7 @@ namespace ALDEREX
                     // The worm labels refresh after any worm slider.
                     RefreshValueFaderGusanos();
                     break;
-                case Numerador.Effect_Type.BALL:
+                case Numerador.Effect_Type.ObjetosInOut:
                     if (Slider.NumSlider == 0)
                     {
                         Slider.Maximum = 100;
@@ -636,7 +636,7 @@ namespace ALDEREX
                     RefreshValueFaderObjetosInOut();
 
                     break;
-                case Numerador.Effect_Type.FLOWER:
+                case Numerador.Effect_Type.Petalos:
                     switch (Slider.NumSlider)
                     {
                         case 0:
@@ -730,7 +730,7 @@ namespace ALDEREX
                     // The petal labels refresh after any petal slider.
                     RefreshValueFaderPetalos();
                     break;
-                case Numerador.Effect_Type.HURACAN:
+                case Numerador.Effect_Type.Huracan:
 
                     switch (Slider.NumSlider)
                     {
@@ -836,7 +836,7 @@ namespace ALDEREX
                     // This effect has no label refresh, so only the preview redraw at the end
                     // reflects the change.
                     break;
-                case Numerador.Effect_Type.RADAR:
+                case Numerador.Effect_Type.Radar:
 
                     switch (Slider.NumSlider)
                     {
@@ -915,7 +915,7 @@ namespace ALDEREX
                     // The radar labels refresh after any radar slider.
                     RefreshValueFaderRadar();
                     break;
-                case Numerador.Effect_Type.FIRE:
+                case Numerador.Effect_Type.Fuego:
 
                     switch (Slider.NumSlider)
                     {
@@ -975,7 +975,7 @@ namespace ALDEREX
                     }
                     // Fire has no label refresh call.
                     break;
-                case Numerador.Effect_Type.MOSAICO:
+                case Numerador.Effect_Type.Mosaico:
 
 
 
@@ -1033,7 +1033,7 @@ namespace ALDEREX
                     }
                     // Mosaic has no label refresh call.
                     break;
-                case Numerador.Effect_Type.ORBIT:
+                case Numerador.Effect_Type.Orbitando:
                     switch (Slider.NumSlider)
                     {
                         case 0:
@@ -1114,7 +1114,7 @@ namespace ALDEREX
                     // The orbit labels refresh after any orbit slider.
                     RefreshValueFaderOrbita();
                     break;
-                case Numerador.Effect_Type.SPACIAL:
+                case Numerador.Effect_Type.Espacial:
 
                     switch (Slider.NumSlider)
                     {
@@ -1176,7 +1176,7 @@ namespace ALDEREX
                     }
                     // The spatial effect has no label refresh call.
                     break;
-                case Numerador.Effect_Type.PLASMA:
+                case Numerador.Effect_Type.Plasma:
 
                     switch (Slider.NumSlider)
                     {
@@ -1223,7 +1223,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.FAN:
+                case Numerador.Effect_Type.Ventilador:
 
                     switch (Slider.NumSlider)
                     {
@@ -1306,7 +1306,7 @@ namespace ALDEREX
 
                     // The fan has no label refresh call.
                     break;
-                case Numerador.Effect_Type.STARFIELD:
+                case Numerador.Effect_Type.Estrellas:
 
                     switch (Slider.NumSlider)
                     {
@@ -1363,7 +1363,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.DROPS:
+                case Numerador.Effect_Type.Gotas:
 
                     switch (Slider.NumSlider)
                     {
@@ -1387,7 +1387,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.METABALL:
+                case Numerador.Effect_Type.MetaBolas:
 
                     switch (Slider.NumSlider)
                     {
@@ -1419,7 +1419,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.SATELITE:
+                case Numerador.Effect_Type.Satelite:
 
                     switch (Slider.NumSlider)
                     {
@@ -1464,7 +1464,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.PLASMA2:
+                case Numerador.Effect_Type.Rotacion:
 
                     switch (Slider.NumSlider)
                     {
@@ -1525,7 +1525,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.PLASMA3:
+                case Numerador.Effect_Type.Acercamiento:
 
                     switch (Slider.NumSlider)
                     {
@@ -1568,7 +1568,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.PLASMA4:
+                case Numerador.Effect_Type.Relleno:
 
                     switch (Slider.NumSlider)
                     {
@@ -1620,7 +1620,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case Numerador.Effect_Type.XY:
+                case Numerador.Effect_Type.Ajedrez:
 
                     switch (Slider.NumSlider)
                     {

@@ -101,11 +101,11 @@ namespace ALDEREX
 			{
 				rb3DNormal.Checked = true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.X)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdx)
 			{
 				rb3DX.Checked = true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.Y)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdy)
 			{
 				rb3DY.Checked = true;
 			}
@@ -208,11 +208,11 @@ namespace ALDEREX
 			{
 				rb3DNormal.Checked = true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.X)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)
 			{
 				rb3DX.Checked = true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.XY)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy)
 			{
 				rb3DXY.Checked = true;
 			}

@@ -14,7 +14,7 @@ namespace ALDEREX
         {
             RefrescaRGBW1();
             LimpiarImagenesGifImagen();
-            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect = Numerador.Effect_Type.FuegoPixelado1;
+            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect = Numerador.Effect_Type.Fuego;
             VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.Flag_Init = false; // se desbloquea el fx
 
             Select_Angulo.Location = new Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(10 * porcentajeY));
@@ -133,13 +133,13 @@ namespace ALDEREX
             On_Paleta();
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerOrbita.TipoInOut)
             {
-                case Numerador.TypeInout.Lineal:
+                case Numerador.TypeInout.Normal:
                     rb3DNormal.Checked = true;
                 break;
-                case Numerador.TypeInout.FueraX:
+                case Numerador.TypeInout.fuera:
                     rb3DX.Checked = true;
                 break;
-                case Numerador.TypeInout.DentroY:
+                case Numerador.TypeInout.dentro:
                     rb3DY.Checked = true;
                 break;
             }

@@ -144,7 +144,7 @@ namespace ALDEREX
                     CargarDatosColorChange();
                     break;
             	//---------------------------------------------------
-                case Numerador.Effect_Type.ColorFade:
+                case Numerador.Effect_Type.ColorsFade:
                     CargarDatosColorFade();
                     break;
             	//--------------------------------------------------                    
@@ -157,20 +157,20 @@ namespace ALDEREX
                     CargarDatosRain();
                     break;
             	//--------------------------------------------------
-                case Numerador.Effect_Type.Snake:
+                case Numerador.Effect_Type.SnakeColor:
                     CargarDatosSnake();
                     break;
             	//-------------------------------------------------                        
-                case Numerador.Effect_Type.Text:
+                case Numerador.Effect_Type.RunningText:
                     CargarDatosRunningText();
                     break;
             	//-------------------------------------------------
-                case Numerador.Effect_Type.Sin:
+                case Numerador.Effect_Type.Senoide:
                     RefreshValueFaderSeno();
                     CargarDatosSeno();
                     break;
             	//-------------------------------------------------
-                case Numerador.Effect_Type.Ping:
+                case Numerador.Effect_Type.Pongs:
                     CargarDatosPing();
                     break;
             	//-------------------------------------------------
@@ -183,7 +183,7 @@ namespace ALDEREX
                     CargarDatosExplosion();
                     break;
             	//-------------------------------------------------
-                case Numerador.Effect_Type.Lines:
+                case Numerador.Effect_Type.Lineas:
                     CargarDatosLines();
                     break;
             	//-------------------------------------------------
@@ -192,7 +192,7 @@ namespace ALDEREX
                     CargarDatosObjetos();
                     break;
             	//-------------------------------------------------
-                case Numerador.Effect_Type.Gusano:
+                case Numerador.Effect_Type.Gusanos:
                     RefreshValueFaderGusanos();
                     CargarDatosGusanos();
                     break;
@@ -217,7 +217,7 @@ namespace ALDEREX
                     CargarDatosRadar();
                     break;
             	//-------------------------------------------------
-                case Numerador.Effect_Type.Orbital:
+                case Numerador.Effect_Type.Orbitando:
                     CargarDatosOrbitando();
                     break;
             	//-------------------------------------------------

@@ -35,7 +35,7 @@ namespace ALDEREX
                 object selectedItem = this.Cb_Figura.SelectedItem;
                 switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect)
                 {
-                    case Effect_Type.BarrerYBorrarUpDwn:
+                    case Effect_Type.Scroll:
                         // The combo index is cast straight to the enum. The order of items in
                         // Cb_Figura must therefore match the order of BotonDireccion for this
                         // effect, and of FiguraType for the cases below.
@@ -46,23 +46,23 @@ namespace ALDEREX
                         this.ImprimeBtnScroll();
                         break;
 
-                    case Effect_Type.Lluvia:
+                    case Effect_Type.Rain:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRain.Sel_Figura = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.Snake:
+                    case Effect_Type.SnakeColor:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSnake.Sel_Figura_Snake = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.Seno:
+                    case Effect_Type.Senoide:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.Sel_Figura_Seno = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.Ping:
+                    case Effect_Type.Pongs:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.Equalizador:
+                    case Effect_Type.EQ:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerEq.Sel_Figura_Eq = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
@@ -70,7 +70,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerExplo.Sel_Figura_Explo = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.Shapes:
+                    case Effect_Type.Objetos:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerShapes.Sel_Figura_Shapes = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
@@ -78,11 +78,11 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGusanos.Sel_Figura_Gusanos = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.InOut:
+                    case Effect_Type.ObjetosInOut:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetosInOut.Sel_Figura_InOut = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.Orbita:
+                    case Effect_Type.Orbitando:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerOrbita.Sel_Figura = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
@@ -98,7 +98,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSatelite.Sel_Figura = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.StarField:
+                    case Effect_Type.Estrellas:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerStarField.Sel_Figura = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
@@ -106,7 +106,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRotacion.Sel_Figura = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
 
-                    case Effect_Type.ObjetoZoom:
+                    case Effect_Type.Acercamiento:
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetoZoom.Sel_Figura = (FiguraType)this.Cb_Figura.SelectedIndex;
                         break;
                 }
@@ -213,7 +213,7 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect)
             {
 
-                case Effect_Type.Mascara2:
+                case Effect_Type.CargarGif:
                     // For Mascara2 the mapping is reversed from the other effects: a counter of -1
                     // shows ColorActive, and 1 shows ColorInActive. A counter of 0 or below is
                     // treated as inactive, so the next click sets it to 1.
@@ -234,7 +234,7 @@ namespace ALDEREX
 
                     break;
 
-                case Effect_Type.FireWork:
+                case Effect_Type.Huracan:
                     // For FireWork, Radar and Orbita, a negative value flips to 1 and shows
                     // ColorActive. Any other value, including 0, flips to -1 and shows
                     // ColorInActive. The stored value is always ±1 after a click.
@@ -267,7 +267,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case Effect_Type.Orbita:
+                case Effect_Type.Orbitando:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerOrbita.Direccion < 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerOrbita.Direccion = 1;
@@ -284,7 +284,7 @@ namespace ALDEREX
 
 
                 // ImagenFan keeps its direction as a bool. true maps to ColorActive.
-                case Effect_Type.ImagenFan:
+                case Effect_Type.Ventilador:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFan.Direction == false)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFan.Direction = true;
@@ -317,7 +317,7 @@ namespace ALDEREX
         {
             // Every effect except ImagenFan toggles the back-and-forth flag held in LayerOrbita.
             // ImagenFan uses LayerFan.Sentido2 instead.
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect != Effect_Type.ImagenFan)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect != Effect_Type.Ventilador)
             {
 
 

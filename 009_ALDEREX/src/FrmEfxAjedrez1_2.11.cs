@@ -23,7 +23,7 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                 LayerAjedrez.LyrAj2.TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.EfxRain:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     // Clear comes first so the list holds only this effect's 13 shape entries, not
                     // the items of the effect shown before.
                     Cb_Figura.Items.Clear();
@@ -45,7 +45,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                     LayerAjedrez.LyrAj2.LayerRain.Sel_Figura);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxScroll:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     // The scroll effect lists directions and in/out shapes instead of plain
                     // figures. That gives 25 entries in place of the usual 13.
                     Cb_Figura.Items.Clear();
@@ -86,82 +86,82 @@ namespace ALDEREX
                     switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                     LayerAjedrez.LyrAj2.LayerScroll.Direction)
                     {
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollDwn:
+                        case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                             Btn_Figura.Text = "Scroll Abajo";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollUp:
+                        case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                             Btn_Figura.Text = "Scroll Arriba";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollDer:
+                        case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                             Btn_Figura.Text = "Scroll Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollIzq:
+                        case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                             Btn_Figura.Text = "Scroll Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollArrDer:
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaDer:
                             Btn_Figura.Text = "Scroll Arr-Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollAbDer:
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajoDer:
                             Btn_Figura.Text = "Scroll Ab-Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollArrIzq:
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaIzq:
                             Btn_Figura.Text = "Scroll Arr-Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollAbIzq:
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajaIzq:
                             Btn_Figura.Text = "Scroll Ab-Izq";
                             break;
                         // The centre-type directions set Flag_MouseDwnCentro on the direction
                         // button. The eight plain scroll directions above leave that flag as it
                         // already was, because this method never clears it.
-                        case LAYERDATOS.Numerador.BotonDireccion.CubeIn:
+                        case LAYERDATOS.Numerador.BotonDireccion.CuadroDentro:
                             Btn_Figura.Text = "Rect Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CubeOut:
+                        case LAYERDATOS.Numerador.BotonDireccion.CuadroFuera:
                             Btn_Figura.Text = "Rect Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CirIn:
+                        case LAYERDATOS.Numerador.BotonDireccion.CirculoDentro:
                             Btn_Figura.Text = "Circ Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CirOut:
+                        case LAYERDATOS.Numerador.BotonDireccion.CirculoFuera:
                             Btn_Figura.Text = "Circ Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.EstrellaIn:
+                        case LAYERDATOS.Numerador.BotonDireccion.CorazonDentro:
                             Btn_Figura.Text = "Crzn Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.EstrellaOut:
+                        case LAYERDATOS.Numerador.BotonDireccion.CorazonFuera:
                             Btn_Figura.Text = "Crzn Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CruzIn:
+                        case LAYERDATOS.Numerador.BotonDireccion.CruzDentro:
                             Btn_Figura.Text = "Cruz Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CruzOut:
+                        case LAYERDATOS.Numerador.BotonDireccion.CruzFuera:
                             Btn_Figura.Text = "Cruz Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.LinHorIn:
+                        case LAYERDATOS.Numerador.BotonDireccion.HorLinDentro:
                             Btn_Figura.Text = "HorLinDentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.LinHorOut:
+                        case LAYERDATOS.Numerador.BotonDireccion.HorlinFuera:
                             Btn_Figura.Text = "HorLinFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.LinVerIn:
+                        case LAYERDATOS.Numerador.BotonDireccion.VerLinDentro:
                             Btn_Figura.Text = "VerLinDentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.LinVerOut:
+                        case LAYERDATOS.Numerador.BotonDireccion.VerLinFuera:
                             Btn_Figura.Text = "VerLinFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CirInOut:
+                        case LAYERDATOS.Numerador.BotonDireccion.CircDentroFuera:
                             Btn_Figura.Text = "CircDentroFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
@@ -171,7 +171,7 @@ namespace ALDEREX
                     // been set, so it sees the direction that was just loaded.
                     ImprimeBtnScroll();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxSnake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -192,7 +192,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                     LayerAjedrez.LyrAj2.LayerSnake.Sel_Figura_Snake);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxSeno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -210,7 +210,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                     LayerAjedrez.LyrAj2.LayerSeno.Sel_Figura_Seno);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxPing:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -228,7 +228,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                     LayerAjedrez.LyrAj2.LayerPings.Sel_Figura_Ping);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxEq:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -246,7 +246,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerEq.Sel_Figura_Eq);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxExplosion:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -264,7 +264,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerExplo.Sel_Figura_Explo);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxShapes:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -282,7 +282,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerShapes.Sel_Figura_Shapes);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxGusanosVel:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -300,7 +300,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerGusanos.Sel_Figura_Gusanos);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxObjetosInOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -318,7 +318,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerObjetosInOut.Sel_Figura_InOut);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxOrbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -336,7 +336,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerOrbita.Sel_Figura);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxFuego:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -354,7 +354,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerFuego.Sel_Figura);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxStarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -372,7 +372,7 @@ namespace ALDEREX
                     Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerStarField.Sel_Figura);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxRotacion1:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -400,7 +400,7 @@ namespace ALDEREX
                     Cb_Figura.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                      LayerAjedrez.LyrAj2.LayerRotacion.Sel_Figura;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EfxzoomObjeto:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -436,25 +436,25 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].
                     LayerAjedrez.LyrAj2.LayerEq.Direction_Eq)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.ScrollDwn:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.ScrollUp:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.ScrollDer:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.ScrollIzq:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;

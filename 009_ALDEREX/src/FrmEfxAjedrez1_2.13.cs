@@ -18,13 +18,13 @@ namespace ALDEREX
             // eight arrows. This relies on the enum order placing all eight directions at or below
             // DownIzq, so a new direction value added before DownIzq would fall into the switch
             // and light nothing.
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction <= BotonDireccion.DownIzq)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction <= BotonDireccion.AbajaIzq)
             {
                 // Each case sets all eight arrow flags, so exactly one arrow is shown pressed
                 // whatever the button held before.
                 switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction)
                 {
-                    case BotonDireccion.Dwn:
+                    case BotonDireccion.Abajo:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -34,7 +34,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case BotonDireccion.Up:
+                    case BotonDireccion.Arriba:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = true;
@@ -44,7 +44,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case BotonDireccion.Der:
+                    case BotonDireccion.Derecha:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = true;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -54,7 +54,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case BotonDireccion.Izq:
+                    case BotonDireccion.Izquierda:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = true;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -64,7 +64,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case BotonDireccion.UpDer:
+                    case BotonDireccion.ArribaDer:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -74,7 +74,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case BotonDireccion.DownDer:
+                    case BotonDireccion.AbajoDer:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -84,7 +84,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case BotonDireccion.UpIzq:
+                    case BotonDireccion.ArribaIzq:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -94,7 +94,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = true;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case BotonDireccion.DownIzq:
+                    case BotonDireccion.AbajaIzq:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -127,12 +127,12 @@ namespace ALDEREX
             {
                 // A Gif effect clears only the Gif slot and an Image effect clears only the image
                 // slot. Any other effect type clears both, so neither slot keeps an old picture.
-                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Gif)
+                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.CargarGif)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGif.ImageGif = null;
 
                 }
-                else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Image)
+                else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.CargarImagen)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerImage.miImage = null;
                 }
@@ -151,25 +151,25 @@ namespace ALDEREX
             // arrow.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSeno.Direction_Seno)
             {
-                case BotonDireccion.Dwn:
+                case BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case BotonDireccion.Up:
+                case BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case BotonDireccion.Der:
+                case BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case BotonDireccion.Izq:
+                case BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -202,25 +202,25 @@ namespace ALDEREX
             // centre values leave the four flags unchanged.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSnake.Direction_Snake)
             {
-                case BotonDireccion.Dwn:
+                case BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case BotonDireccion.Up:
+                case BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case BotonDireccion.Der:
+                case BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case BotonDireccion.Izq:
+                case BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -250,25 +250,25 @@ namespace ALDEREX
             // Works the same way as the sine version, but reads the text direction.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerText.Direction_Text)
             {
-                case BotonDireccion.Dwn:
+                case BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case BotonDireccion.Up:
+                case BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case BotonDireccion.Der:
+                case BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case BotonDireccion.Izq:
+                case BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -376,7 +376,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Der;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Derecha;
                     // Called after the direction is stored so the figure selector reflects the new
                     // direction.
                     Refresh_Cb_Sel_Figura();
@@ -386,7 +386,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Izq;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Izquierda;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -394,7 +394,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Up;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Arriba;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -402,7 +402,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Dwn;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.Abajo;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -410,7 +410,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.UpDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.ArribaDer;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -418,7 +418,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.DownDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.AbajoDer;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -426,7 +426,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.UpIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.ArribaIzq;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -434,7 +434,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.DownIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Direction = BotonDireccion.AbajaIzq;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -467,20 +467,20 @@ namespace ALDEREX
             }
             // The Sensor effect also runs Checa_direccionSnake after its reset. Seno, Text and
             // Snake only clear Flag_Init.
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Sensor)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.SnakeColor)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
                 Checa_direccionSnake();
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Seno)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Senoide)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Text)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.RunningText)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.Snake)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect == Effect_Type.SnakeColor)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
             }

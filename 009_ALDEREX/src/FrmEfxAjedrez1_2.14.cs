@@ -40,7 +40,7 @@ namespace ALDEREX
 			// Controlando cual es el Efecto
 			switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect) {
 				//Scroll
-				case Numerador.Effect_Type.ScrolX1:
+				case Numerador.Effect_Type.Scroll:
 					// A counter of 0 means nothing can be removed. The whole block is skipped,
 					// including the redraw, so the press only has the effect of the two
 					// assignments at the top of the handler.
@@ -97,7 +97,7 @@ namespace ALDEREX
 					}
 					break;
 					//PWM 
-				case Numerador.Effect_Type.ColorChangePWM:
+				case Numerador.Effect_Type.ColorsFade:
 					// Same rule for LayerPWM. Total_PWM must match ColorTablePWM.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPWM.Total_PWM >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPWM.Total_PWM -= 1;
@@ -122,7 +122,7 @@ namespace ALDEREX
 					break;
 				
 				//Snake
-				case Numerador.Effect_Type.Snake:
+				case Numerador.Effect_Type.SnakeColor:
 					// Same rule for LayerSnake. Total_Snake must match ColorTableSnake.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSnake.Total_Snake >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSnake.Total_Snake -= 1;
@@ -140,7 +140,7 @@ namespace ALDEREX
 					break;
 				
 				//Seno
-				case Numerador.Effect_Type.Seno:
+				case Numerador.Effect_Type.Senoide:
 					// Same rule for LayerSeno. Total_Color_Seno must match ColorTableSeno.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSeno.Total_Color_Seno >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSeno.Total_Color_Seno -= 1;
@@ -158,7 +158,7 @@ namespace ALDEREX
 					break;
 				
 				//Pings
-				case Numerador.Effect_Type.Pings:
+				case Numerador.Effect_Type.Pongs:
 					// Same rule for LayerPings. Total_Color_Ping must match ColorTablePing.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPings.Total_Color_Ping >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPings.Total_Color_Ping -= 1;
@@ -178,7 +178,7 @@ namespace ALDEREX
 					break;
 					
 				//Rain
-				case Numerador.Effect_Type.Rain1:
+				case Numerador.Effect_Type.Rain:
 					// Same rule for LayerRain. TotalColor_Rain must match ColorTableRain.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRain.TotalColor_Rain >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRain.TotalColor_Rain -= 1;
@@ -207,7 +207,7 @@ namespace ALDEREX
 					break;
 					
 				//Explo
-				case Numerador.Effect_Type.Explo:
+				case Numerador.Effect_Type.Explosion:
 					// Same rule for LayerExplo. Total_Color_Explo must match
 					// ColorTableExplo.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerExplo.Total_Color_Explo >= 1) {
@@ -226,7 +226,7 @@ namespace ALDEREX
 					break;
 				
 				//Lines
-				case Numerador.Effect_Type.Lines:
+				case Numerador.Effect_Type.Lineas:
 					// Same rule for LayerLines. Total_Color_Lines must match
 					// ColorTableLines.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerLines.Total_Color_Lines >= 1) {
@@ -259,7 +259,7 @@ namespace ALDEREX
 					break;
 					
 				//Shapes
-				case Numerador.Effect_Type.Circulos:
+				case Numerador.Effect_Type.Objetos:
 					// The Circulos type edits the LayerShapes table. Total_Color_Shapes must match
 					// ColorTableShapes.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerShapes.Total_Color_Shapes >= 1) {
@@ -278,7 +278,7 @@ namespace ALDEREX
 					break;
 				
 				//Gusanos
-				case Numerador.Effect_Type.Gusano:
+				case Numerador.Effect_Type.Gusanos:
 					// Same rule for LayerGusanos. Total_ColorGusanos must match
 					// ColorTableGusanos.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGusanos.Total_ColorGusanos >= 1) {
@@ -297,7 +297,7 @@ namespace ALDEREX
 
 				// Obj_inout_H edits LayerObjetosInOut. Total_ColorInOut must match
 				// ColorTableObjetosInOut.Count.
-				case Numerador.Effect_Type.Obj_inout_H:
+				case Numerador.Effect_Type.ObjetosInOut:
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut -= 1;
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetosInOut.ColorTableObjetosInOut.RemoveAt(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut);
@@ -383,7 +383,7 @@ namespace ALDEREX
 					break;
 				
                 // Orbita
-				case Numerador.Effect_Type.Orbita:
+				case Numerador.Effect_Type.Orbitando:
 					// Same rule for LayerOrbita. Total_Color must match its ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerOrbita.Total_Color >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerOrbita.Total_Color -= 1;
@@ -415,7 +415,7 @@ namespace ALDEREX
 					}
 					break;
 				//Fuego
-				case Numerador.Effect_Type.Temple:
+				case Numerador.Effect_Type.Fuego:
 					// This effect works differently from the others. The guard checks the list's
 					// own Count rather than the Total_Color counter. The entry to remove is picked
 					// with Count - 1, so the last color goes even when Total_Color does not match
@@ -459,7 +459,7 @@ namespace ALDEREX
 					}
 					break;
 				//Fan 
-				case Numerador.Effect_Type.Fan:
+				case Numerador.Effect_Type.Ventilador:
 					// Same rule for LayerFan. Total_Color must match its ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerFan.Total_Color >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerFan.Total_Color -= 1;
@@ -475,7 +475,7 @@ namespace ALDEREX
 					}
 					break;
 				//Star Field
-				case Numerador.Effect_Type.Star_Field:
+				case Numerador.Effect_Type.Estrellas:
 					// Same rule for LayerStarField. Total_Color must match its ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerStarField.Total_Color >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerStarField.Total_Color -= 1;
@@ -491,7 +491,7 @@ namespace ALDEREX
 					}
 					break;
 				// Gotas de agua
-				case Numerador.Effect_Type.Water_Dropp:
+				case Numerador.Effect_Type.Gotas:
 					// Water_Dropp edits LayerGotas. Total_Color must match its ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGotas.Total_Color >= 1) {
 						VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGotas.Total_Color -= 1;
@@ -507,7 +507,7 @@ namespace ALDEREX
 					}
 					break;
 				//Gravity
-				case Numerador.Effect_Type.Gravity1:
+				case Numerador.Effect_Type.MetaBolas:
 					// Gravity1 edits the LayerMetaBolas table, not a layer named after the effect
 					// type. Total_Color must match that ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerMetaBolas.Total_Color >= 1) {
@@ -540,7 +540,7 @@ namespace ALDEREX
 					}
 					break;
 				//Rotacion
-				case Numerador.Effect_Type.RotacionClock:
+				case Numerador.Effect_Type.Rotacion:
 					// RotacionClock edits LayerRotacion. Total_Color must match its
 					// ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRotacion.Total_Color >= 1) {
@@ -557,7 +557,7 @@ namespace ALDEREX
 					}
 					break;
 				//Objeto Zoom
-				case Numerador.Effect_Type.ObjetoZoomInOut:
+				case Numerador.Effect_Type.Acercamiento:
 					// ObjetoZoomInOut edits LayerObjetoZoom. Total_Color must match its
 					// ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetoZoom.Total_Color >= 1) {
@@ -575,7 +575,7 @@ namespace ALDEREX
 					break;
 				
 				//Draw Relleno
-				case Numerador.Effect_Type.Draw_Line_H:
+				case Numerador.Effect_Type.Relleno:
 					// Draw_Line_H edits the LayerRelleno table. Total_Color must match that
 					// ColorTable.Count.
 					if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRelleno.Total_Color >= 1) {

@@ -56,27 +56,27 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRain.
                         Sel_Figura = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSnake.
                         Sel_Figura_Snake = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSeno.
                         Sel_Figura_Seno = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Ping:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPings.
                         Sel_Figura_Ping = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Ecualizer:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerEq.
                         Sel_Figura_Eq = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Explode:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerExplo.
                         Sel_Figura_Explo = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Shapes:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerShapes.
                         Sel_Figura_Shapes = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
@@ -84,12 +84,12 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGusanos.
                         Sel_Figura_Gusanos = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.InOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetosInOut.
                         Sel_Figura_InOut = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerOrbita.
                         Sel_Figura = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
@@ -104,22 +104,22 @@ namespace ALDEREX
                         Sel_Figura = (LAYERDATOS.Numerador.FiguraType) Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.EffSatelite:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSatelite.
                         Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerStarField.
                         Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.RotacionPuntoEfx:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRotacion.
                         Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.ObjetoZoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetoZoom.
                         Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
@@ -233,7 +233,7 @@ namespace ALDEREX
                 // In Gif mode the colours run the other way round from the cases below: a positive
                 // counter becomes -1 and shows the active colour, and zero or any negative value
                 // becomes 1 and shows the inactive colour.
-                case LAYERDATOS.Numerador.Effect_Type.Gif:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].
                         lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGif.ContadorUpDwn > 0)
                     {
@@ -284,7 +284,7 @@ namespace ALDEREX
                         this.Btn_GifUpDwn.BackColor = ColorInActive;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
 
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.
                         LayerOrbita.Direccion < 0)
@@ -300,7 +300,7 @@ namespace ALDEREX
                         this.Btn_GifUpDwn.BackColor = ColorInActive;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
 
                     // Fan keeps its direction as a bool rather than ±1, so the toggle compares it
                     // against false.
@@ -322,7 +322,7 @@ namespace ALDEREX
                 // Landscape has no direction to flip, so this button applies a fixed speed preset
                 // instead. The stored layer value and the on-screen fader are both set, which
                 // keeps them showing the same number.
-                case LAYERDATOS.Numerador.Effect_Type.Landscape:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.
                         FaderVelocidad = 20;
 
@@ -342,7 +342,7 @@ namespace ALDEREX
         private void Btn_vaiven_Click(object sender, System.EventArgs e)
         {
             if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.
-                TypeEffect == LAYERDATOS.Numerador.Effect_Type.Fan)
+                TypeEffect == LAYERDATOS.Numerador.Effect_Type.Ventilador)
             {
                 var layerAjedrez = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2;
                 // Only -1 is treated as "off"; any other value, including 0, becomes -1 on this

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using Microsoft.VisualBasic;
 using EVVAVEL;
 using PANTA_LAYER;
@@ -30,9 +31,9 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.TypeEffect)
             {
                 // No setting is stored for Stars, but the display refresh at the end still runs.
-                case Numerador.Effect_Type.Stars:
+                case Numerador.Effect_Type.Color:
                     break;
-                case Numerador.Effect_Type.PWM:
+                case Numerador.Effect_Type.ColorsFade:
                     if (S1.NumSlider == 0)
                     {
                         // The cast to Byte keeps only the low 8 bits, because C# casts are
@@ -116,7 +117,7 @@ namespace ALDEREX
                     // no branch above.
                     RefreshValueFaderRain();
                     break;
-                case Numerador.Effect_Type.Text:
+                case Numerador.Effect_Type.RunningText:
                     if (S1.NumSlider == 0)
                     {
                         // The Text position and step sliders store raw values without clearing
@@ -148,7 +149,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
                     }
                     break;
-                case Numerador.Effect_Type.Snake:
+                case Numerador.Effect_Type.SnakeColor:
                     if (S1.NumSlider == 0)
                     {
                         // The Snake size and offset sliders store raw values without a range
@@ -185,7 +186,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSnake.Pasos = (int)((S1.Value / 100.0F) * ((Single)Math.Sqrt(Math.Pow(VariablesGlobal.GetMatrixWidth(), 2.0) + Math.Pow(VariablesGlobal.GetMatrixHeight(), 2.0)) / 2.0F));
                     }
                     break;
-                case Numerador.Effect_Type.Seno:
+                case Numerador.Effect_Type.Senoide:
                     if (S1.NumSlider == 0)
                     {
                         // None of the Seno sliders clear Flag_Init. Only the fade slider sets a
@@ -220,7 +221,7 @@ namespace ALDEREX
                     // This runs after every Seno slider event, whatever its number.
                     RefreshValueFaderSeno();
                     break;
-                case Numerador.Effect_Type.Ping:
+                case Numerador.Effect_Type.Pongs:
                     if (S1.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPings.SizeY_Ping = S1.Value;
@@ -248,7 +249,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].FadeValor = (S1.Value);
                     }
                     break;
-                case Numerador.Effect_Type.GrafEq:
+                case Numerador.Effect_Type.EQ:
                     if (S1.NumSlider == 0)
                     {
                         // The GrafEq sliders store raw values only. Slider numbers above 1 change
@@ -260,7 +261,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerEq.With_Eq = S1.Value;
                     }
                     break;
-                case Numerador.Effect_Type.Explo:
+                case Numerador.Effect_Type.Explosion:
                     if (S1.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerExplo.Fader_Particles = S1.Value;
@@ -319,7 +320,7 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerExplo.particle_angle = new int[VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerExplo.Fader_Particles, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerExplo.FaderCantidadExplosiones];
                     RefreshValueFaderExplosion();
                     break;
-                case Numerador.Effect_Type.Lines:
+                case Numerador.Effect_Type.Lineas:
                     if (S1.NumSlider == 0)
                     {
                         // Only Maximum is set for the line count, and Minimum keeps whatever value
@@ -377,7 +378,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case Numerador.Effect_Type.Shapes:
+                case Numerador.Effect_Type.Objetos:
                     if (S1.NumSlider == 0)
                     {
                         // In the Shapes effect only the maximum is set, and the minimum keeps its
@@ -777,7 +778,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case Numerador.Effect_Type.Orbita:
+                case Numerador.Effect_Type.Orbitando:
                     switch (S1.NumSlider)
                     {
                         case 0:
@@ -911,7 +912,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case Numerador.Effect_Type.Fan:
+                case Numerador.Effect_Type.Ventilador:
                     switch (S1.NumSlider)
                     {
                         // In the Fan effect only the two zoom sliders (0 and 2) clear Flag_Init.
@@ -950,7 +951,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case Numerador.Effect_Type.Stars2:
+                case Numerador.Effect_Type.Estrellas:
                     switch (S1.NumSlider)
                     {
                         // In the Stars2 effect, sliders 0, 1, 2, 5 and 6 clear Flag_Init, while 3,
@@ -1078,7 +1079,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case Numerador.Effect_Type.ObjetoZoom:
+                case Numerador.Effect_Type.Acercamiento:
                     switch (S1.NumSlider)
                     {
                         case 0:
@@ -1103,7 +1104,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case Numerador.Effect_Type.Rellena:
+                case Numerador.Effect_Type.Relleno:
                     switch (S1.NumSlider)
                     {
                         // No Rellena slider clears Flag_Init or sets a range. Each one stores the
@@ -1134,7 +1135,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case Numerador.Effect_Type.Check:
+                case Numerador.Effect_Type.Ajedrez:
                     switch (S1.NumSlider)
                     {
                         case 0:

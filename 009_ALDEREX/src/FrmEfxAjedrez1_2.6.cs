@@ -126,15 +126,15 @@ namespace ALDEREX
 
             // Exactly one radio is checked. Any TypeVision other than Normal, X or Y falls to the
             // else branch and selects 3D XY.
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision == Numerador.TypeTresd.TresDNormal)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision == Numerador.TypeTresd.Normal)
             {
                 rb3DNormal.Checked = true;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision == Numerador.TypeTresd.TresDX)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdx)
             {
                 rb3DX.Checked = true;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision == Numerador.TypeTresd.TresDY)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdy)
             {
                 rb3DY.Checked = true;
             }
@@ -264,15 +264,15 @@ namespace ALDEREX
             // There is no else branch. If TypeVision is none of Normal, X or XY, the radios keep
             // whatever check they had before. Note that TresDY has no branch here, although rb3DY
             // is placed.
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.TresDNormal)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
             {
                 rb3DNormal.Checked = true;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.TresDX)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)
             {
                 rb3DX.Checked = true;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.TresDXY)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy)
             {
                 rb3DXY.Checked = true;
             }

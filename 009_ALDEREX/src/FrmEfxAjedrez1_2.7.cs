@@ -1,5 +1,6 @@
 using GRAFICODISPLAY;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using LAYERROBOTICA;
 using ALVEREN;
 using System;
@@ -193,10 +194,10 @@ namespace ALDEREX
                 case Numerador.TypeInout.Normal:
                     rb3DNormal.Checked = true;
                     break;
-                case Numerador.TypeInout.InToOut:
+                case Numerador.TypeInout.fuera:
                     rb3DX.Checked = true;
                     break;
-                case Numerador.TypeInout.OutToIn:
+                case Numerador.TypeInout.dentro:
                     rb3DX.Checked = true;
                     break;
             }

@@ -131,105 +131,105 @@ namespace ALDEREX
             // current sizes. Effect types not listed here leave the editor unchanged.
             switch (TypeEfect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.COLOR_FIJO:
+                case LAYERDATOS.Numerador.Effect_Type.Color:
                     CargarDatosColor();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.COLOR_CHANGE:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     CargarDatosColorChange();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.COLOR_FADE:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     CargarDatosColorFade();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.LRTOL:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     CargarDatosScroll();
                     break;
                 // The refresh runs first so the rain size matches the matrix that is selected now,
                 // not the one the values were saved against.
-                case LAYERDATOS.Numerador.Effect_Type.RAIN:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     RefreshValueFaderRain();
                     CargarDatosRain();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.SNAKE:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     CargarDatosSnake();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.TEXT:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     CargarDatosRunningText();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.WAVE:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     RefreshValueFaderSeno();
                     CargarDatosSeno();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PING:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     CargarDatosPing();
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.EQ:
                     CargarDatosEQ();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EXPLOSION:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     RefreshValueFaderExplosion();
                     CargarDatosExplosion();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.LINES:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     CargarDatosLines();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.OBJETO:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     RefreshValueFaderObjetos();
                     CargarDatosObjetos();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.GUSANOS:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     RefreshValueFaderGusanos();
                     CargarDatosGusanos();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.OBJETO_IN_OUT:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     RefreshValueFaderObjetosInOut();
                     CargarDatosObjetosInOut();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PETALOS:
+                case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     RefreshValueFaderPetalos();
                     CargarDatosPetalos();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.HURACAN:
+                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                     RefreshValueFaderHuracan();
                     CargarDatosHuracan();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.RADAR:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     RefreshValueFaderRadar();
                     CargarDatosRadar();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ORBITANDO:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     CargarDatosOrbitando();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.FUEGO:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     CargarDatosFuego();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ESPACIAL:
+                case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     CargarDatosEspacial();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PLASMA:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     CargarDatosPlasma();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.VENTILADOR:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     CargarDatosVentilador();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ESTRELLAS:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     CargarDatosEstrellas();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.GOTAS:
+                case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     CargarDatosGotas();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.METABOLAS:
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                     CargarDatosMetaBolas();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.SATELITE:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     CargarDatosSatelite();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ROTACION:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     CargarDatosRotacion();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ACERCAMIENTO:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     CargarDatosAcercamiento();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.RELLENO:
+                case LAYERDATOS.Numerador.Effect_Type.Relleno:
                     CargarDatosRelleno();
                     break;
             }

@@ -23,13 +23,13 @@ namespace ALDEREX
         {
             // Only the eight arrow directions light an arrow; this relies on the enum placing them
             // all at or below DownIzq, so any value above DownIzq lights the centre instead.
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction <= LAYERDATOS.Numerador.BotonDireccion.DownIzq)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction <= LAYERDATOS.Numerador.BotonDireccion.AbajaIzq)
             {
                 // Each case clears all eight arrow flags and sets one, so exactly one arrow shows
                 // as pressed after a repaint.
                 switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction)
                 {
-                    case LAYERDATOS.Numerador.BotonDireccion.Down:
+                    case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -40,7 +40,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
 
                         break;
-                    case LAYERDATOS.Numerador.BotonDireccion.Up:
+                    case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = true;
@@ -51,7 +51,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
 
                         break;
-                    case LAYERDATOS.Numerador.BotonDireccion.Right:
+                    case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = true;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -62,7 +62,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
 
                         break;
-                    case LAYERDATOS.Numerador.BotonDireccion.Left:
+                    case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = true;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -73,7 +73,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
 
                         break;
-                    case LAYERDATOS.Numerador.BotonDireccion.UpDer:
+                    case LAYERDATOS.Numerador.BotonDireccion.ArribaDer:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -84,7 +84,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
 
                         break;
-                    case LAYERDATOS.Numerador.BotonDireccion.DownDer:
+                    case LAYERDATOS.Numerador.BotonDireccion.AbajoDer:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -95,7 +95,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
 
                         break;
-                    case LAYERDATOS.Numerador.BotonDireccion.UpIzq:
+                    case LAYERDATOS.Numerador.BotonDireccion.ArribaIzq:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -105,7 +105,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = true;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case LAYERDATOS.Numerador.BotonDireccion.DownIzq:
+                    case LAYERDATOS.Numerador.BotonDireccion.AbajaIzq:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -137,11 +137,11 @@ namespace ALDEREX
             if (VariablesGlobal.No_Layer_Selected < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count)
             {
                 // A GIF effect drops only its GIF and an Image effect drops only its image.
-                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Gif)
+                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarGif)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGif.ImageGif = null;
                 }
-                else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Image)
+                else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarImagen)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerImage.miImage = null;
 
@@ -162,7 +162,7 @@ namespace ALDEREX
             // previous values and the chain below acts on those.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSeno.Direction_Seno)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
 
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
@@ -170,7 +170,7 @@ namespace ALDEREX
                     Btn_Direccion.Flag_MouseDwnDwn = true;
 
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
 
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
@@ -178,7 +178,7 @@ namespace ALDEREX
                     Btn_Direccion.Flag_MouseDwnDwn = false;
 
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
 
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
@@ -186,7 +186,7 @@ namespace ALDEREX
                     Btn_Direccion.Flag_MouseDwnDwn = false;
 
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
 
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
@@ -226,25 +226,25 @@ namespace ALDEREX
             // leaves the flags unchanged.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSnake.Direction_Snake)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -279,25 +279,25 @@ namespace ALDEREX
             // leaves the flags unchanged.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerText.Direction_Text)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -405,7 +405,7 @@ namespace ALDEREX
                 // click changes no direction.
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Right;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Derecha;
                     Refresh_Cb_Sel_Figura();
 
                 }
@@ -414,7 +414,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Left;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
                     Refresh_Cb_Sel_Figura();
 
                 }
@@ -423,7 +423,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Up;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Arriba;
                     Refresh_Cb_Sel_Figura();
 
                 }
@@ -432,7 +432,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Down;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Abajo;
                     Refresh_Cb_Sel_Figura();
 
                 }
@@ -441,7 +441,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.UpDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.ArribaDer;
                     Refresh_Cb_Sel_Figura();
 
                 }
@@ -450,7 +450,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.DownDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.AbajoDer;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -458,7 +458,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.UpIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.ArribaIzq;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -466,7 +466,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.DownIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.AbajaIzq;
                     Refresh_Cb_Sel_Figura();
                 }
             }
@@ -501,22 +501,22 @@ namespace ALDEREX
             
             // Snake, sine and both clock effects clear Flag_Init; other effect types, such as
             // Text, leave it as it is.
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Snake)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.SnakeColor)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Flag_Init = false;
                 // Checa_direccionSnake runs only after Flag_Init has been cleared for the snake
                 // effect.
                 Checa_direccionSnake();
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Sen)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Senoide)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Flag_Init = false;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Reloj_Ascendente)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Rain)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Flag_Init = false;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Reloj_Descendente)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.RunningText)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Flag_Init = false;
             }

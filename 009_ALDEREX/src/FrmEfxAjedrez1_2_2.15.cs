@@ -39,7 +39,7 @@ namespace ALDEREX
             // throws ArgumentOutOfRangeException after the count has already been lowered.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect)
             {
-                case Num.Effect_Type.Effect_Colors_Fill_Scroll:
+                case Num.Effect_Type.Scroll:
                     // With a count of zero this case does nothing: no entry is removed, no
                     // position is reset and the palette is not repainted. Through this handler the
                     // count is never left at zero, because the refill below restores it to 1.
@@ -76,7 +76,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Colors_Fill_Change:
+                case Num.Effect_Type.ColorChange:
                     // Same pattern as the scroll case, on Total_Change and ColorTableChange.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerChgd.Total_Change >= 1)
                     {
@@ -96,7 +96,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Colors_Fill_Palette:
+                case Num.Effect_Type.ColorsFade:
                     // Same pattern on Total_PWM and ColorTablePWM.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPWM.Total_PWM >= 1)
                     {
@@ -123,7 +123,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Snake:
+                case Num.Effect_Type.SnakeColor:
                     // Same pattern on Total_Snake and ColorTableSnake.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSnake.Total_Snake >= 1)
                     {
@@ -142,7 +142,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Seno:
+                case Num.Effect_Type.Senoide:
                     // Same pattern on Total_Color_Seno and ColorTableSeno.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSeno.Total_Color_Seno >= 1)
                     {
@@ -161,7 +161,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Ping:
+                case Num.Effect_Type.Pongs:
                     // Same pattern on Total_Color_Ping and ColorTablePing.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPings.Total_Color_Ping >= 1)
                     {
@@ -181,7 +181,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Rain:
+                case Num.Effect_Type.Rain:
                     // Same pattern on TotalColor_Rain and ColorTableRain.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRain.TotalColor_Rain >= 1)
                     {
@@ -209,7 +209,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Explo:
+                case Num.Effect_Type.Explosion:
                     // Same pattern on Total_Color_Explo and ColorTableExplo.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerExplo.Total_Color_Explo >= 1)
                     {
@@ -228,7 +228,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Lines:
+                case Num.Effect_Type.Lineas:
                     // Same pattern on Total_Color_Lines and ColorTableLines.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerLines.Total_Color_Lines >= 1)
                     {
@@ -260,7 +260,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Flag_Init = false;
                     }
                     break;
-                case Num.Effect_Type.Effect_Shapes:
+                case Num.Effect_Type.Objetos:
                     // Same pattern on Total_Color_Shapes and ColorTableShapes.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerShapes.Total_Color_Shapes >= 1)
                     {
@@ -279,7 +279,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Gusanos:
+                case Num.Effect_Type.Gusanos:
                     // Same pattern on Total_ColorGusanos and ColorTableGusanos.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGusanos.Total_ColorGusanos >= 1)
                     {
@@ -298,7 +298,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Objetos_In_Out:
+                case Num.Effect_Type.ObjetosInOut:
                     // Same pattern on Total_ColorInOut and ColorTableObjetosInOut.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut >= 1)
                     {
@@ -317,7 +317,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Petalos:
+                case Num.Effect_Type.Petalos:
                     // Same pattern on Total_ColorPetalos and ColorTablePetalos.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPetalos.Total_ColorPetalos >= 1)
                     {
@@ -336,7 +336,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Huracan:
+                case Num.Effect_Type.Huracan:
                     // Same pattern on Total_Color_Huracan and ColorTableHuracan.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.Total_Color_Huracan >= 1)
                     {
@@ -355,7 +355,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Radar:
+                case Num.Effect_Type.Radar:
                     // Same pattern on Total_Color_Radar and ColorTableRadar.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRadar.Total_Color_Radar >= 1)
                     {
@@ -374,7 +374,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Mosaico:
+                case Num.Effect_Type.Mosaico:
                     // Same pattern on TotalColor_Mosaico and ColorTableMosaico.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerMosaico.TotalColor_Mosaico >= 1)
                     {
@@ -393,7 +393,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Orbita:
+                case Num.Effect_Type.Orbitando:
                     // Same pattern on LayerOrbita's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerOrbita.Total_Color >= 1)
                     {
@@ -412,7 +412,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Espacial:
+                case Num.Effect_Type.Espacial:
                     // Same pattern on LayerEspacial's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerEspacial.Total_Color >= 1)
                     {
@@ -431,7 +431,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Fuego:
+                case Num.Effect_Type.Fuego:
                     // This case guards on the list's own Count rather than on Total_Color. The
                     // entry removed below is chosen from ColorTable.Count, so it is always the
                     // last entry, whatever Total_Color holds.
@@ -459,7 +459,7 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Flag_Init = false;
                     PaletaColor2Ajedrez.Invalidate();
                     break;
-                case Num.Effect_Type.Effect_Plasma:
+                case Num.Effect_Type.Plasma:
                     // Same pattern on LayerPlasma's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPlasma.Total_Color >= 1)
                     {
@@ -479,7 +479,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Fan:
+                case Num.Effect_Type.Ventilador:
                     // Same pattern on LayerFan's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerFan.Total_Color >= 1)
                     {
@@ -499,7 +499,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_StarField:
+                case Num.Effect_Type.Estrellas:
                     // Same pattern on LayerStarField's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerStarField.Total_Color >= 1)
                     {
@@ -519,7 +519,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Gotas:
+                case Num.Effect_Type.Gotas:
                     // Same pattern on LayerGotas's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGotas.Total_Color >= 1)
                     {
@@ -539,7 +539,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_MetaBolas:
+                case Num.Effect_Type.MetaBolas:
                     // Same pattern on LayerMetaBolas's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerMetaBolas.Total_Color >= 1)
                     {
@@ -559,7 +559,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Satelite:
+                case Num.Effect_Type.Satelite:
                     // Same pattern on LayerSatelite's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSatelite.Total_Color >= 1)
                     {
@@ -579,7 +579,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Rotacion:
+                case Num.Effect_Type.Rotacion:
                     // Same pattern on LayerRotacion's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRotacion.Total_Color >= 1)
                     {
@@ -599,7 +599,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_ObjetoZoom:
+                case Num.Effect_Type.Acercamiento:
                     // Same pattern on LayerObjetoZoom's Total_Color and ColorTable.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetoZoom.Total_Color >= 1)
                     {
@@ -619,7 +619,7 @@ namespace ALDEREX
                         PaletaColor2Ajedrez.Invalidate();
                     }
                     break;
-                case Num.Effect_Type.Effect_Relleno:
+                case Num.Effect_Type.Relleno:
                     // Same pattern on LayerRelleno's Total_Color and ColorTable. Example: 2
                     // colours become 1; deleting again removes that one and leaves a single black
                     // entry with a count of 1.

@@ -50,39 +50,39 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRain.Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSnake.Sel_Figura_Snake = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSeno.Sel_Figura_Seno = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Ping:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPings.Sel_Figura_Ping = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Eq:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerEq.Sel_Figura_Eq = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Explo:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerExplo.Sel_Figura_Explo = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.MovingShapes:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerShapes.Sel_Figura_Shapes = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                 case LAYERDATOS.Numerador.Effect_Type.MatrixXmas:
+                 case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGusanos.Sel_Figura_Gusanos = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-               case LAYERDATOS.Numerador.Effect_Type.ObjetcInOut:
+               case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetosInOut.Sel_Figura_InOut = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Orbital:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerOrbita.Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
@@ -98,14 +98,14 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSatelite.Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerStarField.Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
 
                 case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRotacion.Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Objetozoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetoZoom.Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
             }
@@ -200,7 +200,7 @@ namespace ALDEREX
         {
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Gif:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     // For Gif, a positive counter becomes -1 and the button turns active. Zero or
                     // a negative counter becomes 1 and the button turns inactive. Here, active
                     // means -1, which is the opposite of the cases below.
@@ -239,7 +239,7 @@ namespace ALDEREX
                     this.Btn_GifUpDwn.BackColor = ColorInActive;
                     return;
 
-                case LAYERDATOS.Numerador.Effect_Type.Orbital:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerOrbita.Direccion < 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerOrbita.Direccion = 1;
@@ -250,7 +250,7 @@ namespace ALDEREX
                     this.Btn_GifUpDwn.BackColor = ColorInActive;
                     return;
 
-                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     // Fan keeps its direction as a bool. false becomes true and the button turns
                     // active.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerFan.Direction == false)
@@ -265,7 +265,7 @@ namespace ALDEREX
                 // ObjetcDetecter does not toggle anything. It resets the speed to fixed values in
                 // both the layer data and the on-screen slider, so the two stay in step. The
                 // button colour is left unchanged.
-                case LAYERDATOS.Numerador.Effect_Type.ObjetcDetecter:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.FaderVelocidad = 20;
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Fader_Speed = 5843;
                     Fader_Speed.Value = 5843;
@@ -279,7 +279,7 @@ namespace ALDEREX
         /// </summary>
         private void Btn_vaiven_Click(object sender, EventArgs e)
         {
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Fan)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Ventilador)
             {
                 // Only -1 counts as off. Any other value, including 0, is set to -1 and the button
                 // turns inactive.

@@ -31,13 +31,13 @@ namespace ALDEREX
 			{
 				// These two effect types store no slider value, but they still clear Flag_Init1Aj
 				// above and refresh the display below.
-				case LAYERDATOS.Numerador.Effect_Type.GifTransition:
+				case LAYERDATOS.Numerador.Effect_Type.Color:
 		
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.FaderWhite:
+				case LAYERDATOS.Numerador.Effect_Type.ColorChange:
 				
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.GifAlpha:
+				case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -49,7 +49,7 @@ namespace ALDEREX
 					}
 					break;
 
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Zoom:
+				case LAYERDATOS.Numerador.Effect_Type.Scroll:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -90,7 +90,7 @@ namespace ALDEREX
 						VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerScroll.FaderPixel = slider.Value;
 					}
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Rain:
+				case LAYERDATOS.Numerador.Effect_Type.Rain:
 					
 					//Alpha
 					
@@ -134,7 +134,7 @@ namespace ALDEREX
 					RefreshValueFaderRain();
 					
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Text:
+				case LAYERDATOS.Numerador.Effect_Type.RunningText:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -171,7 +171,7 @@ namespace ALDEREX
 					}
 
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Snake:
+				case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -217,7 +217,7 @@ namespace ALDEREX
 					}
 					
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Seno:
+				case LAYERDATOS.Numerador.Effect_Type.Senoide:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -261,7 +261,7 @@ namespace ALDEREX
 
 					break;
 				
-				case  LAYERDATOS.Numerador.Effect_Type.Fader_Ping:
+				case  LAYERDATOS.Numerador.Effect_Type.Pongs:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -300,7 +300,7 @@ namespace ALDEREX
 
 					break;
 				
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Eq:
+				case LAYERDATOS.Numerador.Effect_Type.EQ:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -314,7 +314,7 @@ namespace ALDEREX
 					}
 
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Explotion:
+				case LAYERDATOS.Numerador.Effect_Type.Explosion:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -392,7 +392,7 @@ namespace ALDEREX
 					RefreshValueFaderExplosion();
 					
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Lines:
+				case LAYERDATOS.Numerador.Effect_Type.Lineas:
 
 					if(slider.NumSlider == 0)
 					{
@@ -455,7 +455,7 @@ namespace ALDEREX
 					}
 					
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Random_Object:
+				case LAYERDATOS.Numerador.Effect_Type.Objetos:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -486,7 +486,7 @@ namespace ALDEREX
 					
 					RefreshValueFaderObjetos();
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Gusanos:
+				case LAYERDATOS.Numerador.Effect_Type.Gusanos:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -538,7 +538,7 @@ namespace ALDEREX
 					
 					break;
 				
-				case LAYERDATOS.Numerador.Effect_Type.Fader_ObjIn_ObjOut:
+				case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -614,7 +614,7 @@ namespace ALDEREX
 					
 					break;
 					
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Petalo:
+				case LAYERDATOS.Numerador.Effect_Type.Petalos:
 					
 					//alpha
 					if(slider.NumSlider == 0)
@@ -707,7 +707,7 @@ namespace ALDEREX
 					// value derived from it have been written.
 					RefreshValueFaderPetalos();
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Huracan:
+				case LAYERDATOS.Numerador.Effect_Type.Huracan:
 		
 					switch(slider.NumSlider)
 					{
@@ -819,7 +819,7 @@ namespace ALDEREX
 					}
 					
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Radar:
+				case LAYERDATOS.Numerador.Effect_Type.Radar:
 					
 					switch(slider.NumSlider)
 					{
@@ -901,7 +901,7 @@ namespace ALDEREX
 					
 					RefreshValueFaderRadar();
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Fuego:
+				case LAYERDATOS.Numerador.Effect_Type.Fuego:
 					
 					switch(slider.NumSlider)
 					{
@@ -956,7 +956,7 @@ namespace ALDEREX
 					}
 	
 					break;
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Mosaico:
+				case LAYERDATOS.Numerador.Effect_Type.Mosaico:
 					
 					switch(slider.NumSlider)
 					{
@@ -1007,7 +1007,7 @@ namespace ALDEREX
 					
 					break;
 				
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Orbitas:
+				case LAYERDATOS.Numerador.Effect_Type.Orbitando:
 					
 					switch(slider.NumSlider)
 					{
@@ -1103,7 +1103,7 @@ namespace ALDEREX
 					RefreshValueFaderOrbita();
 					break;
 					
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Caminando_3D:
+				case LAYERDATOS.Numerador.Effect_Type.Espacial:
 					
 					switch(slider.NumSlider)
 					{
@@ -1173,7 +1173,7 @@ namespace ALDEREX
 					break;
 					
 					
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Plasma:
+				case LAYERDATOS.Numerador.Effect_Type.Plasma:
 					
 					switch(slider.NumSlider)
 					{
@@ -1221,7 +1221,7 @@ namespace ALDEREX
 					
 					break;
 		
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Fan:
+				case LAYERDATOS.Numerador.Effect_Type.Ventilador:
 					
 					switch(slider.NumSlider)
 					{
@@ -1305,7 +1305,7 @@ namespace ALDEREX
 					
 					break;
 		
-				case LAYERDATOS.Numerador.Effect_Type.Fader_StarField:
+				case LAYERDATOS.Numerador.Effect_Type.Estrellas:
 					
 					switch(slider.NumSlider)
 					{
@@ -1376,7 +1376,7 @@ namespace ALDEREX
 					
 					break;
 		
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Gotas:
+				case LAYERDATOS.Numerador.Effect_Type.Gotas:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -1393,7 +1393,7 @@ namespace ALDEREX
 					
 					break;
 		
-				case LAYERDATOS.Numerador.Effect_Type.Fader_MetaBolas:
+				case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -1416,7 +1416,7 @@ namespace ALDEREX
 					
 					break;
 		
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Satelite:
+				case LAYERDATOS.Numerador.Effect_Type.Satelite:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -1454,7 +1454,7 @@ namespace ALDEREX
 					
 					break;
 					
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Rota_Imgs:
+				case LAYERDATOS.Numerador.Effect_Type.Rotacion:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -1501,7 +1501,7 @@ namespace ALDEREX
 					
 					break;
 					
-				case LAYERDATOS.Numerador.Effect_Type.Fader_ObjetoZoom:
+				case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -1535,7 +1535,7 @@ namespace ALDEREX
 					
 					break;
 					
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Relleno:
+				case LAYERDATOS.Numerador.Effect_Type.Relleno:
 					
 					if(slider.NumSlider == 0)
 					{
@@ -1581,7 +1581,7 @@ namespace ALDEREX
 					
 					break;
 					
-				case LAYERDATOS.Numerador.Effect_Type.Fader_Wave:
+				case LAYERDATOS.Numerador.Effect_Type.Ajedrez:
 					
 					if(slider.NumSlider == 0)
 					{

@@ -100,11 +100,11 @@ namespace ALDEREX
 			{
 				rb3DNormal.Checked=true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision==LAYERDATOS.Numerador.TypeTresd._3DX)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision==LAYERDATOS.Numerador.TypeTresd.Tresdx)
 			{
 				rb3DX.Checked=true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision==LAYERDATOS.Numerador.TypeTresd._3DY)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPetalos.TypeVision==LAYERDATOS.Numerador.TypeTresd.Tresdy)
 			{
 				rb3DY.Checked=true;
 			}
@@ -211,11 +211,11 @@ namespace ALDEREX
 			{
 				rb3DNormal.Checked=true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision==LAYERDATOS.Numerador.TypeTresd._3DX)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision==LAYERDATOS.Numerador.TypeTresd.Tresdx)
 			{
 				rb3DX.Checked=true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision==LAYERDATOS.Numerador.TypeTresd._3Dsimple)
+			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision==LAYERDATOS.Numerador.TypeTresd.Tresdxy)
 			{
 				rb3DXY.Checked=true;
 			}

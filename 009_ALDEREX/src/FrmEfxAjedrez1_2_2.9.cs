@@ -227,17 +227,17 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerOrbita.TipoInOut)
             {
                 //inoutNormal
-                case LAYERDATOS.Numerador.TypeInout.InOutNormal: 
+                case LAYERDATOS.Numerador.TypeInout.Normal: 
                     // Setting Checked to true on one radio button clears the others that share its
                     // container.
                     rb3DNormal.Checked = true;
                     break;
                 //inoutY
-                case LAYERDATOS.Numerador.TypeInout.InOutY: 
+                case LAYERDATOS.Numerador.TypeInout.dentro: 
                     rb3DX.Checked = true;
                     break;
                 //inoutX
-                case LAYERDATOS.Numerador.TypeInout.InOutX:
+                case LAYERDATOS.Numerador.TypeInout.fuera:
                     rb3DX.Checked = true;
                     break;
             }

@@ -69,20 +69,20 @@ namespace ALDEREX
                         case LAYERDATOS.Numerador.BotonDireccion.Arriba: Btn_Figura.Text = "Scroll Arriba"; break;
                         case LAYERDATOS.Numerador.BotonDireccion.Derecha: Btn_Figura.Text = "Scroll Der"; break;
                         case LAYERDATOS.Numerador.BotonDireccion.Izquierda: Btn_Figura.Text = "Scroll Izq"; break;
-                        case LAYERDATOS.Numerador.BotonDireccion.DerArriba: Btn_Figura.Text = "Scroll Arr-Der"; break;
-                        case LAYERDATOS.Numerador.BotonDireccion.DerAbajo: Btn_Figura.Text = "Scroll Ab-Der"; break;
-                        case LAYERDATOS.Numerador.BotonDireccion.IzqArriba : Btn_Figura.Text = "Scroll Arr-Izq"; break;
-                        case LAYERDATOS.Numerador.BotonDireccion.IzqAbajo : Btn_Figura.Text = "Scroll Ab-Izq"; break;
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaDer: Btn_Figura.Text = "Scroll Arr-Der"; break;
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajoDer: Btn_Figura.Text = "Scroll Ab-Der"; break;
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaIzq : Btn_Figura.Text = "Scroll Arr-Izq"; break;
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajaIzq : Btn_Figura.Text = "Scroll Ab-Izq"; break;
                         case LAYERDATOS.Numerador.BotonDireccion.CuadroDentro : Btn_Figura.Text = "Rect Dentro"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.CuadroFuera : Btn_Figura.Text = "Rect Fuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CircDentro : Btn_Figura.Text = "Circ Dentro"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
-                        case LAYERDATOS.Numerador.BotonDireccion.CircFuera : Btn_Figura.Text = "Circ Fuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
+                        case LAYERDATOS.Numerador.BotonDireccion.CirculoDentro : Btn_Figura.Text = "Circ Dentro"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
+                        case LAYERDATOS.Numerador.BotonDireccion.CirculoFuera : Btn_Figura.Text = "Circ Fuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.CruzDentro : Btn_Figura.Text = "Crzn Dentro"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.CruzFuera : Btn_Figura.Text = "Crzn Fuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.RectDentro : Btn_Figura.Text = "Cruz Dentro"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.RectFuera : Btn_Figura.Text = "Cruz Fuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.HorLinDentro : Btn_Figura.Text = "HorLinDentro"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
-                        case LAYERDATOS.Numerador.BotonDireccion.HorLinFuera : Btn_Figura.Text = "HorLinFuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
+                        case LAYERDATOS.Numerador.BotonDireccion.HorlinFuera : Btn_Figura.Text = "HorLinFuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.VerLinDentro : Btn_Figura.Text = "VerLinDentro"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.VerLinFuera : Btn_Figura.Text = "VerLinFuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
                         case LAYERDATOS.Numerador.BotonDireccion.CircDentroFuera: Btn_Figura.Text = "CircDentroFuera"; Btn_Direccion.Flag_MouseDwnCentro = true; break;
@@ -92,7 +92,7 @@ namespace ALDEREX
                 #endregion
 
                 #region Snake
-                case LAYERDATOS.Numerador.Effect_Type.Off_Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -112,7 +112,7 @@ namespace ALDEREX
                 #endregion
 
                 #region Seno
-                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -132,7 +132,7 @@ namespace ALDEREX
                 #endregion
 
                 #region Ping
-                case LAYERDATOS.Numerador.Effect_Type.Ping:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -192,7 +192,7 @@ namespace ALDEREX
                 #endregion
 
                 #region Shapes
-                case LAYERDATOS.Numerador.Effect_Type.Shape:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -212,7 +212,7 @@ namespace ALDEREX
                 #endregion
 
                 #region Gusanos
-                case LAYERDATOS.Numerador.Effect_Type.Gusano:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -232,7 +232,7 @@ namespace ALDEREX
                 #endregion
 
                 #region In-Out
-                case LAYERDATOS.Numerador.Effect_Type.InOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -252,7 +252,7 @@ namespace ALDEREX
                 #endregion
 
                 #region Orbita
-                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -292,7 +292,7 @@ namespace ALDEREX
                 #endregion
 
                 #region StarField
-                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");
@@ -333,7 +333,7 @@ namespace ALDEREX
                 #endregion
 
                 #region ObjetoZoom
-                case LAYERDATOS.Numerador.Effect_Type.ObjetoZoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
                     Cb_Figura.Items.Add("FillRectangulo");

@@ -120,16 +120,16 @@ namespace ALDEREX
             // match the current matrix size. Effect types not listed here load nothing.
             switch (TypeEfect)
             {
-                case Numerador.Effect_Type.ColorFijo:
+                case Numerador.Effect_Type.Color:
                     CargarDatosColor();
                     break;
                 case Numerador.Effect_Type.ColorChange:
                     CargarDatosColorChange();
                     break;
-                case Numerador.Effect_Type.ColorFade:
+                case Numerador.Effect_Type.ColorsFade:
                     CargarDatosColorFade();
                     break;
-                case Numerador.Effect_Type.Scrolling:
+                case Numerador.Effect_Type.Scroll:
                     CargarDatosScroll();
                     break;
                 case Numerador.Effect_Type.Rain:
@@ -138,17 +138,17 @@ namespace ALDEREX
                     RefreshValueFaderRain();
                     CargarDatosRain();
                     break;
-                case Numerador.Effect_Type.Snake:
+                case Numerador.Effect_Type.SnakeColor:
                     CargarDatosSnake();
                     break;
-                case Numerador.Effect_Type.RunningTxtScroll:
+                case Numerador.Effect_Type.RunningText:
                     CargarDatosRunningText();
                     break;
-                case Numerador.Effect_Type.Senoidal:
+                case Numerador.Effect_Type.Senoide:
                     RefreshValueFaderSeno();
                     CargarDatosSeno();
                     break;
-                case Numerador.Effect_Type.Ping:
+                case Numerador.Effect_Type.Pongs:
                     CargarDatosPing();
                     break;
                 case Numerador.Effect_Type.EQ:
@@ -158,14 +158,14 @@ namespace ALDEREX
                     RefreshValueFaderExplosion();
                     CargarDatosExplosion();
                     break;
-                case Numerador.Effect_Type.Lines:
+                case Numerador.Effect_Type.Lineas:
                     CargarDatosLines();
                     break;
-                case Numerador.Effect_Type.Objects:
+                case Numerador.Effect_Type.Objetos:
                     RefreshValueFaderObjetos();
                     CargarDatosObjetos();
                     break;
-                case Numerador.Effect_Type.MultiplesGusanos:
+                case Numerador.Effect_Type.Gusanos:
                     RefreshValueFaderGusanos();
                     CargarDatosGusanos();
                     break;
@@ -177,7 +177,7 @@ namespace ALDEREX
                     RefreshValueFaderPetalos();
                     CargarDatosPetalos();
                     break;
-                case Numerador.Effect_Type.Tornado:
+                case Numerador.Effect_Type.Huracan:
                     RefreshValueFaderHuracan();
                     CargarDatosHuracan();
                     break;
@@ -185,37 +185,37 @@ namespace ALDEREX
                     RefreshValueFaderRadar();
                     CargarDatosRadar();
                     break;
-                case Numerador.Effect_Type.Orbiting:
+                case Numerador.Effect_Type.Orbitando:
                     CargarDatosOrbitando();
                     break;
-                case Numerador.Effect_Type.Fire:
+                case Numerador.Effect_Type.Fuego:
                     CargarDatosFuego();
                     break;
-                case Numerador.Effect_Type.Space:
+                case Numerador.Effect_Type.Espacial:
                     CargarDatosEspacial();
                     break;
                 case Numerador.Effect_Type.Plasma:
                     CargarDatosPlasma();
                     break;
-                case Numerador.Effect_Type.Fans:
+                case Numerador.Effect_Type.Ventilador:
                     CargarDatosVentilador();
                     break;
-                case Numerador.Effect_Type.Stars:
+                case Numerador.Effect_Type.Estrellas:
                     CargarDatosEstrellas();
                     break;
-                case Numerador.Effect_Type.LigzagDrop:
+                case Numerador.Effect_Type.Gotas:
                     CargarDatosGotas();
                     break;
-                case Numerador.Effect_Type.MetaBalls:
+                case Numerador.Effect_Type.MetaBolas:
                     CargarDatosMetaBolas();
                     break;
                 case Numerador.Effect_Type.Satelite:
                     CargarDatosSatelite();
                     break;
-                case Numerador.Effect_Type.Rotation_Shape:
+                case Numerador.Effect_Type.Rotacion:
                     CargarDatosRotacion();
                     break;
-                case Numerador.Effect_Type.ZoomShape:
+                case Numerador.Effect_Type.Acercamiento:
                     CargarDatosAcercamiento();
                     break;
                 case Numerador.Effect_Type.Relleno:

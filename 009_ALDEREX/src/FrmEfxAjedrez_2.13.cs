@@ -21,7 +21,7 @@ namespace ALDEREX
             {
                 // Every effect except Scroll offers the same 13 shapes, with "Texto" last at index
                 // 12.
-                case Numerador.Effect_Type.SnowRain:
+                case Numerador.Effect_Type.Rain:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -77,38 +77,38 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                     switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction)
                     {
-                        case Numerador.BotonDireccion.Dwn:
+                        case Numerador.BotonDireccion.Abajo:
                             this.Btn_Figura.Text = "Scroll Abajo";
                             break;
 
-                        case Numerador.BotonDireccion.Up:
+                        case Numerador.BotonDireccion.Arriba:
                             this.Btn_Figura.Text = "Scroll Arriba";
                             break;
 
-                        case Numerador.BotonDireccion.Der:
+                        case Numerador.BotonDireccion.Derecha:
                             this.Btn_Figura.Text = "Scroll Der";
                             break;
 
-                        case Numerador.BotonDireccion.Izq:
+                        case Numerador.BotonDireccion.Izquierda:
                             this.Btn_Figura.Text = "Scroll Izq";
                             break;
 
-                        case Numerador.BotonDireccion.ArrDer:
+                        case Numerador.BotonDireccion.ArribaDer:
                             this.Btn_Figura.Text = "Scroll Arr-Der";
                             break;
 
-                        case Numerador.BotonDireccion.AbDer:
+                        case Numerador.BotonDireccion.AbajoDer:
                             this.Btn_Figura.Text = "Scroll Ab-Der";
                             break;
 
-                        case Numerador.BotonDireccion.ArrIzq:
+                        case Numerador.BotonDireccion.ArribaIzq:
                             // Btn_Figura's text is "Scroll Arr-Izq" with a hyphen, while the list
                             // item added above is "Scroll Arr_Izq" with an underscore. A text
                             // lookup against Cb_Figura.Items will not match for this direction.
                             this.Btn_Figura.Text = "Scroll Arr-Izq";
                             break;
 
-                        case Numerador.BotonDireccion.AbIzq:
+                        case Numerador.BotonDireccion.AbajaIzq:
                             this.Btn_Figura.Text = "Scroll Ab-Izq";
                             break;
 
@@ -126,22 +126,22 @@ namespace ALDEREX
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.CircDentro:
+                        case Numerador.BotonDireccion.CirculoDentro:
                             this.Btn_Figura.Text = "Circ Dentro";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.CircFuera:
+                        case Numerador.BotonDireccion.CirculoFuera:
                             this.Btn_Figura.Text = "Circ Fuera";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.CrzdDentro:
+                        case Numerador.BotonDireccion.CorazonDentro:
                             this.Btn_Figura.Text = "Crzn Dentro";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.CrzdFuera:
+                        case Numerador.BotonDireccion.CorazonFuera:
                             this.Btn_Figura.Text = "Crzn Fuera";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
@@ -156,22 +156,22 @@ namespace ALDEREX
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.HorDentro:
+                        case Numerador.BotonDireccion.HorLinDentro:
                             this.Btn_Figura.Text = "HorLinDentro";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.HorFuera:
+                        case Numerador.BotonDireccion.HorlinFuera:
                             this.Btn_Figura.Text = "HorLinFuera";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.VerDentro:
+                        case Numerador.BotonDireccion.VerLinDentro:
                             this.Btn_Figura.Text = "VerLinDentro";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
 
-                        case Numerador.BotonDireccion.VerFuera:
+                        case Numerador.BotonDireccion.VerLinFuera:
                             this.Btn_Figura.Text = "VerLinFuera";
                             this.Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
@@ -186,7 +186,7 @@ namespace ALDEREX
                     this.ImprimeBtnScroll();
                     break;
 
-                case Numerador.Effect_Type.Snake:
+                case Numerador.Effect_Type.SnakeColor:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -206,7 +206,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSnake.Sel_Figura_Snake);
                     break;
 
-                case Numerador.Effect_Type.SenoCuadratica:
+                case Numerador.Effect_Type.Senoide:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -225,7 +225,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSeno.Sel_Figura_Seno);
                     break;
 
-                case Numerador.Effect_Type.PingEffect:
+                case Numerador.Effect_Type.Pongs:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -244,7 +244,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping);
                     break;
 
-                case Numerador.Effect_Type.Effect_EQ:
+                case Numerador.Effect_Type.EQ:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -264,7 +264,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerEq.Sel_Figura_Eq);
                     break;
 
-                case Numerador.Effect_Type.Fireworks:
+                case Numerador.Effect_Type.Explosion:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -283,7 +283,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerExplo.Sel_Figura_Explo);
                     break;
 
-                case Numerador.Effect_Type.LyrShapes:
+                case Numerador.Effect_Type.Objetos:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -319,7 +319,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerGusanos.Sel_Figura_Gusanos);
                     break;
 
-                case Numerador.Effect_Type.LyrObjetosInOut:
+                case Numerador.Effect_Type.ObjetosInOut:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -337,7 +337,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetosInOut.Sel_Figura_InOut);
                     break;
 
-                case Numerador.Effect_Type.LyrObitaEf:
+                case Numerador.Effect_Type.Orbitando:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -355,7 +355,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.Sel_Figura);
                     break;
 
-                case Numerador.Effect_Type.LyrFuego:
+                case Numerador.Effect_Type.Fuego:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -373,7 +373,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFuego.Sel_Figura);
                     break;
 
-                case Numerador.Effect_Type.LyrStarField:
+                case Numerador.Effect_Type.Estrellas:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -391,7 +391,7 @@ namespace ALDEREX
                     this.Btn_Figura.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerStarField.Sel_Figura);
                     break;
 
-                case Numerador.Effect_Type.LyrRotarImagen:
+                case Numerador.Effect_Type.Rotacion:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -414,7 +414,7 @@ namespace ALDEREX
                     this.Cb_Figura.SelectedIndex = (int) VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRotacion.Sel_Figura;
                     break;
 
-                case Numerador.Effect_Type.LyrObjetoZoom:
+                case Numerador.Effect_Type.Acercamiento:
                     this.Cb_Figura.Items.Clear();
                     this.Cb_Figura.Items.Add("Rectangulo");
                     this.Cb_Figura.Items.Add("FillRectangulo");
@@ -448,28 +448,28 @@ namespace ALDEREX
             {
                 // All four flags are written in every case. This clears the arrow from a previous
                 // call, so the if/else chain below sees only one true flag.
-                case Numerador.BotonDireccion.Dwn:
+                case Numerador.BotonDireccion.Abajo:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
 
-                case Numerador.BotonDireccion.Up:
+                case Numerador.BotonDireccion.Arriba:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = true;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
 
-                case Numerador.BotonDireccion.Der:
+                case Numerador.BotonDireccion.Derecha:
                     this.Btn_Direccion.Flag_MouseDwnDer = true;
                     this.Btn_Direccion.Flag_MouseDwnIzq = false;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;
                     this.Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
 
-                case Numerador.BotonDireccion.Izq:
+                case Numerador.BotonDireccion.Izquierda:
                     this.Btn_Direccion.Flag_MouseDwnDer = false;
                     this.Btn_Direccion.Flag_MouseDwnIzq = true;
                     this.Btn_Direccion.Flag_MouseDwnUp = false;

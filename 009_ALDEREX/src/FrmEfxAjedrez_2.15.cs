@@ -19,7 +19,7 @@ namespace ALDEREX
             {
                 switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction)
                 {
-                    case LAYERDATOS.Numerador.BotonDireccion.Baja:
+                    case LAYERDATOS.Numerador.BotonDireccion.Abajo:
 
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
@@ -71,7 +71,7 @@ namespace ALDEREX
 
                         break;
 
-                    case LAYERDATOS.Numerador.BotonDireccion.UpDer:
+                    case LAYERDATOS.Numerador.BotonDireccion.ArribaDer:
 
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
@@ -84,7 +84,7 @@ namespace ALDEREX
 
                         break;
 
-                    case LAYERDATOS.Numerador.BotonDireccion.DownDer:
+                    case LAYERDATOS.Numerador.BotonDireccion.AbajoDer:
 
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
@@ -97,7 +97,7 @@ namespace ALDEREX
 
                         break;
 
-                    case LAYERDATOS.Numerador.BotonDireccion.UpIzq:
+                    case LAYERDATOS.Numerador.BotonDireccion.ArribaIzq:
 
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
@@ -111,7 +111,7 @@ namespace ALDEREX
                         break;
 
 
-                    case LAYERDATOS.Numerador.BotonDireccion.DownIzq:
+                    case LAYERDATOS.Numerador.BotonDireccion.AbajaIzq:
 
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
@@ -148,12 +148,12 @@ namespace ALDEREX
             // current button.
             if (VariablesGlobal.No_Layer_Selected < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count)
             {
-                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Gif)
+                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarGif)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerGif.ImageGif = null;
                 }
                 else
-                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Image)
+                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarImagen)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerImage.miImage = null;
                 }
@@ -173,7 +173,7 @@ namespace ALDEREX
         {
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSeno.Direction_Seno)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Baja:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
 
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
@@ -244,7 +244,7 @@ namespace ALDEREX
         {
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSnake.Direction_Snake)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Baja:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
 
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
@@ -314,7 +314,7 @@ namespace ALDEREX
         {
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerText.Direction_Text)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Baja:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
 
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
@@ -495,7 +495,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Baja;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 
                     Refresh_Cb_Sel_Figura();
                 }
@@ -505,7 +505,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.UpDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.ArribaDer;
 
                     Refresh_Cb_Sel_Figura();
                 }
@@ -515,7 +515,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.DownDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.AbajoDer;
 
                     Refresh_Cb_Sel_Figura();
                 }
@@ -525,7 +525,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.UpIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.ArribaIzq;
 
                     Refresh_Cb_Sel_Figura();
                 }
@@ -536,7 +536,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.DownIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.AbajaIzq;
 
                     Refresh_Cb_Sel_Figura();
                 }
@@ -579,7 +579,7 @@ namespace ALDEREX
 
             // Snake also needs its direction checked against the new arrow. Wave, simple rectangle
             // and text only need a restart, and any other type is not restarted here.
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Snake)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.SnakeColor)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
 
@@ -587,19 +587,19 @@ namespace ALDEREX
                 Checa_direccionSnake();
             }
             else
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Seno)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Senoide)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
 
             }
             else
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.SimpleRectangle)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Rain)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
 
             }
             else
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.Text)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.RunningText)
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
 

@@ -72,7 +72,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					break; 
 				// Cambio edits LayerChgd, using Total_Change as the entry count for
 				// ColorTableChange.
-				case LAYERDATOS.Numerador.Effect_Type.Cambio : 
+				case LAYERDATOS.Numerador.Effect_Type.ColorChange : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerChgd.Total_Change>=1)
 					{
 
@@ -95,7 +95,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break; 
 				// PWM keeps the same counter rule, using Total_PWM and ColorTablePWM.
-				case LAYERDATOS.Numerador.Effect_Type.PWM : 
+				case LAYERDATOS.Numerador.Effect_Type.ColorsFade : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPWM.Total_PWM >=1)
 					{
 
@@ -124,7 +124,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					break;
 				// The Rebote case edits LayerSnake. The case and layer names differ, but the
 				// removal rule is the same.
-				case LAYERDATOS.Numerador.Effect_Type.Rebote : 
+				case LAYERDATOS.Numerador.Effect_Type.SnakeColor : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSnake.Total_Snake >= 1)
 					{
 
@@ -146,7 +146,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break; 
 				// Senos uses Total_Color_Seno as the entry count of ColorTableSeno.
-				case LAYERDATOS.Numerador.Effect_Type.Senos : 
+				case LAYERDATOS.Numerador.Effect_Type.Senoide : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSeno.Total_Color_Seno >= 1)
 					{
 
@@ -167,7 +167,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break; 
 				// Ping uses Total_Color_Ping as the entry count of ColorTablePing.
-				case LAYERDATOS.Numerador.Effect_Type.Ping : 
+				case LAYERDATOS.Numerador.Effect_Type.Pongs : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPings.Total_Color_Ping >= 1)
 					{
 
@@ -280,7 +280,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break;
 				// Shapes uses Total_Color_Shapes as the entry count of ColorTableShapes.
-				case LAYERDATOS.Numerador.Effect_Type.Shapes : 
+				case LAYERDATOS.Numerador.Effect_Type.Objetos : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerShapes.Total_Color_Shapes >= 1)
 					{
 
@@ -324,7 +324,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					break;
 			  		 
 				// Objeto_In_Out edits LayerObjetosInOut, with Total_ColorInOut as the count.
-				case LAYERDATOS.Numerador.Effect_Type.Objeto_In_Out : 
+				case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut >= 1)
 					{
 
@@ -427,7 +427,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					break; 
 				// From Orbita onward, most layers name their fields Total_Color and ColorTable,
 				// the same names Scroll uses. Each branch still edits only its own layer object.
-				case LAYERDATOS.Numerador.Effect_Type.Orbita : 
+				case LAYERDATOS.Numerador.Effect_Type.Orbitando : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.Total_Color>=1)
 					{
 
@@ -466,7 +466,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 						PaletaColor2Ajedrez.Invalidate();
 					}
 					break; 
-				case LAYERDATOS.Numerador.Effect_Type.Fire :
+				case LAYERDATOS.Numerador.Effect_Type.Fuego :
 					// Fire does not follow the pattern of the other branches. It guards on the
 					// list's own Count rather than on a counter and removes at Count - 1. It never
 					// appends a black entry, so deleting its last colour leaves ColorTable with no
@@ -521,7 +521,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break; 
 				// The Abanico case edits LayerFan.
-				case LAYERDATOS.Numerador.Effect_Type.Abanico : 
+				case LAYERDATOS.Numerador.Effect_Type.Ventilador : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Total_Color>=1)
 					{
 
@@ -543,7 +543,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break; 
 				// StarField follows the counter-as-count rule with Total_Color.
-				case LAYERDATOS.Numerador.Effect_Type.StarField : 
+				case LAYERDATOS.Numerador.Effect_Type.Estrellas : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerStarField.Total_Color >=1)
 					{
 
@@ -630,7 +630,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break; 
 				// The Rotacional case edits LayerRotacion.
-				case LAYERDATOS.Numerador.Effect_Type.Rotacional : 
+				case LAYERDATOS.Numerador.Effect_Type.Rotacion : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRotacion.Total_Color >= 1)
 					{
 
@@ -651,7 +651,7 @@ public partial class FrmEfxAjedrez_2 : System.Windows.Forms.Form
 					}
 					break; 
 				// ObjetoZoom follows the counter-as-count rule with Total_Color.
-				case LAYERDATOS.Numerador.Effect_Type.ObjetoZoom : 
+				case LAYERDATOS.Numerador.Effect_Type.Acercamiento : 
 					if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetoZoom.Total_Color >= 1)
 					{
 

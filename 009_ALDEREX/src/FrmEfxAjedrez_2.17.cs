@@ -29,61 +29,61 @@ namespace ALDEREX {
             // direction for SCROLL and a FiguraType for the others. Effect types with no case here
             // only get the button text and display refresh.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect) {
-                case Numerador.Effect_Type.SCROLL:   //Efecto de scroll grafico
+                case Numerador.Effect_Type.Scroll:   //Efecto de scroll grafico
                     // For scroll, the index is cast to BotonDireccion, so the combo box item order
                     // has to match that enum.
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerScroll.Direction = (Numerador.BotonDireccion)Cb_Figura.SelectedIndex;
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                     ImprimeBtnScroll();
                     break;
-                case Numerador.Effect_Type.LLUVIA:   //Efecto de lluvia de puntos
+                case Numerador.Effect_Type.Rain:   //Efecto de lluvia de puntos
                     // For every other effect the index is cast to FiguraType, so the items have to
                     // follow that enum's order.
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRain.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.SNAKE:   //selecciona la figura del snake
+                case Numerador.Effect_Type.SnakeColor:   //selecciona la figura del snake
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSnake.Sel_Figura_Snake = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.SENO:   //selecciona la figura del seno
+                case Numerador.Effect_Type.Senoide:   //selecciona la figura del seno
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSeno.Sel_Figura_Seno = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.PING:    //selecciona la figura del ping
+                case Numerador.Effect_Type.Pongs:    //selecciona la figura del ping
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.EQUALIZADOR:   //selecciona la figura del equalizador
+                case Numerador.Effect_Type.EQ:   //selecciona la figura del equalizador
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerEq.Sel_Figura_Eq = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.EXPLOSION:   //efecto de Explosion
+                case Numerador.Effect_Type.Explosion:   //efecto de Explosion
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerExplo.Sel_Figura_Explo = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.FIGURAS:     //efecto de figuras
+                case Numerador.Effect_Type.Objetos:     //efecto de figuras
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerShapes.Sel_Figura_Shapes = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.GUSANO:      //efecto de gusanos animados
+                case Numerador.Effect_Type.Gusanos:      //efecto de gusanos animados
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerGusanos.Sel_Figura_Gusanos = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.InOut:      //efecto de elemento entrando o saliendo de la pantalla
+                case Numerador.Effect_Type.ObjetosInOut:      //efecto de elemento entrando o saliendo de la pantalla
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetosInOut.Sel_Figura_InOut = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.ORBITA:      //orbita
+                case Numerador.Effect_Type.Orbitando:      //orbita
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.FUEGO:      //fuego
+                case Numerador.Effect_Type.Fuego:      //fuego
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFuego.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.ESPACIAL:      //Espacial
+                case Numerador.Effect_Type.Espacial:      //Espacial
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerEspacial.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.SATELITE:      //Satelite
+                case Numerador.Effect_Type.Satelite:      //Satelite
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSatelite.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.STARFIGHTERS:      //Starfighters
+                case Numerador.Effect_Type.Estrellas:      //Starfighters
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerStarField.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.ROTACION:      //Rotacion
+                case Numerador.Effect_Type.Rotacion:      //Rotacion
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRotacion.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
-                case Numerador.Effect_Type.OBJETOZOOM:      //Objetos en zoom
+                case Numerador.Effect_Type.Acercamiento:      //Objetos en zoom
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetoZoom.Sel_Figura = (Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
             }
@@ -162,7 +162,7 @@ namespace ALDEREX {
         /// </summary>
         private void Btn_GifUpDwn_Click(object sender, EventArgs e) {
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect) {
-                case Numerador.Effect_Type.GIF:
+                case Numerador.Effect_Type.CargarGif:
                     // For GIF any positive counter becomes -1 and anything else becomes 1, so a
                     // counter of 0 goes to 1. The active colour here marks the -1 state, the
                     // reverse of the HURACAN, RADAR and ORBITA cases below.
@@ -175,7 +175,7 @@ namespace ALDEREX {
                     }
                     break;
 
-                case Numerador.Effect_Type.HURACAN:
+                case Numerador.Effect_Type.Huracan:
                     // A negative direction becomes 1 and zero or positive becomes -1, so after one
                     // click the value is always plus or minus 1.
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.DireccionHuracan < 0) {
@@ -187,7 +187,7 @@ namespace ALDEREX {
                     }
                     break;
 
-                case Numerador.Effect_Type.RADAR:
+                case Numerador.Effect_Type.Radar:
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRadar.DireccionRadar < 0) {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRadar.DireccionRadar = 1;
                         Btn_GifUpDwn.BackColor = ColorActive;
@@ -197,7 +197,7 @@ namespace ALDEREX {
                     }
                     break;
 
-                case Numerador.Effect_Type.ORBITA:
+                case Numerador.Effect_Type.Orbitando:
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.Direccion < 0) {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.Direccion = 1;
                         Btn_GifUpDwn.BackColor = ColorActive;
@@ -206,7 +206,7 @@ namespace ALDEREX {
                         Btn_GifUpDwn.BackColor = ColorInActive;
                     }
                     break;
-                case Numerador.Effect_Type.FAN:
+                case Numerador.Effect_Type.Ventilador:
                     if (!VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Direction) {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Direction = true;
                         Btn_GifUpDwn.BackColor = ColorActive;
@@ -216,7 +216,7 @@ namespace ALDEREX {
                     }
                     break;
 
-                case Numerador.Effect_Type.OBJETO:
+                case Numerador.Effect_Type.Plasma:
                     // The OBJETO preset writes both the layer's speed fields and the on-screen
                     // Fader_Speed control so they stay in step. The button colour is not changed.
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.FaderVelocidad = 20;
@@ -232,7 +232,7 @@ namespace ALDEREX {
         /// LayerOrbita.BanderaVaiven, even when the effect is not ORBITA.
         /// </summary>
         private void Btn_vaiven_Click(object sender, EventArgs e) {
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.FAN) {
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == Numerador.Effect_Type.Ventilador) {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Sentido2 == -1) {
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Sentido2 = 1;
                     Btn_vaiven.BackColor = ColorActive;

@@ -36,7 +36,7 @@ namespace ALDEREX
 
             switch (efecto.TypeEffect)
             {
-                case Numerador.Effect_Type.PWM:
+                case Numerador.Effect_Type.ColorsFade:
                     if (slider.NumSlider == 0)
                     {
                         // The value is truncated to a byte, so anything above 255 wraps.
@@ -115,7 +115,7 @@ namespace ALDEREX
                     RefreshValueFaderRain();
                     break;
 
-                case Numerador.Effect_Type.Text:
+                case Numerador.Effect_Type.RunningText:
                     if (slider.NumSlider == 0)
                     {
                         efecto.LayerText.Step_Text = slider.Value;
@@ -143,7 +143,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.Snake:
+                case Numerador.Effect_Type.SnakeColor:
                     if (slider.NumSlider == 0)
                     {
                         efecto.LayerSnake.FaderSizeX_Snake = slider.Value;
@@ -178,7 +178,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.Seno:
+                case Numerador.Effect_Type.Senoide:
                     if (slider.NumSlider == 0)
                     {
                         efecto.LayerSeno.Height_Seno = slider.Value;
@@ -211,7 +211,7 @@ namespace ALDEREX
                     RefreshValueFaderSeno();
                     break;
 
-                case Numerador.Effect_Type.Pings:
+                case Numerador.Effect_Type.Pongs:
                     if (slider.NumSlider == 0)
                     {
                         efecto.LayerPings.SizeY_Ping = slider.Value;
@@ -240,7 +240,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.Eq:
+                case Numerador.Effect_Type.EQ:
                     if (slider.NumSlider == 0)
                     {
                         efecto.LayerEq.Height_Eq = slider.Value;
@@ -304,7 +304,7 @@ namespace ALDEREX
                     RefreshValueFaderExplosion();
                     break;
 
-                case Numerador.Effect_Type.Lines:
+                case Numerador.Effect_Type.Lineas:
                     if (slider.NumSlider == 0)
                     {
                         // The upper bound caps the line count so the line × point arrays stay
@@ -353,7 +353,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.Shapes:
+                case Numerador.Effect_Type.Objetos:
                     if (slider.NumSlider == 0)
                     {
                         slider.Maximum = 100;
@@ -709,7 +709,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.Orbita:
+                case Numerador.Effect_Type.Orbitando:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -834,7 +834,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.Fan:
+                case Numerador.Effect_Type.Ventilador:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -872,7 +872,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.StarField:
+                case Numerador.Effect_Type.Estrellas:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -995,7 +995,7 @@ namespace ALDEREX
                     }
                     break;
 
-                case Numerador.Effect_Type.ObjetoZoom:
+                case Numerador.Effect_Type.Acercamiento:
                     switch (slider.NumSlider)
                     {
                         case 0:

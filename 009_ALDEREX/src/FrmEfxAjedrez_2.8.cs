@@ -121,15 +121,15 @@ namespace ALDEREX
 			this.rb3DXY.Location = new Point((int)Convert.ToInt16((Convert.ToInt16(this.SliderA[0].Location.X + this.SliderA[0].Width + 60)) * this.porcentajeX), (int)Convert.ToInt16(130 * this.porcentajeY));
 			// Any vision type other than NORMAL, X or Y checks the XY option, so some option is
 			// always checked for petals.
-			if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.NORMAL)
+			if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.Normal)
 			{
 				this.rb3DNormal.Checked = true;
 			}
-			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.X)
+			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdx)
 			{
 				this.rb3DX.Checked = true;
 			}
-			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.Y)
+			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdy)
 			{
 				this.rb3DY.Checked = true;
 			}
@@ -210,15 +210,15 @@ namespace ALDEREX
 			this.rb3DXY.Location = new Point((int)Convert.ToInt16(1000 * this.porcentajeX), (int)Convert.ToInt16(1000 * this.porcentajeY));
 			// No final else here. If the stored type matches none of the three tests, the checked
 			// option stays as the last effect left it.
-			if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.NORMAL)
+			if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
 			{
 				this.rb3DNormal.Checked = true;
 			}
-			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.X)
+			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)
 			{
 				this.rb3DX.Checked = true;
 			}
-			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.XY)
+			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy)
 			{
 				this.rb3DXY.Checked = true;
 			}

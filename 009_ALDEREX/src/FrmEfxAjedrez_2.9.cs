@@ -30,7 +30,7 @@ namespace ALDEREX
 
             // Tags the layer's first chess sublayer as fire before its settings are read, so the
             // layer is marked with the effect now being edited.
-            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect = LAYERDATOS.Numerador.Effect_Type.FUEGO;
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Fuego;
 
             //  reiniciamos las posiciones de los animadores
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
@@ -214,13 +214,13 @@ namespace ALDEREX
             // stays checked.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.TipoInOut)
             {
-                case Numerador.TypeInout.NORMAL:
+                case Numerador.TypeInout.Normal:
                     rb3DNormal.Checked = true;
                     break;
-                case Numerador.TypeInout.DENTRO:
+                case Numerador.TypeInout.dentro:
                     rb3DY.Checked = true;
                     break;
-                case Numerador.TypeInout.FUERA:
+                case Numerador.TypeInout.fuera:
                     rb3DX.Checked = true;
                     break;
             }

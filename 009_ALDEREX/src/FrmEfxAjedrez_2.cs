@@ -7,6 +7,7 @@ using RCLightningWifiLib;
 using GRAFICODISPLAY;
 using ALVEREN;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using LAYERROBOTICA;
 
 namespace ALDEREX
@@ -109,114 +110,114 @@ namespace ALDEREX
             // settings are loaded for them.
             switch (TypeEfect)
             {
-                case Numerador.Effect_Type.Effect_color:
+                case Numerador.Effect_Type.Color:
                     CargarDatosColor();
                     break;
-                case Numerador.Effect_Type.Effect_Color_Change:
+                case Numerador.Effect_Type.ColorChange:
                     CargarDatosColorChange();
                     break;
-                case Numerador.Effect_Type.Effect_Color_Fade:
+                case Numerador.Effect_Type.ColorsFade:
                     CargarDatosColorFade();
                     break;
-                case Numerador.Effect_Type.Effect_Desplazar:
+                case Numerador.Effect_Type.Scroll:
                     CargarDatosScroll();
                     break;
                 // For the rain effect, the pixel size is recomputed from its percentage before the
                 // stored data is loaded, so the loader reads values that match the current matrix
                 // size.
-                case Numerador.Effect_Type.Effect_Lluvia:
+                case Numerador.Effect_Type.Rain:
                     RefreshValueFaderRain();
                     CargarDatosRain();
                     break;
-                case Numerador.Effect_Type.Effect_Serpientes:
+                case Numerador.Effect_Type.SnakeColor:
                     CargarDatosSnake();
                     break;
-                case Numerador.Effect_Type.Effect_Texto:
+                case Numerador.Effect_Type.RunningText:
                     CargarDatosRunningText();
                     break;
                 // For the sine bar, the derived pixel sizes are refreshed first, for the same
                 // reason as rain.
-                case Numerador.Effect_Type.Effect_Barra_Seno:
+                case Numerador.Effect_Type.Senoide:
                     RefreshValueFaderSeno();
                     CargarDatosSeno();
                     break;
-                case Numerador.Effect_Type.Effect_Ping_Pong:
+                case Numerador.Effect_Type.Pongs:
                     CargarDatosPing();
                     break;
-                case Numerador.Effect_Type.Effect_Ecualizador:
+                case Numerador.Effect_Type.EQ:
                     CargarDatosEQ();
                     break;
                 // For the explosion effect, the scaled values are refreshed before loading.
-                case Numerador.Effect_Type.Effect_Explosion:
+                case Numerador.Effect_Type.Explosion:
                     RefreshValueFaderExplosion();
                     CargarDatosExplosion();
                     break;
-                case Numerador.Effect_Type.Effect_Lineas:
+                case Numerador.Effect_Type.Lineas:
                     CargarDatosLines();
                     break;
                 // For objects, the shape sizes are rescaled to the matrix before the loader reads
                 // them.
-                case Numerador.Effect_Type.Effect_Objetos:
+                case Numerador.Effect_Type.Objetos:
                     RefreshValueFaderObjetos();
                     CargarDatosObjetos();
                     break;
                 // For worms, the sizes are rescaled first. A zero result becomes 1.
-                case Numerador.Effect_Type.Effect_Gusanos:
+                case Numerador.Effect_Type.Gusanos:
                     RefreshValueFaderGusanos();
                     CargarDatosGusanos();
                     break;
-                case Numerador.Effect_Type.Effect_Objetos_In_Out:
+                case Numerador.Effect_Type.ObjetosInOut:
                     RefreshValueFaderObjetosInOut();
                     CargarDatosObjetosInOut();
                     break;
-                case Numerador.Effect_Type.Effect_Petalos:
+                case Numerador.Effect_Type.Petalos:
                     RefreshValueFaderPetalos();
                     CargarDatosPetalos();
                     break;
                 // For the hurricane, position and radius are rescaled, and the sliders are synced
                 // before the data is loaded.
-                case Numerador.Effect_Type.Effect_Huracan:
+                case Numerador.Effect_Type.Huracan:
                     RefreshValueFaderHuracan();
                     CargarDatosHuracan();
                     break;
-                case Numerador.Effect_Type.Effect_Radar:
+                case Numerador.Effect_Type.Radar:
                     RefreshValueFaderRadar();
                     CargarDatosRadar();
                     break;
-                case Numerador.Effect_Type.Effect_Orbitando:
+                case Numerador.Effect_Type.Orbitando:
                     CargarDatosOrbitando();
                     break;
-                case Numerador.Effect_Type.Effect_Grafico:
+                case Numerador.Effect_Type.Fuego:
                      CargarDatosFuego();
                     break;
-                case Numerador.Effect_Type.Effect_Espacial:
+                case Numerador.Effect_Type.Espacial:
                     CargarDatosEspacial();
                     break;
-                case Numerador.Effect_Type.Effect_Plasma:
+                case Numerador.Effect_Type.Plasma:
                     CargarDatosPlasma();
                     break;
-                case Numerador.Effect_Type.Effect_Ventilador:
+                case Numerador.Effect_Type.Ventilador:
                     CargarDatosVentilador();
                     break;
-                case Numerador.Effect_Type.Effect_Estrellas:
+                case Numerador.Effect_Type.Estrellas:
                     CargarDatosEstrellas();
                     break;
-                case Numerador.Effect_Type.Effect_Gotas:
+                case Numerador.Effect_Type.Gotas:
                     CargarDatosGotas();
                     break;
-                case Numerador.Effect_Type.Effect_Metaballs:
+                case Numerador.Effect_Type.MetaBolas:
                     CargarDatosMetaBolas();
                     break;
-                case Numerador.Effect_Type.Effect_Satelite:
+                case Numerador.Effect_Type.Satelite:
                     CargarDatosSatelite();
                     break;
-                case Numerador.Effect_Type.Effect_Rotor_3D:
+                case Numerador.Effect_Type.Rotacion:
                     CargarDatosRotacion();
                     break;
-                case Numerador.Effect_Type.Effec_Zoom3d:
+                case Numerador.Effect_Type.Acercamiento:
                     CargarDatosAcercamiento();
                     break;
-                case Numerador.Effect_Type.Effec_Relleno3d:
+                case Numerador.Effect_Type.Relleno:
                     CargarDatosRelleno();
                     break;
             }

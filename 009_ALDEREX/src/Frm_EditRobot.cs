@@ -276,17 +276,17 @@ namespace ALDEREX
 
         private void Btn_Pfine_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Pfine);
+            SetBoton(1, Numerador.FuncionesRoboticas.PFine);
         }
 
         private void Btn_Tfine_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Tfine);
+            SetBoton(1, Numerador.FuncionesRoboticas.TFine);
         }
 
         private void Btn_RotarColor_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.DescolorChange);
+            SetBoton(1, Numerador.FuncionesRoboticas.ColRot);
         }
 
         private void Btn_Gobo_Click(object sender, EventArgs e)
@@ -296,12 +296,12 @@ namespace ALDEREX
 
         private void Btn_GoboRoto_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.GoboRoto);
+            SetBoton(1, Numerador.FuncionesRoboticas.GRot);
         }
 
         private void Btn_RotarGobo_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.GoboRotoChange);
+            SetBoton(1, Numerador.FuncionesRoboticas.RotG);
         }
 
         private void Btn_Iris_Click(object sender, EventArgs e)
@@ -336,17 +336,17 @@ namespace ALDEREX
 
         private void Btn_Prisma_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Prism);
+            SetBoton(1, Numerador.FuncionesRoboticas.Prisma);
         }
 
         private void Btn_RotarPrisma_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.RotarPrism);
+            SetBoton(1, Numerador.FuncionesRoboticas.RotPri);
         }
 
         private void Btn_Speed_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Speed);
+            SetBoton(1, Numerador.FuncionesRoboticas.Veloz);
         }
 
         private void Btn_Lamp_Click(object sender, EventArgs e)
@@ -361,12 +361,12 @@ namespace ALDEREX
 
         private void Btn_Filtro_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Filter);
+            SetBoton(1, Numerador.FuncionesRoboticas.Filtro);
         }
 
         private void BtnColors_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Colors);
+            SetBoton(1, Numerador.FuncionesRoboticas.Color);
         }
 
         /// <summary>
@@ -374,24 +374,24 @@ namespace ALDEREX
         /// </summary>
         private void Btn_RGB_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
+            SetBoton(1, Numerador.FuncionesRoboticas.R);
+            SetBoton(1, Numerador.FuncionesRoboticas.G);
+            SetBoton(1, Numerador.FuncionesRoboticas.B);
         }
 
         private void Btn_Libre_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Free);
+            SetBoton(1, Numerador.FuncionesRoboticas.Libre);
         }
 
         private void Btn_White_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.White);
+            SetBoton(1, Numerador.FuncionesRoboticas.WPuro);
         }
 
         private void Btn_Calido_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.CoolWhite);
+            SetBoton(1, Numerador.FuncionesRoboticas.WCali);
         }
         #endregion
 
@@ -454,9 +454,9 @@ namespace ALDEREX
                 for (int i = 0; i < CopiaCanalesDMX.Count; i++)
                 {
                     VariablesGlobal.RoboticaEdit[0].FlagChLED.Add(false);
-                    if (CopiaCanalesDMX[i] == Numerador.FuncionesRoboticas.RGB_R ||
-                        CopiaCanalesDMX[i] == Numerador.FuncionesRoboticas.RGB_G ||
-                        CopiaCanalesDMX[i] == Numerador.FuncionesRoboticas.RGB_B)
+                    if (CopiaCanalesDMX[i] == Numerador.FuncionesRoboticas.R ||
+                        CopiaCanalesDMX[i] == Numerador.FuncionesRoboticas.G ||
+                        CopiaCanalesDMX[i] == Numerador.FuncionesRoboticas.B)
                     {
                         VariablesGlobal.RoboticaEdit[0].FlagChLED[i] = true;
                     }
@@ -693,77 +693,77 @@ namespace ALDEREX
                     switch (VariablesGlobal.CombiRGB)
                     {
                         case 7:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.White);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.WPuro);
                             break;
                         case 8:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.White);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.WPuro);
                             break;
                         case 9:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.White);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.WPuro);
                             break;
                         case 10:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.White);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.WPuro);
 
                             break;
                         case 11:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.White);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.WPuro);
 
                             break;
                         case 12:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.White);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.WPuro);
 
                             break;
                         case 0:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
 
                             break;
                         case 1:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
 
                             break;
                         case 2:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
                             break;
                         case 3:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
 
                             break;
                         case 4:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
 
                             break;
                         case 5:
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_B);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_R);
-                            SetBoton(1, Numerador.FuncionesRoboticas.RGB_G);
+                            SetBoton(1, Numerador.FuncionesRoboticas.B);
+                            SetBoton(1, Numerador.FuncionesRoboticas.R);
+                            SetBoton(1, Numerador.FuncionesRoboticas.G);
 
                             break;
                     }
@@ -898,7 +898,7 @@ namespace ALDEREX
 
         private void Btn_RST_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Rst);
+            SetBoton(1, Numerador.FuncionesRoboticas.Reset);
         }
 
         private void Btn_RST_MouseMove(object sender, MouseEventArgs e)
@@ -1250,7 +1250,7 @@ namespace ALDEREX
 
         private void Btn_Auto_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Sound);
+            SetBoton(1, Numerador.FuncionesRoboticas.Auto);
         }
 
         private void Btn_Auto_MouseMove(object sender, MouseEventArgs e)
@@ -1267,7 +1267,7 @@ namespace ALDEREX
 
         private void Btn_Motor_Click(object sender, EventArgs e)
         {
-            SetBoton(1, Numerador.FuncionesRoboticas.Media);
+            SetBoton(1, Numerador.FuncionesRoboticas.Motor);
         }
 
         private void Btn_Motor_MouseHover(object sender, EventArgs e)

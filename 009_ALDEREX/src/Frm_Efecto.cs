@@ -461,7 +461,7 @@ namespace ALDEREX
 			// "Repetir". Setting SelectedIndex also raises SelectedIndexChanged.
 			if (Select_Funcion.SelectedIndex <= Convert.ToInt32(Numerador.EfectRepeatType.Ninguno))
 			{
-				Select_Funcion.SelectedIndex = Convert.ToInt32(Numerador.EfectRepeatType.Repetir);
+				Select_Funcion.SelectedIndex = Convert.ToInt32(Numerador.EfectRepeatType.Tile);
 				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffectMap = (Numerador.EfectRepeatType)Select_Funcion.SelectedIndex;
 				object selectedItem = Select_Funcion.SelectedItem;
 				Btn_VerEfecto.Text = selectedItem.ToString();

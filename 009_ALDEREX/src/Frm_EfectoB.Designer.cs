@@ -407,7 +407,7 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Fader_CantidadScaleEfectMap = Slider_ScaleB.Value;
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].ScaleXY = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Fader_CantidadScaleEfectMap / 20f;
             // COLCOCAR LOS SIGUIENTES PARAMETROS EN SU ESTADO DE INICIO
-            Select_FuncionB.SelectedIndex = Convert.ToInt16(LAYERDATOS.Numerador.EfectRepeatType.None);
+            Select_FuncionB.SelectedIndex = Convert.ToInt16(LAYERDATOS.Numerador.EfectRepeatType.Ninguno);
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_GiroAnguloMap = false;
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_ContarGiroAnguloMap = false;
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].ContarAnguloMap = 0;
@@ -606,9 +606,9 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Fader_CantidadScaleEfectMap = Slider_ScaleB.Value;
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].ScaleXY = ((float)VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Fader_CantidadScaleEfectMap / (float)20);
 
-                if (Select_FuncionB.SelectedIndex <= Convert.ToInt16(LAYERDATOS.Numerador.EfectRepeatType.None))
+                if (Select_FuncionB.SelectedIndex <= Convert.ToInt16(LAYERDATOS.Numerador.EfectRepeatType.Ninguno))
                 {
-                    Select_FuncionB.SelectedIndex = Convert.ToInt16(LAYERDATOS.Numerador.EfectRepeatType.RepeatFull);
+                    Select_FuncionB.SelectedIndex = Convert.ToInt16(LAYERDATOS.Numerador.EfectRepeatType.Tile);
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffectMap = (LAYERDATOS.Numerador.EfectRepeatType)Select_FuncionB.SelectedIndex;
                     object item = Select_FuncionB.SelectedItem;
                     Btn_VerEfectoB.Text = item.ToString();

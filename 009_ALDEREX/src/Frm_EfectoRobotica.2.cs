@@ -586,7 +586,7 @@ namespace ALDEREX
                             PanelBtnLayer.Enabled = true;
                             this.PanelEfx.Enabled = true;
                             this.PnlSave.Enabled = true;
-                            Typeeffect = Numerador.FuncionMoverRobotica.manual;
+                            Typeeffect = Numerador.FuncionMoverRobotica.Manual;
                             Btn_Funcion.Text = "Manual";
                             // These three lists are index-aligned per scene and must lose the same
                             // entry together.

@@ -36,13 +36,13 @@ namespace ALDEREX
                         // is included in its own type's count.
                         switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[NoLayerRobot].TypeEfect[i])
                         {
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Ninguna:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                                 Indexefecto += 1; break;
                             case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
                                 IndexefectoSeno += 1; break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                 IndexefectoCuadro += 1; break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circular:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                                 IndexefectoCirc += 1; break;
 
                         }
@@ -50,7 +50,7 @@ namespace ALDEREX
                         // positions only advance the counters.
                         if (VariablesGlobal.LayerRbtica[NoLayerRobot].No_LayerEfect == i)
                         {
-                            if (VariablesGlobal.LayerRbtica[NoLayerRobot].NameLayer[VariablesGlobal.LayerRbtica[NoLayerRobot].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Ninguna.ToString())
+                            if (VariablesGlobal.LayerRbtica[NoLayerRobot].NameLayer[VariablesGlobal.LayerRbtica[NoLayerRobot].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Manual.ToString())
                             {
                                 // For a manual entry, the removal is skipped when EfxManualRobot
                                 // is empty.
@@ -66,12 +66,12 @@ namespace ALDEREX
                                 VariablesGlobal.LayerRbtica[NoLayerRobot].EfxSenRbt.RemoveAt(IndexefectoSeno);
 
                             }
-                            else if (VariablesGlobal.LayerRbtica[NoLayerRobot].NameLayer[VariablesGlobal.LayerRbtica[NoLayerRobot].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro.ToString())
+                            else if (VariablesGlobal.LayerRbtica[NoLayerRobot].NameLayer[VariablesGlobal.LayerRbtica[NoLayerRobot].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso.ToString())
                             {
                                 //Borrar
                                 VariablesGlobal.LayerRbtica[NoLayerRobot].EfxCuadroRbt.RemoveAt(IndexefectoCuadro);
                             }
-                            else if (VariablesGlobal.LayerRbtica[NoLayerRobot].NameLayer[VariablesGlobal.LayerRbtica[NoLayerRobot].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Circular.ToString())
+                            else if (VariablesGlobal.LayerRbtica[NoLayerRobot].NameLayer[VariablesGlobal.LayerRbtica[NoLayerRobot].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo.ToString())
                             {
                                 //Borrar
                                 VariablesGlobal.LayerRbtica[NoLayerRobot].EfxCircRbt.RemoveAt(IndexefectoCirc);
@@ -143,7 +143,7 @@ namespace ALDEREX
 
                     // TypeEfect is written through its indexer, not Add. It must already have a
                     // slot at the new index.
-                    VariablesGlobal.LayerRbtica[indiceMaster].TypeEfect[VariablesGlobal.LayerRbtica[indiceMaster].No_LayerEfect] = LAYERDATOS.Numerador.FuncionMoverRobotica.Ninguna;
+                    VariablesGlobal.LayerRbtica[indiceMaster].TypeEfect[VariablesGlobal.LayerRbtica[indiceMaster].No_LayerEfect] = LAYERDATOS.Numerador.FuncionMoverRobotica.Manual;
                     string text = VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].Text;
                     int noRbt = QueRobotEs(text);
                     AgregaBanderasAsignacion();
@@ -320,7 +320,7 @@ namespace ALDEREX
                         switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                             VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                         {
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Ninguna:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                                 indexfx = VariablesGlobal.obtieneIndexFxmanual(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxManualRobot,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -356,7 +356,7 @@ namespace ALDEREX
                                     }
                                 }
                                 break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                 indexfx = VariablesGlobal.obtieneIndexFxCuadroRobot(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxCuadroRbt,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -372,7 +372,7 @@ namespace ALDEREX
                                     }
                                 }
                                 break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circular:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                                 indexfx = VariablesGlobal.obtieneIndexFxCircRobot(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxCircRbt,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -415,7 +415,7 @@ namespace ALDEREX
                     switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                         VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                     {
-                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Ninguna:
+                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                             indexfx = VariablesGlobal.obtieneIndexFxmanual(
                                 VariablesGlobal.LayerRbtica[indexLayer].EfxManualRobot,
                                 VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -453,7 +453,7 @@ namespace ALDEREX
                                 }
                             }
                             break;
-                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                             indexfx = VariablesGlobal.obtieneIndexFxCuadroRobot(
                                 VariablesGlobal.LayerRbtica[indexLayer].EfxCuadroRbt,
                                 VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -473,7 +473,7 @@ namespace ALDEREX
                                 }
                             }
                             break;
-                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Circular:
+                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                             indexfx = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[indexLayer].EfxCircRbt,
                                 VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
                             if (indexfx != -1)
@@ -513,7 +513,7 @@ namespace ALDEREX
                         switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                             VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                         {
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Ninguna:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                                 indexfx = VariablesGlobal.obtieneIndexFxmanual(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxManualRobot,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -568,7 +568,7 @@ namespace ALDEREX
                                     }
                                 }
                                 break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                 indexfx = VariablesGlobal.obtieneIndexFxCuadroRobot(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxCuadroRbt,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -593,7 +593,7 @@ namespace ALDEREX
                                     }
                                 }
                                 break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circular:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                                 indexfx = VariablesGlobal.obtieneIndexFxCircRobot(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxCircRbt,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -645,7 +645,7 @@ namespace ALDEREX
                         switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                             VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                         {
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Ninguna:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                                 indexfx = VariablesGlobal.obtieneIndexFxmanual(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxManualRobot,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -690,7 +690,7 @@ namespace ALDEREX
                                     }
                                 }
                                 break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                 indexfx = VariablesGlobal.obtieneIndexFxCuadroRobot(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxCuadroRbt,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);
@@ -710,7 +710,7 @@ namespace ALDEREX
                                     }
                                 }
                                 break;
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circular:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                                 indexfx = VariablesGlobal.obtieneIndexFxCircRobot(
                                     VariablesGlobal.LayerRbtica[indexLayer].EfxCircRbt,
                                     VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect);

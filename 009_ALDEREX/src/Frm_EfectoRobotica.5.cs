@@ -36,7 +36,7 @@ namespace ALDEREX
                         break;
 
 
-                    case LAYERDATOS.Numerador.FuncionMoverRobotica.SendoRobotica:
+                    case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
                         {
                             indexefecto = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[indice].EfxSenRbt, VariablesGlobal.LayerRbtica[indice].No_LayerEfect);
                             if (!VariablesGlobal.LayerRbtica[indice].EfxSenRbt[indexefecto].FlagAsigancion[j])
@@ -68,7 +68,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case LAYERDATOS.Numerador.FuncionMoverRobotica.CuadradoRobotica:
+                    case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                         {
                             indexefecto = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[indice].EfxCuadroRbt, VariablesGlobal.LayerRbtica[indice].No_LayerEfect);
                             if (!VariablesGlobal.LayerRbtica[indice].EfxCuadroRbt[indexefecto].FlagAsigancion[j])
@@ -91,7 +91,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case LAYERDATOS.Numerador.FuncionMoverRobotica.CircularRobotica:
+                    case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                         {
                             indexefecto = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[indice].EfxCircRbt, VariablesGlobal.LayerRbtica[indice].No_LayerEfect);
                             if (!VariablesGlobal.LayerRbtica[indice].EfxCircRbt[indexefecto].FlagAsigancion[j])
@@ -166,7 +166,7 @@ namespace ALDEREX
                                 }
                                 break;
 
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.SendoRobotica:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
                                 {
                                         idex = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[indice].EfxSenRbt, nlyr);
                                         if (VariablesGlobal.LayerRbtica[indice].EfxSenRbt[idex].FlagAsigancion[k])
@@ -180,7 +180,7 @@ namespace ALDEREX
                                 }
                                 break;
 
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.CuadradoRobotica:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                 {
                                     idex = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[indice].EfxCuadroRbt, nlyr);
                                     if (VariablesGlobal.LayerRbtica[indice].EfxCuadroRbt[idex].FlagAsigancion[k])
@@ -196,7 +196,7 @@ namespace ALDEREX
 
                             // For the circle effect only manually flagged channels are written
                             // here; assigned channels are not written by this method.
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.CircularRobotica:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                                 {
                                     idex = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[indice].EfxCircRbt, nlyr);
                                     if (VariablesGlobal.LayerRbtica[indice].EfxCircRbt[idex].FlagAsigancionManual[k])
@@ -487,7 +487,7 @@ namespace ALDEREX
                             // sin*A+OffsetY_Crc passes through during the transition.
                             YCirc[i] = 255 - YCirc[i];
                         }
-                        if (VariablesGlobal.LayerRbtica[indice].TypeEfect[VariablesGlobal.LayerRbtica[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.CuadradoRobotica)
+                        if (VariablesGlobal.LayerRbtica[indice].TypeEfect[VariablesGlobal.LayerRbtica[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso)
                         {
                             if ((VariablesGlobal.LayerRbtica[indice].No_LayerEfect == nlyr) && (VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].Text == VariablesGlobal.LayerRbtica[indice].NameRobot))
                             {
@@ -639,7 +639,7 @@ namespace ALDEREX
                         {
                             Y[i] = 0;
                         }
-                        if (VariablesGlobal.LayerRbtica[indice].TypeEfect[VariablesGlobal.LayerRbtica[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.SendoRobotica)
+                        if (VariablesGlobal.LayerRbtica[indice].TypeEfect[VariablesGlobal.LayerRbtica[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Seno)
                         {
                             if ((VariablesGlobal.LayerRbtica[indice].No_LayerEfect == nlyr) && (VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].Text == VariablesGlobal.LayerRbtica[indice].NameRobot))
                             {

@@ -415,7 +415,7 @@ namespace ALDEREX
                         break;
        
                             //Funcion pulso cuadrado
-                    case LAYERDATOS.Numerador.FuncionMoverRobotica.CuadroRbt:
+                    case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                         RftgLyr = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt, PointerLayer);
 
                         if (RftgLyr != -1)
@@ -427,7 +427,7 @@ namespace ALDEREX
                             int fase = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].Fase;
                             int Des= VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].DesFase;
                             
-                            DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.CuadroRbt;
+                            DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Pulso;
                             // The square pulse stores half its period: the graph and the "Frec"
                             // slider both show XLong_Cuadro × 2.
                             DisplayGraf.MeTimer.SetValorPulsoGrafica(OffSetY, Amplitud, Xlongt * 2,  Step, fase,Des);
@@ -743,7 +743,7 @@ void MostrarBotonLayerFueOprimido()
                                 }
                                 break;
                            
-                            case LAYERDATOS.Numerador.FuncionMoverRobotica.CuadroRbt:
+                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                 in_dx = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt, i2);
                                 if (in_dx == -1)
                                 {

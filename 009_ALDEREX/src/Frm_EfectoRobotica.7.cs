@@ -32,7 +32,7 @@ namespace ALDEREX
                         // entries.
                         switch (VariablesGlobal.LayerRbtica[i].TypeEfect[j])
                         {
-                            case Numerador.FuncionMoverRobotica.SENO_ROBOT:
+                            case Numerador.FuncionMoverRobotica.Seno:
                                 // A result of -1 means no sine effect is stored for button j, so
                                 // that button is left alone.
                                 t = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[i].EfxSenRbt, j);
@@ -41,7 +41,7 @@ namespace ALDEREX
                                     VariablesGlobal.LayerRbtica[i].EfxSenRbt[t].Grados_Seno = 0;
                                 }
                                 break;
-                            case Numerador.FuncionMoverRobotica.CUADRO_ROBOT:
+                            case Numerador.FuncionMoverRobotica.Pulso:
                                 t = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[i].EfxCuadroRbt, j);
                                 if (t != -1)
                                 {
@@ -101,7 +101,7 @@ namespace ALDEREX
                                     }
                                 }
                                 break;
-                            case Numerador.FuncionMoverRobotica.CIRCULO_ROBOT:
+                            case Numerador.FuncionMoverRobotica.Circulo:
                                 t = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[i].EfxCircRbt, j);
                                 if (t != -1)
                                 {
@@ -204,7 +204,7 @@ namespace ALDEREX
             switch (VariablesGlobal.LayerRbtica[LayerActivo].TypeEfect[VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect])
             {
                 // The manual effect always uses the first manual record (index 0).
-                case Numerador.FuncionMoverRobotica.EFECTO_MANUAL:
+                case Numerador.FuncionMoverRobotica.Manual:
                     AsignarDatoEfecto(no_slider, 255 - SlidValue, LayerActivo);
                     VariablesGlobal.LayerRbtica[LayerActivo].EfxManualRobot[indexTipo].FlagAsigancionManual[no_slider] = true;
                     VariablesGlobal.LayerRbtica[LayerActivo].EfxManualRobot[indexTipo].FlagAsigancion[no_slider] = false;
@@ -213,7 +213,7 @@ namespace ALDEREX
                     DrawBtnOnAsignGral(no_slider);
                     DrawBtnOnAsignManual(no_slider);
                     break;
-                case Numerador.FuncionMoverRobotica.SENO_ROBOT:
+                case Numerador.FuncionMoverRobotica.Seno:
                     indexTipo = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt, VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect);
                     // For sine and circle effects, a channel already given to any assignment is
                     // not taken over by the fader.
@@ -228,7 +228,7 @@ namespace ALDEREX
                         DrawBtnOnAsignManual(no_slider);
                     }
                     break;
-                case Numerador.FuncionMoverRobotica.CUADRO_ROBOT:
+                case Numerador.FuncionMoverRobotica.Pulso:
                     indexTipo = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt, VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect);
                     // For square effects, a channel that is already manually assigned can be set
                     // again. Only channels held by an effect assignment are protected.
@@ -243,7 +243,7 @@ namespace ALDEREX
                         DrawBtnOnAsignManual(no_slider);
                     }
                     break;
-                case Numerador.FuncionMoverRobotica.CIRCULO_ROBOT:
+                case Numerador.FuncionMoverRobotica.Circulo:
                     indexTipo = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt, VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect);
                     if (VariablesGlobal.LayerRbtica[LayerActivo].FlagAsignacionGral[no_slider] == false)
                     {
@@ -281,7 +281,7 @@ namespace ALDEREX
             {
                 switch (VariablesGlobal.LayerRbtica[LayerActivo].TypeEfect[VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect])
                 {
-                    case Numerador.FuncionMoverRobotica.SENO_ROBOT:
+                    case Numerador.FuncionMoverRobotica.Seno:
                         indexTipo = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt, VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect);
                         if (Slider.NumSlider == 0)
                         {
@@ -311,11 +311,11 @@ namespace ALDEREX
 
                         // After any change the preview is redrawn, and the effect's running angle
                         // is set back to 0 so playback restarts from the new shape.
-                        DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.SENO_ROBOT;
+                        DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Seno;
                         DisplayGraf.MeTimer.SetValorSenoGrafica(VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].YOffSet, VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Amplitud, VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Frecuencia, VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Step_Grados_Seno, VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Fase, 0);
                         VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Grados_Seno = 0;
                         break;
-                    case Numerador.FuncionMoverRobotica.CUADRO_ROBOT:
+                    case Numerador.FuncionMoverRobotica.Pulso:
                         indexTipo = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt, VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect);
                         if (Slider.NumSlider == 0)
                         {
@@ -341,13 +341,13 @@ namespace ALDEREX
                         {
                             VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].DesFase = Slider.Value;
                         }
-                        DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.CUADRO_ROBOT;
+                        DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Pulso;
                         DisplayGraf.MeTimer.SetValorPulsoGrafica(VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].OffsetY_Cuadro, VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].AmplitudCuadro, VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].XLong_Cuadro, VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].StepCuadro, VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].Fase, 0);
                         VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].GradosCuadro = 0;
                         // The square effect also restarts its position within the pulse.
                         VariablesGlobal.LayerRbtica[LayerActivo].EfxCuadroRbt[indexTipo].X_Cuadro = 0;
                         break;
-                    case Numerador.FuncionMoverRobotica.CIRCULO_ROBOT:
+                    case Numerador.FuncionMoverRobotica.Circulo:
                         indexTipo = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt, VariablesGlobal.LayerRbtica[LayerActivo].No_LayerEfect);
                         if (Slider.NumSlider == 0)
                         {
@@ -369,7 +369,7 @@ namespace ALDEREX
                         {
                             VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt[indexTipo].DesFase = Slider.Value;
                         }
-                        DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.CIRCULO_ROBOT;
+                        DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Circulo;
                         DisplayGraf.MeTimer.SetValorCirculoGrafica(VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt[indexTipo].Radio, VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt[indexTipo].OffsetX_Circ, VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt[indexTipo].OffsetY_Circ, VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt[indexTipo].StepGrados, VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt[indexTipo].SentidoCirculo);
                         VariablesGlobal.LayerRbtica[LayerActivo].EfxCircRbt[indexTipo].GradosCirculo = 0;
                         break;

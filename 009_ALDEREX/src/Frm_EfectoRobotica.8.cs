@@ -255,7 +255,7 @@ namespace ALDEREX
                 {
                     switch (VariablesGlobal.LayerRbtica[id].TypeEfect[VariablesGlobal.LayerRbtica[id].No_LayerEfect])
                     {
-                        case Numerador.FuncionMoverRobotica.MoverEfxManualRobotica:
+                        case Numerador.FuncionMoverRobotica.Manual:
                             index = VariablesGlobal.obtieneIndexFxmanual(VariablesGlobal.LayerRbtica[id].EfxManualRobot,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             // -1 means the active effect has no entry in this list, and the
                             // channel is left untouched.
@@ -273,7 +273,7 @@ namespace ALDEREX
                                 }
                             }
                             break;
-                        case Numerador.FuncionMoverRobotica.MoverEfxSenoRobotica:
+                        case Numerador.FuncionMoverRobotica.Seno:
                             index = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[id].EfxSenRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             if (index != -1)
                             {
@@ -287,7 +287,7 @@ namespace ALDEREX
                                 }
                             }
                             break;
-                        case Numerador.FuncionMoverRobotica.MoverEfxCuadroRobotica:
+                        case Numerador.FuncionMoverRobotica.Pulso:
                             index = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[id].EfxCuadroRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             if (index != -1)
                             {
@@ -301,7 +301,7 @@ namespace ALDEREX
                                 }
                             }
                             break;
-                        case Numerador.FuncionMoverRobotica.MoverEfxCircularRobotica:
+                        case Numerador.FuncionMoverRobotica.Circulo:
                             index = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[id].EfxCircRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             if (index != -1)
                             {
@@ -335,7 +335,7 @@ namespace ALDEREX
                 {
                     switch (VariablesGlobal.LayerRbtica[id].TypeEfect[VariablesGlobal.LayerRbtica[id].No_LayerEfect])
                     {
-                        case Numerador.FuncionMoverRobotica.MoverEfxManualRobotica:
+                        case Numerador.FuncionMoverRobotica.Manual:
                             index = VariablesGlobal.obtieneIndexFxmanual(VariablesGlobal.LayerRbtica[id].EfxManualRobot,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             // Unlike asignaBtnGralOcupado, index is used here without checking it
                             // for -1.
@@ -363,7 +363,7 @@ namespace ALDEREX
                                 VariablesGlobal.LayerRbtica[id].EfxManualRobot[index].FlagAsigancionManual[No_CanalActivado] = false;
                             }
                             break;
-                        case Numerador.FuncionMoverRobotica.MoverEfxSenoRobotica:
+                        case Numerador.FuncionMoverRobotica.Seno:
                             index = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[id].EfxSenRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             if (!VariablesGlobal.LayerRbtica[id].EfxSenRbt[index].FlagAsigancion[No_CanalActivado])
                             {
@@ -385,7 +385,7 @@ namespace ALDEREX
                                 VariablesGlobal.LayerRbtica[id].EfxSenRbt[index].FlagAsigancionManual[No_CanalActivado] = false;
                             }
                             break;
-                        case Numerador.FuncionMoverRobotica.MoverEfxCuadroRobotica:
+                        case Numerador.FuncionMoverRobotica.Pulso:
                             index = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[id].EfxCuadroRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             if (!VariablesGlobal.LayerRbtica[id].EfxCuadroRbt[index].FlagAsigancion[No_CanalActivado])
                             {
@@ -407,7 +407,7 @@ namespace ALDEREX
                                 VariablesGlobal.LayerRbtica[id].EfxCuadroRbt[index].FlagAsigancionManual[No_CanalActivado] = false;
                             }
                             break;
-                        case Numerador.FuncionMoverRobotica.MoverEfxCircularRobotica:
+                        case Numerador.FuncionMoverRobotica.Circulo:
                             index = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[id].EfxCircRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
                             if (!VariablesGlobal.LayerRbtica[id].EfxCircRbt[index].FlagAsigancion[No_CanalActivado])
                             {

@@ -171,8 +171,8 @@ namespace ALDEREX
 
                     // The stored sequence layers are deep-cloned into the working layer list, so
                     // edits change only the copy until it is saved through Btn_SalvaGrupo.
-                    List<LayerRobot.LayerRobot> list2 = Estaticos.DeepClone(VariablesGlobal.LayerRbticaSecuencia[IndexLayer].LayerRobot);
-                    VariablesGlobal.LayerRbtica = new List<LayerRobot.LayerRobot>(list2);
+                    List<LayerRobot> list2 = Estaticos.DeepClone(VariablesGlobal.LayerRbticaSecuencia[IndexLayer].LayerRobot);
+                    VariablesGlobal.LayerRbtica = new List<LayerRobot>(list2);
 
                     // This starts test playback of the freshly cloned layers as soon as edit mode
                     // opens.

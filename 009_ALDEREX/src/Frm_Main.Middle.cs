@@ -31,7 +31,7 @@ public partial class Main_Form : Form
 		/// </summary>
 		void Refresh_Cb_Sel_Figura2() {
 			switch(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect) {
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Texto:
+					case LAYERDATOS.Numerador.Effect_Type.Rain:
 						// Each case clears the list before adding, so switching layers never piles
 						// up entries from the previous effect.
 						Cb_Figura2.Items.Clear();
@@ -53,7 +53,7 @@ public partial class Main_Form : Form
 						// at that index.
 						Btn_Figura2.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRain.Sel_Figura);
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Scroll:
+					case LAYERDATOS.Numerador.Effect_Type.Scroll:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Scroll Abajo");
 						Cb_Figura2.Items.Add("Scroll Arriba");
@@ -95,22 +95,22 @@ public partial class Main_Form : Form
 							case LAYERDATOS.Numerador.BotonDireccion.Arriba:
 								Btn_Figura2.Text =  "Scroll Arriba";
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.Der:
+							case LAYERDATOS.Numerador.BotonDireccion.Derecha:
 								Btn_Figura2.Text = "Scroll Der";
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.Izq:
+							case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
 								Btn_Figura2.Text =  "Scroll Izq";
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.Arr_Der:
+							case LAYERDATOS.Numerador.BotonDireccion.ArribaDer:
 								Btn_Figura2.Text =  "Scroll Arr-Der";
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.Ab_Der:
+							case LAYERDATOS.Numerador.BotonDireccion.AbajoDer:
 								Btn_Figura2.Text =  "Scroll Ab-Der";
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.Arr_Izq:
+							case LAYERDATOS.Numerador.BotonDireccion.ArribaIzq:
 								Btn_Figura2.Text =  "Scroll Arr-Izq";
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.Ab_Izq:
+							case LAYERDATOS.Numerador.BotonDireccion.AbajaIzq:
 								Btn_Figura2.Text =  "Scroll Ab-Izq";
 								break;
 								
@@ -143,34 +143,34 @@ public partial class Main_Form : Form
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
 								
-							case LAYERDATOS.Numerador.BotonDireccion.EstrellaDentro:
+							case LAYERDATOS.Numerador.BotonDireccion.CorazonDentro:
 								Btn_Figura2.Text =  "Cruz Dentro";
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.EstrellaFuera:
+							case LAYERDATOS.Numerador.BotonDireccion.CorazonFuera:
 								Btn_Figura2.Text =  "Cruz Fuera";
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
 								
-							case LAYERDATOS.Numerador.BotonDireccion.HorLineaAdentro:
+							case LAYERDATOS.Numerador.BotonDireccion.HorLinDentro:
 								Btn_Figura2.Text =  "HorLinDentro";
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.HorLineaAfuera:
+							case LAYERDATOS.Numerador.BotonDireccion.HorlinFuera:
 								Btn_Figura2.Text =  "HorLinFuera";
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
 								
-							case LAYERDATOS.Numerador.BotonDireccion.VerLineaAdentro:
+							case LAYERDATOS.Numerador.BotonDireccion.VerLinDentro:
 								Btn_Figura2.Text =  "VerLinDentro";
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
-							case LAYERDATOS.Numerador.BotonDireccion.VerLineaAfuera:
+							case LAYERDATOS.Numerador.BotonDireccion.VerLinFuera:
 								Btn_Figura2.Text =  "VerLinFuera";
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
 								
-							case LAYERDATOS.Numerador.BotonDireccion.CirculoDentroFuera:
+							case LAYERDATOS.Numerador.BotonDireccion.CircDentroFuera:
 								Btn_Figura2.Text =  "CircDentroFuera";
 								Btn_Direccion.Flag_MouseDwnCentro = true;
 								break;
@@ -179,7 +179,7 @@ public partial class Main_Form : Form
 						// Direction, so it works from the updated state.
 						ImprimeBtnScroll2();		
 					break;
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Snake:
+					case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -197,7 +197,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Sel_Figura_Snake);
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Seno:
+					case LAYERDATOS.Numerador.Effect_Type.Senoide:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -215,7 +215,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Sel_Figura_Seno);
 						break;
 						
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Pings:
+					case LAYERDATOS.Numerador.Effect_Type.Pongs:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -234,7 +234,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text = Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPings.Sel_Figura_Ping);
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Eq:
+					case LAYERDATOS.Numerador.Effect_Type.EQ:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -251,7 +251,7 @@ public partial class Main_Form : Form
 						Cb_Figura2.Items.Add("Texto");
 						Btn_Figura2.Text =  Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerEq.Sel_Figura_Eq);
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Explosion:
+					case LAYERDATOS.Numerador.Effect_Type.Explosion:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -269,7 +269,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text =  Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Sel_Figura_Explo);
 						break;
 						
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Shapes:
+					case LAYERDATOS.Numerador.Effect_Type.Objetos:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -287,7 +287,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text =  Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerShapes.Sel_Figura_Shapes);
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Gusanos:
+					case LAYERDATOS.Numerador.Effect_Type.Gusanos:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -305,7 +305,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text =  Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGusanos.Sel_Figura_Gusanos);
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_InOut:
+					case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -323,7 +323,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text =  Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerObjetosInOut.Sel_Figura_InOut);
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.EfectoFuego:
+					case LAYERDATOS.Numerador.Effect_Type.Fuego:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -341,7 +341,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text =  Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFuego.Sel_Figura);
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_StarField:
+					case LAYERDATOS.Numerador.Effect_Type.Estrellas:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -359,7 +359,7 @@ public partial class Main_Form : Form
 						Btn_Figura2.Text =  Convert.ToString(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerStarField.Sel_Figura);
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Rotacion:
+					case LAYERDATOS.Numerador.Effect_Type.Rotacion:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -382,7 +382,7 @@ public partial class Main_Form : Form
 						Cb_Figura2.SelectedIndex=(int)VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRotacion.Sel_Figura;
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_ObjetoZoom:
+					case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
 						Cb_Figura2.Items.Clear();
 						Cb_Figura2.Items.Add("Rectangulo");
 						Cb_Figura2.Items.Add("FillRectangulo");
@@ -405,26 +405,26 @@ public partial class Main_Form : Form
 						
 					// The effect types from here down fill no list and change neither the combo
 					// nor Btn_Figura2. Both keep whatever the previously shown layer left in them.
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_color:
+					case LAYERDATOS.Numerador.Effect_Type.Color:
 						break;
 						
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Estrobos:
+					case LAYERDATOS.Numerador.Effect_Type.ColorChange:
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_Onda2:
+					case LAYERDATOS.Numerador.Effect_Type.Senoide:
 						break;
 						
-					case LAYERDATOS.Numerador.Effect_Type.Efecto_ZigZag:
+					case LAYERDATOS.Numerador.Effect_Type.Lineas:
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Permalin_Efecto:
+					case LAYERDATOS.Numerador.Effect_Type.Plasma:
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Permalin_Efecto2:
+					case LAYERDATOS.Numerador.Effect_Type.Plasma:
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Permalin_Efecto3:
+					case LAYERDATOS.Numerador.Effect_Type.Plasma:
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Permalin_Efecto4:
+					case LAYERDATOS.Numerador.Effect_Type.Plasma:
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Permalin_Efecto5:
+					case LAYERDATOS.Numerador.Effect_Type.Plasma:
 						break;
 			}
 		}

@@ -5,6 +5,7 @@ using System.Media;
 using System.Linq;
 using GRAFICODISPLAY;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using LAYERROBOTICA;
 using RCLightningWifiLib;
 using System.Resources;
@@ -782,12 +783,12 @@ namespace ALDEREX
 
                 // Text layers lay their text out for a given size. Clearing Flag_Init makes them
                 // lay it out again at the new width.
-                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.Text)
+                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.RunningText)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
                     ActualizarAjz1(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y);
                 }
-                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.Text)
+                if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.RunningText)
                 {
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
                     ActualizarAjz2(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y);

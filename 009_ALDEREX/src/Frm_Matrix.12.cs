@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using LAYERROBOTICA;
 using Microsoft.VisualBasic;
 using ALVEREN;

@@ -400,7 +400,7 @@ namespace ALDEREX
             // The default is true, so any chip type that is not MONOCROMATICO and not TM1809 or
             // higher counts as full and gets no pixels.
             var result = true;
-            if (VariablesGlobal.ConfigMODE[IndexInt].TipoChip == Numerador.ChipType.MONOCROMATICO)
+            if (VariablesGlobal.ConfigMODE[IndexInt].TipoChip == Numerador.ChipType.DMXmono)
             {
                 if (VariablesGlobal.ConfigMODE[IndexInt].No_PixelesOUT[No_Out] < PIXELESDMXMONO)
                     result = false;

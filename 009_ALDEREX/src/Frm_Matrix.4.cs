@@ -1,6 +1,7 @@
 namespace ALDEREX
 {
     using global::LAYERDATOS;
+    using Numerador = LAYERDATOS.Numerador;
     using PANTA_LAYER;
     using ALVEREN;
     using System.Drawing;
@@ -24,7 +25,7 @@ namespace ALDEREX
                     // Maps the loop position to an index into ConfigMODE. Outputs 0..15 of that
                     // entry feed the labels below.
                     int no_Interfase = VariablesGlobal.ObtieneIndiceConfigMODE(num);
-                    if (VariablesGlobal.ConfigMODE[no_Interfase].ModoSalida == Numerador.OutType._DMX_512)
+                    if (VariablesGlobal.ConfigMODE[no_Interfase].ModoSalida == Numerador.OutType.Simple)
                     {
                         // A negative pixel count for the current output is stored back as 0, so
                         // the label never shows a negative value and later readers of
@@ -99,36 +100,36 @@ namespace ALDEREX
                     // lyrUser[j].
                     switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[i].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
                     {
-                        case Numerador.Effect_Type._Seno:
+                        case Numerador.Effect_Type.Senoide:
                             Main_Form.frmMain.RefreshValueFaderSeno();
                             break;
-                        case Numerador.Effect_Type._Explosion:
+                        case Numerador.Effect_Type.Explosion:
                             Main_Form.frmMain.RefreshValueFaderExplosion();
                             break;
-                        case Numerador.Effect_Type._AguaLluvia:
+                        case Numerador.Effect_Type.Rain:
                             Main_Form.frmMain.RefreshValueFaderRain();
                             break;
                         // The heart effect has no fader refresh here. Clearing Flag_Init is the
                         // only thing done for it.
-                        case Numerador.Effect_Type._Corazon:
+                        case Numerador.Effect_Type.Pongs:
                             VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[i].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
                             break;
-                        case Numerador.Effect_Type._Objetos:
+                        case Numerador.Effect_Type.Objetos:
                             Main_Form.frmMain.RefreshValueFaderObjetos();
                             break;
-                        case Numerador.Effect_Type._Gusanos:
+                        case Numerador.Effect_Type.Gusanos:
                             Main_Form.frmMain.RefreshValueFaderGusanos();
                             break;
-                        case Numerador.Effect_Type._Objetos_inout:
+                        case Numerador.Effect_Type.ObjetosInOut:
                             Main_Form.frmMain.RefreshValueFaderObjetosInOut();
                             break;
-                        case Numerador.Effect_Type._Petalos:
+                        case Numerador.Effect_Type.Petalos:
                             Main_Form.frmMain.RefreshValueFaderPetalos();
                             break;
-                        case Numerador.Effect_Type._Huracan:
+                        case Numerador.Effect_Type.Huracan:
                             Main_Form.frmMain.RefreshValueFaderHuracan();
                             break;
-                        case Numerador.Effect_Type._Radar:
+                        case Numerador.Effect_Type.Radar:
                             Main_Form.frmMain.RefreshValueFaderRadar();
                             break;
                     }

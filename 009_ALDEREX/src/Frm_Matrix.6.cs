@@ -47,7 +47,7 @@ namespace ALDEREX
 								Frm_Matrix.Total_pixeles += VariablesGlobal.ConfigMODE[num6].Total_Pix;
 							}
 						}
-						else if (VariablesGlobal.ConfigMODE[num6].TipoChip == Numerador.ChipType.ESTATICO)
+						else if (VariablesGlobal.ConfigMODE[num6].TipoChip == Numerador.ChipType.DMX512)
 						{
 							// ESTATICO chips count a third of Total_Pix, and only on non-robot
 							// interfaces; robot interfaces add nothing here.
@@ -81,7 +81,7 @@ namespace ALDEREX
 				{
 					this.Lbl_No_Pixeles.Text = Convert.ToString(VariablesGlobal.ConfigMODE[num].Total_Pix / 3);
 				}
-				else if (VariablesGlobal.ConfigMODE[num].TipoChip == Numerador.ChipType.ESTATICO)
+				else if (VariablesGlobal.ConfigMODE[num].TipoChip == Numerador.ChipType.DMX512)
 				{
 					this.Lbl_No_Pixeles.Text = Convert.ToString(VariablesGlobal.ConfigMODE[num].Total_Pix / 3);
 				}

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ALDEREX;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using System.Management;
 using PANTA_LAYER;
 
@@ -324,9 +325,9 @@ namespace ALDEREX
                                 this.Lbl_PixOUT4.Text = " OUT4 :" + VariablesGlobal.ConfigMODE[Indice].No_PixelesOUT[3].ToString();
                                 break;
                             }
-                        case Numerador.OutType.Multiple:
+                        case Numerador.OutType.Cuadruple:
                             {
-                                Salida = Numerador.OutType.Multiple.ToString();
+                                Salida = Numerador.OutType.Cuadruple.ToString();
                                 this.Lbl_PixOUT1.Text = " OUT1 :" + VariablesGlobal.ConfigMODE[Indice].No_PixelesOUT[0].ToString();
                                 this.Lbl_PixOUT2.Text = " OUT2 :" + VariablesGlobal.ConfigMODE[Indice].No_PixelesOUT[1].ToString();
                                 this.Lbl_PixOUT3.Text = " OUT3 :" + VariablesGlobal.ConfigMODE[Indice].No_PixelesOUT[2].ToString();

@@ -492,8 +492,8 @@ namespace ALDEREX
             Cb_TipoChip.SelectedIndex = System.Convert.ToInt32(VariablesGlobal.ConfigMODE[IndiceConfMODE].TipoChip);
             // The output mode is forced to UTILUNICO on load, in both the stored configuration and
             // the form.
-            VariablesGlobal.ConfigMODE[IndiceConfMODE].ModoSalida = LAYERDATOS.Numerador.OutType.UTILUNICO;
-            Modo_Salida = LAYERDATOS.Numerador.OutType.UTILUNICO;
+            VariablesGlobal.ConfigMODE[IndiceConfMODE].ModoSalida = LAYERDATOS.Numerador.OutType.Simple;
+            Modo_Salida = LAYERDATOS.Numerador.OutType.Simple;
             Lbl_No_Pixeles.Text = Convert.ToString(VariablesGlobal.ConfigMODE[IndiceConfMODE].Total_Pix);
            
             
@@ -548,7 +548,7 @@ namespace ALDEREX
             // The colour order is reset to the first entry before the combo is set from it.
             VariablesGlobal.CombiRGB = 0;
             
-            if (Tipo_Chip == LAYERDATOS.Numerador.ChipType.NONE)
+            if (Tipo_Chip == LAYERDATOS.Numerador.ChipType.NO_CHIP)
             {
                 Lbl_Combi.Text = "";
             }
@@ -587,7 +587,7 @@ namespace ALDEREX
         {
             // ConfigMODE is indexed here directly by No_Interface, not through
             // ObtieneIndiceConfigMODE. Any value other than 800 kHz selects 400 kHz.
-            if (VariablesGlobal.ConfigMODE[VariablesGlobal.No_Interface].SelFrecChip == LAYERDATOS.Numerador.FrecuenciaChip.F800KHz)
+            if (VariablesGlobal.ConfigMODE[VariablesGlobal.No_Interface].SelFrecChip == LAYERDATOS.Numerador.FrecuenciaChip.F800KHZ)
             {
                 this.Rdo400khz.Checked = false;
                 this.Rdo800khz.Checked = true;            

@@ -449,7 +449,7 @@ namespace ALDEREX
 			// Robotic mode locks the chip type to the DMX512 entry and disables the combo so it
 			// cannot be changed.
 			Cb_TipoChip.Enabled = false;
-			Cb_TipoChip.SelectedIndex = Convert.ToInt32(LAYERDATOS.Numerador.ChipType.LEDs512_RGB);
+			Cb_TipoChip.SelectedIndex = Convert.ToInt32(LAYERDATOS.Numerador.ChipType.DMX512);
 			Lbl_Chip.Text = "DMX512";
 
 			// Testing is unavailable in robotic mode. The running test is stopped by clearing the

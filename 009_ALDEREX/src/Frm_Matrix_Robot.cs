@@ -382,7 +382,7 @@ namespace ALDEREX
             VariablesGlobal.ConfigMODE[indexMatrixConfigMODE].Total_Pix += varRobotic.R_totalCanales;
 
             // Per-output pixel counts grow only when the output is in DMX mode.
-            if (Modo_Salida == Numerador.OutType.DMX)
+            if (Modo_Salida == Numerador.OutType.Simple)
                 VariablesGlobal.ConfigMODE[indexMatrixConfigMODE].No_PixelesOUT[No_Out] += varRobotic.R_totalCanales;
 
             VariablesGlobal.Robotica[indexMatrixRobot].No_Robotica = VariablesGlobal.No_Robotica;
@@ -481,7 +481,7 @@ namespace ALDEREX
                 cont = 0;
             }
             else if ((e.Button == MouseButtons.Left) && Flag_InitPixel == true &&
-                     Modo_Salida == Numerador.OutType.DMX)
+                     Modo_Salida == Numerador.OutType.Simple)
             {
                 // The initial pixel cannot be set on an interface that already holds a fixture.
                 if (!VariablesGlobal.Flag_IsRobot[VariablesGlobal.No_Interface])

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using static LAYERDATOS.Numerador;
+using EfxSenoRobot = LAYERROBOTICA.EfxSenoRobot;
+using EfxManualRobot = LAYERROBOTICA.EfxManualRobot;
+using EfxCuadroRobot = LAYERROBOTICA.EfxCuadroRobot;
+using EfxCirculoRobot = LAYERROBOTICA.EfxCirculoRobot;
 
 namespace ALDEREX
 {

@@ -22,7 +22,7 @@ namespace ALDEREX
         /// </summary>
         void BtnLoad2_Click(object sender, EventArgs e)
         {
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.Animacion)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.CargarGif)
             {
                 openFileDlg.Filter = "XRC file (*.gif)|*.gif";
                 openFileDlg.Title = "Cargar gif";
@@ -59,7 +59,7 @@ namespace ALDEREX
                 }
             }
 
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.WebCam)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.CapturarPantalla)
             {
                 // A WebCam-type layer serves both screen capture and a real camera; FlagCaptura
                 // picks between them.
@@ -87,7 +87,7 @@ namespace ALDEREX
             }
 
 
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.Bitmap)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Numerador.Effect_Type.CargarImagen)
             {
                 openFileDlg.Filter = "XRC file (*.jpg)|*.jpg|XRC file (*.bmp)|*.bmp|XRC file(*.png)|*.png|XRC file (*.tif)|*.tif";
                 openFileDlg.Title = "Cargar Bitmap";
@@ -147,7 +147,7 @@ namespace ALDEREX
     void Btn_Load1_Click(object sender, EventArgs e)
     {
 
-        if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.Animacion)
+        if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.CargarGif)
         {
             openFileDlg.Filter = "XRC file (*.gif)|*.gif";
             openFileDlg.Title = "Cargar gif";
@@ -175,7 +175,7 @@ namespace ALDEREX
                 }
             }
         }
-        else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.WebCam)
+        else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.CapturarPantalla)
         {
             if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerCaptura.FlagCaptura) //SI ES UNA CAPTURA
             {
@@ -194,7 +194,7 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla1.DetenerVideo(VariablesGlobal.No_Layer_Selected);
             VariablesGlobal.MtcsTrabajo.pantalla1.AbrirVideo(VariablesGlobal.No_Layer_Selected);
         }
-        else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.Bitmap)
+        else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Numerador.Effect_Type.CargarImagen)
         {
             openFileDlg.Filter = "XRC file (*.jpg)|*.jpg|XRC file (*.bmp)|*.bmp|XRC file(*.png)|*.png|XRC file (*.tif)|*.tif";
             openFileDlg.Title = "Cargar Bitmap";
@@ -364,7 +364,7 @@ namespace ALDEREX
         /// </summary>
         void ImprimeBtnScroll()
         {
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction < Numerador.BotonDireccion.Centro)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction < Numerador.BotonDireccion.CuadroDentro)
             {
                 switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction)
                 {
@@ -408,7 +408,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.ArrDer:
+                    case Numerador.BotonDireccion.ArribaDer:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -418,7 +418,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.AbDer:
+                    case Numerador.BotonDireccion.AbajoDer:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -428,7 +428,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.ArrIzq:
+                    case Numerador.BotonDireccion.ArribaIzq:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;
@@ -438,7 +438,7 @@ namespace ALDEREX
                         Btn_Direccion_8_1.Flag_MouseDwnUpIzq = true;
                         Btn_Direccion_8_1.Flag_MouseDwnDownIzq = false;
                         break;
-                    case Numerador.BotonDireccion.AbIzq:
+                    case Numerador.BotonDireccion.AbajaIzq:
                         Btn_Direccion_8_1.Flag_MouseDwnDer = false;
                         Btn_Direccion_8_1.Flag_MouseDwnIzq = false;
                         Btn_Direccion_8_1.Flag_MouseDwnUp = false;

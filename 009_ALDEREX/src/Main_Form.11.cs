@@ -21,25 +21,25 @@ namespace ALDEREX
             {
                 // Each case clears the other three flags so that exactly one flag is true when the
                 // if chain below runs.
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -84,25 +84,25 @@ namespace ALDEREX
             // screens show the same direction for the same stored value.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Direction_Snake)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
                     Btn_Direccion2.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = true;
                     Btn_Direccion2.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion2.Flag_MouseDwnDer = true;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
                     Btn_Direccion2.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = true;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
@@ -139,25 +139,25 @@ namespace ALDEREX
             // layer, so it uses the same rotated mapping onto the flags.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -193,25 +193,25 @@ namespace ALDEREX
             // This is the screen-two copy of ImprimeBtnSeno. The flags are set on Btn_Direccion2.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Direction_Seno)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
                     Btn_Direccion2.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = true;
                     Btn_Direccion2.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion2.Flag_MouseDwnDer = true;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
                     Btn_Direccion2.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = true;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
@@ -247,25 +247,25 @@ namespace ALDEREX
             // layers.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = true;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion.Flag_MouseDwnDer = true;
                     Btn_Direccion.Flag_MouseDwnIzq = false;
                     Btn_Direccion.Flag_MouseDwnUp = false;
                     Btn_Direccion.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion.Flag_MouseDwnDer = false;
                     Btn_Direccion.Flag_MouseDwnIzq = true;
                     Btn_Direccion.Flag_MouseDwnUp = false;
@@ -301,25 +301,25 @@ namespace ALDEREX
             // This is the screen-two copy of ImprimeBtnEQ.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerEq.Direction_Eq)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Left:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
                     Btn_Direccion2.Flag_MouseDwnDwn = true;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Right:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = true;
                     Btn_Direccion2.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Down:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     Btn_Direccion2.Flag_MouseDwnDer = true;
                     Btn_Direccion2.Flag_MouseDwnIzq = false;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
                     Btn_Direccion2.Flag_MouseDwnDwn = false;
                     break;
-                case LAYERDATOS.Numerador.BotonDireccion.Up:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     Btn_Direccion2.Flag_MouseDwnDer = false;
                     Btn_Direccion2.Flag_MouseDwnIzq = true;
                     Btn_Direccion2.Flag_MouseDwnUp = false;
@@ -416,11 +416,11 @@ namespace ALDEREX
             {
                 // A GIF layer loses only its GIF, and an image layer loses only its image. Every
                 // other effect type loses both.
-                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.EFX_GIF)
+                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarGif)
                 {//GIF
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerGif.ImageGif = null;
                 }
-                else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.EFX_IMAGEN)
+                else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarImagen)
                 {//IMAGEN
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerImage.miImage = null;
                 }
@@ -441,11 +441,11 @@ namespace ALDEREX
         {
             // The branch rules are the same as for screen one: clear only the matching image for
             // GIF or image layers, and clear both otherwise.
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.EFX_GIF)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarGif)
             {//GIF
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGif.ImageGif = null;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.EFX_IMAGEN)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarImagen)
             {//IMAGEN
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerImage.miImage = null;
             }

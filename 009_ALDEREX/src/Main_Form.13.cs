@@ -118,7 +118,7 @@ namespace ALDEREX
             Btn_TextAngulo2.Location = new Point(Select_Angulo2.Location.X, Select_Angulo2.Location.Y);
             // On screen 2 this method also stamps the selected layer as EF_PWM before loading its
             // settings.
-            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect = Numerador.Effect_Type.EF_PWM;
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect = Numerador.Effect_Type.ColorsFade;
             Fader_Speed2.Location = new Point(Fader_Brillo2.Location.X, Fader_Brillo2.Location.Y + Fader_Brillo2.Height - 10);
             On_Paleta2();
             // This must follow On_Paleta2 because it uses PaletaColor2's position and height.

@@ -33,7 +33,7 @@ namespace ALDEREX
             MeTimer.Stop();
 
             VariablesGlobal.frmefectorobotica.graficodisplay.MeTimer.Stop();
-            VariablesGlobal.frmefectorobotica.graficodisplay.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.FALSE;
+            VariablesGlobal.frmefectorobotica.graficodisplay.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Manual;
             VariablesGlobal.No_Robotica = 0;
             varRobotic.flagIsRobotic = false;
             ALDEREX.Frm_Matrix.frm_matrix.btnPixel.BackgroundImage = Btn_Image_List.Images[1];
@@ -377,8 +377,8 @@ namespace ALDEREX
             // to the next free slot.
             VariablesGlobal.AgregaModeloBtn("DMX512", 0);
             VariablesGlobal.IndiceModeloRobot = 1;
-            Frm_Efecto.FrmEfecto.Select_Funcion.SelectedIndex = Convert.ToInt32(LAYERDATOS.Numerador.EfectRepeatType.RepetFADEIN);
-            Frm_EfectoB.FrmEfectoB.Select_FuncionB.SelectedIndex = Convert.ToInt32(LAYERDATOS.Numerador.EfectRepeatType.RepetFADEIN); ;
+            Frm_Efecto.FrmEfecto.Select_Funcion.SelectedIndex = Convert.ToInt32(LAYERDATOS.Numerador.EfectRepeatType.Ninguno);
+            Frm_EfectoB.FrmEfectoB.Select_FuncionB.SelectedIndex = Convert.ToInt32(LAYERDATOS.Numerador.EfectRepeatType.Ninguno); ;
 
             // VUmeterL is static and is created only once, then kept across later resets.
             if (ALDEREX.Main_Form.VUmeterL == null)

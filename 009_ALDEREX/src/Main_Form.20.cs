@@ -362,7 +362,7 @@ namespace ALDEREX
 
             VariablesGlobal.MtcsTrabajo.pantalla1.
                 lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].
-                lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect = Numerador.Effect_Type.Nivel_Audio;
+                lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect = Numerador.Effect_Type.NivelAudio;
             ImprimeBtnNivelAudio();
 
             Fader_Speed.Location = new Point(Fader_Brillo1.Location.X, Fader_Brillo1.Location.Y + Fader_Brillo1.Height - 10);

@@ -101,9 +101,9 @@ namespace ALDEREX {
             // Any TypeVision other than Normal, X or Y falls through to checking the XY button.
             if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision == Numerador.TypeTresd.Normal) {
                 this.rb3DNormal2.Checked = true;
-            } else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision == Numerador.TypeTresd.X) {
+            } else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdx) {
                 this.rb3DX2.Checked = true;
-            } else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision == Numerador.TypeTresd.Y) {
+            } else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdy) {
                 this.rb3DY2.Checked = true;
             } else {
                 this.rb3DXY2.Checked = true;
@@ -229,9 +229,9 @@ namespace ALDEREX {
             // There is no final else, so a TypeVision of Y leaves every radio button as it was.
             if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.Normal) {
                 this.rb3DNormal.Checked = true;
-            } else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.X) {
+            } else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx) {
                 this.rb3DX.Checked = true;
-            } else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.XY) {
+            } else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy) {
                 this.rb3DXY.Checked = true;
             }
 

@@ -115,11 +115,11 @@ namespace ALDEREX
             rb3DXY2.Location = new Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
             // Any TypeVision other than _3DNormal or _3DX, including _3DXY, checks the Y option
             // because its own button is hidden.
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision == LAYERDATOS.Numerador.TypeTresd._3DNormal)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision == LAYERDATOS.Numerador.TypeTresd.Normal)
             {
                 rb3DNormal2.Checked = true;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision == LAYERDATOS.Numerador.TypeTresd._3DX)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision == LAYERDATOS.Numerador.TypeTresd.Tresdx)
             {
                 rb3DX2.Checked = true;
             }

@@ -30,7 +30,7 @@ namespace ALDEREX
             LimpiarImagenesGifImagenB();
 
             btnEff2.Text = "Fuego";
-            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect = Numerador.Effect_Type.Efecto_FUEGO;
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect = Numerador.Effect_Type.Fuego;
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
 
             // Convert.ToInt16 rounds the scaled float to the nearest whole number, with halves
@@ -218,9 +218,9 @@ namespace ALDEREX
             // they were, so the previous effect's choice stays checked.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut)
             {
-                case (LAYERDATOS.Numerador.TypeInout.InNormal): rb3DNormal.Checked = true; break;
-                case (LAYERDATOS.Numerador.TypeInout.In): rb3DY.Checked = true; break;
-                case (LAYERDATOS.Numerador.TypeInout.Out): rb3DX.Checked = true; break;
+                case (LAYERDATOS.Numerador.TypeInout.Normal): rb3DNormal.Checked = true; break;
+                case (LAYERDATOS.Numerador.TypeInout.dentro): rb3DY.Checked = true; break;
+                case (LAYERDATOS.Numerador.TypeInout.fuera): rb3DX.Checked = true; break;
 
 
             }

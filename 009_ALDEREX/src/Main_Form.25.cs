@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using PANTA_LAYER;
 using System.Xml.Serialization;
 
@@ -140,13 +141,13 @@ namespace ALDEREX
             // rb3DX2. Any value not listed leaves the buttons as they were.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut)
             {
-                case Numerador.TypeInout.LEFT_RIGHT:
+                case Numerador.TypeInout.Normal:
                     rb3DNormal2.Checked = true;
                     break;
-                case Numerador.TypeInout.LEFT:
+                case Numerador.TypeInout.dentro:
                     rb3DX2.Checked = true;
                     break;
-                case Numerador.TypeInout.RIGHT:
+                case Numerador.TypeInout.fuera:
                     rb3DX2.Checked = true;
                     break;
             }

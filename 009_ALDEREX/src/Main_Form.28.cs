@@ -136,7 +136,7 @@ namespace ALDEREX
         private void SelectMetaBolas2()
         {
             LimpiarImagenesGifImagenB();
-            GRAFICODISPLAY.MetodosAgregarEfectos.AgregaEfxMeta(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2]);
+            ALDEREX.MetodosAgregarEfectos.AgregaEfxMeta(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2]);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace ALDEREX
         private void SelectSatelite()
         {
             LimpiarImagenesGifImagen();
-            GRAFICODISPLAY.MetodosAgregarEfectos.AgregaEfxSatelite(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected]);
+            ALDEREX.MetodosAgregarEfectos.AgregaEfxSatelite(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected]);
         }
         /// <summary>
         /// Fills the editor panel of display 1 for the satellite effect. It uses six sliders
@@ -338,7 +338,7 @@ namespace ALDEREX
         private void SelectSatelite2()
         {
             LimpiarImagenesGifImagenB();
-            GRAFICODISPLAY.MetodosAgregarEfectos.AgregaEfxSatelite(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2]);
+            ALDEREX.MetodosAgregarEfectos.AgregaEfxSatelite(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2]);
         }
     }
 

@@ -137,7 +137,7 @@ namespace ALDEREX
                 LAYERDATOS.LayerDatos layer = Estaticos.DeepClone(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected]);
                 // The type starts as Ptrn_None1. SeleccionaEfecto at line 177 then applies the
                 // chosen effect.
-                layer.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Ptrn_None1;
+                layer.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Color;
                 // The effect data from the previous effect is discarded, so no old settings leak
                 // into the new effect.
                 layer.LayerCaptura = null;
@@ -290,7 +290,7 @@ namespace ALDEREX
                 // The layer is rebuilt on a deep copy so the non-effect settings survive. The
                 // stored layer is replaced only at line 288.
                 LAYERDATOS.LayerDatos layer = Estaticos.DeepClone(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2]);
-                layer.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Ptrn_None1;
+                layer.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Color;
                 layer.LayerCaptura = null;
                 layer.LayerChgd = null;
                 layer.LayerEq = null;

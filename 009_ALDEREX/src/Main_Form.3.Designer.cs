@@ -7,6 +7,7 @@ using ALVEREN;
 using PANTA_LAYER;
 using LAYERROBOTICA;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using System.Management;
 
 namespace ALDEREX {
@@ -178,7 +179,7 @@ namespace ALDEREX {
 			LimpiarImagenesGifImagen();
 
 			this.btnEff1.Text = "Fuego";
-			VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect = Numerador.Effect_Type.Efx_Matrix;
+			VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect = Numerador.Effect_Type.Fuego;
 			VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
 			
 		

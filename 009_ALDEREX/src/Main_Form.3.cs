@@ -422,7 +422,7 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla2.start();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.AjusteZoom();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.CentroDisplay();
-            MeTimer.NewFrame += new ALVEREN.EventoTimerPropio.NewTimerEventHandler(Pantallamaster_NewFrame);
+            MeTimer.NewFrame += new EVVAVEL.EventoTimerPropio.NewTimerEventHandler(Pantallamaster_NewFrame);
             // The displays are shown only after being zoomed, centred and, for the two decks,
             // started.
             VariablesGlobal.MtcsTrabajo.pantalla1.Show();

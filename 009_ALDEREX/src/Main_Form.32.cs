@@ -32,20 +32,20 @@ namespace ALDEREX
             // A direction with no case below leaves X_Snake and Y_Snake as they were.
             switch ( VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Direction_Snake)
             {
-                case Numerador.BotonDireccion.Give_Right_Down:
+                case Numerador.BotonDireccion.Abajo:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.X_Snake = 0;
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Y_Snake =0;
                     break;
-                case Numerador.BotonDireccion.Give_Right_Up:
+                case Numerador.BotonDireccion.Arriba:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.X_Snake = 0;
                     // Starts on the last row. With a matrix height of 16 this gives Y_Snake = 15.
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Y_Snake = VariablesGlobal.GetMatrixHeight2() - 1;
                     break;
-                case Numerador.BotonDireccion.Give_Left_Down:
+                case Numerador.BotonDireccion.Derecha:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.X_Snake =0;
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Y_Snake = 0;
                     break;
-                case Numerador.BotonDireccion.Give_Left_Up:
+                case Numerador.BotonDireccion.Izquierda:
                     // Starts in the last column. With a matrix width of 32 this gives X_Snake =
                     // 31.
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.X_Snake = VariablesGlobal.GetMatrixWidth2() - 1;
@@ -77,7 +77,7 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
             Flag_Refresh = true;
 
-            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Scrolling)
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Scroll)
             {
                 if (Chk_Rnm_Color.Checked)
                 {
@@ -96,7 +96,7 @@ namespace ALDEREX
 
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
             }
-           else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Lluvia)
+           else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Rain)
             {
 
                 // Lluvia has no option tied to this checkbox. Both states only restart the layer.
@@ -113,7 +113,7 @@ namespace ALDEREX
                 }
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Texto)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.RunningText)
             {
 
                 if (Chk_Rnm_Color.Checked)
@@ -130,7 +130,7 @@ namespace ALDEREX
                 }
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Snake)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.SnakeColor)
             {
 
                 // Runs before Flag_Snake changes, so the restarted snake begins from the position
@@ -150,7 +150,7 @@ namespace ALDEREX
                 }
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Abanico)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Ventilador)
             {
 
                 if (Chk_Rnm_Color.Checked)
@@ -208,7 +208,7 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.Metaballs)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == Effect_Type.MetaBolas)
             {
 
                 if (Chk_Rnm_Color.Checked)
@@ -264,7 +264,7 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
             Flag_Refresh2 = true;
 
-            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Scrolling)
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Scroll)
             {
                 if (Chk_Rnm_Color2.Checked)
                 {
@@ -283,7 +283,7 @@ namespace ALDEREX
 
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Lluvia)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Rain)
             {
 
                 // Lluvia has no option tied to this checkbox. Both states only restart the layer.
@@ -300,7 +300,7 @@ namespace ALDEREX
                 }
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Texto)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.RunningText)
             {
 
                 if (Chk_Rnm_Color2.Checked)
@@ -317,7 +317,7 @@ namespace ALDEREX
                 }
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Snake)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.SnakeColor)
             {
 
                 // Runs before Flag_Snake changes, so the restart begins from the corner chosen for
@@ -339,7 +339,7 @@ namespace ALDEREX
                 }
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Abanico)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Ventilador)
             {
 
                 if (Chk_Rnm_Color2.Checked)
@@ -397,7 +397,7 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
 
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.Metaballs)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == Effect_Type.MetaBolas)
             {
 
                 if (Chk_Rnm_Color2.Checked)
@@ -454,7 +454,7 @@ namespace ALDEREX
                 // by the Flag_Init reset above.
                 switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
                 {
-                    case Effect_Type.Scrolling:
+                    case Effect_Type.Scroll:
 
                         // For Scrolling, the index is cast to BotonDireccion instead of
                         // FiguraType. The combo items must therefore be listed in BotonDireccion
@@ -468,7 +468,7 @@ namespace ALDEREX
 
                         break;
 
-                    case Effect_Type.Lluvia:
+                    case Effect_Type.Rain:
 
                         // The index is cast straight to FiguraType with no range check. The combo
                         // item order must match the FiguraType values one to one, or the layer
@@ -476,7 +476,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRain.Sel_Figura = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.Snake:
+                    case Effect_Type.SnakeColor:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Sel_Figura_Snake = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
@@ -486,23 +486,23 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Sel_Figura_Seno = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.Pings:
+                    case Effect_Type.Pongs:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPings.Sel_Figura_Ping= (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.Equalizador:
+                    case Effect_Type.EQ:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerEq.Sel_Figura_Eq = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.Explocion:
+                    case Effect_Type.Explosion:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Sel_Figura_Explo = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
 
-                    case Effect_Type.Shapes:
+                    case Effect_Type.Objetos:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerShapes.Sel_Figura_Shapes = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
@@ -512,12 +512,12 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGusanos.Sel_Figura_Gusanos = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.InOut:
+                    case Effect_Type.ObjetosInOut:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerObjetosInOut.Sel_Figura_InOut = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.Orbita:
+                    case Effect_Type.Orbitando:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.Sel_Figura = (FiguraType)Cb_Figura2.SelectedIndex;
 
@@ -534,7 +534,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerEspacial.Sel_Figura = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.Starfield:
+                    case Effect_Type.Estrellas:
 
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerStarField.Sel_Figura = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
@@ -549,7 +549,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRotacion.Sel_Figura = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
 
-                    case Effect_Type.ObjetoZoom:
+                    case Effect_Type.Acercamiento:
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerObjetoZoom.Sel_Figura = (FiguraType)Cb_Figura2.SelectedIndex;
                         break;
                 }

@@ -1,4 +1,5 @@
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using EVVAVEL;
 using PANTA_LAYER;
 using ALVEREN;
@@ -34,7 +35,7 @@ namespace ALDEREX
 			// effect type. An effect type with no case here gets only the Flag_Init reset.
 			switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
 			{
-			case Numerador.Effect_Type.Effect_Solid:
+			case Numerador.Effect_Type.Scroll:
 				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
 				// The guard uses the stored count rather than ColorTable.Count. The count and the
 				// list length must stay equal, or the RemoveAt below targets the wrong entry or
@@ -62,7 +63,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Change:
+			case Numerador.Effect_Type.ColorChange:
 				// This uses the same count-as-index rule as the solid case; Total_Change must
 				// equal ColorTableChange.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerChgd.Total_Change >= 1)
@@ -83,7 +84,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_PWM:
+			case Numerador.Effect_Type.ColorsFade:
 				// This uses the same count-as-index rule; Total_PWM must equal
 				// ColorTablePWM.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPWM.Total_PWM >= 1)
@@ -108,7 +109,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Snake:
+			case Numerador.Effect_Type.SnakeColor:
 				// This uses the same count-as-index rule; Total_Snake must equal
 				// ColorTableSnake.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Total_Snake >= 1)
@@ -127,7 +128,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Seno:
+			case Numerador.Effect_Type.Senoide:
 				// This uses the same count-as-index rule; Total_Color_Seno must equal
 				// ColorTableSeno.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Total_Color_Seno >= 1)
@@ -145,7 +146,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Ping:
+			case Numerador.Effect_Type.Pongs:
 				// This uses the same count-as-index rule; Total_Color_Ping must equal
 				// ColorTablePing.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPings.Total_Color_Ping >= 1)
@@ -165,7 +166,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Rainbow:
+			case Numerador.Effect_Type.Rain:
 				// This uses the same count-as-index rule; TotalColor_Rain must equal
 				// ColorTableRain.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.TotalColor_Rain >= 1)
@@ -190,7 +191,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Explode:
+			case Numerador.Effect_Type.Explosion:
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerExplo.Total_Color_Explo >= 1)
 				{
 					VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerExplo.Total_Color_Explo -= 1;
@@ -205,7 +206,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Lines:
+			case Numerador.Effect_Type.Lineas:
 				// This uses the same count-as-index rule; Total_Color_Lines must equal
 				// ColorTableLines.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerLines.Total_Color_Lines >= 1)
@@ -233,7 +234,7 @@ namespace ALDEREX
 					VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Shapes:
+			case Numerador.Effect_Type.Objetos:
 				// This uses the same count-as-index rule; Total_Color_Shapes must equal
 				// ColorTableShapes.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerShapes.Total_Color_Shapes >= 1)
@@ -252,7 +253,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Gusanos:
+			case Numerador.Effect_Type.Gusanos:
 				// This uses the same count-as-index rule; Total_ColorGusanos must equal
 				// ColorTableGusanos.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerGusanos.Total_ColorGusanos >= 1)
@@ -270,7 +271,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Objetos_InOut:
+			case Numerador.Effect_Type.ObjetosInOut:
 				// This uses the same count-as-index rule; Total_ColorInOut must equal
 				// ColorTableObjetosInOut.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerObjetosInOut.Total_ColorInOut >= 1)
@@ -288,7 +289,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Petalos:
+			case Numerador.Effect_Type.Petalos:
 				// This uses the same count-as-index rule; Total_ColorPetalos must equal
 				// ColorTablePetalos.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.Total_ColorPetalos >= 1)
@@ -306,7 +307,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Huracan:
+			case Numerador.Effect_Type.Huracan:
 				// This uses the same count-as-index rule; Total_Color_Huracan must equal
 				// ColorTableHuracan.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.Total_Color_Huracan >= 1)
@@ -324,7 +325,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Radar:
+			case Numerador.Effect_Type.Radar:
 				// This uses the same count-as-index rule; Total_Color_Radar must equal
 				// ColorTableRadar.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRadar.Total_Color_Radar >= 1)
@@ -342,7 +343,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Mosaico:
+			case Numerador.Effect_Type.Mosaico:
 				// This uses the same count-as-index rule; TotalColor_Mosaico must equal
 				// ColorTableMosaico.Count.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerMosaico.TotalColor_Mosaico >= 1)
@@ -360,7 +361,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Orbita:
+			case Numerador.Effect_Type.Orbitando:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the orbit layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.Total_Color >= 1)
@@ -378,7 +379,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Espacial:
+			case Numerador.Effect_Type.Espacial:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for this layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Total_Color >= 1)
@@ -396,7 +397,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Fuego:
+			case Numerador.Effect_Type.Fuego:
 				// The fire effect is guarded by the list length instead of Total_Color, and no
 				// black placeholder is added afterwards. Deleting here can leave the palette with
 				// no colours.
@@ -422,7 +423,7 @@ namespace ALDEREX
 				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
 				this.PaletaColor1.Invalidate();
 				break;
-			case Numerador.Effect_Type.Effect_Plasma:
+			case Numerador.Effect_Type.Plasma:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the plasma layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPlasma.Total_Color >= 1)
@@ -442,7 +443,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Fan:
+			case Numerador.Effect_Type.Ventilador:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the fan layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFan.Total_Color >= 1)
@@ -462,7 +463,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_StarField:
+			case Numerador.Effect_Type.Estrellas:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the star field layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerStarField.Total_Color >= 1)
@@ -482,7 +483,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Gotas:
+			case Numerador.Effect_Type.Gotas:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the drops layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerGotas.Total_Color >= 1)
@@ -502,7 +503,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_MetaBolas:
+			case Numerador.Effect_Type.MetaBolas:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for this layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerMetaBolas.Total_Color >= 1)
@@ -522,7 +523,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Satelites:
+			case Numerador.Effect_Type.Satelite:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the satellite layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSatelite.Total_Color >= 1)
@@ -542,7 +543,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Rotacion:
+			case Numerador.Effect_Type.Rotacion:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the rotation layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRotacion.Total_Color >= 1)
@@ -562,7 +563,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_ObjetoZoom:
+			case Numerador.Effect_Type.Acercamiento:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the zoom layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerObjetoZoom.Total_Color >= 1)
@@ -582,7 +583,7 @@ namespace ALDEREX
 					this.PaletaColor1.Invalidate();
 				}
 				break;
-			case Numerador.Effect_Type.Effect_Relleno:
+			case Numerador.Effect_Type.Relleno:
 				// This uses the same count-as-index rule; Total_Color must equal ColorTable.Count
 				// for the fill layer.
 				if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRelleno.Total_Color >= 1)

@@ -23,7 +23,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
                             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
                             {
-                                case LAYERDATOS.Numerador.Effect_Type.Cambiador_de_Color:
+                                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
                                     // A count of 0 skips the whole block, so nothing is removed,
                                     // no counter is reset and nothing is repainted.
@@ -57,7 +57,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Cambiador_de_Luminosidad:
+                                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                                     // This branch has the same shape as the colour changer,
                                     // applied to ColorTableChange and Total_Change.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerChgd.Total_Change >= 1)
@@ -77,7 +77,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.PWM:
+                                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                                     // This branch has the same shape, applied to ColorTablePWM and
                                     // Total_PWM.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPWM.Total_PWM >= 1)
@@ -103,7 +103,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Snake:
+                                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                                     // This branch has the same shape, applied to ColorTableSnake
                                     // and Total_Snake.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Total_Snake >= 1)
@@ -122,7 +122,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                                     // This branch has the same shape, applied to ColorTableSeno
                                     // and Total_Color_Seno.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Total_Color_Seno >= 1)
@@ -140,7 +140,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Pings:
+                                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                                     // This branch has the same shape, applied to ColorTablePing
                                     // and Total_Color_Ping.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPings.Total_Color_Ping >= 1)
@@ -160,7 +160,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Lluvia:
+                                case LAYERDATOS.Numerador.Effect_Type.Rain:
                                     // This branch has the same shape, applied to ColorTableRain
                                     // and TotalColor_Rain.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRain.TotalColor_Rain >= 1)
@@ -189,7 +189,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.VU_Meter_2:
+                                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                                     // This branch has the same shape, applied to ColorTableExplo
                                     // and Total_Color_Explo.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Total_Color_Explo >= 1)
@@ -208,7 +208,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Lineas_VU:
+                                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                                     // This branch has the same shape, applied to ColorTableLines
                                     // and Total_Color_Lines.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerLines.Total_Color_Lines >= 1)
@@ -239,7 +239,7 @@ namespace ALDEREX
                                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Formas_VU:
+                                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                                     // This branch has the same shape, applied to ColorTableShapes
                                     // and Total_Color_Shapes.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerShapes.Total_Color_Shapes >= 1)
@@ -275,7 +275,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Objetos_IN_OUT:
+                                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                                     // This branch has the same shape, applied to
                                     // ColorTableObjetosInOut and Total_ColorInOut.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerObjetosInOut.Total_ColorInOut >= 1)
@@ -309,7 +309,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Fire_Huracan:
+                                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                                     // This branch has the same shape, applied to ColorTableHuracan
                                     // and Total_Color_Huracan.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.Total_Color_Huracan >= 1)
@@ -340,7 +340,7 @@ namespace ALDEREX
                                         PaletaColor1.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Radial_Vectorial:
+                                case LAYERDATOS.Numerador.Effect_Type.Radar:
                                     // This branch has the same shape, applied to ColorTableRadar
                                     // and Total_Color_Radar.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRadar.Total_Color_Radar >= 1)
@@ -376,7 +376,7 @@ namespace ALDEREX
                                         PaletaColor2.Invalidate();
                                     }
                                     break;
-                                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                                     // This branch has the same shape, applied to the ColorTable
                                     // and Total_Color of the orbit layer.
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.Total_Color >= 1)
@@ -448,7 +448,7 @@ namespace ALDEREX
                                 		PaletaColor2.Invalidate();
                                 	}
                                 	break;
-                                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                                 	// This branch has the same shape as the plasma branch, applied
                                 	// to the fan layer.
                                 	if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFan.Total_Color >= 1) {
@@ -464,7 +464,7 @@ namespace ALDEREX
                                 		PaletaColor2.Invalidate();
                                 	}
                                 	break;
-                                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                                 	// This branch has the same shape as the plasma branch, applied
                                 	// to the star field layer.
                                 	if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerStarField.Total_Color >= 1) {
@@ -544,7 +544,7 @@ namespace ALDEREX
                                 		PaletaColor2.Invalidate();
                                 	}
                                 	break;
-                                case LAYERDATOS.Numerador.Effect_Type.ObjetoZoom:
+                                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                                 	// This branch has the same shape as the plasma branch, applied
                                 	// to the zoom object layer.
                                 	if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerObjetoZoom.Total_Color >= 1) {

@@ -289,52 +289,52 @@ namespace ALDEREX
 		private void Btn_Right1()
 		{
 			if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			    LAYERDATOS.Numerador.Effect_Type.RAIN)
+			    LAYERDATOS.Numerador.Effect_Type.Rain)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Derecha;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			    LAYERDATOS.Numerador.Effect_Type.TEXT)
+			    LAYERDATOS.Numerador.Effect_Type.RunningText)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Derecha;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			    LAYERDATOS.Numerador.Effect_Type.SNAKE)
+			    LAYERDATOS.Numerador.Effect_Type.SnakeColor)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Derecha;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 				// Only SNAKE runs Checa_direccionSnake, after both the direction and No_Layer have
 				// been set, so it sees the new values.
 				Checa_direccionSnake();
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.WAVE)
+			         LAYERDATOS.Numerador.Effect_Type.Senoide)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Derecha;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.BARS_MOVING)
+			         LAYERDATOS.Numerador.Effect_Type.EQ)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;	
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Derecha;	
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.AUDIO_LEVEL)
+			         LAYERDATOS.Numerador.Effect_Type.NivelAudio)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;	
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.Derecha;	
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.FIRE)
+			         LAYERDATOS.Numerador.Effect_Type.Fuego)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.Derecha;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.ESPACIAL)
+			         LAYERDATOS.Numerador.Effect_Type.Espacial)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.btn_Dcha;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.Derecha;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 		}//Btn_Right1
@@ -345,50 +345,50 @@ namespace ALDEREX
 		private void Btn_Left1()
 		{
 			if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			    LAYERDATOS.Numerador.Effect_Type.RAIN)
+			    LAYERDATOS.Numerador.Effect_Type.Rain)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.TEXT)
+			         LAYERDATOS.Numerador.Effect_Type.RunningText)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.SNAKE)
+			         LAYERDATOS.Numerador.Effect_Type.SnakeColor)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 				Checa_direccionSnake();
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.WAVE)
+			         LAYERDATOS.Numerador.Effect_Type.Senoide)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.BARS_MOVING)
+			         LAYERDATOS.Numerador.Effect_Type.EQ)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.AUDIO_LEVEL)
+			         LAYERDATOS.Numerador.Effect_Type.NivelAudio)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.FIRE)
+			         LAYERDATOS.Numerador.Effect_Type.Fuego)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.ESPACIAL)
+			         LAYERDATOS.Numerador.Effect_Type.Espacial)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Izq;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 		}//Btn_Left1
@@ -399,50 +399,50 @@ namespace ALDEREX
 		private void Btn_Up1()
 		{
 			if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			    LAYERDATOS.Numerador.Effect_Type.RAIN)
+			    LAYERDATOS.Numerador.Effect_Type.Rain)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.TEXT)
+			         LAYERDATOS.Numerador.Effect_Type.RunningText)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.SNAKE)
+			         LAYERDATOS.Numerador.Effect_Type.SnakeColor)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 				Checa_direccionSnake();
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.WAVE)
+			         LAYERDATOS.Numerador.Effect_Type.Senoide)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.BARS_MOVING)
+			         LAYERDATOS.Numerador.Effect_Type.EQ)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.AUDIO_LEVEL)
+			         LAYERDATOS.Numerador.Effect_Type.NivelAudio)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.FIRE)
+			         LAYERDATOS.Numerador.Effect_Type.Fuego)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.ESPACIAL)
+			         LAYERDATOS.Numerador.Effect_Type.Espacial)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Arriba;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.Arriba;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 		}//Btn_Up1
@@ -453,50 +453,50 @@ namespace ALDEREX
 		private void Btn_Down1()
 		{
 			if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			    LAYERDATOS.Numerador.Effect_Type.RAIN)
+			    LAYERDATOS.Numerador.Effect_Type.Rain)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.TEXT)
+			         LAYERDATOS.Numerador.Effect_Type.RunningText)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.SNAKE)
+			         LAYERDATOS.Numerador.Effect_Type.SnakeColor)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 				Checa_direccionSnake();
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.WAVE)
+			         LAYERDATOS.Numerador.Effect_Type.Senoide)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.BARS_MOVING)
+			         LAYERDATOS.Numerador.Effect_Type.EQ)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.AUDIO_LEVEL)
+			         LAYERDATOS.Numerador.Effect_Type.NivelAudio)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerNivelAudio.Direction_NivelAudio = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.FIRE)
+			         LAYERDATOS.Numerador.Effect_Type.Fuego)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Direction = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 			else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == 
-			         LAYERDATOS.Numerador.Effect_Type.ESPACIAL)
+			         LAYERDATOS.Numerador.Effect_Type.Espacial)
 			{
-				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.Btn_Abajo;
+				VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEspacial.Direction = LAYERDATOS.Numerador.BotonDireccion.Abajo;
 				VariablesGlobal.No_Layer = VariablesGlobal.No_Layer_Selected;
 			}
 		}//Btn_Down1

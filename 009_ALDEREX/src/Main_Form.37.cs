@@ -54,7 +54,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.UpDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.ArribaDer;
                     this.Refresh_Cb_Sel_Figura();
                 }
             }
@@ -62,7 +62,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.DownDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.AbajoDer;
                     this.Refresh_Cb_Sel_Figura();
                 }
             }
@@ -70,13 +70,13 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.UpIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.ArribaIzq;
                     this.Refresh_Cb_Sel_Figura();
                 }
             }
             else if (this.Btn_Direccion_8_1.Flag_MouseDwnDownIzq && (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll))
             {
-                VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.DownIzq;
+                VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction = Numerador.BotonDireccion.AbajaIzq;
                 this.Refresh_Cb_Sel_Figura();
             }
         }
@@ -131,7 +131,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.UpDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.ArribaDer;
                     this.Refresh_Cb_Sel_Figura2();
                 }
             }
@@ -139,7 +139,7 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.DownDer;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.AbajoDer;
                     this.Refresh_Cb_Sel_Figura2();
                 }
             }
@@ -147,13 +147,13 @@ namespace ALDEREX
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll)
                 {
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.UpIzq;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.ArribaIzq;
                     this.Refresh_Cb_Sel_Figura2();
                 }
             }
             else if (this.Btn_Direccion_8_2.Flag_MouseDwnDownIzq && (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Scroll))
             {
-                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.DownIzq;
+                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Direction = Numerador.BotonDireccion.AbajaIzq;
                 this.Refresh_Cb_Sel_Figura2();
             }
         }
@@ -196,19 +196,19 @@ namespace ALDEREX
             // changes.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Texto:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.AnguloText = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Imagen:
+                case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].AnguloImage = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Gif:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerGif.AnguloGif = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Captura:
+                case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerCaptura.AngType = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo.SelectedIndex;
                     break;
 
@@ -229,19 +229,19 @@ namespace ALDEREX
             // angles in enum order.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Texto:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerText.AnguloText = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo2.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Imagen:
+                case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].AnguloImage = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo2.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Gif:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGif.AnguloGif = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo2.SelectedIndex;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Captura:
+                case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerCaptura.AngType = (LAYERDATOS.Numerador.AngleType) this.Select_Angulo2.SelectedIndex;
                     break;
 

@@ -1,4 +1,5 @@
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using LAYERROBOTICA;
 using ALVEREN;
 using RCLightningWifiLib;
@@ -235,7 +236,7 @@ namespace ALDEREX
             // button. That layer must exist, or the lookup throws.
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Gif:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     // Gif checks ContadorUpDwn > 0, while Huracan, Radar1 and Spiral1 check < 0.
                     // As a result, the active colour means reverse for Gif but forward (1) for the
                     // others.
@@ -265,7 +266,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Radar1:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRadar.DireccionRadar < 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRadar.DireccionRadar = 1;
@@ -277,7 +278,7 @@ namespace ALDEREX
                         Btn_GifUpDwn.BackColor = ColorInActive;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.Direccion < 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.Direccion = 1;
@@ -289,7 +290,7 @@ namespace ALDEREX
                         Btn_GifUpDwn.BackColor = ColorInActive;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     // Fan uses a bool instead of a signed direction. In this case the active
                     // colour shows when Direction becomes true.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFan.Direction == false)
@@ -306,7 +307,7 @@ namespace ALDEREX
                 // EqAudio has no direction, so this button instead resets its speed. The stored
                 // Fader_Speed and the visible fader are set to the same value so the two stay in
                 // sync.
-                case LAYERDATOS.Numerador.Effect_Type.EqAudio:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
 
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected]
                         .FaderVelocidad = 20L;
@@ -332,7 +333,7 @@ namespace ALDEREX
 
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Gif:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGif.ContadorUpDwn > 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGif.ContadorUpDwn = -1;
@@ -357,7 +358,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Radar1:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRadar.DireccionRadar < 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRadar.DireccionRadar = 1;
@@ -369,7 +370,7 @@ namespace ALDEREX
                         Btn_GifUpDwnB.BackColor = ColorInActive;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.Direccion < 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.Direccion = 1;
@@ -381,7 +382,7 @@ namespace ALDEREX
                         Btn_GifUpDwnB.BackColor = ColorInActive;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFan.Direction == false)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFan.Direction = true;
@@ -393,7 +394,7 @@ namespace ALDEREX
                         Btn_GifUpDwnB.BackColor = ColorInActive;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EqAudio:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2]
                         .FaderVelocidad = 20L;
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2]
@@ -423,10 +424,10 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision = Numerador.TypeTresd.Normal;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     // For Spiral1 the same three radio buttons choose TipoInOut instead of
                     // TypeVision: Normal sets In, X sets Out and Y sets OutIn.
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.In;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.dentro;
                     break;
                 default:
                     break;
@@ -440,13 +441,13 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
             {
                 case LAYERDATOS.Numerador.Effect_Type.Huracan:
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision = Numerador.TypeTresd.X;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision = Numerador.TypeTresd.Tresdx;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Petalos:
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision = Numerador.TypeTresd.X;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision = Numerador.TypeTresd.Tresdx;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.Out;
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.fuera;
                     break;
                 default:
                     break;
@@ -458,14 +459,14 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
             {
                 case LAYERDATOS.Numerador.Effect_Type.Huracan:
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision = Numerador.TypeTresd.Y;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision = Numerador.TypeTresd.Tresdy;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Petalos:
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision = Numerador.TypeTresd.Y;
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision = Numerador.TypeTresd.Tresdy;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.OutIn;
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.dentro;
                     break;
                 default:
                     break;
@@ -486,8 +487,8 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision = Numerador.TypeTresd.Normal;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.In;
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.dentro;
                     break;
                 default:
                     break;
@@ -499,13 +500,13 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
             {
                 case LAYERDATOS.Numerador.Effect_Type.Huracan:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision = Numerador.TypeTresd.X;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision = Numerador.TypeTresd.Tresdx;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Petalos:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision = Numerador.TypeTresd.X;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision = Numerador.TypeTresd.Tresdx;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.Out;
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.fuera;
                     break;
                 default:
                     break;
@@ -517,14 +518,14 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
             {
                 case LAYERDATOS.Numerador.Effect_Type.Huracan:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision = Numerador.TypeTresd.Y;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.TypeVision = Numerador.TypeTresd.Tresdy;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Petalos:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision = Numerador.TypeTresd.Y;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision = Numerador.TypeTresd.Tresdy;
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.Spiral1:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.OutIn;
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.dentro;
                     break;
                 default:
                     break;

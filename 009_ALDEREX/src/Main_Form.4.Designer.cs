@@ -14,7 +14,7 @@ namespace ALDEREX
 
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.effRain:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
 
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -35,7 +35,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effScrolls:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
 
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Scroll Abajo");
@@ -69,79 +69,79 @@ namespace ALDEREX
                     switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.Direction)
                     {
 
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollAbajo:
+                        case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                             Btn_Figura.Text = "Scroll Abajo";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollArriba:
+                        case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                             Btn_Figura.Text = "Scroll Arriba";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollDer:
+                        case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                             Btn_Figura.Text = "Scroll Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollIzq:
+                        case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                             Btn_Figura.Text = "Scroll Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollArrDer:
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaDer:
                             Btn_Figura.Text = "Scroll Arr-Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollAbDer:
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajoDer:
                             Btn_Figura.Text = "Scroll Ab-Der";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollArrIzq:
+                        case LAYERDATOS.Numerador.BotonDireccion.ArribaIzq:
                             Btn_Figura.Text = "Scroll Arr-Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.ScrollAbIzq:
+                        case LAYERDATOS.Numerador.BotonDireccion.AbajaIzq:
                             Btn_Figura.Text = "Scroll Ab-Izq";
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecRectDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.RectDentro:
                             Btn_Figura.Text = "Rect Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecRectFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.RectFuera:
                             Btn_Figura.Text = "Rect Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecCircDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.CirculoDentro:
                             Btn_Figura.Text = "Circ Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecCircFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.CirculoFuera:
                             Btn_Figura.Text = "Circ Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecCrznDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.CorazonDentro:
                             Btn_Figura.Text = "Crzn Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecCrznFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.CorazonFuera:
                             Btn_Figura.Text = "Crzn Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecCruzDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.CruzDentro:
                             Btn_Figura.Text = "Cruz Dentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecCruzFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.CruzFuera:
                             Btn_Figura.Text = "Cruz Fuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecHorLinDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.HorLinDentro:
                             Btn_Figura.Text = "HorLinDentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecHorLinFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.HorlinFuera:
                             Btn_Figura.Text = "HorLinFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecVerLinDentro:
+                        case LAYERDATOS.Numerador.BotonDireccion.VerLinDentro:
                             Btn_Figura.Text = "VerLinDentro";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecVerLinFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.VerLinFuera:
                             Btn_Figura.Text = "VerLinFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
-                        case LAYERDATOS.Numerador.BotonDireccion.SPrecCircDentroFuera:
+                        case LAYERDATOS.Numerador.BotonDireccion.CircDentroFuera:
                             Btn_Figura.Text = "CircDentroFuera";
                             Btn_Direccion.Flag_MouseDwnCentro = true;
                             break;
@@ -150,7 +150,7 @@ namespace ALDEREX
                     ImprimeBtnScroll();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effSnake:                    
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:                    
 
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -173,7 +173,7 @@ namespace ALDEREX
                 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effSenoidal:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                 
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -195,7 +195,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effPings:                    
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:                    
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -217,7 +217,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effEqualiser:                    
+                case LAYERDATOS.Numerador.Effect_Type.EQ:                    
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -239,7 +239,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effExplo:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -261,7 +261,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effShape:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -283,7 +283,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effGusano:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
 
 
                     Cb_Figura.Items.Clear();
@@ -306,7 +306,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effObjetosInOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -328,7 +328,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effOrbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -349,7 +349,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effFuego:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -371,7 +371,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effStarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -393,7 +393,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effRotaciones:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
 
                      Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");
@@ -416,7 +416,7 @@ namespace ALDEREX
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type.effObjetoZoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
 
                     Cb_Figura.Items.Clear();
                     Cb_Figura.Items.Add("Rectangulo");

@@ -296,7 +296,7 @@ namespace ALDEREX
 		/// ************************Activacion de nueva forma en pantalla master***************
 		/// </summary>
 
-		private void Pantallamaster_NewFrame(object sender, EventoTimerEventArgs eventArgs)
+		private void Pantallamaster_NewFrame(object sender, EVVAVEL.EventoTimerEventArgs eventArgs)
 		{
 			#region Tiempos de Trabajo
 

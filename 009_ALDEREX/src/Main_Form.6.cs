@@ -34,15 +34,15 @@ namespace ALDEREX
             switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
             {
                 // No slider changes a COLOR effect, but the preview is still redrawn at the end.
-                case LAYERDATOS.Numerador.Effect_Type.COLOR:
+                case LAYERDATOS.Numerador.Effect_Type.Color:
 
                     break;
                 // No slider changes a FILLMATRIX effect, but the preview is still redrawn at the
                 // end.
-                case LAYERDATOS.Numerador.Effect_Type.FILLMATRIX:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
 
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PWM:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     // PWM only reacts to slider 0. Other slider numbers fall through to the redraw
                     // without changing anything.
                     if (Slider.NumSlider == 0)
@@ -53,7 +53,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPWM.Transition_Color = (byte)(Slider.Value);
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.SCROLL:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     // Every SCROLL setting clears Flag_Init before storing its value.
                     if (Slider.NumSlider == 0)
                     {
@@ -92,7 +92,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerScroll.FaderPixel = Slider.Value;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.RAIN:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     // For RAIN, slider 0 is the shared layer fade. Sliders 1 and 2 clear
                     // Flag_Init. Slider 3 stores Acelera without clearing it.
                     if (Slider.NumSlider == 0)
@@ -128,7 +128,7 @@ namespace ALDEREX
                     // readouts stay in step with the layer.
                     RefreshValueFaderRain();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.TEXT:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     // TEXT sliders 0 to 2 store step and offsets without clearing Flag_Init. Only
                     // the PWM factor on slider 4 clears it.
                     if (Slider.NumSlider == 0)
@@ -158,7 +158,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Init = false;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.SNAKE:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     // SNAKE sliders 0 to 3 store size and offset only, without clearing Flag_Init
                     // or rebuilding anything.
                     if (Slider.NumSlider == 0)
@@ -198,7 +198,7 @@ namespace ALDEREX
                             ((float)Math.Sqrt(Math.Pow(VariablesGlobal.GetMatrixWidth(), 2) + Math.Pow(VariablesGlobal.GetMatrixHeight(), 2)) / 2f));
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.SENO:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     // SENO sliders store their values without clearing Flag_Init. The readouts are
                     // refreshed after any of them.
                     if (Slider.NumSlider == 0)
@@ -233,7 +233,7 @@ namespace ALDEREX
                     // Runs for every SENO slider, including unhandled numbers.
                     RefreshValueFaderSeno();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PINGPONG:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     // Slider 0 sets the Y size and slider 1 the X size. This order matters to
                     // anyone wiring the sliders.
                     if (Slider.NumSlider == 0)
@@ -265,7 +265,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].FadeValor = Slider.Value;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ECUALIZADOR:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     if (Slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.Height_Eq = Slider.Value;
@@ -275,7 +275,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerEq.With_Eq = Slider.Value;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.EXPLOSION:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     // Slider 0 allocates arrays here, but the block after the if-chain replaces
                     // them. Only the sizes set below are what the effect sees.
                     if (Slider.NumSlider == 0)
@@ -331,7 +331,7 @@ namespace ALDEREX
                     // Runs for every EXPLOSION slider, after the buffers have been rebuilt.
                     RefreshValueFaderExplosion();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.LINES:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     // LINES buffers are two-dimensional, lines by points. Both sliders 0 and 1
                     // rebuild all four of them from the current pair of counts, so neither count
                     // can go out of step with the arrays.
@@ -388,7 +388,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.SHAPES:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     // SHAPES sliders store values without clearing Flag_Init or rebuilding
                     // buffers. Only the maximum is set for sliders 0 to 2.
                     if (Slider.NumSlider == 0)
@@ -415,7 +415,7 @@ namespace ALDEREX
                     // Runs for every SHAPES slider.
                     RefreshValueFaderObjetos();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.WORMS:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     if (Slider.NumSlider == 0)
                     {
                         // The worm count is kept at 1 or more, so the direction arrays are never
@@ -459,7 +459,7 @@ namespace ALDEREX
                     // Runs for every WORMS slider.
                     RefreshValueFaderGusanos();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.INOUT:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     if (Slider.NumSlider == 0)
                     {
                         Slider.Maximum = 100;
@@ -523,7 +523,7 @@ namespace ALDEREX
                     // Runs for every INOUT slider.
                     RefreshValueFaderObjetosInOut();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PETALOS:
+                case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     if (Slider.NumSlider == 0)
                     {
                         Slider.Maximum = 100;
@@ -594,7 +594,7 @@ namespace ALDEREX
                     // Runs for every PETALOS slider.
                     RefreshValueFaderPetalos();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.HURACANES:
+                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                     switch (Slider.NumSlider)
                     {
                         case 0:
@@ -665,7 +665,7 @@ namespace ALDEREX
                     }
                     // No readout refresh runs for HURACANES, unlike RADAR and ORBITA.
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.RADAR:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     switch (Slider.NumSlider)
                     {
                         case 0:
@@ -715,7 +715,7 @@ namespace ALDEREX
                     // Runs for every RADAR slider.
                     RefreshValueFaderRadar();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.FUEGO:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     // Every FUEGO slider except pasos on slider 3 clears Flag_Init.
                     switch (Slider.NumSlider)
                     {
@@ -749,7 +749,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.MOSAICO:
+                case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                     // No MOSAICO slider clears Flag_Init. The values are stored as they are.
                     switch (Slider.NumSlider)
                     {
@@ -783,7 +783,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ORBITA:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     switch (Slider.NumSlider)
                     {
                         case 0:
@@ -843,7 +843,7 @@ namespace ALDEREX
                     // Runs for every ORBITA slider.
                     RefreshValueFaderOrbita();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ESPACIAL:
+                case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     switch (Slider.NumSlider)
                     {
                         case 0:
@@ -885,7 +885,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PLASMA:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     // Every PLASMA slider clears Flag_Init and takes the control's current range,
                     // because no range is set.
                     switch (Slider.NumSlider)
@@ -912,7 +912,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.FAN:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     // In FAN, only the zoom sliders 0 and 2 clear Flag_Init. Speed, position,
                     // selection and rotation values are stored without it.
                     switch (Slider.NumSlider)
@@ -951,7 +951,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.STARS:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     // In STARS, count, size, speed and both rotations clear Flag_Init. Speed2 and
                     // zoom do not.
                     switch (Slider.NumSlider)
@@ -989,7 +989,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.GOTAS:
+                case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     // Only the GOTAS count clears Flag_Init. Zoom is stored as is.
                     switch (Slider.NumSlider)
                     {
@@ -1002,7 +1002,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.METABOLAS:
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                     // The METABOLAS count and pixel size clear Flag_Init. Zoom does not.
                     switch (Slider.NumSlider)
                     {
@@ -1019,7 +1019,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.SATELITE:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     // The SATELITE fade is on slider 0, with no range set. Only the size change
                     // clears Flag_Init.
                     switch (Slider.NumSlider)
@@ -1045,7 +1045,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.ROTACIONES:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     // In ROTACIONES, only the size on slider 1 clears Flag_Init. The other values
                     // are stored without it.
                     switch (Slider.NumSlider)
@@ -1077,7 +1077,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.OBJETOZOM:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     // In OBJETOZOM, size, rotation and count clear Flag_Init. Speed and fade do
                     // not.
                     switch (Slider.NumSlider)
@@ -1102,7 +1102,7 @@ namespace ALDEREX
                             break;
                     } 
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.RELLENO:
+                case LAYERDATOS.Numerador.Effect_Type.Relleno:
                     // No RELLENO slider clears Flag_Init or sets a range.
                     switch (Slider.NumSlider)
                     {
@@ -1132,7 +1132,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.AJEDREZ:
+                case LAYERDATOS.Numerador.Effect_Type.Ajedrez:
                     // AJEDREZ only stores the square sizes. No range is set and Flag_Init is not
                     // cleared.
                     switch (Slider.NumSlider)

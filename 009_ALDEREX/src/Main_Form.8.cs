@@ -25,43 +25,43 @@ namespace ALDEREX
 
                   switch (Select_Efecto)
                   {
-                      case LAYERDATOS.Numerador.Effect_Type.COLOR:
+                      case LAYERDATOS.Numerador.Effect_Type.Color:
 
 
                           this.SelectColorB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.GIF:
+                      case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                          
                           this.SelectCargarGifB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.IMAGE:
+                      case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
 
                           this.SelectCargarImagenB();
                         
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.COLOR_CHANGE:
+                      case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                         
                           // Hay_Efecto is set before the Select call, so it is already true while
                           // the effect is being set up.
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectColorChangeB();
                           break;
-                      case LAYERDATOS.Numerador.Effect_Type.COLOR_FADE:
+                      case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectColorFadeB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.SCROLL:
+                      case LAYERDATOS.Numerador.Effect_Type.Scroll:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectScrollB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.RAIN:
+                      case LAYERDATOS.Numerador.Effect_Type.Rain:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectRainB();
@@ -70,32 +70,32 @@ namespace ALDEREX
                           this.RefreshValueFaderRain2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.VIDEO:
+                      case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:
                          
 
                           this.SelectCapturaB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.RUNNING_TEXT:
+                      case LAYERDATOS.Numerador.Effect_Type.RunningText:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectRunningTextB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.SNAKE:
+                      case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectSnakeB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.SENO:
+                      case LAYERDATOS.Numerador.Effect_Type.Senoide:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectSenoB();
                           this.RefreshValueFaderSeno2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.PONGS:
+                      case LAYERDATOS.Numerador.Effect_Type.Pongs:
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectPongsB();
                           // After pongs is selected, Flag_Init of the selected panel 2 layer is
@@ -103,84 +103,84 @@ namespace ALDEREX
                           VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.EQUALIZER:
+                      case LAYERDATOS.Numerador.Effect_Type.EQ:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectEqB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.EXPLOSION:
+                      case LAYERDATOS.Numerador.Effect_Type.Explosion:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectExplosionB();
                           this.RefreshValueFaderExplosion2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.LINES:
+                      case LAYERDATOS.Numerador.Effect_Type.Lineas:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectLinesB();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.OBJETOS:
+                      case LAYERDATOS.Numerador.Effect_Type.Objetos:
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectObjetos2();
                           this.RefreshValueFaderObjetos2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.GUSANOS:
+                      case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectGusanos2();
                           this.RefreshValueFaderGusanos2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.AUDIO_LEVEL:
+                      case LAYERDATOS.Numerador.Effect_Type.NivelAudio:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectNivelAudio2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.OBJETOS_IN:
+                      case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectObjetosInOut2();
                           this.RefreshValueFaderObjetosInOut2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.VIDEO_STREAM:
+                      case LAYERDATOS.Numerador.Effect_Type.Video:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectVideo2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.PETALOS:
+                      case LAYERDATOS.Numerador.Effect_Type.Petalos:
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectPetalos2();
                           this.RefreshValueFaderPetalos2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.HURACAN:
+                      case LAYERDATOS.Numerador.Effect_Type.Huracan:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectHuracan2();
                           this.RefreshValueFaderHuracan2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.RADAR:
+                      case LAYERDATOS.Numerador.Effect_Type.Radar:
                         
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectRadar2();
                           this.RefreshValueFaderRadar2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.MOSAICO:
+                      case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                           this.SelectMosaico2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.FIRE:
+                      case LAYERDATOS.Numerador.Effect_Type.Fuego:
                          
                           // From FIRE onward, the index used is pantalla2.No_Boton instead of
                           // No_Boton2; these cases mark the entry for the panel's own selected
@@ -189,75 +189,75 @@ namespace ALDEREX
                           this.SelectFuego2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.ORBIT:
+                      case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectOrbitando2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.SPACE_SHIP:
+                      case LAYERDATOS.Numerador.Effect_Type.Espacial:
                         
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectEspacial2();
                           break;
 
 
-                      case LAYERDATOS.Numerador.Effect_Type.PLASMA:
+                      case LAYERDATOS.Numerador.Effect_Type.Plasma:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectPlasma2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.VENTILADOR:
+                      case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectVentilador2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.STARS:
+                      case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                         
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectEstrellas2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.RAIN_BOW:
+                      case LAYERDATOS.Numerador.Effect_Type.Gotas:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectGotas2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.METABOLAS:
+                      case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectMetaBolas2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.SATELITE:
+                      case LAYERDATOS.Numerador.Effect_Type.Satelite:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectSatelite2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.ROTACION:
+                      case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                           
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectRotacion2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.ACERCAMIENTO:
+                      case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectAcercamiento2();
                           break;
 
-                      case LAYERDATOS.Numerador.Effect_Type.RELLENO:
+                      case LAYERDATOS.Numerador.Effect_Type.Relleno:
                          
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectRelleno2();
                           break;
 
 
-                      case LAYERDATOS.Numerador.Effect_Type.AJEDREZ:
+                      case LAYERDATOS.Numerador.Effect_Type.Ajedrez:
 
                           VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Hay_Efecto = true;
                           this.SelectAjedrez2();
@@ -347,7 +347,7 @@ namespace ALDEREX
              VariablesGlobal.MtcsTrabajo.pantalla1.No_Layer_Selected = VariablesGlobal.No_Layer_Selected;
              this.btnEff1.Text = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect.ToString();
 
-             if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.COLOR)
+             if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect == LAYERDATOS.Numerador.Effect_Type.Color)
              {
 
                  // COLOR layers always get speed 10000 and period 60000L here, whatever was saved.
@@ -461,7 +461,7 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla2.No_Layer_Selected = VariablesGlobal.No_Layer_Selected2; 
                 this.btnEff2.Text = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect.ToString();
                 
-                if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect==LAYERDATOS.Numerador.Effect_Type.COLOR)
+                if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect==LAYERDATOS.Numerador.Effect_Type.Color)
                 {
 
                     // Same COLOR preset as panel 1, where 600000000 / 10000 = 60000.

@@ -365,15 +365,15 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla1.DetenerVideo(VariablesGlobal.No_Layer_Selected);
            switch(TypeEfect)
            {
-               case Numerador.Effect_Type.COLOR:CargarDatosColor();break;
-               case Numerador.Effect_Type.COLORCHANGE:CargarDatosColorChange();break;
-               case Numerador.Effect_Type.COLORFADE:CargarDatosColorFade();break;
-               case Numerador.Effect_Type.GIFS:CargarDatosGif();break;
-               case Numerador.Effect_Type.IMAGES:CargarDatosImagen();break;
-               case Numerador.Effect_Type.RUNNINGTEXT:CargarDatosRunningText();break;
-               case Numerador.Effect_Type.SCROLL:CargarDatosScroll();break;
-               case Numerador.Effect_Type.RAIN:RefreshValueFaderRain();CargarDatosRain();break;
-               case Numerador.Effect_Type.SCREENCAPTURE: CargarDatosCapturarPantalla();
+               case Numerador.Effect_Type.Color:CargarDatosColor();break;
+               case Numerador.Effect_Type.ColorChange:CargarDatosColorChange();break;
+               case Numerador.Effect_Type.ColorsFade:CargarDatosColorFade();break;
+               case Numerador.Effect_Type.CargarGif:CargarDatosGif();break;
+               case Numerador.Effect_Type.CargarImagen:CargarDatosImagen();break;
+               case Numerador.Effect_Type.RunningText:CargarDatosRunningText();break;
+               case Numerador.Effect_Type.Scroll:CargarDatosScroll();break;
+               case Numerador.Effect_Type.Rain:RefreshValueFaderRain();CargarDatosRain();break;
+               case Numerador.Effect_Type.CapturarPantalla: CargarDatosCapturarPantalla();
                // The same SCREENCAPTURE effect serves both screen capture and camera capture.
                // Flag_Captura picks which one the checkbox label shows.
                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Captura == false)
@@ -385,18 +385,18 @@ namespace ALDEREX
                    Chk_Captura_Pantalla.Text = "Capturar Camara";
                }
                break;
-               case Numerador.Effect_Type.SNAKE:CargarDatosSnake();break;
-               case Numerador.Effect_Type.SENO:
+               case Numerador.Effect_Type.SnakeColor:CargarDatosSnake();break;
+               case Numerador.Effect_Type.Senoide:
                    RefreshValueFaderSeno();
                    CargarDatosSeno();
                break;
-               case Numerador.Effect_Type.PING:
+               case Numerador.Effect_Type.Pongs:
                CargarDatosPing();
                break;
-               case Numerador.Effect_Type.EQUALIZER:CargarDatosEQ();break;
-               case Numerador.Effect_Type.EXPLOSION:RefreshValueFaderExplosion();CargarDatosExplosion();break;
-               case Numerador.Effect_Type.LINES:CargarDatosLines();break;
-               case Numerador.Effect_Type.VIDEO:
+               case Numerador.Effect_Type.EQ:CargarDatosEQ();break;
+               case Numerador.Effect_Type.Explosion:RefreshValueFaderExplosion();CargarDatosExplosion();break;
+               case Numerador.Effect_Type.Lineas:CargarDatosLines();break;
+               case Numerador.Effect_Type.Video:
                    CargarDatosVideo();
                    // Playback restarts only when the layer has a video path; a layer with an empty
                    // path stays stopped.
@@ -405,26 +405,26 @@ namespace ALDEREX
                        VariablesGlobal.MtcsTrabajo.pantalla1.IniciarVideo(VariablesGlobal.No_Layer_Selected);
                    }
                break;
-               case Numerador.Effect_Type.OBJECTS:RefreshValueFaderObjetos();CargarDatosObjetos();break;
-               case Numerador.Effect_Type.WORM: RefreshValueFaderGusanos();CargarDatosGusanos();break;
-               case Numerador.Effect_Type.OBJECTSINOUT: RefreshValueFaderObjetosInOut();CargarDatosObjetosInOut(); break;
-               case Numerador.Effect_Type.FLOWER: RefreshValueFaderPetalos();CargarDatosPetalos();break;
-               case Numerador.Effect_Type.HURRICANE:RefreshValueFaderHuracan();CargarDatosHuracan();break;
-               case Numerador.Effect_Type.RADAR: RefreshValueFaderRadar(); CargarDatosRadar(); break;
-               case Numerador.Effect_Type.MOSAICO: CargarDatosMosaico();break;
-               case Numerador.Effect_Type.ORBITING: CargarDatosOrbitando(); break;
-               case Numerador.Effect_Type.FIRE: CargarDatosFuego(); break;
-               case Numerador.Effect_Type.SPACE: CargarDatosEspacial(); break;
-               case Numerador.Effect_Type.PLASMA: CargarDatosPlasma(); break;
-               case Numerador.Effect_Type.FAN: CargarDatosVentilador(); break;
-               case Numerador.Effect_Type.STARS: CargarDatosEstrellas(); break;
-               case Numerador.Effect_Type.DROPS: CargarDatosGotas(); break;
-               case Numerador.Effect_Type.CLUMP: CargarDatosMetaBolas(); break;
-               case Numerador.Effect_Type.SATELLITE: CargarDatosSatelite(); break;
-               case Numerador.Effect_Type.ROTATION: CargarDatosRotacion(); break;
-               case Numerador.Effect_Type.ZOOM: CargarDatosAcercamiento(); break;
-               case Numerador.Effect_Type.FILLING: CargarDatosRelleno(); break;
-               case Numerador.Effect_Type.CHESSBOARD:
+               case Numerador.Effect_Type.Objetos:RefreshValueFaderObjetos();CargarDatosObjetos();break;
+               case Numerador.Effect_Type.Gusanos: RefreshValueFaderGusanos();CargarDatosGusanos();break;
+               case Numerador.Effect_Type.ObjetosInOut: RefreshValueFaderObjetosInOut();CargarDatosObjetosInOut(); break;
+               case Numerador.Effect_Type.Petalos: RefreshValueFaderPetalos();CargarDatosPetalos();break;
+               case Numerador.Effect_Type.Huracan:RefreshValueFaderHuracan();CargarDatosHuracan();break;
+               case Numerador.Effect_Type.Radar: RefreshValueFaderRadar(); CargarDatosRadar(); break;
+               case Numerador.Effect_Type.Mosaico: CargarDatosMosaico();break;
+               case Numerador.Effect_Type.Orbitando: CargarDatosOrbitando(); break;
+               case Numerador.Effect_Type.Fuego: CargarDatosFuego(); break;
+               case Numerador.Effect_Type.Espacial: CargarDatosEspacial(); break;
+               case Numerador.Effect_Type.Plasma: CargarDatosPlasma(); break;
+               case Numerador.Effect_Type.Ventilador: CargarDatosVentilador(); break;
+               case Numerador.Effect_Type.Estrellas: CargarDatosEstrellas(); break;
+               case Numerador.Effect_Type.Gotas: CargarDatosGotas(); break;
+               case Numerador.Effect_Type.MetaBolas: CargarDatosMetaBolas(); break;
+               case Numerador.Effect_Type.Satelite: CargarDatosSatelite(); break;
+               case Numerador.Effect_Type.Rotacion: CargarDatosRotacion(); break;
+               case Numerador.Effect_Type.Acercamiento: CargarDatosAcercamiento(); break;
+               case Numerador.Effect_Type.Relleno: CargarDatosRelleno(); break;
+               case Numerador.Effect_Type.Ajedrez:
                    CargarDatosAjedrez();
                    // A chessboard layer holds two nested layers, LyrAj1 and LyrAj2. Each one gets
                    // its own effect panel loaded by its own form, after the main chessboard panel

@@ -11,17 +11,17 @@ namespace ALDEREX
 
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.en_off:
+                case LAYERDATOS.Numerador.Effect_Type.Color:
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_color:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_transicionINOUT:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     if (slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPWM.Transition_Color = (byte)slider.Value;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_scroll:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     if (slider.NumSlider == 0)//fader zoom
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
@@ -55,7 +55,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.FaderPixel = slider.Value;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_lluvia:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     if (slider.NumSlider == 0)
                     {
                         slider.Maximum = 100;
@@ -82,7 +82,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderRain2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_texto:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     if (slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerText.Step_Text = (int)slider.Value;
@@ -109,7 +109,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     if (slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.FaderSizeX_Snake = (int)slider.Value;
@@ -141,7 +141,7 @@ namespace ALDEREX
 
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     if (slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Height_Seno = (int)slider.Value;
@@ -172,7 +172,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderSeno2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_pings:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     if (slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPings.SizeY_Ping = (int)slider.Value;
@@ -197,7 +197,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].FadeValor = slider.Value;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_relojeria:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     if (slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerEq.Height_Eq = (int)slider.Value;
@@ -207,7 +207,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerEq.With_Eq = (int)slider.Value;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_nieve:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     if (slider.NumSlider == 0)
                     {
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Fader_Particles = slider.Value;
@@ -252,7 +252,7 @@ namespace ALDEREX
 
                     RefreshValueFaderExplosion2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_lineas:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     if (slider.NumSlider == 0)
                     {
                         slider.Maximum = 50;
@@ -291,7 +291,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_agrupacion:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     if (slider.NumSlider == 0)
                     {
                         slider.Maximum = 100;
@@ -315,7 +315,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderObjetos2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_gusanos:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     if (slider.NumSlider == 0)
                     {
                         slider.Maximum = 100;
@@ -351,7 +351,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderGusanos2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_estrella:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     if (slider.NumSlider == 0)
                     {
                         slider.Maximum = 100;
@@ -400,7 +400,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderObjetosInOut2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_petalo:
+                case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     if (slider.NumSlider == 0)
                     {
                         slider.Maximum = 100;
@@ -459,7 +459,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderPetalos2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_huracan:
+                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -514,7 +514,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_radar:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -559,7 +559,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderRadar2();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_fuego:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -589,7 +589,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_mosaico:
+                case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -609,7 +609,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -663,7 +663,7 @@ namespace ALDEREX
                     }
                     RefreshValueFaderOrbita();
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_espacial:
+                case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -702,7 +702,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_plasma:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -727,7 +727,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -764,7 +764,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_starfield:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -798,7 +798,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_gotas:
+                case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -810,7 +810,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_metabolas:
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -826,7 +826,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_satelite:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -850,7 +850,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_rotacion:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -880,7 +880,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_objetozoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -903,7 +903,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_relleno:
+                case LAYERDATOS.Numerador.Effect_Type.Relleno:
                     switch (slider.NumSlider)
                     {
                         case 0:
@@ -932,7 +932,7 @@ namespace ALDEREX
                             break;
                     }
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.en_ajedrez:
+                case LAYERDATOS.Numerador.Effect_Type.Ajedrez:
                     switch (slider.NumSlider)
                     {
                         case 0:

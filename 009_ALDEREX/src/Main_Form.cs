@@ -712,7 +712,7 @@ namespace ALDEREX
                             // listed below uses the SPI count. Each read uses up one, so at most
                             // the rounded-up count of interfaces is read. Chip types not listed
                             // read nothing.
-                            case Numerador.ChipType.DMX:
+                            case Numerador.ChipType.DMX512:
                                 if (NumeroInterfaseDMX > 0)
                                 {
                                     Frm_Matrix.frm_matrix.ReadTotal_Pixeles_Interfase(VariablesGlobal.ConfigMODE[ConfigPosMode].TipoChip, i);
@@ -797,7 +797,7 @@ namespace ALDEREX
                                     NumeroInterfaseSPI--;
                                 }
                                 break;
-                            case Numerador.ChipType.WS2812IC:
+                            case Numerador.ChipType.WS2812:
                                 if (NumeroInterfaseSPI > 0)
                                 {
                                     Frm_Matrix.frm_matrix.ReadTotal_Pixeles_Interfase(VariablesGlobal.ConfigMODE[ConfigPosMode].TipoChip, i);
@@ -900,7 +900,7 @@ namespace ALDEREX
                     {
                         for (int i = 0; i < VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[j].lyrUser.Count; i++)
                         {
-                            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[j].lyrUser[i].TypeEffect == Numerador.Effect_Type.VIDEO_ARCHIVO_VIEWER)
+                            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[j].lyrUser[i].TypeEffect == Numerador.Effect_Type.Video)
                             {
                                 VariablesGlobal.MtcsTrabajo.pantalla1.DetenerVideo(i);
                             }
@@ -924,7 +924,7 @@ namespace ALDEREX
                         for (int i = 0; i < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[j].lyrUser.Count; i++)
                         {
 
-                            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[j].lyrUser[i].TypeEffect == Numerador.Effect_Type.VIDEO_ARCHIVO_VIEWER)
+                            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[j].lyrUser[i].TypeEffect == Numerador.Effect_Type.Video)
                             {
                                 VariablesGlobal.MtcsTrabajo.pantalla2.DetenerVideo(i);
                             }

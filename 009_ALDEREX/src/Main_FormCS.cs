@@ -1,6 +1,7 @@
 namespace ALDEREX
 {
     using LAYERDATOS;
+    using Numerador = LAYERDATOS.Numerador;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using PANTA_LAYER;
@@ -284,13 +285,13 @@ namespace ALDEREX
             {
                 this.rb3DNormal.Checked = true;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision == Numerador.TypeTresd.X)
+            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdx)
             {
                 this.rb3DX.Checked = true;
             }
             else
             {
-                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision == Numerador.TypeTresd.Y)
+                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision == Numerador.TypeTresd.Tresdy)
                 {
                     this.rb3DY.Checked = true;
                 }

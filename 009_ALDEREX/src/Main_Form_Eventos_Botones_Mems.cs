@@ -422,121 +422,121 @@ namespace ALDEREX
         {
             switch (Select_Efecto)
             {
-                case LAYERDATOS.Numerador.Effect_Type._Color:
+                case LAYERDATOS.Numerador.Effect_Type.Color:
                     AgregarEfx.AgregaEfxColor(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._ChgdColor:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     AgregarEfx.AgregaEfxChgd(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Rainbow:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     AgregarEfx.AgregaEfxRain(lyr);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type._SenoColor:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     AgregarEfx.AgregaEfxSen(lyr);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type._Scroll:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     AgregarEfx.AgregEfxScroll(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     AgregarEfx.AgregaEfxSnake(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Zoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     AgregarEfx.AgregaEfxObjetosZoom(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._PWM:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     AgregarEfx.AgregaEfxPWM(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Ecualizadora:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     AgregarEfx.AgregaEfxEcualo(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Espacial:
+                case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     AgregarEfx.AgregaEfxEspacial(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Estrellas:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     AgregarEfx.AgregaEfxStars(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Explosion:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     AgregarEfx.AgregaEfxExplo(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Gotas:
+                case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     AgregarEfx.AgregaEfxGotas(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Gusanos:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     AgregarEfx.AgregaEfxGusanos(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Huracan:
+                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                     AgregarEfx.AgregaEfxHuracan(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Lines:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     AgregarEfx.AgregaEfxLines(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Metabolas:
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                     AgregarEfx.AgregaEfxMeta(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Objetos:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     AgregarEfx.AgregaEfxShapes(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._ObjetosInOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     AgregarEfx.AgregaEfxObjetosInOut(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Orbitando:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     AgregarEfx.AgregaEfxOrbita(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Petalos:
+                case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     AgregarEfx.AgregaEfxPetalos(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Plasma:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     AgregarEfx.AgregaEfxPlasma(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Pongs:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     AgregarEfx.AgregaEfxPing(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Radar:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     AgregarEfx.AgregaEfxRadar(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Rotacion:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     AgregarEfx.AgregaEfxRotacion(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Satelite:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     AgregarEfx.AgregaEfxSatelite(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Ventilador:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     AgregarEfx.AgregaEfxFan(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Fuego:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     AgregarEfx.AgregaEfxFuego(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._TextoM:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     AgregarEfx.AgregaEfxText(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Relleno:
+                case LAYERDATOS.Numerador.Effect_Type.Relleno:
                     AgregarEfx.AgregaEfxRelleno(lyr);
                     break;
             }
@@ -549,121 +549,121 @@ namespace ALDEREX
         {
             switch (Select_Efecto)
             {
-                case LAYERDATOS.Numerador.Effect_Type._Color:
+                case LAYERDATOS.Numerador.Effect_Type.Color:
                     AgregarEfx.AgregaEfxColor(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._ChgdColor:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     AgregarEfx.AgregaEfxChgd(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Rainbow:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     AgregarEfx.AgregaEfxRain(lyr);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type._SenoColor:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     AgregarEfx.AgregaEfxSen(lyr);
                     break;
-                case LAYERDATOS.Numerador.Effect_Type._Scroll:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     AgregarEfx.AgregEfxScroll(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     AgregarEfx.AgregaEfxSnake(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Zoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     AgregarEfx.AgregaEfxObjetosZoom(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._PWM:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     AgregarEfx.AgregaEfxPWM(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Ecualizadora:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     AgregarEfx.AgregaEfxEcualo(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Espacial:
+                case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     AgregarEfx.AgregaEfxEspacial(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Estrellas:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     AgregarEfx.AgregaEfxStars(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Explosion:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     AgregarEfx.AgregaEfxExplo(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Gotas:
+                case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     AgregarEfx.AgregaEfxGotas(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Gusanos:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     AgregarEfx.AgregaEfxGusanos(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Huracan:
+                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                     AgregarEfx.AgregaEfxHuracan(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Lines:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     AgregarEfx.AgregaEfxLines(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Metabolas:
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                     AgregarEfx.AgregaEfxMeta(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Objetos:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     AgregarEfx.AgregaEfxShapes(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._ObjetosInOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     AgregarEfx.AgregaEfxObjetosInOut(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Orbitando:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     AgregarEfx.AgregaEfxOrbita(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Petalos:
+                case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     AgregarEfx.AgregaEfxPetalos(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Plasma:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     AgregarEfx.AgregaEfxPlasma(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Pongs:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     AgregarEfx.AgregaEfxPing(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Radar:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     AgregarEfx.AgregaEfxRadar(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Rotacion:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     AgregarEfx.AgregaEfxRotacion(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Satelite:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     AgregarEfx.AgregaEfxSatelite(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Ventilador:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     AgregarEfx.AgregaEfxFan(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Fuego:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     AgregarEfx.AgregaEfxFuego(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._TextoM:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     AgregarEfx.AgregaEfxText(lyr);
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Relleno:
+                case LAYERDATOS.Numerador.Effect_Type.Relleno:
                     AgregarEfx.AgregaEfxRelleno(lyr);
                     break;
             }
@@ -680,34 +680,34 @@ namespace ALDEREX
             {
                 // Color, Gifs, Imagen and Captura do not set Hay_Efecto here. That is left to
                 // their Select methods, if they set it at all.
-                case LAYERDATOS.Numerador.Effect_Type._Color:
+                case LAYERDATOS.Numerador.Effect_Type.Color:
                     SelectColor();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Gifs:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     SelectCargarGif();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Imagen:
+                case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
                     SelectCargarImagen();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._ChgdColor:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectColorChange();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Fade:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectColorFade();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Scroll:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectScroll();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Rainbow:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectRain();
                     // For some effects the fader controls are refreshed after selection, so the
@@ -715,160 +715,160 @@ namespace ALDEREX
                     RefreshValueFaderRain();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Captura:
+                case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:
                     SelectCaptura();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._TextoM:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectRunningText();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectSnake();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._SenoColor:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectSeno();
                     RefreshValueFaderSeno();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Pongs:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectPongs();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Ecualizadora:
+                case LAYERDATOS.Numerador.Effect_Type.EQ:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectEq();
 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Explosion:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectExplosion();
                     RefreshValueFaderExplosion();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Lines:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectLines();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Objetos:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectObjetos();
                     RefreshValueFaderObjetos();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Gusanos:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectGusanos();
                     RefreshValueFaderGusanos();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._AudioL:
+                case LAYERDATOS.Numerador.Effect_Type.NivelAudio:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectNivelAudio();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._ObjetosInOut:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectObjetosInOut();
                     RefreshValueFaderObjetosInOut();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Video:
+                case LAYERDATOS.Numerador.Effect_Type.Video:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectVideo();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Petalos:
+                case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectPetalos();
                     RefreshValueFaderPetalos();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Huracan:
+                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectHuracan();
                     RefreshValueFaderHuracan();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Radar:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectRadar();
                     RefreshValueFaderRadar();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Mosaico:
+                case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectMosaico();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Fuego:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectFuego();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Orbitando:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectOrbitando();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Espacial:
+                case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectEspacial();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Plasma:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectPlasma();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Ventilador:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectVentilador();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Estrellas:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectEstrellas();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Gotas:
+                case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectGotas();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Metabolas:
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectMetaBolas();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Satelite:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectSatelite();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Rotacion:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectRotacion();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Zoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectAcercamiento();
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Relleno:
+                case LAYERDATOS.Numerador.Effect_Type.Relleno:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectRelleno(); 
                     break;
 
-                case LAYERDATOS.Numerador.Effect_Type._Ajedrez:
+                case LAYERDATOS.Numerador.Effect_Type.Ajedrez:
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                     SelectAjedrez();
                     break;

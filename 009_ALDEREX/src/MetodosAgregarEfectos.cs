@@ -14,9 +14,9 @@ namespace ALDEREX
 		/// </summary>
 		public static void AgregaLayerDatos(LayerDatos lyr)
 		{
-			lyr.AnguloImage = Numerador.AngleType.non;
-			lyr.AnguloMap = Convert.ToInt32(Numerador.AngleType.non);
-			lyr.TypeEffect = Numerador.Effect_Type.nulo;
+			lyr.AnguloImage = Numerador.AngleType.Normal0;
+			lyr.AnguloMap = Convert.ToInt32(Numerador.AngleType.Normal0);
+			lyr.TypeEffect = Numerador.Effect_Type.Color;
 			lyr.Posicion_X = 0;
 			lyr.Posicion_Y = 0;
 			lyr.PosMapX = 0f;
@@ -34,8 +34,8 @@ namespace ALDEREX
 			lyr.Cuenta_Speed_Efect = 25;
 			lyr.Fader_Speed = 1500;
 			lyr.Fader_CantidadScaleEfectMap = 20;
-			lyr.TypeEffectMap = Numerador.EfectRepeatType.non;
-			lyr.TypeBlend = Numerador.MixEfectType.nonMix;
+			lyr.TypeEffectMap = Numerador.EfectRepeatType.Ninguno;
+			lyr.TypeBlend = Numerador.MixEfectType.Arriba;
 			lyr.Flag_ContarGiroAnguloMap = false;
 			lyr.Flag_GiroAnguloMap = false;
 			lyr.Flag_CentrarGiroAnguloMap = false;
@@ -74,12 +74,12 @@ namespace ALDEREX
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
 			lyr.FaderVelocidad = 60000L;
-			lyr.TypeEffect = Numerador.Effect_Type.nulo;
+			lyr.TypeEffect = Numerador.Effect_Type.Color;
 			// Every AgregaEfx method keeps a user-given layer name and only falls back to the
 			// effect type's name when the name is empty or null.
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.nulo.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Color.ToString();
 			}
 			lyr.Color_RGB_Pick = Color.Transparent;
 		}
@@ -94,19 +94,19 @@ namespace ALDEREX
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
 			lyr.Fader_Value = 0;
-			lyr.TypeEffect = Numerador.Effect_Type.Sen;
+			lyr.TypeEffect = Numerador.Effect_Type.Senoide;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Sen.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Senoide.ToString();
 			}
 			// Each Total_* count must match the number of colours added to its table below (6
 			// here); a renderer that indexes the table by that count relies on the two agreeing.
 			lyr.LayerSeno.Total_Color_Seno = 6;
 			lyr.LayerSeno.Contar_Color_Seno = 0;
-			lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.left;
+			lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.Izquierda;
 			lyr.LayerSeno.FrecuenciaSeno = 10;
 			lyr.LayerSeno.Pitch = 12;
-			lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.Pulse;
+			lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.FillRectangulo;
 			lyr.LayerSeno.PromedioPitch = 3;
 			lyr.LayerSeno.PromedioHeight_Seno = 4;
 			lyr.LayerSeno.PromedioWith_Seno = 4;
@@ -134,10 +134,10 @@ namespace ALDEREX
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
 			lyr.Flag_Init = false;
-			lyr.TypeEffect = Numerador.Effect_Type.Chgd;
+			lyr.TypeEffect = Numerador.Effect_Type.ColorChange;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Chgd.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.ColorChange.ToString();
 			}
 			lyr.LayerChgd.Contar_Color_Change = 0;
 			lyr.LayerChgd.Total_Change = 6;
@@ -158,17 +158,17 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.Ecualo;
+			lyr.TypeEffect = Numerador.Effect_Type.EQ;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Ecualo.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.EQ.ToString();
 			}
 			lyr.LayerEq.X_Eq = 0;
 			lyr.LayerEq.With_Eq = 10;
 			lyr.LayerEq.Height_Eq = 50;
-			lyr.LayerEq.Direction_Eq = Numerador.BotonDireccion.down;
+			lyr.LayerEq.Direction_Eq = Numerador.BotonDireccion.Abajo;
 			lyr.LayerEq.Y_Eq = 0;
-			lyr.LayerEq.Sel_Figura_Eq = Numerador.FiguraType.Rect;
+			lyr.LayerEq.Sel_Figura_Eq = Numerador.FiguraType.Rectangulo;
 			lyr.LayerEq.ColorTableEq = Color.Red;
 		}
 
@@ -181,12 +181,12 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.Gif;
+			lyr.TypeEffect = Numerador.Effect_Type.CargarGif;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Gif.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.CargarGif.ToString();
 			}
-			lyr.LayerGif.AnguloGif = Numerador.AngleType.non;
+			lyr.LayerGif.AnguloGif = Numerador.AngleType.Normal0;
 			lyr.LayerGif.Total_Capas_Gif = 0;
 			lyr.LayerGif.Contador_Capas_Gif = 0;
 			lyr.LayerGif.TotalGif = 0;
@@ -205,10 +205,10 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.image;
+			lyr.TypeEffect = Numerador.Effect_Type.CargarImagen;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.image.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.CargarImagen.ToString();
 			}
 			lyr.LayerImage.ColorImagen = Color.White;
 		}
@@ -222,10 +222,10 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.PWM;
+			lyr.TypeEffect = Numerador.Effect_Type.ColorsFade;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.PWM.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.ColorsFade.ToString();
 			}
 			lyr.LayerPWM.Contar_Color_PWM = 0;
 			lyr.LayerPWM.Total_PWM = 6;
@@ -253,10 +253,10 @@ namespace ALDEREX
 			{
 				lyr.NombreLayer = Numerador.Effect_Type.Rain.ToString();
 			}
-			lyr.LayerRain.Sel_Figura = Numerador.FiguraType.Rect;
+			lyr.LayerRain.Sel_Figura = Numerador.FiguraType.Rectangulo;
 			lyr.LayerRain.TotalColor_Rain = 6;
 			lyr.LayerRain.ContarColorLluvia = 0;
-			lyr.LayerRain.Direction = Numerador.BotonDireccion.up;
+			lyr.LayerRain.Direction = Numerador.BotonDireccion.Arriba;
 			lyr.LayerRain.ContarColoresRain = 0;
 			lyr.LayerRain.FaderCountX_Rain = 10;
 			lyr.LayerRain.FaderCountY_Rain = 1;
@@ -288,10 +288,10 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.scroll;
+			lyr.TypeEffect = Numerador.Effect_Type.Scroll;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.scroll.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Scroll.ToString();
 			}
 			// Flag_Init is cleared a second time here, which has the same result as the earlier
 			// assignment.
@@ -313,8 +313,8 @@ namespace ALDEREX
 			lyr.LayerScroll.ColorTable.Add(Color.Black);
 			lyr.LayerScroll.ColorTable.Add(Color.Lime);
 			lyr.LayerScroll.ColorTable.Add(Color.Black);
-			lyr.LayerScroll.TypeForm = Numerador.TypeForm.ColumnsFadeOfIn;
-			lyr.LayerScroll.Direction = Numerador.BotonDireccion.nulo;
+			lyr.LayerScroll.TypeForm = Numerador.TypeForm.Mix;
+			lyr.LayerScroll.Direction = Numerador.BotonDireccion.Derecha;
 		}
 
 		public static void AgregaEfxPing(LayerDatos lyr)
@@ -327,10 +327,10 @@ namespace ALDEREX
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
 			lyr.Fader_Value = 0;
-			lyr.TypeEffect = Numerador.Effect_Type.Ping;
+			lyr.TypeEffect = Numerador.Effect_Type.Pongs;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Ping.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Pongs.ToString();
 			}
 			lyr.LayerPings.Cantidad_Shapes = 10;
 			lyr.LayerPings.Total_Color_Ping = 6;
@@ -360,13 +360,13 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.Shapes;
+			lyr.TypeEffect = Numerador.Effect_Type.Objetos;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Shapes.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Objetos.ToString();
 			}
 			lyr.LayerShapes.Total_Color_Shapes = 6;
-			lyr.LayerShapes.Sel_Figura_Shapes = Numerador.FiguraType.Rect;
+			lyr.LayerShapes.Sel_Figura_Shapes = Numerador.FiguraType.Rectangulo;
 			lyr.LayerShapes.FaderCantidadShapes = 10;
 			lyr.LayerShapes.ContarColor = 0;
 			lyr.LayerShapes.ColorTableShapes.Add(Color.Red);
@@ -387,14 +387,14 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.Snake;
+			lyr.TypeEffect = Numerador.Effect_Type.SnakeColor;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Snake.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.SnakeColor.ToString();
 			}
 			lyr.LayerSnake.Total_Snake = 6;
-			lyr.LayerSnake.Direction_Snake = Numerador.BotonDireccion.up;
-			lyr.LayerSnake.Sel_Figura_Snake = Numerador.FiguraType.Rect;
+			lyr.LayerSnake.Direction_Snake = Numerador.BotonDireccion.Arriba;
+			lyr.LayerSnake.Sel_Figura_Snake = Numerador.FiguraType.Rectangulo;
 			lyr.LayerSnake.Flag_Direccion = false;
 			lyr.LayerSnake.Flag_Snake = false;
 			lyr.LayerSnake.Apuntar_Color_Snake = 0;
@@ -423,13 +423,13 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.Texto;
+			lyr.TypeEffect = Numerador.Effect_Type.RunningText;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Texto.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.RunningText.ToString();
 			}
 			lyr.LayerText.Step_Text = 8;
-			lyr.LayerText.Direction_Text = Numerador.BotonDireccion.left;
+			lyr.LayerText.Direction_Text = Numerador.BotonDireccion.Izquierda;
 			lyr.LayerText.OffSet_X = 0;
 			lyr.LayerText.OffSet_Y = 0;
 			lyr.LayerText.PosX_Texto = 0;
@@ -439,7 +439,7 @@ namespace ALDEREX
 			lyr.LayerText.Size_Text = 8f;
 			lyr.LayerText.Fuente = "Arial";
 			lyr.LayerText.Texto = "Valtevia";
-			lyr.LayerText.AnguloText = Numerador.AngleType.non;
+			lyr.LayerText.AnguloText = Numerador.AngleType.Normal0;
 			lyr.LayerText.ColorText = Color.White;
 			lyr.LayerText.FactorPWM = 0;
 			lyr.LayerText.FaderFactorPWM = 0;
@@ -455,10 +455,10 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.Lines;
+			lyr.TypeEffect = Numerador.Effect_Type.Lineas;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Lines.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Lineas.ToString();
 			}
 			lyr.LayerLines.FaderCantidad_Lines = 3;
 			lyr.LayerLines.FaderCantidad_Puntos = 2;
@@ -527,12 +527,12 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.TypeEffect = Numerador.Effect_Type.Expo;
+			lyr.TypeEffect = Numerador.Effect_Type.Explosion;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Expo.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Explosion.ToString();
 			}
-			lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Rect;
+			lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Rectangulo;
 			lyr.LayerExplo.Fader_Particle_Step = 1;
 			lyr.LayerExplo.Particle_Step = 2f;
 			lyr.LayerExplo.Gravity = 0f;
@@ -555,7 +555,7 @@ namespace ALDEREX
 			lyr.LayerExplo.Size_Explo = (int)((float)lyr.LayerExplo.Fader_Size_Explo / 100f * (float)Math.Sqrt(Math.Pow(VariablesGlobal.GetMatrixWidth(), 2.0) + Math.Pow(VariablesGlobal.GetMatrixHeight(), 2.0)));
 			// This overrides the Rect figure chosen at the start of the method, so explosions open
 			// as circles.
-			lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Circle;
+			lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Circulo;
 			lyr.LayerExplo.TotalFaderExploLifeTime = 15;
 			lyr.LayerExplo.Pasos = 0;
 			lyr.LayerExplo.FaderCantidadExplosiones = 3;
@@ -582,7 +582,7 @@ namespace ALDEREX
 				lyr.NombreLayer = Numerador.Effect_Type.Video.ToString();
 			}
 			lyr.Flag_Init = false;
-			lyr.LayerVideo.AngType = Numerador.AngleType.non;
+			lyr.LayerVideo.AngType = Numerador.AngleType.Normal0;
 		}
 
 		public static void AgregaEfxHuracan(LayerDatos lyr)
@@ -613,7 +613,7 @@ namespace ALDEREX
 			lyr.LayerHuracan.SlidY = 50;
 			lyr.LayerHuracan.SlidRadio = 1;
 			lyr.LayerHuracan.Counter_Color = 0;
-			lyr.LayerHuracan.TypeVision = Numerador.TypeTresd.plano;
+			lyr.LayerHuracan.TypeVision = Numerador.TypeTresd.Normal;
 			lyr.LayerHuracan.Total_Color_Huracan = 6;
 			lyr.LayerHuracan.ColorTableHuracan.Add(Color.Red);
 			lyr.LayerHuracan.ColorTableHuracan.Add(Color.Lime);
@@ -688,7 +688,7 @@ namespace ALDEREX
 			lyr.Fader_GiroFigura = 0;
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
-			lyr.LayerObjetosInOut.Sel_Figura_InOut = Numerador.FiguraType.Rect;
+			lyr.LayerObjetosInOut.Sel_Figura_InOut = Numerador.FiguraType.Rectangulo;
 			lyr.LayerObjetosInOut.Total_ColorInOut = 6;
 			lyr.LayerObjetosInOut.Fader_Step = 1;
 			lyr.LayerObjetosInOut.StepObjetos = 1;
@@ -750,7 +750,7 @@ namespace ALDEREX
 			// The walk slider is divided by 50, so the starting 0 gives no walk.
 			lyr.LayerPetalos.PromedioWalk = (float)lyr.LayerPetalos.FaderWalk / 50f;
 			lyr.LayerPetalos.Walk = 0f;
-			lyr.LayerPetalos.TypeVision = Numerador.TypeTresd.plano;
+			lyr.LayerPetalos.TypeVision = Numerador.TypeTresd.Normal;
 			lyr.LayerPetalos.FaderGiro = 0;
 			lyr.LayerPetalos.RecargaGradosGiro = 0f;
 		}
@@ -759,10 +759,10 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.mosaico;
+			lyr.TypeEffect = Numerador.Effect_Type.Mosaico;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.mosaico.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Mosaico.ToString();
 			}
 			lyr.Flag_Init = false;
 			lyr.Flag_GiroFigura = false;
@@ -784,20 +784,20 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.fuego;
+			lyr.TypeEffect = Numerador.Effect_Type.Fuego;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.fuego.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Fuego.ToString();
 			}
 			lyr.Fader_Value = 0;
-			lyr.LayerFuego.Sel_Figura = Numerador.FiguraType.Circle;
+			lyr.LayerFuego.Sel_Figura = Numerador.FiguraType.Circulo;
 			lyr.LayerFuego.Pasos = 1f;
 			lyr.LayerFuego.FaderPasos = 1;
 			lyr.LayerFuego.FaderSizeX = 3;
 			lyr.LayerFuego.FaderSparking = 2;
 			lyr.LayerFuego.Cooling = 80;
 			lyr.LayerFuego.Sparking = 1;
-			lyr.LayerFuego.Direction = Numerador.BotonDireccion.down;
+			lyr.LayerFuego.Direction = Numerador.BotonDireccion.Abajo;
 			lyr.LayerFuego.FaderSepX = 3;
 			lyr.LayerFuego.SepX = 1;
 			lyr.LayerFuego.FaderResolucion = 100;
@@ -820,13 +820,13 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 10000;
 			lyr.FaderVelocidad = 60000L;
-			lyr.TypeEffect = Numerador.Effect_Type.Captura;
+			lyr.TypeEffect = Numerador.Effect_Type.CapturarPantalla;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Captura.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.CapturarPantalla.ToString();
 			}
 			lyr.Flag_Init = false;
-			lyr.LayerCaptura.AngType = Numerador.AngleType.non;
+			lyr.LayerCaptura.AngType = Numerador.AngleType.Normal0;
 			lyr.LayerCaptura.PosX = 0;
 			lyr.LayerCaptura.PosY = 0;
 			lyr.LayerCaptura.Width = 100;
@@ -841,10 +841,10 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.Orbita;
+			lyr.TypeEffect = Numerador.Effect_Type.Orbitando;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Orbita.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Orbitando.ToString();
 			}
 			lyr.Flag_Init = false;
 			lyr.Flag_GiroFigura = false;
@@ -852,7 +852,7 @@ namespace ALDEREX
 			lyr.GradosFigura = 0f;
 			lyr.SentidoFigura = 1;
 			lyr.Fader_Value = 0;
-			lyr.LayerOrbita.Sel_Figura = Numerador.FiguraType.Pulse;
+			lyr.LayerOrbita.Sel_Figura = Numerador.FiguraType.FillRectangulo;
 			// The list is seeded with only one element even though TotalElem is 3.
 			lyr.LayerOrbita.Cantidad = new List<float>(1)
 			{
@@ -872,7 +872,7 @@ namespace ALDEREX
 			lyr.LayerOrbita.FaderSizeY = 15;
 			lyr.LayerOrbita.FaderGradosVaiven = 120;
 			lyr.LayerOrbita.Counter_Color = 0;
-			lyr.LayerOrbita.TipoInOut = Numerador.TypeInout.Out;
+			lyr.LayerOrbita.TipoInOut = Numerador.TypeInout.fuera;
 			lyr.LayerOrbita.Total_Color = 6;
 			lyr.LayerOrbita.ColorTable.Add(Color.Red);
 			lyr.LayerOrbita.ColorTable.Add(Color.Lime);
@@ -886,12 +886,12 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.espacial;
+			lyr.TypeEffect = Numerador.Effect_Type.Espacial;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.espacial.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Espacial.ToString();
 			}
-			lyr.LayerEspacial.Sel_Figura = Numerador.FiguraType.Pulse;
+			lyr.LayerEspacial.Sel_Figura = Numerador.FiguraType.FillRectangulo;
 			lyr.LayerEspacial.FaderSize = 10;
 			lyr.LayerEspacial.FaderCantidad = 10;
 			lyr.LayerEspacial.Total_Color = 6;
@@ -901,7 +901,7 @@ namespace ALDEREX
 			lyr.LayerEspacial.ColorTable.Add(Color.Yellow);
 			lyr.LayerEspacial.ColorTable.Add(Color.Violet);
 			lyr.LayerEspacial.ColorTable.Add(Color.Pink);
-			lyr.LayerEspacial.Direction = Numerador.BotonDireccion.right;
+			lyr.LayerEspacial.Direction = Numerador.BotonDireccion.Derecha;
 			lyr.Flag_Init = false;
 			lyr.Flag_GiroFigura = false;
 			lyr.Fader_GiroFigura = 0;
@@ -921,7 +921,7 @@ namespace ALDEREX
 				lyr.NombreLayer = Numerador.Effect_Type.Plasma.ToString();
 			}
 			lyr.Fader_Value = 0;
-			lyr.LayerPlasma.Sel_Figura = Numerador.FiguraType.Circle;
+			lyr.LayerPlasma.Sel_Figura = Numerador.FiguraType.Circulo;
 			lyr.LayerPlasma.Avance = 0f;
 			lyr.LayerPlasma.ContarColor = 0;
 			lyr.LayerPlasma.FaderColor = 255;
@@ -945,10 +945,10 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.fan;
+			lyr.TypeEffect = Numerador.Effect_Type.Ventilador;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.fan.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Ventilador.ToString();
 			}
 			lyr.Fader_Value = 0;
 			lyr.Flag_Init = false;
@@ -965,7 +965,7 @@ namespace ALDEREX
 			lyr.LayerFan.FaderSpeed2 = 50;
 			lyr.LayerFan.FaderPosX = 50;
 			lyr.LayerFan.FaderPosY = 50;
-			lyr.LayerFan.MixType = Numerador.TypeForm.SquaresFadeOfOut;
+			lyr.LayerFan.MixType = Numerador.TypeForm.MinMaxMinS;
 			// Direction here is a boolean, unlike the BotonDireccion enum the other layers use.
 			lyr.LayerFan.Direction = false;
 			lyr.LayerFan.Flag_Doblar = false;
@@ -977,10 +977,10 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.stars;
+			lyr.TypeEffect = Numerador.Effect_Type.Estrellas;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.stars.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Estrellas.ToString();
 			}
 			lyr.FadeValor = 5;
 			lyr.Flag_Init = false;
@@ -998,17 +998,17 @@ namespace ALDEREX
 			lyr.LayerStarField.FaderRotx = 0;
 			lyr.LayerStarField.FaderRoty = 0;
 			lyr.LayerStarField.FaderCantidad = 80;
-			lyr.LayerStarField.Sel_Figura = Numerador.FiguraType.Pulse;
+			lyr.LayerStarField.Sel_Figura = Numerador.FiguraType.FillRectangulo;
 		}
 
 		public static void AgregaEfxGotas(LayerDatos lyr)
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.drop;
+			lyr.TypeEffect = Numerador.Effect_Type.Gotas;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.drop.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Gotas.ToString();
 			}
 			lyr.FadeValor = 0;
 			lyr.Flag_Init = false;
@@ -1018,7 +1018,7 @@ namespace ALDEREX
 			lyr.LayerGotas.FaderZoom = 90;
 			lyr.LayerGotas.FaderSpeed = 20;
 			lyr.LayerGotas.Flag_Fade = true;
-			lyr.LayerGotas.TypeForm = Numerador.TypeForm.SnakeFadeOfIn;
+			lyr.LayerGotas.TypeForm = Numerador.TypeForm.Fade;
 			lyr.LayerGotas.FaderCantidad = 1;
 		}
 
@@ -1026,10 +1026,10 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.Meta;
+			lyr.TypeEffect = Numerador.Effect_Type.MetaBolas;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.Meta.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.MetaBolas.ToString();
 			}
 			lyr.FadeValor = 0;
 			lyr.Flag_Init = false;
@@ -1042,7 +1042,7 @@ namespace ALDEREX
 			lyr.LayerMetaBolas.FaderSpeed = 20;
 			lyr.LayerMetaBolas.Flag_Fade = true;
 			lyr.LayerMetaBolas.FaderPixel = 1;
-			lyr.LayerMetaBolas.TypeForm = Numerador.TypeForm.ColumnsFadeOfIn;
+			lyr.LayerMetaBolas.TypeForm = Numerador.TypeForm.Mix;
 			lyr.LayerMetaBolas.FaderCantidad = 4;
 		}
 
@@ -1050,10 +1050,10 @@ namespace ALDEREX
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.satelite;
+			lyr.TypeEffect = Numerador.Effect_Type.Satelite;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.satelite.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Satelite.ToString();
 			}
 			lyr.FadeValor = 0;
 			lyr.Flag_Init = false;
@@ -1067,17 +1067,17 @@ namespace ALDEREX
 			lyr.LayerSatelite.FaderAmplitud = 90;
 			lyr.LayerSatelite.FaderCantidad = 10;
 			lyr.LayerSatelite.FaderGrados = 60;
-			lyr.LayerSatelite.Sel_Figura = Numerador.FiguraType.Pulse;
+			lyr.LayerSatelite.Sel_Figura = Numerador.FiguraType.FillRectangulo;
 		}
 
 		public static void AgregaEfxRotacion(LayerDatos lyr)
 		{
 			lyr.Fader_Speed = 1500;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.rotacion;
+			lyr.TypeEffect = Numerador.Effect_Type.Rotacion;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.rotacion.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Rotacion.ToString();
 			}
 			lyr.FadeValor = 0;
 			lyr.Flag_Init = false;
@@ -1094,9 +1094,9 @@ namespace ALDEREX
 			lyr.LayerRotacion.FaderZoom = 10;
 			lyr.LayerRotacion.FaderAvance2 = 60;
 			lyr.LayerRotacion.FaderSeparacion = 4;
-			lyr.LayerRotacion.Sel_Figura = Numerador.FiguraType.Circle;
+			lyr.LayerRotacion.Sel_Figura = Numerador.FiguraType.Circulo;
 			lyr.LayerRotacion.Flag_Fade = true;
-			lyr.LayerRotacion.TypeForm = Numerador.TypeForm.SquaresFadeOfOut;
+			lyr.LayerRotacion.TypeForm = Numerador.TypeForm.MinMaxMinS;
 		}
 
 		public static void AgregaEfxObjetosZoom(LayerDatos lyr)
@@ -1104,10 +1104,10 @@ namespace ALDEREX
 			// The zoom, fill and chessboard layers leave Fader_Speed as it was and set only
 			// FaderVelocidad.
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.ObjetosZoom;
+			lyr.TypeEffect = Numerador.Effect_Type.Acercamiento;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.ObjetosZoom.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Acercamiento.ToString();
 			}
 			lyr.FadeValor = 60;
 			// GradosFigura starts at 2 here, not at the 0 the other effects use.
@@ -1121,7 +1121,7 @@ namespace ALDEREX
 			lyr.LayerObjetoZoom.ColorTable.Add(Color.White);
 			lyr.LayerObjetoZoom.ColorTable.Add(Color.Chocolate);
 			lyr.LayerObjetoZoom.FaderCantidad = 5;
-			lyr.LayerObjetoZoom.Sel_Figura = Numerador.FiguraType.Rect;
+			lyr.LayerObjetoZoom.Sel_Figura = Numerador.FiguraType.Rectangulo;
 			lyr.LayerObjetoZoom.FaderSpeed = 10;
 			lyr.LayerObjetoZoom.FaderSize = 40;
 		}
@@ -1137,10 +1137,10 @@ namespace ALDEREX
 			// is about 35.8.
 			float num = (float)Math.Sqrt(Math.Pow(VariablesGlobal.No_Pixeles_X, 2.0) + Math.Pow(VariablesGlobal.No_Pixeles_Y, 2.0)) / 2f;
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.relleno;
+			lyr.TypeEffect = Numerador.Effect_Type.Relleno;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.relleno.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Relleno.ToString();
 			}
 			lyr.FadeValor = 0;
 			lyr.GradosFigura = 2f;
@@ -1174,10 +1174,10 @@ namespace ALDEREX
 		public static void AgregaEfxAjedrez(LayerDatos lyr)
 		{
 			lyr.FaderVelocidad = 133333L;
-			lyr.TypeEffect = Numerador.Effect_Type.ajedres;
+			lyr.TypeEffect = Numerador.Effect_Type.Ajedrez;
 			if (lyr.NombreLayer == "" || lyr.NombreLayer == null)
 			{
-				lyr.NombreLayer = Numerador.Effect_Type.ajedres.ToString();
+				lyr.NombreLayer = Numerador.Effect_Type.Ajedrez.ToString();
 			}
 			lyr.Flag_Init = false;
 			lyr.LayerAjedrez.Color1 = Color.Red;
@@ -1185,8 +1185,8 @@ namespace ALDEREX
 			lyr.LayerAjedrez.FaderSizeX = 4;
 			lyr.LayerAjedrez.FaderSizeY = 4;
 			lyr.LayerAjedrez.Flag = false;
-			lyr.LayerAjedrez.LyrAj1.TypeEffect = Numerador.Effect_Type.Sen;
-			lyr.LayerAjedrez.LyrAj2.TypeEffect = Numerador.Effect_Type.scroll;
+			lyr.LayerAjedrez.LyrAj1.TypeEffect = Numerador.Effect_Type.Senoide;
+			lyr.LayerAjedrez.LyrAj2.TypeEffect = Numerador.Effect_Type.Scroll;
 			// Both sub-layer init flags are cleared on the parent, so the chessboard's two
 			// embedded effects restart from their first frame together with it.
 			lyr.Flag_Init1Aj = false;

@@ -27,14 +27,14 @@ namespace ALDEREX
             {
                 // The plain checkerboard color has no cap, no counter and no flag handling. Each
                 // call simply replaces the single color.
-                case Numerador.Effect_Type.LyrAj1:
+                case Numerador.Effect_Type.Color:
                     // This case takes this.ColorSet. Every other case copies the layer's
                     // Color_RGB_Pick, so that field must already hold the chosen color before
                     // those cases run.
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerColor.Color = this.ColorSet;
                     return;
 
-                case Numerador.Effect_Type.LyrAj1_Scroll:
+                case Numerador.Effect_Type.Scroll:
                     // Scroll clears Flag_Init before the cap test, so a pick rejected at the cap
                     // still clears it. The effects from Fuego onward clear it only after a color
                     // is actually stored.
@@ -74,7 +74,7 @@ namespace ALDEREX
 
                 // Change keeps its own counter, Total_Change, and its own table, ColorTableChange.
                 // It touches neither Flag_Init nor Flag_UnaVez.
-                case Numerador.Effect_Type.LyrAj1_Change:
+                case Numerador.Effect_Type.ColorChange:
                     // The cap is shared with every effect that reads ColorChanged.Total_Colores.
                     // Changing that value moves the limit for all of them at once.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerChgd.Total_Change < this.ColorChanged.Total_Colores)
@@ -94,7 +94,7 @@ namespace ALDEREX
 
                 // PWM follows the same overwrite-or-append rule with Total_PWM and ColorTablePWM.
                 // Neither flag is touched.
-                case Numerador.Effect_Type.LyrAj1_PWM:
+                case Numerador.Effect_Type.ColorsFade:
                     // Total_PWM must start at or below the cap for any pick to be stored.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPWM.Total_PWM < this.ColorChanged.Total_Colores)
                     {
@@ -112,7 +112,7 @@ namespace ALDEREX
                     return;
 
                 // Snake uses Total_Snake and ColorTableSnake. Neither flag is touched.
-                case Numerador.Effect_Type.LyrAj1_Snake:
+                case Numerador.Effect_Type.SnakeColor:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSnake.Total_Snake < this.ColorChanged.Total_Colores)
                     {
                         if (this.Flag_Colors)
@@ -130,7 +130,7 @@ namespace ALDEREX
 
                 // The Sonido effect type writes into LayerSeno, using Total_Color_Seno and
                 // ColorTableSeno. Neither flag is touched.
-                case Numerador.Effect_Type.LyrAj1_Sonido:
+                case Numerador.Effect_Type.Senoide:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.Total_Color_Seno < this.ColorChanged.Total_Colores)
                     {
                         if (this.Flag_Colors)
@@ -147,7 +147,7 @@ namespace ALDEREX
                     return;
 
                 // Ping is the first effect here that clears Flag_UnaVez.
-                case Numerador.Effect_Type.LyrAj1_Ping:
+                case Numerador.Effect_Type.Pongs:
                     // This runs before the cap test, so the flag is cleared even when the pick
                     // itself is rejected.
                     this.Flag_UnaVez = false;
@@ -170,7 +170,7 @@ namespace ALDEREX
 
                 // Rain leaves both Flag_Init and Flag_UnaVez untouched, like Change, PWM, Snake
                 // and Sonido.
-                case Numerador.Effect_Type.LyrAj1_Rain:
+                case Numerador.Effect_Type.Rain:
                     // The counter here is named TotalColor_Rain, without the underscore after
                     // Total that most other sublayers use.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRain.TotalColor_Rain < this.ColorChanged.Total_Colores)
@@ -190,7 +190,7 @@ namespace ALDEREX
 
                 // From Explo to the end of the switch, every case clears Flag_UnaVez before its
                 // cap test. Explo itself does not touch Flag_Init.
-                case Numerador.Effect_Type.LyrAj1_Explo:
+                case Numerador.Effect_Type.Explosion:
                     this.Flag_UnaVez = false;
                     // Explo counts with Total_Color_Explo against the shared cap.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerExplo.Total_Color_Explo < this.ColorChanged.Total_Colores)
@@ -210,7 +210,7 @@ namespace ALDEREX
 
                 // Lines uses Total_Color_Lines and ColorTableLines. It clears Flag_UnaVez but not
                 // Flag_Init.
-                case Numerador.Effect_Type.LyrAj1_Lines:
+                case Numerador.Effect_Type.Lineas:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerLines.Total_Color_Lines < this.ColorChanged.Total_Colores)
                     {
@@ -229,7 +229,7 @@ namespace ALDEREX
 
                 // Shapes uses Total_Color_Shapes and ColorTableShapes. It clears Flag_UnaVez but
                 // not Flag_Init.
-                case Numerador.Effect_Type.LyrAj1_Shapes:
+                case Numerador.Effect_Type.Objetos:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerShapes.Total_Color_Shapes < this.ColorChanged.Total_Colores)
                     {
@@ -248,7 +248,7 @@ namespace ALDEREX
 
                 // Gusanos uses Total_ColorGusanos and ColorTableGusanos. It clears Flag_UnaVez but
                 // not Flag_Init.
-                case Numerador.Effect_Type.LyrAj1_Gusanos:
+                case Numerador.Effect_Type.Gusanos:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGusanos.Total_ColorGusanos < this.ColorChanged.Total_Colores)
                     {
@@ -267,7 +267,7 @@ namespace ALDEREX
 
                 // ObjetosInOut counts with Total_ColorInOut and stores into
                 // ColorTableObjetosInOut.
-                case Numerador.Effect_Type.LyrAj1_ObjetosInOut:
+                case Numerador.Effect_Type.ObjetosInOut:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut < this.ColorChanged.Total_Colores)
                     {
@@ -286,7 +286,7 @@ namespace ALDEREX
 
                 // Petalos uses Total_ColorPetalos and ColorTablePetalos. It clears Flag_UnaVez but
                 // not Flag_Init.
-                case Numerador.Effect_Type.LyrAj1_Petalos:
+                case Numerador.Effect_Type.Petalos:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPetalos.Total_ColorPetalos < this.ColorChanged.Total_Colores)
                     {
@@ -305,7 +305,7 @@ namespace ALDEREX
 
                 // Huracan uses Total_Color_Huracan and ColorTableHuracan. It clears Flag_UnaVez
                 // but not Flag_Init.
-                case Numerador.Effect_Type.LyrAj1_Huracan:
+                case Numerador.Effect_Type.Huracan:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.Total_Color_Huracan < this.ColorChanged.Total_Colores)
                     {
@@ -324,7 +324,7 @@ namespace ALDEREX
 
                 // Radar uses Total_Color_Radar and ColorTableRadar. It clears Flag_UnaVez but not
                 // Flag_Init.
-                case Numerador.Effect_Type.LyrAj1_Radar:
+                case Numerador.Effect_Type.Radar:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRadar.Total_Color_Radar < this.ColorChanged.Total_Colores)
                     {
@@ -342,7 +342,7 @@ namespace ALDEREX
                     return;
 
                 // Mosaico is the only effect here with a fixed cap.
-                case Numerador.Effect_Type.LyrAj1_Mosaico:
+                case Numerador.Effect_Type.Mosaico:
                     this.Flag_UnaVez = false;
                     // The cap is the literal 2, independent of ColorChanged.Total_Colores.
                     // Starting from a counter of 0, two appends are accepted and the third pick is
@@ -365,7 +365,7 @@ namespace ALDEREX
                 // Orbita uses the generic Total_Color and ColorTable members of its own sublayer.
                 // These are separate objects from the members of the same name on Scroll and the
                 // later effects.
-                case Numerador.Effect_Type.LyrAj1_Orbita:
+                case Numerador.Effect_Type.Orbitando:
                     this.Flag_UnaVez = false;
                     // Orbita does not touch Flag_Init, even though it uses the same member names
                     // as the effects that do.
@@ -385,7 +385,7 @@ namespace ALDEREX
                     return;
 
                 // The NoClipEffect type writes into LayerEspacial.
-                case Numerador.Effect_Type.LyrAj1_NoClipEffect:
+                case Numerador.Effect_Type.Espacial:
                     this.Flag_UnaVez = false;
                     // LayerEspacial's counter is compared against the shared cap. Flag_Init is
                     // left as it was.
@@ -406,7 +406,7 @@ namespace ALDEREX
 
                 // Fuego is the first of the effects that clear Flag_Init, and the first whose cap
                 // comes from the sublayer itself.
-                case Numerador.Effect_Type.LyrAj1_Fuego:
+                case Numerador.Effect_Type.Fuego:
                     this.Flag_UnaVez = false;
                     // The cap is LayerFuego's own TOTALCOLOR, so ColorChanged.Total_Colores has no
                     // effect on this effect.
@@ -429,7 +429,7 @@ namespace ALDEREX
                     return;
 
                 // Plasma, like Fuego, takes its cap from its own TOTALCOLOR.
-                case Numerador.Effect_Type.LyrAj1_Plasma:
+                case Numerador.Effect_Type.Plasma:
                     this.Flag_UnaVez = false;
                     // With TOTALCOLOR at zero or less, no color is ever stored and Flag_Init is
                     // never cleared by this method.
@@ -453,7 +453,7 @@ namespace ALDEREX
 
                 // Fan returns to the shared cap but keeps the Flag_Init handling of Fuego and
                 // Plasma.
-                case Numerador.Effect_Type.LyrAj1_Fan:
+                case Numerador.Effect_Type.Ventilador:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFan.Total_Color < this.ColorChanged.Total_Colores)
                     {
@@ -473,7 +473,7 @@ namespace ALDEREX
                     return;
 
                 // StarField uses the shared cap and clears Flag_Init only after a stored pick.
-                case Numerador.Effect_Type.LyrAj1_StarField:
+                case Numerador.Effect_Type.Estrellas:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerStarField.Total_Color < this.ColorChanged.Total_Colores)
                     {
@@ -492,7 +492,7 @@ namespace ALDEREX
                     return;
 
                 // Gotas uses the shared cap and clears Flag_Init only after a stored pick.
-                case Numerador.Effect_Type.LyrAj1_Gotas:
+                case Numerador.Effect_Type.Gotas:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGotas.Total_Color < this.ColorChanged.Total_Colores)
                     {
@@ -511,7 +511,7 @@ namespace ALDEREX
                     return;
 
                 // MetaBolas uses the shared cap and clears Flag_Init only after a stored pick.
-                case Numerador.Effect_Type.LyrAj1_MetaBolas:
+                case Numerador.Effect_Type.MetaBolas:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerMetaBolas.Total_Color < this.ColorChanged.Total_Colores)
                     {
@@ -530,7 +530,7 @@ namespace ALDEREX
                     return;
 
                 // The Satelites type writes into LayerSatelite, whose name is singular.
-                case Numerador.Effect_Type.LyrAj1_Satelites:
+                case Numerador.Effect_Type.Satelite:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSatelite.Total_Color < this.ColorChanged.Total_Colores)
                     {
@@ -549,7 +549,7 @@ namespace ALDEREX
                     return;
 
                 // The Rotation type writes into LayerRotacion.
-                case Numerador.Effect_Type.LyrAj1_Rotation:
+                case Numerador.Effect_Type.Rotacion:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRotacion.Total_Color < this.ColorChanged.Total_Colores)
                     {
@@ -569,7 +569,7 @@ namespace ALDEREX
 
                 // The Crescentes type writes into LayerObjetoZoom, not into a sublayer named after
                 // the effect.
-                case Numerador.Effect_Type.LyrAj1_Crescentes:
+                case Numerador.Effect_Type.Acercamiento:
                     this.Flag_UnaVez = false;
                     // LayerObjetoZoom's counter is compared against the shared cap, and Flag_Init
                     // is cleared only after a stored pick.
@@ -591,7 +591,7 @@ namespace ALDEREX
 
                 // The ColorRelleno type writes into LayerRelleno, with the shared cap and the same
                 // Flag_Init handling as the effects from Fan onward.
-                case Numerador.Effect_Type.LyrAj1_ColorRelleno:
+                case Numerador.Effect_Type.Relleno:
                     this.Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRelleno.Total_Color < this.ColorChanged.Total_Colores)
                     {

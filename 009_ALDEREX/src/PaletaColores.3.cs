@@ -4,6 +4,7 @@ using GRAFICODISPLAY;
 
 using LAYERROBOTICA;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 
 
 namespace ALDEREX
@@ -24,13 +25,13 @@ namespace ALDEREX
             // flag changed.
             switch (Effect_Type)
             {
-                case (Numerador.Effect_Type.Ajedrez2):
+                case (Numerador.Effect_Type.Color):
                     // Ajedrez2 is the only case that stores ColorSet instead of the layer's
                     // Color_RGB_Pick. It overwrites one colour value with no cap, no counter and
                     // no use of Flag_Colors, so repeated picks keep replacing that single value.
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerColor.Color = ColorSet;
                     break;
-                case (Numerador.Effect_Type.Arcoiris):
+                case (Numerador.Effect_Type.Scroll):
                     // Arcoiris clears Flag_Init before the cap check, so it is cleared even when
                     // the pick is rejected at the cap. The cases from MetodoCambio through Mosaico
                     // never touch Flag_Init at all.
@@ -70,7 +71,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.MetodoCambio):
+                case (Numerador.Effect_Type.ColorChange):
                     // MetodoCambio pairs Total_Change with ColorTableChange under the shared
                     // ColorChanged.Total_Colores cap.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerChgd.Total_Change < ColorChanged.Total_Colores)
@@ -87,7 +88,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.PWMClock):
+                case (Numerador.Effect_Type.ColorsFade):
                     // PWMClock pairs Total_PWM with ColorTablePWM under the shared cap.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPWM.Total_PWM < ColorChanged.Total_Colores)
                     {
@@ -103,7 +104,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.Snake):
+                case (Numerador.Effect_Type.SnakeColor):
                     // Snake pairs Total_Snake with ColorTableSnake under the shared cap.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSnake.Total_Snake < ColorChanged.Total_Colores)
                     {
@@ -119,7 +120,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.SenoCriptografia):
+                case (Numerador.Effect_Type.Senoide):
                     // Each sub-layer has its own names for its counter and table, here
                     // Total_Color_Seno and ColorTableSeno. When copying a case, the compared
                     // counter, the incremented counter and the table must all come from the same
@@ -138,7 +139,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.Ping):
+                case (Numerador.Effect_Type.Pongs):
                     // Flag_UnaVez is cleared in Ping and in every case from Explosion onward,
                     // whether or not the pick fits under the cap. It is not cleared in Ajedrez2,
                     // Arcoiris, MetodoCambio, PWMClock, Snake, SenoCriptografia or Rain.
@@ -208,7 +209,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.Shapes):
+                case (Numerador.Effect_Type.Objetos):
                     Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerShapes.Total_Color_Shapes < ColorChanged.Total_Colores)
                     {
@@ -240,7 +241,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.InOut):
+                case (Numerador.Effect_Type.ObjetosInOut):
                     Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut < ColorChanged.Total_Colores)
                     {
@@ -326,7 +327,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.Orbita):
+                case (Numerador.Effect_Type.Orbitando):
                     Flag_UnaVez = false;
                     // Orbita and the cases after it all use the names ColorTable and Total_Color,
                     // and only the sub-layer differs. A copied case must change the sub-layer in
@@ -345,7 +346,7 @@ namespace ALDEREX
                         }
                     }
                     break;
-                case (Numerador.Effect_Type.Espacialidad):
+                case (Numerador.Effect_Type.Espacial):
                     Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerEspacial.Total_Color < ColorChanged.Total_Colores)
                     {
@@ -405,7 +406,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
                     }
                     break;
-                case (Numerador.Effect_Type.Fan):
+                case (Numerador.Effect_Type.Ventilador):
                     Flag_UnaVez = false;
                     // From Fan onward the cap is again the shared ColorChanged.Total_Colores.
                     // Flag_Init is still cleared only after a successful update, as in Fuego and
@@ -425,7 +426,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
                     }
                     break;
-                case (Numerador.Effect_Type.StarField):
+                case (Numerador.Effect_Type.Estrellas):
                     Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerStarField.Total_Color < ColorChanged.Total_Colores)
                     {
@@ -476,7 +477,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
                     }
                     break;
-                case (Numerador.Effect_Type.Satelites):
+                case (Numerador.Effect_Type.Satelite):
                     Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSatelite.Total_Color < ColorChanged.Total_Colores)
                     {
@@ -512,7 +513,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.Flag_Init = false;
                     }
                     break;
-                case (Numerador.Effect_Type.ObjetoConZoom):
+                case (Numerador.Effect_Type.Acercamiento):
                     Flag_UnaVez = false;
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetoZoom.Total_Color < ColorChanged.Total_Colores)
                     {

@@ -35,7 +35,7 @@ namespace ALDEREX
 				// nothing, and the bitmap stays as it was.
 				switch (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].TypeEffect)
 				{
-					case LAYERDATOS.Numerador.Effect_Type.SolidFill:
+					case LAYERDATOS.Numerador.Effect_Type.Color:
 						// Horizontal positions are measured from the bitmap's left edge and ignore
 						// recAreaColor.X. Vertical placement does use recAreaColor.Y. A
 						// single-colour fill spans Width - 1 starting at 1.5. With Width 101, it
@@ -51,31 +51,31 @@ namespace ALDEREX
 						// vertical extent.
 						g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Oscilate:
+					case LAYERDATOS.Numerador.Effect_Type.CargarGif:
 						w = recAreaColor.Width - 1;
 						x = 1.5f;
 						rgb = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Color_RGB_Pick;
 						g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Lite:
+					case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
 						w = recAreaColor.Width - 1;
 						x = 1.5f;
 						rgb = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Color_RGB_Pick;
 						g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Twinkled:
+					case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:
 						w = recAreaColor.Width - 1;
 						x = 1.5f;
 						rgb = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Color_RGB_Pick;
 						g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Fade:
+					case LAYERDATOS.Numerador.Effect_Type.RunningText:
 						w = recAreaColor.Width - 1;
 						x = 1.5f;
 						rgb = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Color_RGB_Pick;
 						g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Pulse:
+					case LAYERDATOS.Numerador.Effect_Type.Video:
 						w = recAreaColor.Width - 1;
 						x = 1.5f;
 						rgb = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Color_RGB_Pick;
@@ -105,7 +105,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Change:
+					case LAYERDATOS.Numerador.Effect_Type.ColorChange:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerChgd.Total_Change - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerChgd.Total_Change;
@@ -114,7 +114,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Flash:
+					case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPWM.Total_PWM - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPWM.Total_PWM;
@@ -123,7 +123,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Snake:
+					case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Total_Snake - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Total_Snake;
@@ -144,7 +144,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Pings:
+					case LAYERDATOS.Numerador.Effect_Type.Pongs:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPings.Total_Color_Ping - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPings.Total_Color_Ping;
@@ -153,7 +153,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Seno:
+					case LAYERDATOS.Numerador.Effect_Type.Senoide:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Total_Color_Seno - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Total_Color_Seno;
@@ -162,7 +162,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Lines:
+					case LAYERDATOS.Numerador.Effect_Type.Lineas:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerLines.Total_Color_Lines - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerLines.Total_Color_Lines;
@@ -171,7 +171,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Explode:
+					case LAYERDATOS.Numerador.Effect_Type.Explosion:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerExplo.Total_Color_Explo - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerExplo.Total_Color_Explo;
@@ -190,7 +190,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Shapes:
+					case LAYERDATOS.Numerador.Effect_Type.Objetos:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerShapes.Total_Color_Shapes - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerShapes.Total_Color_Shapes;
@@ -248,7 +248,7 @@ namespace ALDEREX
 						break;
 					// The fire effect's loop follows the same band rules as the other multi-colour
 					// effects. Its empty case is handled separately after the loop.
-					case LAYERDATOS.Numerador.Effect_Type.Fire:
+					case LAYERDATOS.Numerador.Effect_Type.Fuego:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Total_Color - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFuego.Total_Color;
@@ -269,7 +269,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), 1, recAreaColor.Y, recAreaColor.Width - 2, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Orbita:
+					case LAYERDATOS.Numerador.Effect_Type.Orbitando:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.Total_Color - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.Total_Color;
@@ -296,7 +296,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.Fan:
+					case LAYERDATOS.Numerador.Effect_Type.Ventilador:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFan.Total_Color - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFan.Total_Color;
@@ -305,7 +305,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.StarField:
+					case LAYERDATOS.Numerador.Effect_Type.Estrellas:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerStarField.Total_Color - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerStarField.Total_Color;
@@ -350,7 +350,7 @@ namespace ALDEREX
 							g.FillRectangle(new System.Drawing.SolidBrush(rgb), x, recAreaColor.Y, w, recAreaColor.Height - 2);
 						}
 						break;
-					case LAYERDATOS.Numerador.Effect_Type.ObjetoZoom:
+					case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
 						for (int i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerObjetoZoom.Total_Color - 1; i++)
 						{
 							w = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerObjetoZoom.Total_Color;

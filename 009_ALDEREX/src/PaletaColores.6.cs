@@ -40,7 +40,7 @@ namespace ALDEREX
             {
                 // The single bar starts at x = 1.5 and is recAreaColor.Width - 1 wide and
                 // recAreaColor.Height - 2 tall. For a width of 101 it spans x 1.5 to 101.5.
-                case LAYERDATOS.Numerador.Effect_Type.X_Color :
+                case LAYERDATOS.Numerador.Effect_Type.Color :
                     bmpHSp = recAreaColor.Width - 1;
                     bmpWSp = 1.5f;
 
@@ -52,7 +52,7 @@ namespace ALDEREX
                 // Heavensky_Color, AmbientMix_Color, Fire_Color, DMX512 and Pick_Color all draw
                 // the same single bar from Color_RGB_Pick. A change to the bar geometry has to be
                 // repeated in each of them and in X_Color to keep them aligned.
-                case LAYERDATOS.Numerador.Effect_Type.Heavensky_Color:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
                     {
                         bmpHSp = recAreaColor.Width - 1;
                         bmpWSp = 1.5f;
@@ -63,7 +63,7 @@ namespace ALDEREX
                         g.FillRectangle(new SolidBrush(Clr), bmpWSp, recAreaColor.Y, bmpHSp, recAreaColor.Height - 2);
                         break;
                     }
-                case LAYERDATOS.Numerador.Effect_Type.AmbientMix_Color:
+                case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
                     {
                         bmpHSp = recAreaColor.Width - 1;
                         bmpWSp = 1.5f;
@@ -73,7 +73,7 @@ namespace ALDEREX
                         g.FillRectangle(new SolidBrush(Clr), bmpWSp, recAreaColor.Y, bmpHSp, recAreaColor.Height - 2);
                         break;
                     }
-                case LAYERDATOS.Numerador.Effect_Type.Fire_Color:
+                case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:
                     {
                         bmpHSp = recAreaColor.Width - 1;
                         bmpWSp = 1.5f;
@@ -84,7 +84,7 @@ namespace ALDEREX
                         g.FillRectangle(new SolidBrush(Clr), bmpWSp, recAreaColor.Y, bmpHSp, recAreaColor.Height - 2);
                         break;
                     }
-                case LAYERDATOS.Numerador.Effect_Type.DMX512:
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:
                     {
                         bmpHSp = recAreaColor.Width - 1;
                         bmpWSp = 1.5f;
@@ -94,7 +94,7 @@ namespace ALDEREX
                         g.FillRectangle(new SolidBrush(Clr), bmpWSp, recAreaColor.Y, bmpHSp, recAreaColor.Height - 2);
                         break;
                     }
-                case LAYERDATOS.Numerador.Effect_Type.Pick_Color :
+                case LAYERDATOS.Numerador.Effect_Type.Video :
                     {
                         bmpHSp = recAreaColor.Width - 1;
                         bmpWSp = 1.5f;
@@ -109,7 +109,7 @@ namespace ALDEREX
                 // width. For width 101 and N = 4, each segment is 25 wide and they start at 1.5,
                 // 25, 50 and 75. When N is zero or negative the loop body never runs, so the
                 // division is never reached and nothing is drawn.
-                case LAYERDATOS.Numerador.Effect_Type.Range_Scroll:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     // The loop bound is re-read on every pass. Total_Color must not be larger than
                     // the length of ColorTable, or ColorTable[i] throws.
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerScroll.Total_Color - 1; i++)
@@ -143,7 +143,7 @@ namespace ALDEREX
                     break;
                 // Range_Change uses Total_Change as N and ColorTableChange for the colours.
                 // Total_Change must not exceed the table length.
-                case LAYERDATOS.Numerador.Effect_Type.Range_Change :  //CambiosDiscretos
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange :  //CambiosDiscretos
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerChgd.Total_Change - 1; i++)
                     {
                         // For width 201 and Total_Change = 8, each segment is 25 wide.
@@ -163,7 +163,7 @@ namespace ALDEREX
                     break;
                 // Range_PWM uses Total_PWM as N and ColorTablePWM for the colours, with the same
                 // layout as Range_Scroll.
-                case LAYERDATOS.Numerador.Effect_Type.Range_PWM :
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade :
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPWM.Total_PWM - 1; i++)
                     {
                         // Dividing by Total_PWM happens only inside the loop, so a count of zero
@@ -185,7 +185,7 @@ namespace ALDEREX
 
                 // Snake uses Total_Snake and ColorTableSnake. This case is wrapped in braces while
                 // most of the loop cases are not. The result is the same either way.
-                case LAYERDATOS.Numerador.Effect_Type.Snake :
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor :
                     {
                         for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSnake.Total_Snake - 1; i++)
                         {
@@ -227,7 +227,7 @@ namespace ALDEREX
                     }
                     break;
                 // Ping_Pong uses Total_Color_Ping and ColorTablePing.
-                case LAYERDATOS.Numerador.Effect_Type.Ping_Pong :
+                case LAYERDATOS.Numerador.Effect_Type.Pongs :
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPings.Total_Color_Ping - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerPings.Total_Color_Ping;
@@ -245,7 +245,7 @@ namespace ALDEREX
                     }
                     break;
                  // Seno uses Total_Color_Seno and ColorTableSeno.
-                 case LAYERDATOS.Numerador.Effect_Type.Seno :
+                 case LAYERDATOS.Numerador.Effect_Type.Senoide :
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.Total_Color_Seno - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.Total_Color_Seno;
@@ -263,7 +263,7 @@ namespace ALDEREX
                     }
                     break;
                 // Line uses Total_Color_Lines and ColorTableLines.
-                case LAYERDATOS.Numerador.Effect_Type.Line :  //lineas
+                case LAYERDATOS.Numerador.Effect_Type.Lineas :  //lineas
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerLines.Total_Color_Lines - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerLines.Total_Color_Lines;
@@ -281,7 +281,7 @@ namespace ALDEREX
                     }
                     break;
                  // BallExplosion uses Total_Color_Explo and ColorTableExplo.
-                 case LAYERDATOS.Numerador.Effect_Type.BallExplosion  :
+                 case LAYERDATOS.Numerador.Effect_Type.Explosion  :
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerExplo.Total_Color_Explo - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerExplo.Total_Color_Explo;
@@ -317,7 +317,7 @@ namespace ALDEREX
                     }
                     break;
                 // Shapes uses Total_Color_Shapes and ColorTableShapes.
-                case LAYERDATOS.Numerador.Effect_Type.Shapes  :  //Formas
+                case LAYERDATOS.Numerador.Effect_Type.Objetos  :  //Formas
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerShapes.Total_Color_Shapes - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerShapes.Total_Color_Shapes;
@@ -335,7 +335,7 @@ namespace ALDEREX
                     }
                     break;
                 // ObjectsInOut uses Total_ColorInOut and ColorTableObjetosInOut.
-                case LAYERDATOS.Numerador.Effect_Type.ObjectsInOut  :
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut  :
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut;
@@ -371,7 +371,7 @@ namespace ALDEREX
                     }
                     break;
                 // Hurrican uses Total_Color_Huracan and ColorTableHuracan.
-                case LAYERDATOS.Numerador.Effect_Type.Hurrican  :  //Huracan
+                case LAYERDATOS.Numerador.Effect_Type.Huracan  :  //Huracan
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.Total_Color_Huracan - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.Total_Color_Huracan;
@@ -426,7 +426,7 @@ namespace ALDEREX
                     break;
                 // Fire is the only multi-colour case that handles an empty table. Once the loop is
                 // done, a count of zero paints the strip black.
-                case LAYERDATOS.Numerador.Effect_Type.Fire   :  //Fuego
+                case LAYERDATOS.Numerador.Effect_Type.Fuego   :  //Fuego
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFuego.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFuego.Total_Color;
@@ -454,7 +454,7 @@ namespace ALDEREX
                     break;
                 // Orbita uses LayerOrbita.Total_Color and ColorTable. With zero colours, whatever
                 // was already in the bitmap stays there.
-                case LAYERDATOS.Numerador.Effect_Type.Orbita  :  // Orbita
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando  :  // Orbita
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerOrbita.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerOrbita.Total_Color;
@@ -472,7 +472,7 @@ namespace ALDEREX
                     }
                     break;
                  // Spacial uses LayerEspacial.Total_Color and ColorTable.
-                 case LAYERDATOS.Numerador.Effect_Type.Spacial   :  // Espacial estrellas
+                 case LAYERDATOS.Numerador.Effect_Type.Espacial   :  // Espacial estrellas
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerEspacial.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerEspacial.Total_Color;
@@ -508,7 +508,7 @@ namespace ALDEREX
                     }
                     break;
                 // Fan uses LayerFan.Total_Color and ColorTable.
-                case LAYERDATOS.Numerador.Effect_Type.Fan :  // Abanico
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador :  // Abanico
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFan.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFan.Total_Color;
@@ -526,7 +526,7 @@ namespace ALDEREX
                     }
                     break;
                 // StarField uses LayerStarField.Total_Color and ColorTable.
-                case LAYERDATOS.Numerador.Effect_Type.StarField :  // Espacio estrellas
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas :  // Espacio estrellas
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerStarField.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerStarField.Total_Color;
@@ -544,7 +544,7 @@ namespace ALDEREX
                     }
                     break;
                 // Rings uses LayerGotas.Total_Color and ColorTable.
-                case LAYERDATOS.Numerador.Effect_Type.Rings  :  // Gotas de agua en un estaque
+                case LAYERDATOS.Numerador.Effect_Type.Gotas  :  // Gotas de agua en un estaque
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGotas.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGotas.Total_Color;
@@ -563,7 +563,7 @@ namespace ALDEREX
                     break;
 
                 // MetaBall uses LayerMetaBolas.Total_Color and ColorTable.
-                case LAYERDATOS.Numerador.Effect_Type.MetaBall  :
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas  :
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerMetaBolas.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerMetaBolas.Total_Color;
@@ -599,7 +599,7 @@ namespace ALDEREX
                     }
                     break;
                  // SpaceRotation uses LayerRotacion.Total_Color and ColorTable.
-                 case LAYERDATOS.Numerador.Effect_Type.SpaceRotation :
+                 case LAYERDATOS.Numerador.Effect_Type.Rotacion :
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRotacion.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerRotacion.Total_Color;
@@ -617,7 +617,7 @@ namespace ALDEREX
                     }
                     break;
                 // ZoomObject uses LayerObjetoZoom.Total_Color and ColorTable.
-                case LAYERDATOS.Numerador.Effect_Type.ZoomObject  :  // Zoom a una imagen
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento  :  // Zoom a una imagen
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetoZoom.Total_Color - 1; i++)
                     {
                         bmpHSp = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerObjetoZoom.Total_Color;

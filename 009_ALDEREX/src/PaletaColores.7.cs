@@ -41,7 +41,7 @@ namespace ALDEREX
             {
                 // This is the only single-colour case that reads LayerColor.Color; the other
                 // single-colour cases read Color_RGB_Pick.
-                case Numerador.Effect_Type.Solid_Scroll_RGB:
+                case Numerador.Effect_Type.Color:
 
                     // A single fill starts at 1.5 and is Width - 1 wide, so it spans 1.5 to Width
                     // + 0.5; the bitmap clips anything past its edge.
@@ -55,7 +55,7 @@ namespace ALDEREX
 
                     break;
                 // Like the cases that follow, this one fills the strip with Color_RGB_Pick.
-                case Numerador.Effect_Type.Solid_Rotacion_RGB:
+                case Numerador.Effect_Type.CargarGif:
 
                     fWidth = recAreaColor.Width - 1;
 
@@ -64,7 +64,7 @@ namespace ALDEREX
                     g.FillRectangle(new SolidBrush(color1), X, recAreaColor.Y, fWidth, recAreaColor.Height - 2);
 
                     break;
-                case Numerador.Effect_Type.Solid_Rotacion_Selected:
+                case Numerador.Effect_Type.CargarImagen:
 
                     fWidth = recAreaColor.Width - 1;
 
@@ -73,7 +73,7 @@ namespace ALDEREX
                     g.FillRectangle(new SolidBrush(color1), X, recAreaColor.Y, fWidth, recAreaColor.Height - 2);
 
                     break;
-                case Numerador.Effect_Type.Erase_now:
+                case Numerador.Effect_Type.CapturarPantalla:
 
                     fWidth = recAreaColor.Width - 1;
 
@@ -82,7 +82,7 @@ namespace ALDEREX
                     g.FillRectangle(new SolidBrush(color1), X, recAreaColor.Y, fWidth, recAreaColor.Height - 2);
 
                     break;
-                case Numerador.Effect_Type.Solid_Relleno_RGB:
+                case Numerador.Effect_Type.RunningText:
 
                     fWidth = recAreaColor.Width - 1;
 
@@ -91,7 +91,7 @@ namespace ALDEREX
                     g.FillRectangle(new SolidBrush(color1), X, recAreaColor.Y, fWidth, recAreaColor.Height - 2);
 
                     break;
-                case Numerador.Effect_Type.Solid_PWM_RGB:
+                case Numerador.Effect_Type.Video:
 
                     fWidth = recAreaColor.Width - 1;
 
@@ -104,7 +104,7 @@ namespace ALDEREX
                 // the matching table supplies their colours in order. A count of zero or less
                 // skips the loop, so no division happens and nothing is drawn. The table must hold
                 // at least as many entries as the count, or indexing it throws.
-                case Numerador.Effect_Type.Layer_Solid_RGB_Table:
+                case Numerador.Effect_Type.Scroll:
 
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerScroll.Total_Color - 1; i++)
@@ -145,7 +145,7 @@ namespace ALDEREX
                     break;
                 // Same segment layout as Layer_Solid_RGB_Table, using Total_Change and
                 // ColorTableChange.
-                case Numerador.Effect_Type.Layer_Change_RGB_Table:
+                case Numerador.Effect_Type.ColorChange:
 
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerChgd.Total_Change - 1; i++)
@@ -170,7 +170,7 @@ namespace ALDEREX
 
                     break;
                 // Same segment layout, using Total_PWM and ColorTablePWM.
-                case Numerador.Effect_Type.Layer_PWM_RGB_Table:
+                case Numerador.Effect_Type.ColorsFade:
 
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPWM.Total_PWM - 1; i++)
@@ -196,7 +196,7 @@ namespace ALDEREX
                     break;
                 // Same segment layout; each case from here on reads its own count and table from
                 // the layer object for that effect.
-                case Numerador.Effect_Type.Snake:
+                case Numerador.Effect_Type.SnakeColor:
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSnake.Total_Snake - 1; i++)
                     {
@@ -240,7 +240,7 @@ namespace ALDEREX
 
 
                     break;
-                case Numerador.Effect_Type.Pings:
+                case Numerador.Effect_Type.Pongs:
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerPings.Total_Color_Ping - 1; i++)
                     {
@@ -262,7 +262,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case Numerador.Effect_Type.Seno:
+                case Numerador.Effect_Type.Senoide:
 
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerSeno.Total_Color_Seno - 1; i++)
@@ -285,7 +285,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case Numerador.Effect_Type.Lines:
+                case Numerador.Effect_Type.Lineas:
 
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerLines.Total_Color_Lines - 1; i++)
@@ -353,7 +353,7 @@ namespace ALDEREX
                     }
 
                     break;
-                case Numerador.Effect_Type.Shapes:
+                case Numerador.Effect_Type.Objetos:
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerShapes.Total_Color_Shapes - 1; i++)
                     {
@@ -375,7 +375,7 @@ namespace ALDEREX
 
 
                     break;
-                case Numerador.Effect_Type.In_Out:
+                case Numerador.Effect_Type.ObjetosInOut:
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut - 1; i++)
                     {
@@ -516,7 +516,7 @@ namespace ALDEREX
                      }
 
                       break;
-                case Numerador.Effect_Type.Orbita:
+                case Numerador.Effect_Type.Orbitando:
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerOrbita.Total_Color - 1; i++)
                     {
@@ -580,7 +580,7 @@ namespace ALDEREX
 
                     break;
 
-                case Numerador.Effect_Type.Fan:
+                case Numerador.Effect_Type.Ventilador:
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerFan.Total_Color - 1; i++)
                     {
@@ -602,7 +602,7 @@ namespace ALDEREX
 
                     break;
                 // The case name StartField is matched to the LayerStarField data.
-                case Numerador.Effect_Type.StartField:
+                case Numerador.Effect_Type.Estrellas:
 
                     for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerStarField.Total_Color - 1; i++)
                     {
@@ -707,7 +707,7 @@ namespace ALDEREX
                     }
 
                     break;
-                  case Numerador.Effect_Type.ObjetoZoom:
+                  case Numerador.Effect_Type.Acercamiento:
 
                       for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerObjetoZoom.Total_Color - 1; i++)
                     {
@@ -729,7 +729,7 @@ namespace ALDEREX
 
                     break;
                   // ColorFill reads its colours from LayerRelleno.
-                  case Numerador.Effect_Type.ColorFill:
+                  case Numerador.Effect_Type.Relleno:
 
                       for (i = 0; i <= VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRelleno.Total_Color - 1; i++)
                     {

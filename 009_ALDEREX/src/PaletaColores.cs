@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 //
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using GRAFICODISPLAY;
 using ALVEREN;
 using RCLightningWifiLib;
@@ -87,7 +88,7 @@ namespace ALDEREX
 
                     // For Change, the table is ColorTableChange and its count is Total_Change.
                     // Both must move together.
-                    case Numerador.Effect_Type.Change://3
+                    case Numerador.Effect_Type.ColorChange://3
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerChgd.Total_Change < ColorChanged.Total_Colores)
                         {
                             if (Flag_Colors)
@@ -104,7 +105,7 @@ namespace ALDEREX
                         break;
 
                     // For PWM, the table is ColorTablePWM and its count is Total_PWM.
-                    case Numerador.Effect_Type.PWM://4
+                    case Numerador.Effect_Type.ColorsFade://4
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPWM.Total_PWM < ColorChanged.Total_Colores)
                         {
                             if (Flag_Colors)
@@ -121,7 +122,7 @@ namespace ALDEREX
                         break;
 
                     // For Snake, the table is ColorTableSnake and its count is Total_Snake.
-                    case Numerador.Effect_Type.Snake://9
+                    case Numerador.Effect_Type.SnakeColor://9
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSnake.Total_Snake < ColorChanged.Total_Colores)
                         {
                             if (Flag_Colors)
@@ -138,7 +139,7 @@ namespace ALDEREX
                         break;
 
                     // For Seno, the table is ColorTableSeno and its count is Total_Color_Seno.
-                    case Numerador.Effect_Type.Seno://10
+                    case Numerador.Effect_Type.Senoide://10
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerSeno.Total_Color_Seno < ColorChanged.Total_Colores)
                         {
                             if (Flag_Colors)
@@ -155,7 +156,7 @@ namespace ALDEREX
                         break;
 
                     // For Pings, the table is ColorTablePing and its count is Total_Color_Ping.
-                    case Numerador.Effect_Type.Pings://11
+                    case Numerador.Effect_Type.Pongs://11
                         // Flag_UnaVez is cleared from Pings onward. Scroll, Change, PWM, Snake,
                         // Seno and Rain leave it as it was.
                         Flag_UnaVez = false;
@@ -194,7 +195,7 @@ namespace ALDEREX
 
                     // For Exploding, the table is ColorTableExplo and its count is
                     // Total_Color_Explo.
-                    case Numerador.Effect_Type.Exploding://13
+                    case Numerador.Effect_Type.Explosion://13
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerExplo.Total_Color_Explo < ColorChanged.Total_Colores)
                         {
@@ -212,7 +213,7 @@ namespace ALDEREX
                         break;
 
                     // For Lines, the table is ColorTableLines and its count is Total_Color_Lines.
-                    case Numerador.Effect_Type.Lines://14
+                    case Numerador.Effect_Type.Lineas://14
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerLines.Total_Color_Lines < ColorChanged.Total_Colores)
                         {
@@ -231,7 +232,7 @@ namespace ALDEREX
 
                     // For Shapes, the table is ColorTableShapes and its count is
                     // Total_Color_Shapes.
-                    case Numerador.Effect_Type.Shapes://16
+                    case Numerador.Effect_Type.Objetos://16
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerShapes.Total_Color_Shapes < ColorChanged.Total_Colores)
                         {
@@ -306,7 +307,7 @@ namespace ALDEREX
                         break;
 
                     // This case reads LayerHuracan, not a member named after the enum value.
-                    case Numerador.Effect_Type.Hurracan://20
+                    case Numerador.Effect_Type.Huracan://20
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.Total_Color_Huracan < ColorChanged.Total_Colores)
                         {
@@ -365,7 +366,7 @@ namespace ALDEREX
 
                     // From Orbita onward, every layer uses the common names ColorTable and
                     // Total_Color.
-                    case Numerador.Effect_Type.Orbita://23
+                    case Numerador.Effect_Type.Orbitando://23
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -450,7 +451,7 @@ namespace ALDEREX
 
                     // From Fan back to the shared limit ColorChanged.Total_Colores. Flag_Init is
                     // still cleared inside the block.
-                    case Numerador.Effect_Type.Fan://27
+                    case Numerador.Effect_Type.Ventilador://27
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerFan.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -470,7 +471,7 @@ namespace ALDEREX
 
                     // StarField follows the same replace-then-append pattern and also resets
                     // Flag_Init after storing.
-                    case Numerador.Effect_Type.StarField://28
+                    case Numerador.Effect_Type.Estrellas://28
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerStarField.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -547,7 +548,7 @@ namespace ALDEREX
                         break;
 
                     // This case reads LayerRotacion for the enum value Rotacion1.
-                    case Numerador.Effect_Type.Rotacion1://32
+                    case Numerador.Effect_Type.Rotacion://32
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRotacion.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -566,7 +567,7 @@ namespace ALDEREX
                         break;
 
                     // This case reads LayerObjetoZoom for the enum value ObjetZoom.
-                    case Numerador.Effect_Type.ObjetZoom://33
+                    case Numerador.Effect_Type.Acercamiento://33
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerObjetoZoom.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -585,7 +586,7 @@ namespace ALDEREX
                         break;
 
                     // This case reads LayerRelleno for the enum value RellenoObjeto.
-                    case Numerador.Effect_Type.RellenoObjeto://34
+                    case Numerador.Effect_Type.Relleno://34
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerRelleno.Total_Color < ColorChanged.Total_Colores)
                         {

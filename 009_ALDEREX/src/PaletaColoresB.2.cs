@@ -23,7 +23,7 @@ namespace ALDEREX
                 switch (Effect_Type)
                 {
 
-                    case Numerador.Effect_Type.MOSAICO:
+                    case Numerador.Effect_Type.Color:
                         // MOSAICO differs from every other case. It holds a single color and takes
                         // this.ColorSet rather than the layer's Color_RGB_Pick. It has no limit
                         // and leaves Flag_Colors, Flag_UnaVez and Flag_Init untouched. Each pick
@@ -31,7 +31,7 @@ namespace ALDEREX
                         // replacement that the palette cases rely on.
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerColor.Color = this.ColorSet;
                         break;
-                    case Numerador.Effect_Type.SCROLL:
+                    case Numerador.Effect_Type.Scroll:
                         // For SCROLL, Flag_Init is cleared before the limit check. So it is
                         // cleared even when the palette is full and the pick is dropped. The cases
                         // from FUEGO on clear it inside the check instead, so for them only an
@@ -84,7 +84,7 @@ namespace ALDEREX
                     // both Flag_Init and Flag_UnaVez untouched. Their counters have names of their
                     // own, Total_Change here. Each must be raised together with the Add on its
                     // matching table.
-                    case Numerador.Effect_Type.CHANGE:
+                    case Numerador.Effect_Type.ColorChange:
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerChgd.Total_Change < ColorChanged.Total_Colores)
                         {
                             if (Flag_Colors != false)
@@ -100,7 +100,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.PWM:
+                    case Numerador.Effect_Type.ColorsFade:
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPWM.Total_PWM < ColorChanged.Total_Colores)
                         {
                             if (Flag_Colors != false)
@@ -116,7 +116,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.SNAKE:
+                    case Numerador.Effect_Type.SnakeColor:
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSnake.Total_Snake < ColorChanged.Total_Colores)
                         {
 
@@ -133,7 +133,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.SENO:
+                    case Numerador.Effect_Type.Senoide:
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSeno.Total_Color_Seno < ColorChanged.Total_Colores)
                         {
 
@@ -150,7 +150,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.PING:
+                    case Numerador.Effect_Type.Pongs:
                         // Flag_UnaVez is cleared before the limit check, so it is cleared even
                         // when the pick is dropped. Every case from PING to RELLENO does this.
                         // MOSAICO, SCROLL, CHANGE, PWM, SNAKE, SENO and RAIN never touch it.
@@ -170,7 +170,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.RAIN:
+                    case Numerador.Effect_Type.Rain:
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRain.TotalColor_Rain < ColorChanged.Total_Colores)
                         {
 
@@ -187,7 +187,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.EXPLO:
+                    case Numerador.Effect_Type.Explosion:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerExplo.Total_Color_Explo < ColorChanged.Total_Colores)
                         {
@@ -205,7 +205,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.LINES:
+                    case Numerador.Effect_Type.Lineas:
                         Flag_UnaVez = false;
 
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerLines.Total_Color_Lines < ColorChanged.Total_Colores)
@@ -224,7 +224,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.SHAPE:
+                    case Numerador.Effect_Type.Objetos:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerShapes.Total_Color_Shapes < ColorChanged.Total_Colores)
                         {
@@ -241,7 +241,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.GUSANOS:
+                    case Numerador.Effect_Type.Gusanos:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerGusanos.Total_ColorGusanos < ColorChanged.Total_Colores)
                         {
@@ -260,7 +260,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.INOUT:
+                    case Numerador.Effect_Type.ObjetosInOut:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut < ColorChanged.Total_Colores)
                         {
@@ -279,7 +279,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.PETALOS:
+                    case Numerador.Effect_Type.Petalos:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.Total_ColorPetalos < ColorChanged.Total_Colores)
                         {
@@ -298,7 +298,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.HURACAN:
+                    case Numerador.Effect_Type.Huracan:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.Total_Color_Huracan < ColorChanged.Total_Colores)
                         {
@@ -317,7 +317,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.RADAR:
+                    case Numerador.Effect_Type.Radar:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRadar.Total_Color_Radar < ColorChanged.Total_Colores)
                         {
@@ -335,7 +335,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.MOSAIC:
+                    case Numerador.Effect_Type.Mosaico:
                         Flag_UnaVez = false;
                         // MOSAIC caps appends with the literal 2 instead of
                         // ColorChanged.Total_Colores, so changing the shared limit does not affect
@@ -357,7 +357,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.CIRCURB:
+                    case Numerador.Effect_Type.Orbitando:
                         Flag_UnaVez = false;
                         // CIRCURB and SPACE use the general names Total_Color and ColorTable, as
                         // do the cases from FUEGO on. Each name refers to its own layer object,
@@ -378,7 +378,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.SPACE:
+                    case Numerador.Effect_Type.Espacial:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerEspacial.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -395,7 +395,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.FUEGO:
+                    case Numerador.Effect_Type.Fuego:
 
                         Flag_UnaVez = false;
                         // FUEGO reads its limit from the layer's own TOTALCOLOR, not from
@@ -421,7 +421,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.PLASMA:
+                    case Numerador.Effect_Type.Plasma:
 
                         // PLASMA takes its limit from its own TOTALCOLOR, as FUEGO does, and
                         // clears Flag_Init only after an accepted pick.
@@ -445,7 +445,7 @@ namespace ALDEREX
                     // FAN and the cases after it use the shared ColorChanged.Total_Colores limit.
                     // Like FUEGO and PLASMA, they clear Flag_Init only after an accepted pick, so
                     // a full palette leaves the effect's Flag_Init state unchanged.
-                    case Numerador.Effect_Type.FAN:
+                    case Numerador.Effect_Type.Ventilador:
 
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Total_Color < ColorChanged.Total_Colores)
@@ -464,7 +464,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.STARFIELD:
+                    case Numerador.Effect_Type.Estrellas:
 
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerStarField.Total_Color < ColorChanged.Total_Colores)
@@ -483,7 +483,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.GOTAS:
+                    case Numerador.Effect_Type.Gotas:
 
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerGotas.Total_Color < ColorChanged.Total_Colores)
@@ -502,7 +502,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.METABALL:
+                    case Numerador.Effect_Type.MetaBolas:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerMetaBolas.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -519,7 +519,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.SATELITE:
+                    case Numerador.Effect_Type.Satelite:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSatelite.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -537,7 +537,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.ROTACION:
+                    case Numerador.Effect_Type.Rotacion:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRotacion.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -555,7 +555,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.OBJECTZOOM:
+                    case Numerador.Effect_Type.Acercamiento:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetoZoom.Total_Color < ColorChanged.Total_Colores)
                         {
@@ -573,7 +573,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.Flag_Init = false;
                         }
                         break;
-                    case Numerador.Effect_Type.RELLENO:
+                    case Numerador.Effect_Type.Relleno:
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRelleno.Total_Color < ColorChanged.Total_Colores)
                         {

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using PANTA_LAYER;
 
 namespace ALDEREX
@@ -29,7 +30,7 @@ namespace ALDEREX
             {
                 // AJEDREZ holds a single colour, so each pick simply replaces it. There is no cap,
                 // and neither Flag_Colors nor Flag_UnaVez nor Flag_Init is touched.
-                case Numerador.Effect_Type.AJEDREZ:
+                case Numerador.Effect_Type.Color:
                     {
 
                         // The source here is ColorSet from this control, not the layer's
@@ -38,7 +39,7 @@ namespace ALDEREX
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerColor.Color = ColorSet;
                         break;
                     }
-                case Numerador.Effect_Type.SCROLL:
+                case Numerador.Effect_Type.Scroll:
                     {
                         // Flag_Init is cleared before the cap check, so every SCROLL pick clears
                         // it, even one dropped because the list is full. The cases from FUEGO on
@@ -80,7 +81,7 @@ namespace ALDEREX
                     }
                 // CVERTICAL keeps its colours in LayerChgd.ColorTableChange, counted by
                 // Total_Change. Unlike SCROLL it clears neither Flag_Init nor Flag_UnaVez.
-                case Numerador.Effect_Type.CVERTICAL:
+                case Numerador.Effect_Type.ColorChange:
                     {
                         // The cap is the shared ColorChanged.Total_Colores, the same limit most of
                         // the effects below use.
@@ -101,7 +102,7 @@ namespace ALDEREX
                     }
                 // CHGDPWM applies the same rule to LayerPWM.ColorTablePWM, counted by Total_PWM.
                 // No other flag is touched.
-                case Numerador.Effect_Type.CHGDPWM:
+                case Numerador.Effect_Type.ColorsFade:
                     {
                         // Total_PWM is the only thing checked against the cap, so it has to match
                         // the number of entries in ColorTablePWM.
@@ -122,7 +123,7 @@ namespace ALDEREX
                     }
                 // SNAKE applies the same rule to LayerSnake.ColorTableSnake, counted by
                 // Total_Snake, with no extra flags.
-                case Numerador.Effect_Type.SNAKE:
+                case Numerador.Effect_Type.SnakeColor:
                     {
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSnake.Total_Snake < ColorChanged.Total_Colores)
                         {
@@ -142,7 +143,7 @@ namespace ALDEREX
                     }
                 // SENO applies the same rule to LayerSeno.ColorTableSeno, counted by
                 // Total_Color_Seno, with no extra flags.
-                case Numerador.Effect_Type.SENO:
+                case Numerador.Effect_Type.Senoide:
                     {
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSeno.Total_Color_Seno < ColorChanged.Total_Colores)
                         {
@@ -161,7 +162,7 @@ namespace ALDEREX
                     }
                 // PINGPONG is the first case that clears Flag_UnaVez. From here on every case
                 // does, except LLUVIA.
-                case Numerador.Effect_Type.PINGPONG:
+                case Numerador.Effect_Type.Pongs:
                     {
                         // Flag_UnaVez is cleared before the cap check. A pick dropped because
                         // ColorTablePing is already full still clears it.
@@ -186,7 +187,7 @@ namespace ALDEREX
                     }
                 // LLUVIA applies the rule to LayerRain.ColorTableRain, counted by TotalColor_Rain.
                 // Like the cases before PINGPONG, it leaves Flag_UnaVez and Flag_Init alone.
-                case Numerador.Effect_Type.LLUVIA:
+                case Numerador.Effect_Type.Rain:
                     {
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRain.TotalColor_Rain < ColorChanged.Total_Colores)
                         {
@@ -205,7 +206,7 @@ namespace ALDEREX
                     }
                 // EXPLOSION clears Flag_UnaVez on every pick, then applies the rule to
                 // LayerExplo.ColorTableExplo, counted by Total_Color_Explo.
-                case Numerador.Effect_Type.EXPLOSION:
+                case Numerador.Effect_Type.Explosion:
                     {
                         // Because this runs before the cap check, the flag is cleared even when
                         // the pick is dropped.
@@ -229,7 +230,7 @@ namespace ALDEREX
                     }
                 // LINEAS works like EXPLOSION, on LayerLines.ColorTableLines counted by
                 // Total_Color_Lines.
-                case Numerador.Effect_Type.LINEAS:
+                case Numerador.Effect_Type.Lineas:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerLines.Total_Color_Lines < ColorChanged.Total_Colores)
@@ -251,7 +252,7 @@ namespace ALDEREX
                     }
                 // FORMAS works like EXPLOSION, on LayerShapes.ColorTableShapes counted by
                 // Total_Color_Shapes.
-                case Numerador.Effect_Type.FORMAS:
+                case Numerador.Effect_Type.Objetos:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerShapes.Total_Color_Shapes < ColorChanged.Total_Colores)
@@ -273,7 +274,7 @@ namespace ALDEREX
                     }
                 // GUSANOS works like EXPLOSION, on LayerGusanos.ColorTableGusanos counted by
                 // Total_ColorGusanos.
-                case Numerador.Effect_Type.GUSANOS:
+                case Numerador.Effect_Type.Gusanos:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGusanos.Total_ColorGusanos < ColorChanged.Total_Colores)
@@ -296,7 +297,7 @@ namespace ALDEREX
 
                 // INOUT works like EXPLOSION, on LayerObjetosInOut.ColorTableObjetosInOut. Its
                 // counter is named Total_ColorInOut, not after the list.
-                case Numerador.Effect_Type.INOUT:
+                case Numerador.Effect_Type.ObjetosInOut:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut < ColorChanged.Total_Colores)
@@ -319,7 +320,7 @@ namespace ALDEREX
 
                 // PETALOS works like EXPLOSION, on LayerPetalos.ColorTablePetalos counted by
                 // Total_ColorPetalos.
-                case Numerador.Effect_Type.PETALOS:
+                case Numerador.Effect_Type.Petalos:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPetalos.Total_ColorPetalos < ColorChanged.Total_Colores)
@@ -341,7 +342,7 @@ namespace ALDEREX
                     }
                 // HURACAN works like EXPLOSION, on LayerHuracan.ColorTableHuracan counted by
                 // Total_Color_Huracan.
-                case Numerador.Effect_Type.HURACAN:
+                case Numerador.Effect_Type.Huracan:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.Total_Color_Huracan < ColorChanged.Total_Colores)
@@ -363,7 +364,7 @@ namespace ALDEREX
                     }
                 // RADAR works like EXPLOSION, on LayerRadar.ColorTableRadar counted by
                 // Total_Color_Radar.
-                case Numerador.Effect_Type.RADAR:
+                case Numerador.Effect_Type.Radar:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRadar.Total_Color_Radar < ColorChanged.Total_Colores)
@@ -385,7 +386,7 @@ namespace ALDEREX
                     }
                 // MOSAICO clears Flag_UnaVez like the cases above, but its cap is not the shared
                 // limit.
-                case Numerador.Effect_Type.MOSAICO:
+                case Numerador.Effect_Type.Mosaico:
                     {
                         Flag_UnaVez = false;
                         // The cap here is the fixed value 2, not ColorChanged.Total_Colores, so
@@ -412,7 +413,7 @@ namespace ALDEREX
                 // From ORBITA on, the list is named ColorTable and the counter Total_Color in
                 // every case. Only the layer property, here LayerOrbita, tells the lists apart, so
                 // a copied block must have that property changed in every line.
-                case Numerador.Effect_Type.ORBITA:
+                case Numerador.Effect_Type.Orbitando:
                     {
                         Flag_UnaVez = false;
 
@@ -439,7 +440,7 @@ namespace ALDEREX
                     }
 
                 // ESPACIAL works like ORBITA, on LayerEspacial, and also leaves Flag_Init alone.
-                case Numerador.Effect_Type.ESPACIAL:
+                case Numerador.Effect_Type.Espacial:
                     {
                         Flag_UnaVez = false;
 
@@ -464,7 +465,7 @@ namespace ALDEREX
 
                 // FUEGO is the first case that clears Flag_Init inside the cap check, and one of
                 // two whose cap comes from the layer itself.
-                case Numerador.Effect_Type.FUEGO:
+                case Numerador.Effect_Type.Fuego:
                     {
                         Flag_UnaVez = false;
                         // The cap is TOTALCOLOR on this LayerFuego, not
@@ -494,7 +495,7 @@ namespace ALDEREX
                         break;
                     }
                 // PLASMA works like FUEGO, with its cap taken from the layer's own TOTALCOLOR.
-                case Numerador.Effect_Type.PLASMA:
+                case Numerador.Effect_Type.Plasma:
                     {
                         Flag_UnaVez = false;
                         // Both the counter and the cap live on LayerPlasma. If TOTALCOLOR is not
@@ -521,7 +522,7 @@ namespace ALDEREX
 
                 // ABANICO uses the shared cap, but clears Flag_Init on accepted picks like FUEGO
                 // and PLASMA. The same holds for every case below.
-                case Numerador.Effect_Type.ABANICO:
+                case Numerador.Effect_Type.Ventilador:
                     {
                         Flag_UnaVez = false;
                         // The shared ColorChanged.Total_Colores limits LayerFan.Total_Color.
@@ -546,7 +547,7 @@ namespace ALDEREX
 
                     }
                 // CONSTELACION works like ABANICO, on LayerStarField.
-                case Numerador.Effect_Type.CONSTELACION:
+                case Numerador.Effect_Type.Estrellas:
                     {
                         Flag_UnaVez = false;
                         // Shared cap, compared with LayerStarField.Total_Color.
@@ -569,7 +570,7 @@ namespace ALDEREX
 
                     }
                 // GOTAS works like ABANICO, on LayerGotas.
-                case Numerador.Effect_Type.GOTAS:
+                case Numerador.Effect_Type.Gotas:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGotas.Total_Color < ColorChanged.Total_Colores)
@@ -592,7 +593,7 @@ namespace ALDEREX
                     }
 
                 // METABOLAS works like ABANICO, on LayerMetaBolas.
-                case Numerador.Effect_Type.METABOLAS:
+                case Numerador.Effect_Type.MetaBolas:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerMetaBolas.Total_Color < ColorChanged.Total_Colores)
@@ -614,7 +615,7 @@ namespace ALDEREX
 
                     }
                 // SATELITE works like ABANICO, on LayerSatelite.
-                case Numerador.Effect_Type.SATELITE:
+                case Numerador.Effect_Type.Satelite:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSatelite.Total_Color < ColorChanged.Total_Colores)
@@ -637,7 +638,7 @@ namespace ALDEREX
                     }
 
                 // ROTACION works like ABANICO, on LayerRotacion.
-                case Numerador.Effect_Type.ROTACION:
+                case Numerador.Effect_Type.Rotacion:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRotacion.Total_Color < ColorChanged.Total_Colores)
@@ -660,7 +661,7 @@ namespace ALDEREX
                     }
 
                 // OBJETOZOOM works like ABANICO, on LayerObjetoZoom.
-                case Numerador.Effect_Type.OBJETOZOOM:
+                case Numerador.Effect_Type.Acercamiento:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetoZoom.Total_Color < ColorChanged.Total_Colores)
@@ -684,7 +685,7 @@ namespace ALDEREX
 
                 // RELLENO works like ABANICO, on LayerRelleno. It is the last case, and any effect
                 // type after it leaves the layer unchanged.
-                case Numerador.Effect_Type.RELLENO:
+                case Numerador.Effect_Type.Relleno:
                     {
                         Flag_UnaVez = false;
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRelleno.Total_Color < ColorChanged.Total_Colores)

@@ -60,7 +60,7 @@ namespace ALDEREX
                 // MonoColor, Bloom, LaserTexto, Diapositiva and Titulo all draw the same full
                 // strip from LyrAj1.Color_RGB_Pick. A change to the strip geometry has to be made
                 // in each of them.
-                case LAYERDATOS.Numerador.Effect_Type.MonoColor:
+                case LAYERDATOS.Numerador.Effect_Type.CargarGif:
 
                     radio = recAreaColor.Width - 1;
                     posicionx = 1.5f;
@@ -70,7 +70,7 @@ namespace ALDEREX
 
                     break;
                 // Bloom shares the Color_RGB_Pick strip with MonoColor.
-                case LAYERDATOS.Numerador.Effect_Type.Bloom:// 070323
+                case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:// 070323
 
                     radio = recAreaColor.Width - 1;
                     posicionx = 1.5f;
@@ -81,7 +81,7 @@ namespace ALDEREX
                     break;
 
                 // LaserTexto also shares the Color_RGB_Pick strip.
-                case LAYERDATOS.Numerador.Effect_Type.LaserTexto:// 070323
+                case LAYERDATOS.Numerador.Effect_Type.RunningText:// 070323
 
                     radio = recAreaColor.Width - 1;
                     posicionx = 1.5f;
@@ -91,7 +91,7 @@ namespace ALDEREX
 
                     break;
                 // Diapositiva also shares the Color_RGB_Pick strip.
-                case LAYERDATOS.Numerador.Effect_Type.Diapositiva:
+                case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
 
                     radio = recAreaColor.Width - 1;
                     posicionx = 1.5f;
@@ -101,7 +101,7 @@ namespace ALDEREX
 
                     break;
                 // Titulo also shares the Color_RGB_Pick strip.
-                case LAYERDATOS.Numerador.Effect_Type.Titulo:
+                case LAYERDATOS.Numerador.Effect_Type.Video:
 
                     radio = recAreaColor.Width - 1;
                     posicionx = 1.5f;
@@ -113,7 +113,7 @@ namespace ALDEREX
                 // This is the first of the palette cases. Each one reads a count and a colour
                 // table from its own sub-layer of LyrAj1. Apart from that, they all share the same
                 // loop. They draw band xi from table entry xi, left to right.
-                case LAYERDATOS.Numerador.Effect_Type.CicloFijo:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     // The loop runs xi from 0 to count - 1. A count of zero or below skips the
                     // loop entirely. Nothing is then drawn, and the division below is never
                     // reached, so no divide by zero can happen.
@@ -149,7 +149,7 @@ namespace ALDEREX
                     break;
                 // Fundido takes its count from LayerChgd.Total_Change and its colours from
                 // ColorTableChange. The table needs at least that many entries.
-                case LAYERDATOS.Numerador.Effect_Type.Fundido:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerChgd.Total_Change - 1; xi++)
                     {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerChgd.Total_Change;
@@ -169,7 +169,7 @@ namespace ALDEREX
                     break;
                     // PWM sizes its bands by LayerPWM.Total_PWM and indexes ColorTablePWM up to
                     // Total_PWM - 1.
-                    case LAYERDATOS.Numerador.Effect_Type.PWM:
+                    case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPWM.Total_PWM - 1; xi++)
                     {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPWM.Total_PWM;
@@ -189,7 +189,7 @@ namespace ALDEREX
                     break;
                      // Snake sizes its bands by LayerSnake.Total_Snake and indexes ColorTableSnake
                      // up to Total_Snake - 1.
-                     case LAYERDATOS.Numerador.Effect_Type.Snake:
+                     case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSnake.Total_Snake - 1; xi++)
                     {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSnake.Total_Snake;
@@ -210,7 +210,7 @@ namespace ALDEREX
 
                 // Centella reads from LayerRain: its count is TotalColor_Rain and its colours come
                 // from ColorTableRain.
-                case LAYERDATOS.Numerador.Effect_Type.Centella:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRain.TotalColor_Rain - 1; xi++)
                     {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerRain.TotalColor_Rain;
@@ -230,7 +230,7 @@ namespace ALDEREX
                     break;
                 // Pings sizes its bands by Total_Color_Ping and reads ColorTablePing. A count of
                 // zero leaves the strip undrawn.
-                case LAYERDATOS.Numerador.Effect_Type.Pings:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPings.Total_Color_Ping - 1; xi++)
                     {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPings.Total_Color_Ping;
@@ -249,7 +249,7 @@ namespace ALDEREX
 
                     break;
                      // TrazoSeno uses LayerSeno's Total_Color_Seno and ColorTableSeno.
-                     case LAYERDATOS.Numerador.Effect_Type.TrazoSeno:
+                     case LAYERDATOS.Numerador.Effect_Type.Senoide:
 
                     for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerSeno.Total_Color_Seno - 1; xi++)
                     {
@@ -269,7 +269,7 @@ namespace ALDEREX
 
                     break;
                      // Lineal uses LayerLines' Total_Color_Lines and ColorTableLines.
-                     case LAYERDATOS.Numerador.Effect_Type.Lineal:
+                     case LAYERDATOS.Numerador.Effect_Type.Lineas:
                      for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerLines.Total_Color_Lines - 1; xi++)
                      {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerLines.Total_Color_Lines;
@@ -289,7 +289,7 @@ namespace ALDEREX
                     break;
                
                      // Explo uses LayerExplo's Total_Color_Explo and ColorTableExplo.
-                     case LAYERDATOS.Numerador.Effect_Type.Explo:
+                     case LAYERDATOS.Numerador.Effect_Type.Explosion:
                      for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerExplo.Total_Color_Explo - 1; xi++)
                      {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerExplo.Total_Color_Explo;
@@ -327,7 +327,7 @@ namespace ALDEREX
 
                     break;
                      // Shapes uses LayerShapes' Total_Color_Shapes and ColorTableShapes.
-                     case LAYERDATOS.Numerador.Effect_Type.Shapes:
+                     case LAYERDATOS.Numerador.Effect_Type.Objetos:
                      for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerShapes.Total_Color_Shapes - 1; xi++)
                      {
                         radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerShapes.Total_Color_Shapes;
@@ -348,7 +348,7 @@ namespace ALDEREX
                     break;
                          // ObjInOut reads from LayerObjetosInOut: its count is Total_ColorInOut
                          // and its colours come from ColorTableObjetosInOut.
-                         case LAYERDATOS.Numerador.Effect_Type.ObjInOut:
+                         case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                         for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut - 1; xi++)
                         {
                            radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut;
@@ -367,7 +367,7 @@ namespace ALDEREX
                     break;
                     // TamañoPunto reads from LayerPetalos: its count is Total_ColorPetalos and its
                     // colours come from ColorTablePetalos.
-                    case LAYERDATOS.Numerador.Effect_Type.TamañoPunto:
+                    case LAYERDATOS.Numerador.Effect_Type.Petalos:
                         for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.Total_ColorPetalos - 1; xi++)
                         {
                            radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerPetalos.Total_ColorPetalos;
@@ -385,7 +385,7 @@ namespace ALDEREX
                     break;
                          // Hurracan reads from LayerHuracan: its count is Total_Color_Huracan and
                          // its colours come from ColorTableHuracan.
-                         case LAYERDATOS.Numerador.Effect_Type.Hurracan:
+                         case LAYERDATOS.Numerador.Effect_Type.Huracan:
                         for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.Total_Color_Huracan - 1; xi++)
                         {
                            radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.Total_Color_Huracan;
@@ -475,7 +475,7 @@ namespace ALDEREX
                      // Orbita, Espacial, Plasma, Fan, Gotas, MetaBolas, Satelite, Rotacion and
                      // Relleno each read Total_Color and ColorTable from the sub-layer named after
                      // the case. An empty table leaves the strip untouched.
-                     case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                     case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                         for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.Total_Color - 1; xi++)
                         {
                            radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerOrbita.Total_Color;
@@ -530,7 +530,7 @@ namespace ALDEREX
 
                         break;
 
-                     case LAYERDATOS.Numerador.Effect_Type.Fan:
+                     case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                         for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Total_Color - 1; xi++)
                         {
                            radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerFan.Total_Color;
@@ -549,7 +549,7 @@ namespace ALDEREX
 
                         break;
                     // Stars reads from LayerStarField.
-                    case LAYERDATOS.Numerador.Effect_Type.Stars:
+                    case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                         for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerStarField.Total_Color - 1; xi++)
                         {
                            radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerStarField.Total_Color;
@@ -640,7 +640,7 @@ namespace ALDEREX
 
                         break;
                     // Zoom reads from LayerObjetoZoom.
-                    case LAYERDATOS.Numerador.Effect_Type.Zoom:
+                    case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                         for (int xi = 0; xi <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetoZoom.Total_Color - 1; xi++)
                         {
                            radio = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerObjetoZoom.Total_Color;

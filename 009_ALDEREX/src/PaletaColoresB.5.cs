@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using ALVEREN;
 using LAYERROBOTICA;
 using GRAFICODISPLAY;
@@ -53,7 +54,7 @@ namespace ALDEREX
                 // Solid effect: a single rectangle across the area, starting at x = 1.5 and one
                 // pixel narrower than recAreaColor. For example, a width of 100 gives a fill from
                 // 1.5 to 100.5.
-                case Numerador.Effect_Type.SOLIDCOLORAJR:
+                case Numerador.Effect_Type.Color:
 
                 rectWidth = recAreaColor.Width - 1;
                 rectX = 1.5f;
@@ -73,7 +74,7 @@ namespace ALDEREX
 
                 // Animated solid type: it is drawn exactly like the plain solid, but with the
                 // picked RGB colour.
-                case Numerador.Effect_Type.SOLIDCOLORAJ_ANIM3:
+                case Numerador.Effect_Type.CargarGif:
 
                 rectWidth = recAreaColor.Width - 1;
                 rectX = 1.5f;
@@ -88,7 +89,7 @@ namespace ALDEREX
 
                 // The four SOLIDANIM4 cases all draw the same Color_RGB_Pick rectangle. The colour
                 // named in each case is not forced here.
-                case Numerador.Effect_Type.SOLIDANIM4_VERDE:
+                case Numerador.Effect_Type.CargarImagen:
 
                 rectWidth = recAreaColor.Width - 1;
                 rectX = 1.5f;
@@ -101,7 +102,7 @@ namespace ALDEREX
                 break;
 
 
-                case Numerador.Effect_Type.SOLIDANIM4_ROJO:
+                case Numerador.Effect_Type.CapturarPantalla:
 
                 rectWidth = recAreaColor.Width - 1;
                 rectX = 1.5f;
@@ -114,7 +115,7 @@ namespace ALDEREX
                 break;
 
 
-                case Numerador.Effect_Type.SOLIDANIM4_BLUE:
+                case Numerador.Effect_Type.RunningText:
 
                 rectWidth = recAreaColor.Width - 1;
                 rectX = 1.5f;
@@ -127,7 +128,7 @@ namespace ALDEREX
                 break;
 
 
-                case Numerador.Effect_Type.SOLIDANIM4_AMARILLO:
+                case Numerador.Effect_Type.Video:
 
                 rectWidth = recAreaColor.Width - 1;
                 rectX = 1.5f;
@@ -144,7 +145,7 @@ namespace ALDEREX
                 //Colors
          
 
-                case Numerador.Effect_Type.COLOR_FIRE:
+                case Numerador.Effect_Type.Scroll:
 
                 // Colour table effects: draws Total_Color strips of equal width, one for each
                 // table entry from index 0 to Total_Color - 1. If the count is zero or negative,
@@ -184,7 +185,7 @@ namespace ALDEREX
 
                 // The same strip layout is used here, with the count taken from
                 // LayerChgd.Total_Change and the colours from ColorTableChange.
-                case Numerador.Effect_Type.COLOR_LIGHT:
+                case Numerador.Effect_Type.ColorChange:
                 for (x = 0; x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerChgd.Total_Change - 1; x++)
                 {
                     rectWidth = (recAreaColor.Width - 1f) / VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerChgd.Total_Change;
@@ -208,7 +209,7 @@ namespace ALDEREX
             
 
                 // Strip layout driven by LayerPWM.Total_PWM and ColorTablePWM.
-                case Numerador.Effect_Type.COLOR_PWM:
+                case Numerador.Effect_Type.ColorsFade:
 
 
                 for (x = 0; x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPWM.Total_PWM - 1; x++)
@@ -235,7 +236,7 @@ namespace ALDEREX
                
 
                 // Strip layout driven by LayerSnake.Total_Snake and ColorTableSnake.
-                case Numerador.Effect_Type.COLOR_SNAKE:
+                case Numerador.Effect_Type.SnakeColor:
 
                  for (x = 0;   x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSnake.Total_Snake - 1; x++)
                 {
@@ -262,7 +263,7 @@ namespace ALDEREX
                 
 
                 // Strip layout driven by LayerRain.TotalColor_Rain and ColorTableRain.
-                case Numerador.Effect_Type.COLOR_RAIN:
+                case Numerador.Effect_Type.Rain:
             
                 for (x = 0; x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRain.TotalColor_Rain - 1; x++)
                 {
@@ -288,7 +289,7 @@ namespace ALDEREX
                 
 
                 // Strip layout driven by LayerPings.Total_Color_Ping and ColorTablePing.
-                case Numerador.Effect_Type.COLOR_PING:
+                case Numerador.Effect_Type.Pongs:
 
                 for (x = 0;   x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPings.Total_Color_Ping - 1; x++)
                 {
@@ -313,7 +314,7 @@ namespace ALDEREX
                
 
                 // Strip layout driven by LayerSeno.Total_Color_Seno and ColorTableSeno.
-                case Numerador.Effect_Type.COLOR_WAVES:
+                case Numerador.Effect_Type.Senoide:
 
                 for (x = 0;   x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSeno.Total_Color_Seno - 1; x++)
                 {
@@ -339,7 +340,7 @@ namespace ALDEREX
                 
 
                 // Strip layout driven by LayerLines.Total_Color_Lines and ColorTableLines.
-                case Numerador.Effect_Type.COLOR_LINES:
+                case Numerador.Effect_Type.Lineas:
 
                 for (x = 0;   x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerLines.Total_Color_Lines - 1; x++)
                 {
@@ -365,7 +366,7 @@ namespace ALDEREX
                 
 
                 // Strip layout driven by LayerExplo.Total_Color_Explo and ColorTableExplo.
-                case Numerador.Effect_Type.COLOR_EXPLO:
+                case Numerador.Effect_Type.Explosion:
 
                 for (x = 0;   x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerExplo.Total_Color_Explo - 1; x++)
                 {
@@ -393,7 +394,7 @@ namespace ALDEREX
       
 
                 // Strip layout driven by LayerGusanos.Total_ColorGusanos and ColorTableGusanos.
-                case Numerador.Effect_Type.COLOR_GUSANOS:
+                case Numerador.Effect_Type.Gusanos:
 
                 for (x = 0; x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGusanos.Total_ColorGusanos - 1; x++)
                 {
@@ -419,7 +420,7 @@ namespace ALDEREX
                
 
                 // Strip layout driven by LayerShapes.Total_Color_Shapes and ColorTableShapes.
-                case Numerador.Effect_Type.COLOR_SHAPES:
+                case Numerador.Effect_Type.Objetos:
 
                 for (x = 0;  x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerShapes.Total_Color_Shapes - 1; x++)
                 {
@@ -447,7 +448,7 @@ namespace ALDEREX
 
                 // Strip layout driven by LayerObjetosInOut.Total_ColorInOut and
                 // ColorTableObjetosInOut.
-                case Numerador.Effect_Type.COLOR_OBJETOSINOUT:
+                case Numerador.Effect_Type.ObjetosInOut:
 
                 for (x = 0;   x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut - 1; x++)
                 {
@@ -472,7 +473,7 @@ namespace ALDEREX
                
 
                 // Strip layout driven by LayerPetalos.Total_ColorPetalos and ColorTablePetalos.
-                case Numerador.Effect_Type.COLOR_PETALOS:
+                case Numerador.Effect_Type.Petalos:
 
                 for (x = 0;    x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPetalos.Total_ColorPetalos - 1; x++)
                 {
@@ -499,7 +500,7 @@ namespace ALDEREX
                 
 
                 // Strip layout driven by LayerHuracan.Total_Color_Huracan and ColorTableHuracan.
-                case Numerador.Effect_Type.COLOR_HURACAN:
+                case Numerador.Effect_Type.Huracan:
 
                 for (x = 0;    x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.Total_Color_Huracan - 1; x++)
                 {
@@ -525,7 +526,7 @@ namespace ALDEREX
                 
 
                 // Strip layout driven by LayerRadar.Total_Color_Radar and ColorTableRadar.
-                case Numerador.Effect_Type.COLOR_RADAR:
+                case Numerador.Effect_Type.Radar:
 
                 for (x = 0;     x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRadar.Total_Color_Radar - 1; x++)
                 {
@@ -551,7 +552,7 @@ namespace ALDEREX
               
 
                 // Strip layout driven by LayerMosaico.TotalColor_Mosaico and ColorTableMosaico.
-                case Numerador.Effect_Type.COLOR_MOSAICO:
+                case Numerador.Effect_Type.Mosaico:
 
                 for (x = 0;     x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerMosaico.TotalColor_Mosaico - 1; x++)
                 {
@@ -578,7 +579,7 @@ namespace ALDEREX
 
                 // Fire field strips come from LayerFuego. This is the only table case that paints
                 // something when its table is empty.
-                case Numerador.Effect_Type.CAMPO_FUEGO:
+                case Numerador.Effect_Type.Fuego:
 
                 for (x = 0;    x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerFuego.Total_Color - 1; x++)
                 {
@@ -622,7 +623,7 @@ namespace ALDEREX
 
                 // Strip layout driven by LayerOrbita.Total_Color and its ColorTable. An empty
                 // table leaves the area unchanged.
-                case Numerador.Effect_Type.COLOR_ORBITA:
+                case Numerador.Effect_Type.Orbitando:
 
                 for (x = 0;    x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerOrbita.Total_Color - 1; x++)
                 {
@@ -648,7 +649,7 @@ namespace ALDEREX
 
                
                 // Strip layout driven by LayerEspacial.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLOR_ESPACIAL:
+                case Numerador.Effect_Type.Espacial:
 
                 for (x = 0; x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerEspacial.Total_Color - 1; x++)
                 {
@@ -674,7 +675,7 @@ namespace ALDEREX
                
 
                 // Strip layout driven by LayerPlasma.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLORPLASMA:
+                case Numerador.Effect_Type.Plasma:
 
                 for (x = 0;     x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerPlasma.Total_Color - 1; x++)
                 {
@@ -700,7 +701,7 @@ namespace ALDEREX
                
                 
                 // Strip layout driven by LayerFan.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLOR_FAN:
+                case Numerador.Effect_Type.Ventilador:
 
                 for (x = 0;     x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerFan.Total_Color - 1; x++)
                 {
@@ -726,7 +727,7 @@ namespace ALDEREX
                
 
                 // Strip layout driven by LayerStarField.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLOR_STARFIELD:
+                case Numerador.Effect_Type.Estrellas:
 
                 for (x = 0;     x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerStarField.Total_Color - 1; x++)
                 {
@@ -753,7 +754,7 @@ namespace ALDEREX
                
                 
                 // Strip layout driven by LayerGotas.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLOR_GOTAS:
+                case Numerador.Effect_Type.Gotas:
 
                 for (x = 0;    x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerGotas.Total_Color - 1; x++)
                 {
@@ -778,7 +779,7 @@ namespace ALDEREX
 
                 
                 // Strip layout driven by LayerMetaBolas.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLOR_METABOLAS:
+                case Numerador.Effect_Type.MetaBolas:
 
                 for (x = 0;    x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerMetaBolas.Total_Color - 1; x++)
                 {
@@ -805,7 +806,7 @@ namespace ALDEREX
                 
 
                 // Strip layout driven by LayerSatelite.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLOR_SATELITE:
+                case Numerador.Effect_Type.Satelite:
 
                 for (x = 0;      x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerSatelite.Total_Color - 1; x++)
                 {
@@ -830,7 +831,7 @@ namespace ALDEREX
               
 
                 // Strip layout driven by LayerRotacion.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLOR_ROTACION:
+                case Numerador.Effect_Type.Rotacion:
 
                 for (x = 0;      x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRotacion.Total_Color - 1; x++)
                 {
@@ -855,7 +856,7 @@ namespace ALDEREX
                
 
                 // Strip layout driven by LayerObjetoZoom.Total_Color and its ColorTable.
-                case Numerador.Effect_Type.COLORZOOM:
+                case Numerador.Effect_Type.Acercamiento:
 
                 for (x = 0;       x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetoZoom.Total_Color - 1; x++)
                 {
@@ -881,7 +882,7 @@ namespace ALDEREX
 
                 // Strip layout driven by LayerRelleno.Total_Color and its ColorTable. This is the
                 // last handled type; any other value falls through the switch and draws nothing.
-                case Numerador.Effect_Type.COLORRELLENO:
+                case Numerador.Effect_Type.Relleno:
 
                 for (x = 0;       x <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerRelleno.Total_Color - 1; x++)
                 {

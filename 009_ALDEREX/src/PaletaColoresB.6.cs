@@ -55,7 +55,7 @@ namespace ALDEREX
                 // Total_* count and colour table, and Ajedrez hands off to a sub-layer.
                 switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
                 {
-                    case Numerador.Effect_Type.Pick_A:
+                    case Numerador.Effect_Type.Color:
                         {
                             // Single-colour fill: it starts at x = 1.5 with width Width - 1 and
                             // height Height - 2 from recAreaColor.Y. For example, a 100 px wide
@@ -70,7 +70,7 @@ namespace ALDEREX
                             break;
                         }
 
-                    case Numerador.Effect_Type.CampoV:
+                    case Numerador.Effect_Type.CargarGif:
                         {
                             Cnt1 = recAreaColor.Width - 1;
                             Px1 = 1.5f;
@@ -80,7 +80,7 @@ namespace ALDEREX
                             break;
                         }
 
-                    case Numerador.Effect_Type.Descarga:
+                    case Numerador.Effect_Type.CargarImagen:
                         {
                             Cnt1 = recAreaColor.Width - 1;
                             Px1 = 1.5f;
@@ -89,7 +89,7 @@ namespace ALDEREX
                             g.FillRectangle(new SolidBrush(Dat1), Px1, recAreaColor.Y, Cnt1, recAreaColor.Height - 2);
                             break;
                         }
-                    case Numerador.Effect_Type.Blur:
+                    case Numerador.Effect_Type.CapturarPantalla:
                         {
                             // Blur is narrower by two pixels than the other single-colour types
                             // (Width - 3), so the fill ends at Width - 1.5.
@@ -100,7 +100,7 @@ namespace ALDEREX
                             g.FillRectangle(new SolidBrush(Dat1), Px1, recAreaColor.Y, Cnt1, recAreaColor.Height - 2);
                             break;
                         }
-                    case Numerador.Effect_Type.Colour:
+                    case Numerador.Effect_Type.RunningText:
                         {
                             Cnt1 = recAreaColor.Width - 1;
                             Px1 = 1.5f;
@@ -109,7 +109,7 @@ namespace ALDEREX
                             g.FillRectangle(new SolidBrush(Dat1), Px1, recAreaColor.Y, Cnt1, recAreaColor.Height - 2);
                             break;
                         }
-                    case Numerador.Effect_Type.Colour2:
+                    case Numerador.Effect_Type.Video:
                         {
                             Cnt1 = recAreaColor.Width - 1;
                             Px1 = 1.5f;
@@ -118,7 +118,7 @@ namespace ALDEREX
                             g.FillRectangle(new SolidBrush(Dat1), Px1, recAreaColor.Y, Cnt1, recAreaColor.Height - 2);
                             break;
                         }
-                    case Numerador.Effect_Type.Table:
+                    case Numerador.Effect_Type.Scroll:
                         {
                             // Table mode draws one band per colour, with indices 0 to Total_Color
                             // - 1. A count of 0 skips the loop and draws nothing, so the previous
@@ -170,7 +170,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Table_By_PWM:
+                    case Numerador.Effect_Type.ColorsFade:
                         {
                             // PWM table: the same band layout, using the LayerPWM.Total_PWM count
                             // and ColorTablePWM.
@@ -190,7 +190,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Snake:
+                    case Numerador.Effect_Type.SnakeColor:
                         {
                             // From here on, each effect type repeats the band layout with its own
                             // count field and colour table. The two must match in length for each
@@ -229,7 +229,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Pings:
+                    case Numerador.Effect_Type.Pongs:
                         {
                             for (int i28 = 0; i28 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPings.Total_Color_Ping - 1; i28++)
                             {
@@ -247,7 +247,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Waves:
+                    case Numerador.Effect_Type.Senoide:
                         {
                             for (int i29 = 0; i29 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Total_Color_Seno - 1; i29++)
                             {
@@ -319,7 +319,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Shape:
+                    case Numerador.Effect_Type.Objetos:
                         {
                             for (int i33 = 0; i33 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerShapes.Total_Color_Shapes - 1; i33++)
                             {
@@ -355,7 +355,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Flores:
+                    case Numerador.Effect_Type.Petalos:
                         {
                             for (int i35 = 0; i35 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.Total_ColorPetalos - 1; i35++)
                             {
@@ -458,7 +458,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Orbita:
+                    case Numerador.Effect_Type.Orbitando:
                         {
                             for (int i39 = 0; i39 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.Total_Color - 1; i39++)
                             {
@@ -515,7 +515,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.Fan:
+                    case Numerador.Effect_Type.Ventilador:
                         {
                             for (int i41 = 0; i41 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFan.Total_Color - 1; i41++)
                             {
@@ -533,7 +533,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.StarField:
+                    case Numerador.Effect_Type.Estrellas:
                         {
                             for (int i42 = 0; i42 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerStarField.Total_Color - 1; i42++)
                             {
@@ -623,7 +623,7 @@ namespace ALDEREX
                             }
                             break;
                         }
-                    case Numerador.Effect_Type.ObjetosZoom:
+                    case Numerador.Effect_Type.Acercamiento:
                         {
                             for (int i47 = 0; i47 <= VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerObjetoZoom.Total_Color - 1; i47++)
                             {
@@ -667,7 +667,7 @@ namespace ALDEREX
                         {
                             // Pick_A is only a starting value. Both branches below replace it
                             // before it is used.
-                            Numerador.Effect_Type TipoFx = Numerador.Effect_Type.Pick_A;
+                            Numerador.Effect_Type TipoFx = Numerador.Effect_Type.Color;
 
                             if (VariablesGlobal.QueEfxEs2 == 1)
                             {

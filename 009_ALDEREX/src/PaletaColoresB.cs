@@ -6,6 +6,7 @@ using PANTA_LAYER;
 using GRAFICODISPLAY;
 using System.Drawing.Drawing2D;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 namespace ALDEREX
 {
 	public partial class PaletaColoresB : System.Windows.Forms.UserControl
@@ -56,7 +57,7 @@ namespace ALDEREX
                 // Flag_Init flags above have already been cleared.
                 switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
                 {
-                    case Numerador.Effect_Type.Efx_Barras:
+                    case Numerador.Effect_Type.Scroll:
                       	VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false;
                         // When the counter has reached the limit, this whole block is skipped and
                         // Flag_Colors keeps its value. A pending replace therefore stays pending
@@ -85,7 +86,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Cambios:
+                    case Numerador.Effect_Type.ColorChange:
                         // Efx_Cambios counts with Total_Change and stores into ColorTableChange,
                         // under the shared ColorChanged.Total_Colores limit.
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerChgd.Total_Change < ColorChanged.Total_Colores)
@@ -104,7 +105,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_CambiosPWM:
+                    case Numerador.Effect_Type.ColorsFade:
                     	// Efx_CambiosPWM has its own counter, Total_PWM, and its own table,
                     	// ColorTablePWM. These are separate from the plain Cambios pair, so
                     	// colours picked for one never count against the other.
@@ -123,7 +124,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Snake:
+                    case Numerador.Effect_Type.SnakeColor:
                         // Efx_Snake uses Total_Snake and ColorTableSnake under the shared limit.
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Total_Snake < ColorChanged.Total_Colores)
                         {
@@ -139,7 +140,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Seno:
+                    case Numerador.Effect_Type.Senoide:
                         // Efx_Seno uses Total_Color_Seno and ColorTableSeno under the shared
                         // limit.
                         if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Total_Color_Seno < ColorChanged.Total_Colores)
@@ -156,7 +157,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Ping:
+                    case Numerador.Effect_Type.Pongs:
                         // Efx_Ping and every case after it clear Flag_UnaVez before the limit
                         // check, so the flag is reset even when the table is full and no colour is
                         // added. Efx_Barras, Efx_Cambios, Efx_CambiosPWM, Efx_Snake, Efx_Seno and
@@ -178,7 +179,7 @@ namespace ALDEREX
 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Rain:
+                    case Numerador.Effect_Type.Rain:
                         // Unlike Efx_Ping just above, Efx_Rain leaves Flag_UnaVez as it is. Its
                         // counter is TotalColor_Rain, checked against the shared
                         // ColorChanged.Total_Colores limit.
@@ -197,7 +198,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Explosion:
+                    case Numerador.Effect_Type.Explosion:
                         Flag_UnaVez = false;
                         // Efx_Explosion clears Flag_UnaVez before its limit check, then follows
                         // the usual replace-or-append pattern on ColorTableExplo.
@@ -216,7 +217,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Lines:
+                    case Numerador.Effect_Type.Lineas:
                         Flag_UnaVez = false;
                         // Efx_Lines uses Total_Color_Lines and ColorTableLines. Flag_UnaVez is
                         // already cleared even if the limit refuses the colour.
@@ -235,7 +236,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Shapes:
+                    case Numerador.Effect_Type.Objetos:
                         Flag_UnaVez = false;
                         // Efx_Shapes uses Total_Color_Shapes and ColorTableShapes under the shared
                         // limit.
@@ -255,7 +256,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.Efx_Gusanos:
+                    case Numerador.Effect_Type.Gusanos:
                         Flag_UnaVez = false;
                         // Efx_Gusanos counts with Total_ColorGusanos. Like the other later cases,
                         // Flag_UnaVez is cleared before this check.
@@ -275,7 +276,7 @@ namespace ALDEREX
                         }
                         break;
                     
-                    case Numerador.Effect_Type.Efx_ObjetosInOut:
+                    case Numerador.Effect_Type.ObjetosInOut:
                         Flag_UnaVez = false;
                         // Efx_ObjetosInOut counts with Total_ColorInOut and stores into
                         // ColorTableObjetosInOut.
@@ -295,7 +296,7 @@ namespace ALDEREX
                         }
                         break;
                     
-                    case Numerador.Effect_Type.Efx_Petalos:
+                    case Numerador.Effect_Type.Petalos:
                         Flag_UnaVez = false;
                         // Efx_Petalos uses Total_ColorPetalos and ColorTablePetalos under the
                         // shared limit.
@@ -315,7 +316,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.Efx_Huracan:
+                    case Numerador.Effect_Type.Huracan:
                         Flag_UnaVez = false;
                         // Efx_Huracan uses Total_Color_Huracan and ColorTableHuracan under the
                         // shared limit.
@@ -334,7 +335,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Radar:
+                    case Numerador.Effect_Type.Radar:
                         Flag_UnaVez = false;
                         // Efx_Radar uses Total_Color_Radar and ColorTableRadar under the shared
                         // limit.
@@ -353,7 +354,7 @@ namespace ALDEREX
                             }
                         }
                         break; 
-                    case Numerador.Effect_Type.Efx_Mosaico:
+                    case Numerador.Effect_Type.Mosaico:
                         Flag_UnaVez = false;
                         // Efx_Mosaico is capped at a fixed 2 colours rather than
                         // ColorChanged.Total_Colores. Counters 0 and 1 accept an append, and from
@@ -376,7 +377,7 @@ namespace ALDEREX
                             
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_OrbitaCuerpo:
+                    case Numerador.Effect_Type.Orbitando:
                         Flag_UnaVez = false;
                         // From Efx_OrbitaCuerpo on, every layer object names its counter
                         // Total_Color and its table ColorTable. The cases differ only in which
@@ -396,7 +397,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_EspacialZoom:
+                    case Numerador.Effect_Type.Espacial:
                         Flag_UnaVez = false;
                         // Efx_EspacialZoom writes through LayerEspacial with the generic
                         // Total_Color and ColorTable names.
@@ -414,7 +415,7 @@ namespace ALDEREX
                             }
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Fuego:
+                    case Numerador.Effect_Type.Fuego:
                         Flag_UnaVez = false;
                         // Efx_Fuego is bounded by the layer's own TOTALCOLOR, not the shared
                         // ColorChanged.Total_Colores. Its capacity can therefore differ from the
@@ -435,7 +436,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Plasma:
+                    case Numerador.Effect_Type.Plasma:
                         Flag_UnaVez = false;
                         // Efx_Plasma, like Efx_Fuego, is bounded by its own TOTALCOLOR instead of
                         // the shared limit.
@@ -455,7 +456,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Wind:
+                    case Numerador.Effect_Type.Ventilador:
                         Flag_UnaVez = false;
                         // Efx_Wind writes through LayerFan, not a layer named after the effect.
                         // Editing the Wind colours means editing LayerFan.
@@ -475,7 +476,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_StarField:
+                    case Numerador.Effect_Type.Estrellas:
                         Flag_UnaVez = false;
                         // Efx_StarField uses the shared ColorChanged.Total_Colores limit, unlike
                         // Fuego and Plasma just above.
@@ -495,7 +496,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Gotas:
+                    case Numerador.Effect_Type.Gotas:
                         Flag_UnaVez = false;
                         // Efx_Gotas follows the shared limit and the usual replace-or-append
                         // pattern on LayerGotas.ColorTable.
@@ -516,7 +517,7 @@ namespace ALDEREX
                         }
                         break;
 
-                    case Numerador.Effect_Type.Efx_MetaBolas:
+                    case Numerador.Effect_Type.MetaBolas:
                         Flag_UnaVez = false;
                         // Efx_MetaBolas follows the shared limit and the usual pattern on
                         // LayerMetaBolas.ColorTable.
@@ -536,7 +537,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Satelite:
+                    case Numerador.Effect_Type.Satelite:
                         Flag_UnaVez = false;
                         // Efx_Satelite follows the shared limit and the usual pattern on
                         // LayerSatelite.ColorTable.
@@ -556,7 +557,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Rotacion:
+                    case Numerador.Effect_Type.Rotacion:
                         Flag_UnaVez = false;
                         // Efx_Rotacion follows the shared limit and the usual pattern on
                         // LayerRotacion.ColorTable.
@@ -576,7 +577,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_ObjetoZoom:
+                    case Numerador.Effect_Type.Acercamiento:
                         Flag_UnaVez = false;
                         // Efx_ObjetoZoom writes through LayerObjetoZoom. This object is separate
                         // from LayerEspacial used by Efx_EspacialZoom.
@@ -596,7 +597,7 @@ namespace ALDEREX
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Init = false; 
                         }
                         break;
-                    case Numerador.Effect_Type.Efx_Relleno:
+                    case Numerador.Effect_Type.Relleno:
                         Flag_UnaVez = false;
                         // Efx_Relleno follows the shared limit and the usual pattern on
                         // LayerRelleno.ColorTable.
@@ -621,7 +622,7 @@ namespace ALDEREX
                     // goes to one of its two sub-layers, and tEfx is that sub-layer's own effect
                     // type, not Efx_Ajedrez. This case checks no limit and neither reads nor
                     // clears Flag_Colors.
-                    case Numerador.Effect_Type.Efx_Ajedrez:
+                    case Numerador.Effect_Type.Ajedrez:
                         Flag_UnaVez = false;
                         // The default value is never used, because both branches below assign tEfx
                         // before the call that takes it.

@@ -554,11 +554,11 @@ namespace ALDEREX
                     // layer list, not from the sequence.
                     if (LayerRbtica[indice].Flag_ClikLayerFuntion == true)
                     {
-                        if (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].TypeEfect[LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro)
+                        if (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].TypeEfect[LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso)
                         {
                             if (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].No_LayerEfect == nlyr && Btn_ModeloRobot[frmefectorobotica.No_BtnModeloRobot].Text == LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].NameRobot)
                             {
-                                frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Cuadro;
+                                frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Pulso;
                                 frmefectorobotica.DisplayGraf.MeTimer.SetValorPulsoGrafica(YOFFSET, AMPLITUD, FRECUENCIA * 2, STEP_GRADOS_SENO, FASE, DESFASE);
                             }
                         }
@@ -585,7 +585,7 @@ namespace ALDEREX
                             Y[rbtc] = (255 - AMPLITUD) - (YOFFSET);
                     }
 
-                    if (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].TypeEfect[LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro)
+                    if (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].TypeEfect[LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso)
                     {
                         if (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].No_LayerEfect == nlyr && Btn_ModeloRobot[frmefectorobotica.No_BtnModeloRobot].Text == LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].NameRobot)
                         {

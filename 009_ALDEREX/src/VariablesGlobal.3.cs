@@ -39,7 +39,7 @@ namespace ALDEREX
                     // is then found by that layer number, not by position.
                     switch (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indicetime].TypeEfect[PointerLayer])
                     {
-                        case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionSeno:
+                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
                             indicefx = obtieneIndexFxSenoRobotSecuencia(LayerRbticaSecuencia, indice_Secuencia, indicetime, PointerLayer);
                             int YOffSet = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indicetime].EfxSenRbt[indicefx].YOffSet;
                             float Amplitud = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indicetime].EfxSenRbt[indicefx].Amplitud;
@@ -109,11 +109,11 @@ namespace ALDEREX
 
                             // The graph's type is set before its values so that it draws them as a
                             // sine.
-                            frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.FuncionSeno;
+                            frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Seno;
                             frmefectorobotica.DisplayGraf.MeTimer.SetValorSenoGrafica(YOffSet, Amplitud, Frecuencia, step, fase, desfase);
                             break;
                         // The square effect ("Cuadro") is drawn on the graph as a pulse.
-                        case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionCuadro:
+                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                             indicefx = obtieneIndexFxCuadroRobotSecuencia(LayerRbticaSecuencia, indice_Secuencia, indicetime, PointerLayer);
                             int OffsetY_Cuadro = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indicetime].EfxCuadroRbt[indicefx].OffsetY_Cuadro;
                             int AmplitudCuadro = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indicetime].EfxCuadroRbt[indicefx].AmplitudCuadro;
@@ -176,10 +176,10 @@ namespace ALDEREX
     
                            // The graph gets the same derived frequency as the slider, so the two
                            // stay in step.
-                           frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.FuncionCuadro;
+                           frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Pulso;
                            frmefectorobotica.DisplayGraf.MeTimer.SetValorPulsoGrafica((int)OffsetY_Cuadro, (int)AmplitudCuadro, (int)(360f / XLong_Cuadro), (int)StepCuadro, (int)Fasecuadro, (int)Desfasecuadro);
                            break;
-                        case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionCirculos:
+                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                             indicefx = obtieneIndexFxCirculoRobotSecuencia(LayerRbticaSecuencia, indice_Secuencia, indicetime, PointerLayer);
                             int OffsetY_Circ = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indicetime].EfxCircRbt[indicefx].OffsetY_Circ;
                             int Radio = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indicetime].EfxCircRbt[indicefx].Radio;
@@ -237,7 +237,7 @@ namespace ALDEREX
 
                             // The circle graph gets no phase offset, only radius, centre, step and
                             // direction.
-                            frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.FuncionCirculos;
+                            frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Circulo;
                             frmefectorobotica.DisplayGraf.MeTimer.SetValorCirculoGrafica((int)Radio, (int)OffsetX_Circ, (int)OffsetY_Circ, (int)StepGrados, (int)SentidoCirculo);
                             // The pan and tilt channels are fetched again so the circle's output
                             // can be applied to those two channels.
@@ -270,19 +270,19 @@ namespace ALDEREX
             // any effect.
             switch (LayerRbtica[indiceMaster].TypeEfect[LayerRbtica[indiceMaster].No_LayerEfect])
             {
-                case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionManual:
+                case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                     indice = obtieneIndexFxmanual(LayerRbtica[indiceMaster].EfxManualRobot, LayerRbtica[indiceMaster].No_LayerEfect);
                     LayerRbtica[indiceMaster].EfxManualRobot[indice].CanalDMX[PointerCanal] = value;
                     break;
-                case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionSeno:
+                case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
                     indice = obtieneIndexFxSenoRobot(LayerRbtica[indiceMaster].EfxSenRbt, LayerRbtica[indiceMaster].No_LayerEfect);
                     LayerRbtica[indiceMaster].EfxSenRbt[indice].CanalDMX[PointerCanal] = value;
                     break;
-                case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionCuadro:
+                case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                     indice = obtieneIndexFxCuadroRobot(LayerRbtica[indiceMaster].EfxCuadroRbt, LayerRbtica[indiceMaster].No_LayerEfect);
                     LayerRbtica[indiceMaster].EfxCuadroRbt[indice].CanalDMX[PointerCanal] = value;
                     break;
-                case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionCirculos:
+                case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                     indice = obtieneIndexFxCircRobot(LayerRbtica[indiceMaster].EfxCircRbt, LayerRbtica[indiceMaster].No_LayerEfect);
                     LayerRbtica[indiceMaster].EfxCircRbt[indice].CanalDMX[PointerCanal] = value;
                     break;
@@ -312,7 +312,7 @@ namespace ALDEREX
                          {
                              switch (LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].TypeEfect[pointLay])
                              {
-                                 case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionSeno:
+                                 case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
                                      indicefx = obtieneIndexFxSenoRobotSecuencia(LayerRbticaSecuencia, indice_Secuenciatime, indicetime, pointLay);
                                      // -1 means the layer has no sine entry, so there is nothing
                                      // to reset.
@@ -324,7 +324,7 @@ namespace ALDEREX
                                          }
                                      }
                                      break;
-                                 case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionCuadro:
+                                 case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                      indicefx = obtieneIndexFxCuadroRobotSecuencia(LayerRbticaSecuencia, indice_Secuenciatime, indicetime, pointLay);
                                      if (indicefx != -1)
                                      {
@@ -392,7 +392,7 @@ namespace ALDEREX
                                          }
                                      }
                                      break;
-                                 case LAYERDATOS.Numerador.FuncionMoverRobotica.FuncionCirculos:
+                                 case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                                      // Circles only need their angle set back to zero.
                                      indicefx = obtieneIndexFxCirculoRobotSecuencia(LayerRbticaSecuencia, indice_Secuenciatime, indicetime, pointLay);
                                      if (indicefx != -1)

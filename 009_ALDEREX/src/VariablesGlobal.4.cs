@@ -19,31 +19,31 @@ namespace ALDEREX
             // name the right one.
             switch (MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Change:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerChgd.Total_Change;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PWM:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerPWM.Total_PWM;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Rain:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerRain.TotalColor_Rain;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerSnake.Total_Snake;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerSeno.Total_Color_Seno;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerScroll.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Explo:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerExplo.Total_Color_Explo;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Lines:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerLines.Total_Color_Lines;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Shapes:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerShapes.Total_Color_Shapes;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Gusanos:
@@ -61,7 +61,7 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Radar:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerRadar.Total_Color_Radar;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Ping:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerPings.Total_Color_Ping;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Plasma:
@@ -79,13 +79,13 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerSatelite.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerFan.Total_Color;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerMosaico.TotalColor_Mosaico;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerOrbita.Total_Color;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
@@ -97,13 +97,13 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerEspacial.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerStarField.Total_Color;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerGotas.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Zoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     color = MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerObjetoZoom.Total_Color;
                     break;
             }
@@ -128,22 +128,22 @@ namespace ALDEREX
             // must keep Pointer_No_Color inside the table of the effect now selected.
             switch (MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Change:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     // System.Drawing.Color is a struct, so the table slot gets its own copy of the
                     // picked colour. Later changes to the caller's variable do not reach the
                     // stored entry.
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerChgd.ColorTableChange[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PWM:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerPWM.ColorTablePWM[(Pointer_No_Color)] = ColorShow;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Rain:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerRain.ColorTableRain[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerSnake.ColorTableSnake[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                      MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerSeno.ColorTableSeno[(Pointer_No_Color)] = ColorShow;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Scroll:
@@ -152,13 +152,13 @@ namespace ALDEREX
                      // ColorTableScroll. Match the field to the effect when copying a case.
                      MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerScroll.ColorTable[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Explo:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                      MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerExplo.ColorTableExplo[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Lines:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                      MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerLines.ColorTableLines[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Shapes:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                      MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerShapes.ColorTableShapes[(Pointer_No_Color)] = ColorShow;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Gusanos:
@@ -176,7 +176,7 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Radar:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerRadar.ColorTableRadar[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Ping:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     // The Ping effect reads from LayerPings, with the plural name. Its table is
                     // ColorTablePing and its count is Total_Color_Ping.
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerPings.ColorTablePing[(Pointer_No_Color)] = ColorShow;
@@ -196,7 +196,7 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerSatelite.ColorTable[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerFan.ColorTable[(Pointer_No_Color)] = ColorShow;
                     break;
                 // The MetaBolas and Mosaico cases are listed in a different order than in the
@@ -208,7 +208,7 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerMosaico.ColorTableMosaico[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerOrbita.ColorTable[(Pointer_No_Color)] = ColorShow;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Fuego:
@@ -217,13 +217,13 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerEspacial.ColorTable[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerStarField.ColorTable[(Pointer_No_Color)] = ColorShow;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerGotas.ColorTable[(Pointer_No_Color)] = ColorShow;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Zoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     MtcsTrabajo.pantalla1.lstBtns[MtcsTrabajo.pantalla1.No_Boton].lyrUser[No_Layer_Selected].LayerObjetoZoom.ColorTable[(Pointer_No_Color)] = ColorShow;
                     // The Zoom effect keeps its data in LayerObjetoZoom, not in a field named
                     // after the effect type. The count methods read Total_Color from that same
@@ -244,31 +244,31 @@ namespace ALDEREX
             // field on both screens.
             switch (MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].TypeEffect)
             {
-                case LAYERDATOS.Numerador.Effect_Type.Change:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerChgd.Total_Change;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.PWM:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPWM.Total_PWM;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Rain:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRain.TotalColor_Rain;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Snake:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSnake.Total_Snake;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Seno:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSeno.Total_Color_Seno;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerScroll.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Explo:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Total_Color_Explo;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Lines:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerLines.Total_Color_Lines;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Shapes:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerShapes.Total_Color_Shapes;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Gusanos:
@@ -286,7 +286,7 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Radar:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerRadar.Total_Color_Radar;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Ping:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPings.Total_Color_Ping;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Plasma:
@@ -304,13 +304,13 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerSatelite.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Fan:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFan.Total_Color;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerMosaico.TotalColor_Mosaico;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Orbita:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.Total_Color;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
@@ -322,13 +322,13 @@ namespace ALDEREX
                 case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerEspacial.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.StarField:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerStarField.Total_Color;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGotas.Total_Color;
                     break;
-                case LAYERDATOS.Numerador.Effect_Type.Zoom:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     color = MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerObjetoZoom.Total_Color;
                     break;
             }

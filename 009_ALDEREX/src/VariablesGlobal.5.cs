@@ -24,31 +24,31 @@ namespace ALDEREX
             switch (MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].TypeEffect)
             {
                 //Colores Fijos
-                case LAYERDATOS.Numerador.Effect_Type.FIJO:
+                case LAYERDATOS.Numerador.Effect_Type.ColorChange:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerChgd.ColorTableChange[Pointer_No_Color] = ColorShow;
                     break;
 
                 //Colores Fijos (FIJO_PWM)
-                case LAYERDATOS.Numerador.Effect_Type.FIJOS_PWM:
+                case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerPWM.ColorTablePWM[Pointer_No_Color] = ColorShow;
                     break;
 
                 //Efecto Lluvia
-                case LAYERDATOS.Numerador.Effect_Type.LLUVIA:
+                case LAYERDATOS.Numerador.Effect_Type.Rain:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerRain.ColorTableRain[Pointer_No_Color] = ColorShow;
                     break;
 
                 //Efecto Snake
-                case LAYERDATOS.Numerador.Effect_Type.SNAKE:
+                case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerSnake.ColorTableSnake[Pointer_No_Color] = ColorShow;
                     break;
 
                 //Efecto Seno
-                case LAYERDATOS.Numerador.Effect_Type.SENO:
+                case LAYERDATOS.Numerador.Effect_Type.Senoide:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerSeno.ColorTableSeno[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto SCROLL
-                case LAYERDATOS.Numerador.Effect_Type.SCROLL:
+                case LAYERDATOS.Numerador.Effect_Type.Scroll:
                     // ORBITAS and ORBITA are separate effect types: ORBITAS writes into
                     // LayerSatelite and ORBITA writes into LayerOrbita, so keep the two cases
                     // distinct when editing either.
@@ -56,100 +56,100 @@ namespace ALDEREX
                     break;
 
                 //Efecto EXPLOSION
-                case LAYERDATOS.Numerador.Effect_Type.EXPLOSION:
+                case LAYERDATOS.Numerador.Effect_Type.Explosion:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerExplo.ColorTableExplo[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto LINES
-                case LAYERDATOS.Numerador.Effect_Type.LINES:
+                case LAYERDATOS.Numerador.Effect_Type.Lineas:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerLines.ColorTableLines[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto SHAPES
-                case LAYERDATOS.Numerador.Effect_Type.SHAPES:
+                case LAYERDATOS.Numerador.Effect_Type.Objetos:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerShapes.ColorTableShapes[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Gusanos
-                case LAYERDATOS.Numerador.Effect_Type.GUSANOS:
+                case LAYERDATOS.Numerador.Effect_Type.Gusanos:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerGusanos.ColorTableGusanos[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Obje Inout
-                case LAYERDATOS.Numerador.Effect_Type.OBJETOSINOUT:
+                case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerObjetosInOut.ColorTableObjetosInOut[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Petalos.
-                case LAYERDATOS.Numerador.Effect_Type.PETALOS:
+                case LAYERDATOS.Numerador.Effect_Type.Petalos:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerPetalos.ColorTablePetalos[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Huracan
-                case LAYERDATOS.Numerador.Effect_Type.HURACAN:
+                case LAYERDATOS.Numerador.Effect_Type.Huracan:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerHuracan.ColorTableHuracan[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Radar.
-                case LAYERDATOS.Numerador.Effect_Type.RADAR:
+                case LAYERDATOS.Numerador.Effect_Type.Radar:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerRadar.ColorTableRadar[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto CIRCULO
-                case LAYERDATOS.Numerador.Effect_Type.CIRCULO:
+                case LAYERDATOS.Numerador.Effect_Type.Pongs:
 
                     // The CIRCULO effect keeps its colours in LayerPings, not in a layer named
                     // after the effect.
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerPings.ColorTablePing[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto PLASMA
-                case LAYERDATOS.Numerador.Effect_Type.PLASMA:
+                case LAYERDATOS.Numerador.Effect_Type.Plasma:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerPlasma.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Rebotes
-                case LAYERDATOS.Numerador.Effect_Type.REBOTES:
+                case LAYERDATOS.Numerador.Effect_Type.Rebotes:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerRebotes.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Relleno
-                case LAYERDATOS.Numerador.Effect_Type.RELLENO:
+                case LAYERDATOS.Numerador.Effect_Type.Relleno:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerRelleno.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Rotacion
-                case LAYERDATOS.Numerador.Effect_Type.ROTACION:
+                case LAYERDATOS.Numerador.Effect_Type.Rotacion:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerRotacion.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto Satelite
-                case LAYERDATOS.Numerador.Effect_Type.ORBITAS:
+                case LAYERDATOS.Numerador.Effect_Type.Satelite:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerSatelite.ColorTable[Pointer_No_Color] = ColorShow;
 
                     break;
                 //Efecto FANS
-                case LAYERDATOS.Numerador.Effect_Type.FANS:
+                case LAYERDATOS.Numerador.Effect_Type.Ventilador:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerFan.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
 
                 //Efecto METABOLAS
-                case LAYERDATOS.Numerador.Effect_Type.METABOLAS:
+                case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerMetaBolas.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto MOSAICO
-                case LAYERDATOS.Numerador.Effect_Type.MOSAICO:
+                case LAYERDATOS.Numerador.Effect_Type.Mosaico:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerMosaico.ColorTableMosaico[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto ORBITAS
-                case LAYERDATOS.Numerador.Effect_Type.ORBITA:
+                case LAYERDATOS.Numerador.Effect_Type.Orbitando:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerOrbita.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto fuego
-                case LAYERDATOS.Numerador.Effect_Type.FUEGO:
+                case LAYERDATOS.Numerador.Effect_Type.Fuego:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerFuego.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto ESPACIAL
-                case LAYERDATOS.Numerador.Effect_Type.ESPACIAL:
+                case LAYERDATOS.Numerador.Effect_Type.Espacial:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerEspacial.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto StarField
-                case LAYERDATOS.Numerador.Effect_Type.STARFIELD:
+                case LAYERDATOS.Numerador.Effect_Type.Estrellas:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerStarField.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto GOTAS
-                case LAYERDATOS.Numerador.Effect_Type.GOTAS:
+                case LAYERDATOS.Numerador.Effect_Type.Gotas:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerGotas.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
                 //Efecto OBJETOZOOM
-                case LAYERDATOS.Numerador.Effect_Type.OBJETOZOOM:
+                case LAYERDATOS.Numerador.Effect_Type.Acercamiento:
                     MtcsTrabajo.pantalla2.lstBtns[MtcsTrabajo.pantalla2.No_Boton].lyrUser[No_Layer_Selected2].LayerObjetoZoom.ColorTable[Pointer_No_Color] = ColorShow;
                     break;
 
@@ -311,7 +311,7 @@ namespace ALDEREX
                 IndiceRGB = 0;
                 for (i = 0; i < RoboticaEdit[0].CodeCanalDMX.Count; i++)
                 {
-                    if (RoboticaEdit[0].CodeCanalDMX[i] == Numerador.FuncionesRoboticas.ROJO_MASTER || RoboticaEdit[0].CodeCanalDMX[i] == Numerador.FuncionesRoboticas.VERDE_MASTER || RoboticaEdit[0].CodeCanalDMX[i] == Numerador.FuncionesRoboticas.AZUL_MASTER)
+                    if (RoboticaEdit[0].CodeCanalDMX[i] == Numerador.FuncionesRoboticas.R || RoboticaEdit[0].CodeCanalDMX[i] == Numerador.FuncionesRoboticas.G || RoboticaEdit[0].CodeCanalDMX[i] == Numerador.FuncionesRoboticas.B)
                     {
                         IndiceRGB = i;
                         break;
@@ -469,17 +469,17 @@ namespace ALDEREX
             string TmpRob = "";
             switch (funcion)
             {
-                case Numerador.FuncionesRoboticas.COLOR_R:
-                    TmpRob = Numerador.FuncionesRoboticas.COLOR_R.ToString();
+                case Numerador.FuncionesRoboticas.R:
+                    TmpRob = Numerador.FuncionesRoboticas.R.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.COLOR_G:
-                    TmpRob = Numerador.FuncionesRoboticas.COLOR_G.ToString();
+                case Numerador.FuncionesRoboticas.G:
+                    TmpRob = Numerador.FuncionesRoboticas.G.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.COLOR_B:
-                    TmpRob = Numerador.FuncionesRoboticas.COLOR_B.ToString();
+                case Numerador.FuncionesRoboticas.B:
+                    TmpRob = Numerador.FuncionesRoboticas.B.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.COLOR_W:
-                    TmpRob = Numerador.FuncionesRoboticas.COLOR_W.ToString();
+                case Numerador.FuncionesRoboticas.WPuro:
+                    TmpRob = Numerador.FuncionesRoboticas.WPuro.ToString();
                     break;
                 case Numerador.FuncionesRoboticas.AMBAR:
                     TmpRob = Numerador.FuncionesRoboticas.AMBAR.ToString();
@@ -487,8 +487,8 @@ namespace ALDEREX
                 case Numerador.FuncionesRoboticas.UV:
                     TmpRob = Numerador.FuncionesRoboticas.UV.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.DIMMER:
-                    TmpRob = Numerador.FuncionesRoboticas.DIMMER.ToString();
+                case Numerador.FuncionesRoboticas.Dimmer:
+                    TmpRob = Numerador.FuncionesRoboticas.Dimmer.ToString();
                     break;
                 case Numerador.FuncionesRoboticas.PAN_Inv:
                     TmpRob = Numerador.FuncionesRoboticas.PAN_Inv.ToString();
@@ -496,26 +496,26 @@ namespace ALDEREX
                 case Numerador.FuncionesRoboticas.TILT_Inv:
                     TmpRob = Numerador.FuncionesRoboticas.TILT_Inv.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.GOBO:
-                    TmpRob = Numerador.FuncionesRoboticas.GOBO.ToString();
+                case Numerador.FuncionesRoboticas.Gobo:
+                    TmpRob = Numerador.FuncionesRoboticas.Gobo.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.ROTATION:
-                    TmpRob = Numerador.FuncionesRoboticas.ROTATION.ToString();
+                case Numerador.FuncionesRoboticas.RotG:
+                    TmpRob = Numerador.FuncionesRoboticas.RotG.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.FROST:
-                    TmpRob = Numerador.FuncionesRoboticas.FROST.ToString();
+                case Numerador.FuncionesRoboticas.Frost:
+                    TmpRob = Numerador.FuncionesRoboticas.Frost.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.PRISM:
-                    TmpRob = Numerador.FuncionesRoboticas.PRISM.ToString();
+                case Numerador.FuncionesRoboticas.Prisma:
+                    TmpRob = Numerador.FuncionesRoboticas.Prisma.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.PRISM_ROT:
-                    TmpRob = Numerador.FuncionesRoboticas.PRISM_ROT.ToString();
+                case Numerador.FuncionesRoboticas.RotPri:
+                    TmpRob = Numerador.FuncionesRoboticas.RotPri.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.FOCUS:
-                    TmpRob = Numerador.FuncionesRoboticas.FOCUS.ToString();
+                case Numerador.FuncionesRoboticas.Focus:
+                    TmpRob = Numerador.FuncionesRoboticas.Focus.ToString();
                     break;
-                case Numerador.FuncionesRoboticas.ZOOM:
-                    TmpRob = Numerador.FuncionesRoboticas.ZOOM.ToString();
+                case Numerador.FuncionesRoboticas.Zoom:
+                    TmpRob = Numerador.FuncionesRoboticas.Zoom.ToString();
                     break;
                 case Numerador.FuncionesRoboticas.HRR_RR_AR:
                     TmpRob = Numerador.FuncionesRoboticas.HRR_RR_AR.ToString();
@@ -537,15 +537,6 @@ namespace ALDEREX
                     break;
                 case Numerador.FuncionesRoboticas.COL_MIN_MAX:
                     TmpRob = Numerador.FuncionesRoboticas.COL_MIN_MAX.ToString();
-                    break;
-                case Numerador.FuncionesRoboticas.ROJO_MASTER:
-                    TmpRob = Numerador.FuncionesRoboticas.ROJO_MASTER.ToString();
-                    break;
-                case Numerador.FuncionesRoboticas.VERDE_MASTER:
-                    TmpRob = Numerador.FuncionesRoboticas.VERDE_MASTER.ToString();
-                    break;
-                case Numerador.FuncionesRoboticas.AZUL_MASTER:
-                    TmpRob = Numerador.FuncionesRoboticas.AZUL_MASTER.ToString();
                     break;
                 case Numerador.FuncionesRoboticas.MATRIX:
                     TmpRob = Numerador.FuncionesRoboticas.MATRIX.ToString();

@@ -7,6 +7,10 @@ namespace ALDEREX
     using System.IO.Ports;
     using System.Linq;
     using System.Windows.Forms;
+    using EfxSenoRobot = LAYERROBOTICA.EfxSenoRobot;
+    using EfxManualRobot = LAYERROBOTICA.EfxManualRobot;
+    using EfxCuadroRobot = LAYERROBOTICA.EfxCuadroRobot;
+    using EfxCirculoRobot = LAYERROBOTICA.EfxCirculoRobot;
 
     public partial class VariablesGlobal
     {

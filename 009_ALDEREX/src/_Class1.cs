@@ -71,7 +71,7 @@ namespace ALDEREX
                                                     break;
                                                 }
                                                 break;
-                                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                                 k = obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[l].EfxCuadroRbt, i);
                                                 if (k != -1)
                                                 {
@@ -152,7 +152,7 @@ namespace ALDEREX
                                                                 }
                                                                 break;
                                                             }
-                                                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                                                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                                             {
                                                                 k = obtieneIndexFxCuadroRobotSecuencia(VariablesGlobal.LayerRbticaSecuencia, l, i, x);
                                                                 if (k != -1)
@@ -358,7 +358,7 @@ namespace ALDEREX
                                                                     }
                                                                     break;
                                                                 }
-                                                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                                                            case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                                                 {
                                                                     k = obtieneIndexFxCuadroRobotSecuencia(VariablesGlobal.LayerRbticaSecuencia, l, i, x);
                                                                     if (k != -1)
@@ -406,7 +406,7 @@ namespace ALDEREX
 				case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
 					AgregaLayerEfectoSeno(VariablesGlobal.LayerRbtica, l, VariablesGlobal.LayerRbtica[l].No_LayerEfect);
 					break;
-				case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+				case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
 					AgregaLayerEfectoCuadro(VariablesGlobal.LayerRbtica, l, VariablesGlobal.LayerRbtica[l].No_LayerEfect);
 					break;
 				case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
@@ -440,7 +440,7 @@ namespace ALDEREX
 				case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
 					EliminaLayerEfectoSeno(VariablesGlobal.LayerRbtica, l, VariablesGlobal.LayerRbtica[l].No_LayerEfect);
 					break;
-				case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+				case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
 					EliminaLayerEfectoCuadro(VariablesGlobal.LayerRbtica, l, VariablesGlobal.LayerRbtica[l].No_LayerEfect);
 					break;
 				case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
@@ -485,7 +485,7 @@ namespace ALDEREX
                                 VariablesGlobal.AsignarDatoEfectoPlaySecuencias(i, VariablesGlobal.LayerRbticaSecuencia[indicesecuencia].LayerRobot[indice].EfxSenRbt[indice_layer].CanalDMX[i], indice);
                             }
                             break;
-                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Cuadro:
+                        case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
                                 if (VariablesGlobal.LayerRbticaSecuencia[indicesecuencia].LayerRobot[indice].EfxCuadroRbt[indice_layer].FlagAsigancion[i])
                                 {
                                     VariablesGlobal.AsignarDatoEfectoPlaySecuencias(i, data, indice);

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace ALDEREX
 {
-    public class tbSlider : ALDEREX.FaderMasterRobotic 
+    public class tbSlider : ALDEREX.FaderMaster 
     {       
         #region Propiedades
 

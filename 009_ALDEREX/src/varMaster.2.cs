@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Drawing;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using PANTA_LAYER;
 using ALVEREN;
 using GRAFICODISPLAY;
@@ -128,14 +129,14 @@ namespace ALDEREX
                             {
                                 // A solid-colour layer stores just its one colour, as four ARGB
                                 // bytes.
-                                case Numerador.Effect_Type.Efecto_Color:
+                                case Numerador.Effect_Type.Color:
                                     writer.Write(lyr.LayerColor.Color.A);
                                     writer.Write(lyr.LayerColor.Color.R);
                                     writer.Write(lyr.LayerColor.Color.G);
                                     writer.Write(lyr.LayerColor.Color.B);
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Changed:
+                                case Numerador.Effect_Type.ColorChange:
                                     writer.Write(lyr.LayerChgd.Total_Change);
                                     // Colour tables are written as an Int32 count followed by four
                                     // bytes (A, R, G, B) per entry. Three colours therefore take 4
@@ -150,7 +151,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_PWM:
+                                case Numerador.Effect_Type.ColorsFade:
                                     writer.Write(lyr.LayerPWM.Total_PWM);
                                     writer.Write(lyr.LayerPWM.Transition_Color);
                                     writer.Write(lyr.LayerPWM.PWM_R1);
@@ -170,7 +171,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Scroll:
+                                case Numerador.Effect_Type.Scroll:
                                     // The direction enum is narrowed to one byte, so its values
                                     // must fit within 0..255.
                                     writer.Write(Convert.ToByte(lyr.LayerScroll.Direction));
@@ -193,7 +194,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Rain:
+                                case Numerador.Effect_Type.Rain:
                                     writer.Write(lyr.LayerRain.PositionX);
                                     writer.Write(lyr.LayerRain.PositionY);
                                     writer.Write(Convert.ToByte(lyr.LayerRain.Direction));
@@ -230,7 +231,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Text:
+                                case Numerador.Effect_Type.RunningText:
                                     writer.Write(lyr.LayerText.PosX_Texto);
                                     writer.Write(lyr.LayerText.PosY_Texto);
                                     writer.Write(lyr.LayerText.OffSet_X);
@@ -259,7 +260,7 @@ namespace ALDEREX
 
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Snake:
+                                case Numerador.Effect_Type.SnakeColor:
                                     writer.Write(Convert.ToByte(lyr.LayerSnake.Direction_Snake));
                                     writer.Write(lyr.LayerSnake.OffSetX_Snake);
                                     writer.Write(lyr.LayerSnake.OffSetY_Snake);
@@ -282,7 +283,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Seno:
+                                case Numerador.Effect_Type.Senoide:
                                     writer.Write(lyr.LayerSeno.Pitch);
                                     writer.Write(lyr.LayerSeno.Height_Seno);
                                     writer.Write(lyr.LayerSeno.With_Seno);
@@ -307,7 +308,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Ping:
+                                case Numerador.Effect_Type.Pongs:
                                     writer.Write(lyr.LayerPings.Cantidad_Shapes);
                                     writer.Write(Convert.ToByte(lyr.LayerPings.Sel_Figura_Ping));
                                     writer.Write(lyr.LayerPings.Total_Color_Ping);
@@ -353,7 +354,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Eq:
+                                case Numerador.Effect_Type.EQ:
                                     writer.Write(lyr.LayerEq.Pitch_Eq);
                                     writer.Write(lyr.LayerEq.Height_Eq);
                                     writer.Write(lyr.LayerEq.With_Eq);
@@ -368,7 +369,7 @@ namespace ALDEREX
                                     writer.Write(lyr.LayerEq.ColorTableEq.B);
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Explosion:
+                                case Numerador.Effect_Type.Explosion:
                                     writer.Write(lyr.LayerExplo.Fader_Gravity);
                                     writer.Write(lyr.LayerExplo.Fader_Particle_Length);
                                     writer.Write(lyr.LayerExplo.Fader_Particle_Step);
@@ -441,7 +442,7 @@ namespace ALDEREX
 
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Lines:
+                                case Numerador.Effect_Type.Lineas:
                                     writer.Write(lyr.LayerLines.FaderCantidad_Lines);
                                     writer.Write(lyr.LayerLines.FaderCantidad_Puntos);
                                     writer.Write(lyr.LayerLines.Total_Color_Lines);
@@ -504,7 +505,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Video:
+                                case Numerador.Effect_Type.Video:
                                     // The video is stored by its path string rather than its
                                     // contents, so loading the show depends on that file still
                                     // existing at that path.
@@ -514,7 +515,7 @@ namespace ALDEREX
                                     writer.Write(Convert.ToByte(lyr.LayerVideo.AngType));
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Shapes:
+                                case Numerador.Effect_Type.Objetos:
                                     writer.Write(lyr.LayerShapes.FaderCantidadShapes);
                                     writer.Write(lyr.LayerShapes.FaderSizeXShapes);
                                     writer.Write(lyr.LayerShapes.FaderSizeYShapes);
@@ -533,7 +534,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Gusanos:
+                                case Numerador.Effect_Type.Gusanos:
                                     writer.Write(lyr.LayerGusanos.FaderCantidadGusanos);
                                     writer.Write(lyr.LayerGusanos.FaderSizeXGusanos);
                                     writer.Write(lyr.LayerGusanos.FaderSizeYGusanos);
@@ -565,7 +566,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Objetos_InOut:
+                                case Numerador.Effect_Type.ObjetosInOut:
                                     writer.Write(Convert.ToByte(lyr.LayerObjetosInOut.Sel_Figura_InOut));
                                     writer.Write(lyr.LayerObjetosInOut.Total_ColorInOut);
                                     writer.Write(lyr.LayerObjetosInOut.Fader_Step);
@@ -585,7 +586,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Gif:
+                                case Numerador.Effect_Type.CargarGif:
                                     writer.Write(lyr.LayerGif.Total_Capas_Gif);
                                     writer.Write(lyr.LayerGif.Contador_Capas_Gif);
                                     writer.Write(lyr.LayerGif.ContadorUpDwn);
@@ -617,7 +618,7 @@ namespace ALDEREX
                                     writer.Write(lyr.LayerGif.ColorImagenGif.B);
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Image:
+                                case Numerador.Effect_Type.CargarImagen:
                                     // A single image uses the same length-prefixed BMP layout as a
                                     // GIF frame. If miImage is null, this call throws and the save
                                     // fails.
@@ -635,7 +636,7 @@ namespace ALDEREX
                                     writer.Write(lyr.LayerImage.ColorImagen.B);
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Petalos:
+                                case Numerador.Effect_Type.Petalos:
                                     writer.Write(lyr.LayerPetalos.Total_ColorPetalos);
                                     writer.Write(lyr.LayerPetalos.SlidX);
                                     writer.Write(lyr.LayerPetalos.SlidY);
@@ -660,7 +661,7 @@ namespace ALDEREX
 
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Huracan:
+                                case Numerador.Effect_Type.Huracan:
                                     writer.Write(lyr.LayerHuracan.Pasos);
                                     writer.Write(lyr.LayerHuracan.TotalElem);
                                     writer.Write(lyr.LayerHuracan.Total_Color_Huracan);
@@ -683,7 +684,7 @@ namespace ALDEREX
 
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Radar:
+                                case Numerador.Effect_Type.Radar:
                                     writer.Write(lyr.LayerRadar.Pasos);
                                     writer.Write(lyr.LayerRadar.TotalElem);
                                     writer.Write(lyr.LayerRadar.Total_Color_Radar);
@@ -704,7 +705,7 @@ namespace ALDEREX
 
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Mosaico:
+                                case Numerador.Effect_Type.Mosaico:
                                     writer.Write(lyr.LayerMosaico.CantidadX);
                                     writer.Write(lyr.LayerMosaico.CantidadY);
                                     writer.Write(lyr.LayerMosaico.TotalColor_Mosaico);
@@ -722,7 +723,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Orbita:
+                                case Numerador.Effect_Type.Orbitando:
                                     writer.Write(lyr.LayerOrbita.Avance);
                                     writer.Write(lyr.LayerOrbita.Banderaregresa);
                                     writer.Write(lyr.LayerOrbita.BanderaVaiven);
@@ -765,7 +766,7 @@ namespace ALDEREX
 
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Fire:
+                                case Numerador.Effect_Type.Fuego:
 
                                     writer.Write(lyr.LayerFuego.Cooling); 
                                     // The direction is stored as a 4-byte int, unlike the
@@ -799,7 +800,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Espacial:
+                                case Numerador.Effect_Type.Espacial:
                                     writer.Write(lyr.LayerEspacial.Amplitud);
                                     writer.Write((int)lyr.LayerEspacial.Direction);
                                     writer.Write(lyr.LayerEspacial.FaderAmplitud);
@@ -823,7 +824,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Plasma:
+                                case Numerador.Effect_Type.Plasma:
                                     writer.Write(lyr.LayerPlasma.FaderSelect);
                                     writer.Write(lyr.LayerPlasma.FaderSpeed);
                                     writer.Write(lyr.LayerPlasma.FaderSpeed2);
@@ -842,7 +843,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Fan:
+                                case Numerador.Effect_Type.Ventilador:
                                     writer.Write(lyr.LayerFan.FaderGiroGrados);
                                     writer.Write(lyr.LayerFan.FaderPosX);
                                     writer.Write(lyr.LayerFan.FaderPosY);
@@ -871,7 +872,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_StarField:
+                                case Numerador.Effect_Type.Estrellas:
                                     writer.Write(lyr.LayerStarField.FaderCantidad);
                                     writer.Write(lyr.LayerStarField.FaderGiroGrados);
                                     writer.Write(lyr.LayerStarField.FaderPosX);
@@ -894,7 +895,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Gotas:
+                                case Numerador.Effect_Type.Gotas:
                                     writer.Write(lyr.LayerGotas.FaderCantidad);
                                     writer.Write(lyr.LayerGotas.FaderZoom);
                                     writer.Write((int)lyr.LayerGotas.TypeForm);
@@ -910,7 +911,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_MetaBolas:
+                                case Numerador.Effect_Type.MetaBolas:
                                     writer.Write(lyr.LayerMetaBolas.FaderPixel);
                                     writer.Write(lyr.LayerMetaBolas.FaderCantidad);
                                     writer.Write(lyr.LayerMetaBolas.FaderZoom);
@@ -927,7 +928,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Satelite:
+                                case Numerador.Effect_Type.Satelite:
                                     writer.Write(lyr.LayerSatelite.FaderAmplitud);
                                     writer.Write(lyr.LayerSatelite.FaderAvance);
                                     writer.Write(lyr.LayerSatelite.FaderCantidad);
@@ -946,7 +947,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Rotacion:
+                                case Numerador.Effect_Type.Rotacion:
                                     writer.Write(lyr.LayerRotacion.FaderAmplitud);
                                     writer.Write(lyr.LayerRotacion.FaderAvance);
                                     writer.Write(lyr.LayerRotacion.FaderAvance2);
@@ -968,7 +969,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Objetos_Zoom:
+                                case Numerador.Effect_Type.Acercamiento:
                                     writer.Write(lyr.LayerObjetoZoom.FaderCantidad);
                                     writer.Write(lyr.LayerObjetoZoom.FaderGiroGrados);
                                     writer.Write(lyr.LayerObjetoZoom.FaderSize);
@@ -984,7 +985,7 @@ namespace ALDEREX
                                     }
                                     break;
 
-                                case Numerador.Effect_Type.Efecto_Relleno:
+                                case Numerador.Effect_Type.Relleno:
                                     writer.Write(lyr.LayerRelleno.FaderFactor);
                                     writer.Write(lyr.LayerRelleno.FaderGiro);
                                     writer.Write(lyr.LayerRelleno.FaderPixel);
@@ -1005,7 +1006,7 @@ namespace ALDEREX
                                 // A checkerboard layer nests two complete sub-layers. Its own
                                 // sizes come first, then both sub-layer types and sizes, then the
                                 // first sub-layer's effect data, then the second's.
-                                case Numerador.Effect_Type.Efecto_Ajedrez:
+                                case Numerador.Effect_Type.Ajedrez:
                                     writer.Write(lyr.LayerAjedrez.NLayerAj);
                                     writer.Write(lyr.LayerAjedrez.NoEfecto);
                                     writer.Write(lyr.LayerAjedrez.FaderSizeX);
@@ -1030,7 +1031,7 @@ namespace ALDEREX
                                     // it, so sub-layers cannot nest further.
                                     switch (lyr.LayerAjedrez.LyrAj1.TypeEffect)
                                     {
-                                        case Numerador.Effect_Type.Efecto_Color:
+                                        case Numerador.Effect_Type.Color:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerColor.Color.A);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerColor.Color.R);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerColor.Color.G);
@@ -1038,7 +1039,7 @@ namespace ALDEREX
 
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Changed:
+                                        case Numerador.Effect_Type.ColorChange:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerChgd.Total_Change); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerChgd.ColorTableChange.Count);
                                             foreach (Color tempcolorchange in lyr.LayerAjedrez.LyrAj1.LayerChgd.ColorTableChange)
@@ -1050,7 +1051,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_PWM:
+                                        case Numerador.Effect_Type.ColorsFade:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPWM.Total_PWM); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPWM.Transition_Color);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPWM.PWM_R1); 
@@ -1071,7 +1072,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Scroll:
+                                        case Numerador.Effect_Type.Scroll:
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj1.LayerScroll.Direction));
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerScroll.Flag_Fade); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerScroll.FaderForma); 
@@ -1093,7 +1094,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Rain:
+                                        case Numerador.Effect_Type.Rain:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRain.PositionX);  
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRain.PositionY);
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj1.LayerRain.Direction));
@@ -1127,7 +1128,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Text:
+                                        case Numerador.Effect_Type.RunningText:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerText.PosX_Texto);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerText.PosY_Texto); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerText.OffSet_X);
@@ -1154,7 +1155,7 @@ namespace ALDEREX
 
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Snake:
+                                        case Numerador.Effect_Type.SnakeColor:
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj1.LayerSnake.Direction_Snake));
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSnake.OffSetX_Snake); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSnake.OffSetY_Snake);
@@ -1177,7 +1178,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Seno:
+                                        case Numerador.Effect_Type.Senoide:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSeno.Pitch);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSeno.Height_Seno);  
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSeno.With_Seno);
@@ -1201,7 +1202,7 @@ namespace ALDEREX
                                                 writer.Write(tempcolorseno.B);
                                             }
                                             break;
-                                        case Numerador.Effect_Type.Efecto_Ping:
+                                        case Numerador.Effect_Type.Pongs:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPings.Cantidad_Shapes); 
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping));
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPings.Total_Color_Ping);
@@ -1242,7 +1243,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Eq:
+                                        case Numerador.Effect_Type.EQ:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerEq.Pitch_Eq);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerEq.Height_Eq);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerEq.With_Eq);
@@ -1257,7 +1258,7 @@ namespace ALDEREX
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerEq.ColorTableEq.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Explosion:
+                                        case Numerador.Effect_Type.Explosion:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerExplo.Fader_Gravity);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerExplo.Fader_Particle_Length);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerExplo.Fader_Particle_Step);
@@ -1325,7 +1326,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Lines:
+                                        case Numerador.Effect_Type.Lineas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Lines);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Puntos);  
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerLines.Total_Color_Lines);
@@ -1394,12 +1395,12 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Video:
+                                        case Numerador.Effect_Type.Video:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerVideo.RutaVideo);
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj1.LayerVideo.AngType));
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Shapes:
+                                        case Numerador.Effect_Type.Objetos:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerShapes.FaderCantidadShapes);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerShapes.FaderSizeXShapes);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerShapes.FaderSizeYShapes);
@@ -1418,7 +1419,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Gusanos:
+                                        case Numerador.Effect_Type.Gusanos:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGusanos.FaderCantidadGusanos); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGusanos.FaderSizeXGusanos); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGusanos.FaderSizeYGusanos);
@@ -1450,7 +1451,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Objetos_InOut:
+                                        case Numerador.Effect_Type.ObjetosInOut:
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj1.LayerObjetosInOut.Sel_Figura_InOut));
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerObjetosInOut.Fader_Step);
@@ -1470,7 +1471,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Gif:
+                                        case Numerador.Effect_Type.CargarGif:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGif.Total_Capas_Gif);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGif.Contador_Capas_Gif);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGif.ContadorUpDwn); 
@@ -1493,7 +1494,7 @@ namespace ALDEREX
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGif.ColorImagenGif.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Image:
+                                        case Numerador.Effect_Type.CargarImagen:
                                             using (MemoryStream msimage = new MemoryStream())
                                             {
                                                 lyr.LayerAjedrez.LyrAj1.LayerImage.miImage.Save(msimage, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -1509,7 +1510,7 @@ namespace ALDEREX
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerImage.ColorImagen.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Petalos:
+                                        case Numerador.Effect_Type.Petalos:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPetalos.Total_ColorPetalos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPetalos.SlidX);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPetalos.SlidY);
@@ -1533,7 +1534,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Huracan:
+                                        case Numerador.Effect_Type.Huracan:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerHuracan.Pasos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerHuracan.TotalElem);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerHuracan.Total_Color_Huracan);
@@ -1555,7 +1556,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Radar:
+                                        case Numerador.Effect_Type.Radar:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRadar.Pasos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRadar.TotalElem);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRadar.Total_Color_Radar);
@@ -1575,7 +1576,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Mosaico:
+                                        case Numerador.Effect_Type.Mosaico:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerMosaico.CantidadX); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerMosaico.CantidadY);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerMosaico.TotalColor_Mosaico);
@@ -1590,7 +1591,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Orbita:
+                                        case Numerador.Effect_Type.Orbitando:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerOrbita.Avance);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerOrbita.Banderaregresa);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerOrbita.BanderaVaiven);
@@ -1629,7 +1630,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Fire:
+                                        case Numerador.Effect_Type.Fuego:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerFuego.Cooling);
                                             writer.Write((int)lyr.LayerAjedrez.LyrAj1.LayerFuego.Direction); 
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerFuego.FaderFuerza); 
@@ -1658,7 +1659,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Espacial:
+                                        case Numerador.Effect_Type.Espacial:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerEspacial.Amplitud);
                                             writer.Write((int)lyr.LayerAjedrez.LyrAj1.LayerEspacial.Direction);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerEspacial.FaderAmplitud);
@@ -1682,7 +1683,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Plasma:
+                                        case Numerador.Effect_Type.Plasma:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPlasma.FaderSelect);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPlasma.FaderSpeed);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerPlasma.FaderSpeed2);
@@ -1698,7 +1699,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Fan:
+                                        case Numerador.Effect_Type.Ventilador:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerFan.FaderGiroGrados);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerFan.FaderPosX);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerFan.FaderPosY);
@@ -1725,7 +1726,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_StarField:
+                                        case Numerador.Effect_Type.Estrellas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerStarField.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerStarField.FaderGiroGrados);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerStarField.FaderPosX);
@@ -1748,7 +1749,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Gotas:
+                                        case Numerador.Effect_Type.Gotas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGotas.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerGotas.FaderZoom);
                                             writer.Write((int)lyr.LayerAjedrez.LyrAj1.LayerGotas.TypeForm);
@@ -1764,7 +1765,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_MetaBolas:
+                                        case Numerador.Effect_Type.MetaBolas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerMetaBolas.FaderPixel);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerMetaBolas.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerMetaBolas.FaderZoom);
@@ -1781,7 +1782,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Satelite:
+                                        case Numerador.Effect_Type.Satelite:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSatelite.FaderAmplitud);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSatelite.FaderAvance);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerSatelite.FaderCantidad);
@@ -1800,7 +1801,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Rotacion:
+                                        case Numerador.Effect_Type.Rotacion:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRotacion.FaderAmplitud);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRotacion.FaderAvance);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRotacion.FaderAvance2);
@@ -1822,7 +1823,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Objetos_Zoom:
+                                        case Numerador.Effect_Type.Acercamiento:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderGiroGrados);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderSize);
@@ -1838,7 +1839,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Relleno:
+                                        case Numerador.Effect_Type.Relleno:
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRelleno.FaderFactor);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRelleno.FaderGiro);
                                             writer.Write(lyr.LayerAjedrez.LyrAj1.LayerRelleno.FaderPixel);
@@ -1863,7 +1864,7 @@ namespace ALDEREX
                                     // field of the second.
                                     switch (lyr.LayerAjedrez.LyrAj2.TypeEffect)
                                     {
-                                        case Numerador.Effect_Type.Efecto_Color:
+                                        case Numerador.Effect_Type.Color:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerColor.Color.A);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerColor.Color.R);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerColor.Color.G);
@@ -1871,7 +1872,7 @@ namespace ALDEREX
 
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Changed:
+                                        case Numerador.Effect_Type.ColorChange:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerChgd.Total_Change);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerChgd.ColorTableChange.Count);
                                             foreach (Color tempcolorchange in lyr.LayerAjedrez.LyrAj2.LayerChgd.ColorTableChange)
@@ -1883,7 +1884,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_PWM:
+                                        case Numerador.Effect_Type.ColorsFade:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPWM.Total_PWM);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPWM.Transition_Color);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPWM.PWM_R1);
@@ -1904,7 +1905,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Scroll:
+                                        case Numerador.Effect_Type.Scroll:
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj2.LayerScroll.Direction));
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerScroll.Flag_Fade);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerScroll.FaderForma);
@@ -1926,7 +1927,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Rain:
+                                        case Numerador.Effect_Type.Rain:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRain.PositionX);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRain.PositionY);
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj2.LayerRain.Direction));
@@ -1960,7 +1961,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Text:
+                                        case Numerador.Effect_Type.RunningText:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerText.PosX_Texto);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerText.PosY_Texto);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerText.OffSet_X);
@@ -1987,7 +1988,7 @@ namespace ALDEREX
 
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Snake:
+                                        case Numerador.Effect_Type.SnakeColor:
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj2.LayerSnake.Direction_Snake));
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSnake.OffSetX_Snake);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSnake.OffSetY_Snake);
@@ -2010,7 +2011,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Seno:
+                                        case Numerador.Effect_Type.Senoide:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSeno.Pitch);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSeno.Height_Seno);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSeno.With_Seno);
@@ -2034,7 +2035,7 @@ namespace ALDEREX
                                                 writer.Write(tempcolorseno.B);
                                             }
                                             break;
-                                        case Numerador.Effect_Type.Efecto_Ping:
+                                        case Numerador.Effect_Type.Pongs:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPings.Cantidad_Shapes);
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj2.LayerPings.Sel_Figura_Ping));
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPings.Total_Color_Ping);
@@ -2075,7 +2076,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Eq:
+                                        case Numerador.Effect_Type.EQ:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerEq.Pitch_Eq);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerEq.Height_Eq);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerEq.With_Eq);
@@ -2090,7 +2091,7 @@ namespace ALDEREX
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerEq.ColorTableEq.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Explosion:
+                                        case Numerador.Effect_Type.Explosion:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerExplo.Fader_Gravity);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerExplo.Fader_Particle_Length);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerExplo.Fader_Particle_Step);
@@ -2158,7 +2159,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Lines:
+                                        case Numerador.Effect_Type.Lineas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Lines);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Puntos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerLines.Total_Color_Lines);
@@ -2227,12 +2228,12 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Video:
+                                        case Numerador.Effect_Type.Video:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerVideo.RutaVideo);
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj2.LayerVideo.AngType));
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Shapes:
+                                        case Numerador.Effect_Type.Objetos:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerShapes.FaderCantidadShapes);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerShapes.FaderSizeXShapes);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerShapes.FaderSizeYShapes);
@@ -2251,7 +2252,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Gusanos:
+                                        case Numerador.Effect_Type.Gusanos:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGusanos.FaderCantidadGusanos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGusanos.FaderSizeXGusanos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGusanos.FaderSizeYGusanos);
@@ -2283,7 +2284,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Objetos_InOut:
+                                        case Numerador.Effect_Type.ObjetosInOut:
                                             writer.Write(Convert.ToByte(lyr.LayerAjedrez.LyrAj2.LayerObjetosInOut.Sel_Figura_InOut));
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerObjetosInOut.Fader_Step);
@@ -2303,7 +2304,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Gif:
+                                        case Numerador.Effect_Type.CargarGif:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGif.Total_Capas_Gif);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGif.Contador_Capas_Gif);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGif.ContadorUpDwn);
@@ -2326,7 +2327,7 @@ namespace ALDEREX
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGif.ColorImagenGif.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Image:
+                                        case Numerador.Effect_Type.CargarImagen:
                                             using (MemoryStream msimage = new MemoryStream())
                                             {
                                                 lyr.LayerAjedrez.LyrAj2.LayerImage.miImage.Save(msimage, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -2342,7 +2343,7 @@ namespace ALDEREX
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerImage.ColorImagen.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Petalos:
+                                        case Numerador.Effect_Type.Petalos:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPetalos.Total_ColorPetalos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPetalos.SlidX);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPetalos.SlidY);
@@ -2367,7 +2368,7 @@ namespace ALDEREX
 
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Huracan:
+                                        case Numerador.Effect_Type.Huracan:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerHuracan.Pasos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerHuracan.TotalElem);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerHuracan.Total_Color_Huracan);
@@ -2389,7 +2390,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Radar:
+                                        case Numerador.Effect_Type.Radar:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRadar.Pasos);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRadar.TotalElem);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRadar.Total_Color_Radar);
@@ -2409,7 +2410,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Mosaico:
+                                        case Numerador.Effect_Type.Mosaico:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerMosaico.CantidadX);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerMosaico.CantidadY);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerMosaico.TotalColor_Mosaico);
@@ -2424,7 +2425,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Orbita:
+                                        case Numerador.Effect_Type.Orbitando:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerOrbita.Avance);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerOrbita.Banderaregresa);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerOrbita.BanderaVaiven);
@@ -2463,7 +2464,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Fire:
+                                        case Numerador.Effect_Type.Fuego:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerFuego.Cooling);
                                             writer.Write((int)lyr.LayerAjedrez.LyrAj2.LayerFuego.Direction);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerFuego.FaderFuerza);
@@ -2492,7 +2493,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Espacial:
+                                        case Numerador.Effect_Type.Espacial:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerEspacial.Amplitud);
                                             writer.Write((int)lyr.LayerAjedrez.LyrAj2.LayerEspacial.Direction);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerEspacial.FaderAmplitud);
@@ -2516,7 +2517,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Plasma:
+                                        case Numerador.Effect_Type.Plasma:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPlasma.FaderSelect);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPlasma.FaderSpeed);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerPlasma.FaderSpeed2);
@@ -2532,7 +2533,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Fan:
+                                        case Numerador.Effect_Type.Ventilador:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerFan.FaderGiroGrados);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerFan.FaderPosX);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerFan.FaderPosY);
@@ -2559,7 +2560,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_StarField:
+                                        case Numerador.Effect_Type.Estrellas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerStarField.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerStarField.FaderGiroGrados);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerStarField.FaderPosX);
@@ -2582,7 +2583,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Gotas:
+                                        case Numerador.Effect_Type.Gotas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGotas.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerGotas.FaderZoom);
                                             writer.Write((int)lyr.LayerAjedrez.LyrAj2.LayerGotas.TypeForm);
@@ -2598,7 +2599,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_MetaBolas:
+                                        case Numerador.Effect_Type.MetaBolas:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerMetaBolas.FaderPixel);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerMetaBolas.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerMetaBolas.FaderZoom);
@@ -2615,7 +2616,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Satelite:
+                                        case Numerador.Effect_Type.Satelite:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSatelite.FaderAmplitud);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSatelite.FaderAvance);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerSatelite.FaderCantidad);
@@ -2634,7 +2635,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Rotacion:
+                                        case Numerador.Effect_Type.Rotacion:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRotacion.FaderAmplitud);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRotacion.FaderAvance);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRotacion.FaderAvance2);
@@ -2656,7 +2657,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Objetos_Zoom:
+                                        case Numerador.Effect_Type.Acercamiento:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderCantidad);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderGiroGrados);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderSize);
@@ -2672,7 +2673,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Efecto_Relleno:
+                                        case Numerador.Effect_Type.Relleno:
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRelleno.FaderFactor);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRelleno.FaderGiro);
                                             writer.Write(lyr.LayerAjedrez.LyrAj2.LayerRelleno.FaderPixel);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using LAYERROBOTICA;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using PANTA_LAYER2;
 using System.Drawing;
 
@@ -41,7 +42,7 @@ namespace ALDEREX
                     // Second section: a button count followed by each button's layer list. With
                     // zero buttons only this 4-byte 0 is written and the block ends here.
                     sw.Write(m_lstbtns2.Count);//cantidad de registros
-                    foreach (ListaBotones botones in m_lstbtns2)
+                    foreach (PANTA_LAYER.ListaBotones botones in m_lstbtns2)
                     {
                         // This assigns the shared field m_layer as a side effect. After the loop
                         // it refers to the last button's layer list, or keeps its old value when
@@ -163,7 +164,7 @@ namespace ALDEREX
                                 // The change table is stored as a count followed by that many
                                 // 4-byte colors. For example, 3 colors take 4 + 3*4 = 16 bytes
                                 // after Total_Change.
-                                case Numerador.Effect_Type.Changes:
+                                case Numerador.Effect_Type.ColorChange:
                                     // Total_Change is written separately from the list count. The
                                     // reader gets both and must not assume they are equal.
                                     sw.Write(layer.LayerChgd.Total_Change);
@@ -179,7 +180,7 @@ namespace ALDEREX
 
                                 // The PWM block has fixed fields, then a counted color table. The
                                 // count precedes the entries, so an empty table writes only 0.
-                                case Numerador.Effect_Type.PWM:
+                                case Numerador.Effect_Type.ColorsFade:
                                     sw.Write(layer.LayerPWM.Total_PWM);
                                     sw.Write(layer.LayerPWM.Transition_Color);
                                     sw.Write(layer.LayerPWM.PWM_R1);
@@ -264,7 +265,7 @@ namespace ALDEREX
 
                                 // The two string fields Fuente and Texto are length-prefixed, so
                                 // this block has variable width. A null string in either throws.
-                                case Numerador.Effect_Type.Text:
+                                case Numerador.Effect_Type.RunningText:
                                     sw.Write(layer.LayerText.PosX_Texto);
                                     sw.Write(layer.LayerText.PosY_Texto);
                                     sw.Write(layer.LayerText.OffSet_X);
@@ -301,7 +302,7 @@ namespace ALDEREX
                                 // Snake direction and figure are one byte each via Convert.ToByte.
                                 // The remaining fields are written at their declared widths,
                                 // followed by a counted color table.
-                                case Numerador.Effect_Type.Snake:
+                                case Numerador.Effect_Type.SnakeColor:
                                     sw.Write(Convert.ToByte(layer.LayerSnake.Direction_Snake));
                                     sw.Write(layer.LayerSnake.OffSetX_Snake);
                                     sw.Write(layer.LayerSnake.OffSetY_Snake);
@@ -326,7 +327,7 @@ namespace ALDEREX
 
                                 // Sine parameters come in a fixed order, with figure and direction
                                 // narrowed to a byte, followed by a counted color table.
-                                case Numerador.Effect_Type.Seno:
+                                case Numerador.Effect_Type.Senoide:
                                     sw.Write(layer.LayerSeno.Pitch);
                                     sw.Write(layer.LayerSeno.Height_Seno);
                                     sw.Write(layer.LayerSeno.With_Seno);
@@ -354,7 +355,7 @@ namespace ALDEREX
                                 // The Pings block writes four coordinate arrays, each prefixed
                                 // with a count taken from its first dimension and followed by
                                 // every element foreach yields, then a counted color table.
-                                case Numerador.Effect_Type.Pings:
+                                case Numerador.Effect_Type.Pongs:
                                     sw.Write(layer.LayerPings.Cantidad_Shapes);
                                     sw.Write(Convert.ToByte(layer.LayerPings.Sel_Figura_Ping));
                                     sw.Write(layer.LayerPings.Total_Color_Ping);
@@ -404,7 +405,7 @@ namespace ALDEREX
 
                                 // Eq stores one color instead of a table. ColorTableEq is written
                                 // as a single A, R, G, B quad with no count.
-                                case Numerador.Effect_Type.Eq:
+                                case Numerador.Effect_Type.EQ:
                                     sw.Write(layer.LayerEq.Pitch_Eq);
                                     sw.Write(layer.LayerEq.Height_Eq);
                                     sw.Write(layer.LayerEq.With_Eq);
@@ -421,7 +422,7 @@ namespace ALDEREX
 
                                 // The Explo block holds fixed fields, two position arrays, two 2D
                                 // particle arrays, and a counted color table, in that order.
-                                case Numerador.Effect_Type.Explo:
+                                case Numerador.Effect_Type.Explosion:
                                     {
                                         sw.Write(layer.LayerExplo.Fader_Gravity);
                                         sw.Write(layer.LayerExplo.Fader_Particle_Length);
@@ -515,7 +516,7 @@ namespace ALDEREX
 
                                 // In the Lines block the counted color table comes before the four
                                 // 2D arrays. This differs from Explo, where the table is last.
-                                case Numerador.Effect_Type.Lines:
+                                case Numerador.Effect_Type.Lineas:
                                     {
                                         sw.Write(layer.LayerLines.FaderCantidad_Lines);
                                         sw.Write(layer.LayerLines.FaderCantidad_Puntos);
@@ -618,7 +619,7 @@ namespace ALDEREX
 
                                 // The Shapes block has fixed fields with the figure narrowed to a
                                 // byte, then a counted color table.
-                                case Numerador.Effect_Type.Shapes:
+                                case Numerador.Effect_Type.Objetos:
                                     sw.Write(layer.LayerShapes.FaderCantidadShapes);
                                     sw.Write(layer.LayerShapes.FaderSizeXShapes);
                                     sw.Write(layer.LayerShapes.FaderSizeYShapes);
@@ -698,7 +699,7 @@ namespace ALDEREX
                                 // In Gif the frames are stored as a frame count followed by, for
                                 // each frame, its BMP byte length and then its bytes. A 100x100
                                 // 32-bit frame adds 4 + its BMP size.
-                                case Numerador.Effect_Type.Gif:
+                                case Numerador.Effect_Type.CargarGif:
                                     sw.Write(layer.LayerGif.Total_Capas_Gif);
                                     sw.Write(layer.LayerGif.Contador_Capas_Gif);
                                     sw.Write(layer.LayerGif.ContadorUpDwn);
@@ -734,7 +735,7 @@ namespace ALDEREX
 
                                 // Image stores its bitmap first as a length-prefixed BMP, then the
                                 // angle, then the tint. A null miImage throws on Save.
-                                case Numerador.Effect_Type.Image:
+                                case Numerador.Effect_Type.CargarImagen:
                                     using (var ms = new MemoryStream())
                                     {
                                         layer.LayerImage.miImage.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -849,7 +850,7 @@ namespace ALDEREX
                                 // Orbita writes its enums as 4-byte ints through (int), not as
                                 // bytes. The reader must use ReadInt32 for Sel_Figura and
                                 // TipoInOut.
-                                case Numerador.Effect_Type.Orbita:
+                                case Numerador.Effect_Type.Orbitando:
                                     sw.Write(layer.LayerOrbita.Avance);                          
                                     sw.Write(layer.LayerOrbita.Banderaregresa);
                                     sw.Write(layer.LayerOrbita.BanderaVaiven);
@@ -1011,7 +1012,7 @@ namespace ALDEREX
                                 // Fan writes MixType as an (int). Direction and Sentido2 are
                                 // written at their declared widths, and the color table that
                                 // follows has no count prefix.
-                                case Numerador.Effect_Type.Fan:
+                                case Numerador.Effect_Type.Ventilador:
                                     sw.Write(layer.LayerFan.FaderGiroGrados);
                                     sw.Write(layer.LayerFan.FaderPosX);
                                     sw.Write(layer.LayerFan.FaderPosY);
@@ -1040,7 +1041,7 @@ namespace ALDEREX
 
                                 // The StarField color table has no count prefix, and Sel_Figura is
                                 // a 4-byte int.
-                                case Numerador.Effect_Type.StarField:
+                                case Numerador.Effect_Type.Estrellas:
                                     sw.Write(layer.LayerStarField.FaderCantidad);
                                     sw.Write(layer.LayerStarField.FaderGiroGrados);
                                     sw.Write(layer.LayerStarField.FaderPosX);
@@ -1110,7 +1111,7 @@ namespace ALDEREX
 
                                 // Logico1 reads its data from LayerObjetoZoom, and its color table
                                 // has no count prefix.
-                                case Numerador.Effect_Type.Logico1:
+                                case Numerador.Effect_Type.Acercamiento:
                                     sw.Write(layer.LayerObjetoZoom.FaderCantidad);
                                     sw.Write(layer.LayerObjetoZoom.FaderGiroGrados);
                                     sw.Write(layer.LayerObjetoZoom.FaderSize);
@@ -1191,7 +1192,7 @@ namespace ALDEREX
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerColor.Color.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Changes:
+                                        case Numerador.Effect_Type.ColorChange:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerChgd.Total_Change);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerChgd.ColorTableChange.Count);
                                             foreach (System.Drawing.Color cl in layer.LayerAjedrez.LyrAj1.LayerChgd.ColorTableChange)
@@ -1203,7 +1204,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.PWM:
+                                        case Numerador.Effect_Type.ColorsFade:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerPWM.Total_PWM);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerPWM.Transition_Color);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerPWM.PWM_R1);
@@ -1283,7 +1284,7 @@ namespace ALDEREX
 
                                         // This is the same Text layout, with two length-prefixed
                                         // strings. A null string throws.
-                                        case Numerador.Effect_Type.Text:
+                                        case Numerador.Effect_Type.RunningText:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerText.PosX_Texto);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerText.PosY_Texto);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerText.OffSet_X);
@@ -1311,7 +1312,7 @@ namespace ALDEREX
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerText.FactorPWM);
                                             break;
 
-                                        case Numerador.Effect_Type.Snake:
+                                        case Numerador.Effect_Type.SnakeColor:
                                             sw.Write(Convert.ToByte(layer.LayerAjedrez.LyrAj1.LayerSnake.Direction_Snake));
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerSnake.OffSetX_Snake);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerSnake.OffSetY_Snake);
@@ -1334,7 +1335,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Seno:
+                                        case Numerador.Effect_Type.Senoide:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerSeno.Pitch);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerSeno.Height_Seno);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerSeno.With_Seno);
@@ -1361,7 +1362,7 @@ namespace ALDEREX
 
                                         // This is the same Pings layout. Each prefix is the
                                         // array's GetLength(0) while foreach writes every element.
-                                        case Numerador.Effect_Type.Pings:
+                                        case Numerador.Effect_Type.Pongs:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerPings.Cantidad_Shapes);
                                             sw.Write(Convert.ToByte(layer.LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping));
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerPings.Total_Color_Ping);
@@ -1403,7 +1404,7 @@ namespace ALDEREX
                                             break;
 
                                         // Eq again stores one color quad with no count.
-                                        case Numerador.Effect_Type.Eq:
+                                        case Numerador.Effect_Type.EQ:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerEq.Pitch_Eq);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerEq.Height_Eq);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerEq.With_Eq);
@@ -1420,7 +1421,7 @@ namespace ALDEREX
 
                                         // This is the same Explo layout, with the 2D arrays
                                         // written as two lengths followed by row-major ints.
-                                        case Numerador.Effect_Type.Explo:
+                                        case Numerador.Effect_Type.Explosion:
                                             {
                                                 sw.Write(layer.LayerAjedrez.LyrAj1.LayerExplo.Fader_Gravity);
                                                 sw.Write(layer.LayerAjedrez.LyrAj1.LayerExplo.Fader_Particle_Length);
@@ -1501,7 +1502,7 @@ namespace ALDEREX
 
                                         // This is the same Lines layout, with the color table
                                         // before the four 2D arrays.
-                                        case Numerador.Effect_Type.Lines:
+                                        case Numerador.Effect_Type.Lineas:
                                             {
                                                 sw.Write(layer.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Lines);
                                                 sw.Write(layer.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Puntos);
@@ -1594,7 +1595,7 @@ namespace ALDEREX
                                             sw.Write(Convert.ToByte(layer.LayerAjedrez.LyrAj1.LayerVideo.AngType));
                                             break;
 
-                                        case Numerador.Effect_Type.Shapes:
+                                        case Numerador.Effect_Type.Objetos:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerShapes.FaderCantidadShapes);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerShapes.FaderSizeXShapes);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerShapes.FaderSizeYShapes);
@@ -1667,7 +1668,7 @@ namespace ALDEREX
 
                                         // Each GIF frame is written as a BMP length followed by
                                         // its bytes, the same as the top-level case.
-                                        case Numerador.Effect_Type.Gif:
+                                        case Numerador.Effect_Type.CargarGif:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerGif.Total_Capas_Gif);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerGif.Contador_Capas_Gif);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerGif.ContadorUpDwn);
@@ -1694,7 +1695,7 @@ namespace ALDEREX
 
                                         // The sub-layer bitmap is re-encoded as BMP and
                                         // length-prefixed. A null miImage throws on Save.
-                                        case Numerador.Effect_Type.Image:
+                                        case Numerador.Effect_Type.CargarImagen:
                                             using (var ms = new MemoryStream())
                                             {
                                                 layer.LayerAjedrez.LyrAj1.LayerImage.miImage.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -1795,7 +1796,7 @@ namespace ALDEREX
 
                                         // Sel_Figura and TipoInOut are 4-byte ints, and Cantidad
                                         // is counted and written last.
-                                        case Numerador.Effect_Type.Orbita:
+                                        case Numerador.Effect_Type.Orbitando:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerOrbita.Avance);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerOrbita.Banderaregresa);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerOrbita.BanderaVaiven);
@@ -1909,7 +1910,7 @@ namespace ALDEREX
 
                                         // Color table without a count prefix. MixType is a 4-byte
                                         // int.
-                                        case Numerador.Effect_Type.Fan:
+                                        case Numerador.Effect_Type.Ventilador:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerFan.FaderGiroGrados);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerFan.FaderPosX);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerFan.FaderPosY);
@@ -1937,7 +1938,7 @@ namespace ALDEREX
                                             break;
 
                                         // Color table without a count prefix.
-                                        case Numerador.Effect_Type.StarField:
+                                        case Numerador.Effect_Type.Estrellas:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerStarField.FaderCantidad);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerStarField.FaderGiroGrados);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerStarField.FaderPosX);
@@ -2042,7 +2043,7 @@ namespace ALDEREX
 
                                         // Color table without a count prefix, read from
                                         // LayerObjetoZoom.
-                                        case Numerador.Effect_Type.Logico1:
+                                        case Numerador.Effect_Type.Acercamiento:
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderCantidad);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderGiroGrados);
                                             sw.Write(layer.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderSize);
@@ -2097,7 +2098,7 @@ namespace ALDEREX
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerColor.Color.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Changes:
+                                        case Numerador.Effect_Type.ColorChange:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerChgd.Total_Change);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerChgd.ColorTableChange.Count);
                                             foreach (System.Drawing.Color cl in layer.LayerAjedrez.LyrAj2.LayerChgd.ColorTableChange)
@@ -2109,7 +2110,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.PWM:
+                                        case Numerador.Effect_Type.ColorsFade:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerPWM.Total_PWM);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerPWM.Transition_Color);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerPWM.PWM_R1);
@@ -2185,7 +2186,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Text:
+                                        case Numerador.Effect_Type.RunningText:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerText.PosX_Texto);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerText.PosY_Texto);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerText.OffSet_X);
@@ -2213,7 +2214,7 @@ namespace ALDEREX
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerText.FactorPWM);
                                             break;
 
-                                        case Numerador.Effect_Type.Snake:
+                                        case Numerador.Effect_Type.SnakeColor:
                                             sw.Write(Convert.ToByte(layer.LayerAjedrez.LyrAj2.LayerSnake.Direction_Snake));
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerSnake.OffSetX_Snake);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerSnake.OffSetY_Snake);
@@ -2236,7 +2237,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Seno:
+                                        case Numerador.Effect_Type.Senoide:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerSeno.Pitch);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerSeno.Height_Seno);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerSeno.With_Seno);
@@ -2261,7 +2262,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Pings:
+                                        case Numerador.Effect_Type.Pongs:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerPings.Cantidad_Shapes);
                                             sw.Write(Convert.ToByte(layer.LayerAjedrez.LyrAj2.LayerPings.Sel_Figura_Ping));
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerPings.Total_Color_Ping);
@@ -2302,7 +2303,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Eq:
+                                        case Numerador.Effect_Type.EQ:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerEq.Pitch_Eq);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerEq.Height_Eq);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerEq.With_Eq);
@@ -2317,7 +2318,7 @@ namespace ALDEREX
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerEq.ColorTableEq.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Explo:
+                                        case Numerador.Effect_Type.Explosion:
                                             {
                                                 sw.Write(layer.LayerAjedrez.LyrAj2.LayerExplo.Fader_Gravity);
                                                 sw.Write(layer.LayerAjedrez.LyrAj2.LayerExplo.Fader_Particle_Length);
@@ -2396,7 +2397,7 @@ namespace ALDEREX
                                                 break;
                                             }
 
-                                        case Numerador.Effect_Type.Lines:
+                                        case Numerador.Effect_Type.Lineas:
                                             {
                                                 sw.Write(layer.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Lines);
                                                 sw.Write(layer.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Puntos);
@@ -2489,7 +2490,7 @@ namespace ALDEREX
                                             sw.Write(Convert.ToByte(layer.LayerAjedrez.LyrAj2.LayerVideo.AngType));
                                             break;
 
-                                        case Numerador.Effect_Type.Shapes:
+                                        case Numerador.Effect_Type.Objetos:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerShapes.FaderCantidadShapes);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerShapes.FaderSizeXShapes);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerShapes.FaderSizeYShapes);
@@ -2560,7 +2561,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Gif:
+                                        case Numerador.Effect_Type.CargarGif:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerGif.Total_Capas_Gif);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerGif.Contador_Capas_Gif);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerGif.ContadorUpDwn);
@@ -2587,7 +2588,7 @@ namespace ALDEREX
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerGif.ColorImagenGif.B);
                                             break;
 
-                                        case Numerador.Effect_Type.Image:
+                                        case Numerador.Effect_Type.CargarImagen:
                                             using (var ms = new MemoryStream())
                                             {
                                                 layer.LayerAjedrez.LyrAj2.LayerImage.miImage.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -2685,7 +2686,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Orbita:
+                                        case Numerador.Effect_Type.Orbitando:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerOrbita.Avance);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerOrbita.Banderaregresa);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerOrbita.BanderaVaiven);
@@ -2810,7 +2811,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.StarField:
+                                        case Numerador.Effect_Type.Estrellas:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerStarField.FaderCantidad);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerStarField.FaderGiroGrados);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerStarField.FaderPosX);
@@ -2833,7 +2834,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Fan:
+                                        case Numerador.Effect_Type.Ventilador:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerFan.FaderGiroGrados);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerFan.FaderPosX);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerFan.FaderPosY);
@@ -2917,7 +2918,7 @@ namespace ALDEREX
                                             }
                                             break;
 
-                                        case Numerador.Effect_Type.Logico1:
+                                        case Numerador.Effect_Type.Acercamiento:
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderCantidad);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderGiroGrados);
                                             sw.Write(layer.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderSize);

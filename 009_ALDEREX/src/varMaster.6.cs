@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using System.Drawing;
 using PANTA_LAYER;
 using System.Windows.Forms;
@@ -109,11 +110,11 @@ namespace ALDEREX
 
                         switch (Capa_Serializar.TypeEffect)
                         {
-                            case Numerador.Effect_Type.COLOR:
+                            case Numerador.Effect_Type.Color:
                                 Capa_Serializar.LayerColor.Color = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                 break;
-                            case Numerador.Effect_Type.CHANGE:
+                            case Numerador.Effect_Type.ColorChange:
 
                                 Capa_Serializar.LayerChgd.Total_Change = Lee.ReadInt32();
                                 int CombChgd = Lee.ReadInt32();
@@ -124,7 +125,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.PWM:
+                            case Numerador.Effect_Type.ColorsFade:
                                
                                 Capa_Serializar.LayerPWM.Total_PWM = Lee.ReadInt32();
                                 Capa_Serializar.LayerPWM.Transition_Color = Lee.ReadByte();
@@ -142,7 +143,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.SCROLL:
+                            case Numerador.Effect_Type.Scroll:
                                 
                                 Capa_Serializar.LayerScroll.Direction = (Numerador.BotonDireccion)Lee.ReadByte();
                                 Capa_Serializar.LayerScroll.Flag_Fade = Lee.ReadBoolean();
@@ -162,7 +163,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.RAIN:
+                            case Numerador.Effect_Type.Rain:
                                
                                 Capa_Serializar.LayerRain.PositionX = Lee.ReadInt32();
                                 Capa_Serializar.LayerRain.PositionY = Lee.ReadInt32();
@@ -189,7 +190,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.TEXT:
+                            case Numerador.Effect_Type.RunningText:
                                
                                 Capa_Serializar.LayerText.PosX_Texto = Lee.ReadInt32();
                                 Capa_Serializar.LayerText.PosY_Texto = Lee.ReadInt32();
@@ -209,7 +210,7 @@ namespace ALDEREX
                                 Capa_Serializar.LayerText.FaderFactorPWM = Lee.ReadInt32();
                                 
                                 break;
-                            case Numerador.Effect_Type.SNAKE:
+                            case Numerador.Effect_Type.SnakeColor:
                               
                                 Capa_Serializar.LayerSnake.Direction_Snake = (Numerador.BotonDireccion)Lee.ReadByte();
                                 Capa_Serializar.LayerSnake.OffSetX_Snake = Lee.ReadInt32();
@@ -229,7 +230,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.SENO:
+                            case Numerador.Effect_Type.Senoide:
                        
                                 Capa_Serializar.LayerSeno.Pitch = Lee.ReadInt32();
                                 Capa_Serializar.LayerSeno.Height_Seno = Lee.ReadInt32();
@@ -251,7 +252,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.PINGS:
+                            case Numerador.Effect_Type.Pongs:
                               
                                 Capa_Serializar.LayerPings.Cantidad_Shapes = Lee.ReadInt32();
                                 Capa_Serializar.LayerPings.Sel_Figura_Ping = (Numerador.FiguraType)Lee.ReadByte();
@@ -294,7 +295,7 @@ namespace ALDEREX
                                 Capa_Serializar.LayerEq.ColorTableEq = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                 break;
-                            case Numerador.Effect_Type.EXPLO:
+                            case Numerador.Effect_Type.Explosion:
                            
                                 Capa_Serializar.LayerExplo.Fader_Gravity = Lee.ReadInt32();
                                 Capa_Serializar.LayerExplo.Fader_Particle_Length = Lee.ReadInt32();
@@ -341,7 +342,7 @@ namespace ALDEREX
                                     Capa_Serializar.LayerExplo.ColorTableExplo.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                 }
                                 break;
-                            case Numerador.Effect_Type.LINES:
+                            case Numerador.Effect_Type.Lineas:
                              
                                 Capa_Serializar.LayerLines.FaderCantidad_Lines = Lee.ReadInt32();
                                 Capa_Serializar.LayerLines.FaderCantidad_Puntos = Lee.ReadInt32();
@@ -390,12 +391,12 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.VIDEO:
+                            case Numerador.Effect_Type.Video:
                                
                                 Capa_Serializar.LayerVideo.RutaVideo = Lee.ReadString();
                                 Capa_Serializar.LayerVideo.AngType = (Numerador.AngleType)Lee.ReadByte();
                                 break;
-                            case Numerador.Effect_Type.SHAPES:
+                            case Numerador.Effect_Type.Objetos:
                               
                                 Capa_Serializar.LayerShapes.FaderCantidadShapes = Lee.ReadInt32();
                                 Capa_Serializar.LayerShapes.FaderSizeXShapes = Lee.ReadInt32();
@@ -411,7 +412,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.GUSANO:
+                            case Numerador.Effect_Type.Gusanos:
                             
                                 Capa_Serializar.LayerGusanos.FaderCantidadGusanos = Lee.ReadInt32();
                                 Capa_Serializar.LayerGusanos.FaderSizeXGusanos = Lee.ReadInt32();
@@ -436,7 +437,7 @@ namespace ALDEREX
                                     Capa_Serializar.LayerGusanos.DY_Gusanos[b] = Lee.ReadInt32();
 
                                 break;
-                            case Numerador.Effect_Type.OBJETOSINOUT:
+                            case Numerador.Effect_Type.ObjetosInOut:
                               
                                 Capa_Serializar.LayerObjetosInOut.Sel_Figura_InOut = (Numerador.FiguraType)Lee.ReadByte();
                                 Capa_Serializar.LayerObjetosInOut.Total_ColorInOut = Lee.ReadInt32();
@@ -453,7 +454,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.GIF:
+                            case Numerador.Effect_Type.CargarGif:
                              
                                 Capa_Serializar.LayerGif.Total_Capas_Gif = Lee.ReadInt32();
                                 Capa_Serializar.LayerGif.Contador_Capas_Gif = Lee.ReadInt32();
@@ -479,7 +480,7 @@ namespace ALDEREX
                                 Capa_Serializar.LayerGif.ColorImagenGif = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                 break;
-                            case Numerador.Effect_Type.IMAGE:
+                            case Numerador.Effect_Type.CargarImagen:
                               
                                 int totalBytes1 = LeerCantidad(Lee, 1);
 
@@ -495,7 +496,7 @@ namespace ALDEREX
                                 Capa_Serializar.LayerImage.ColorImagen = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                 break;
-                            case Numerador.Effect_Type.PETALOS:
+                            case Numerador.Effect_Type.Petalos:
                            
                                 Capa_Serializar.LayerPetalos.Total_ColorPetalos = Lee.ReadInt32();
                                 Capa_Serializar.LayerPetalos.SlidX = Lee.ReadInt32();
@@ -516,7 +517,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.HURACAN:
+                            case Numerador.Effect_Type.Huracan:
                                
                                 Capa_Serializar.LayerHuracan.Pasos = Lee.ReadInt32();
                                 Capa_Serializar.LayerHuracan.TotalElem = Lee.ReadInt32();
@@ -542,7 +543,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.RADAR:
+                            case Numerador.Effect_Type.Radar:
                              
                                 Capa_Serializar.LayerRadar.Pasos = Lee.ReadInt32();
                                 Capa_Serializar.LayerRadar.TotalElem = Lee.ReadInt32();
@@ -567,7 +568,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.MOSAICO:
+                            case Numerador.Effect_Type.Mosaico:
                                 Capa_Serializar.LayerMosaico.CantidadX = Lee.ReadSingle();
                                 Capa_Serializar.LayerMosaico.CantidadY = Lee.ReadSingle();
                                 Capa_Serializar.LayerMosaico.TotalColor_Mosaico = Lee.ReadInt32();
@@ -578,7 +579,7 @@ namespace ALDEREX
                                     Capa_Serializar.LayerMosaico.ColorTableMosaico.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                 }
                                 break;
-                            case Numerador.Effect_Type.ORBITA:
+                            case Numerador.Effect_Type.Orbitando:
                                 Capa_Serializar.LayerOrbita.Avance = Lee.ReadSingle();
                                 Capa_Serializar.LayerOrbita.Banderaregresa = Lee.ReadBoolean();
                                 Capa_Serializar.LayerOrbita.BanderaVaiven = Lee.ReadBoolean();
@@ -618,7 +619,7 @@ namespace ALDEREX
 
 
                                 break;
-                            case Numerador.Effect_Type.FIRE:
+                            case Numerador.Effect_Type.Fuego:
                                
                                 Capa_Serializar.LayerFuego.Cooling = Lee.ReadInt32();
                                 Capa_Serializar.LayerFuego.Direction = (Numerador.BotonDireccion)Lee.ReadInt32();
@@ -644,7 +645,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.ESPACIAL:
+                            case Numerador.Effect_Type.Espacial:
                               
                                 Capa_Serializar.LayerEspacial.Amplitud =Lee.ReadSingle();
                                 Capa_Serializar.LayerEspacial.Direction =(Numerador.BotonDireccion)Lee.ReadInt32();
@@ -665,7 +666,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.PLASMA:
+                            case Numerador.Effect_Type.Plasma:
                               
                                 Capa_Serializar.LayerPlasma.FaderSelect = Lee.ReadInt32();
                                 Capa_Serializar.LayerPlasma.FaderSpeed = Lee.ReadInt32();
@@ -680,7 +681,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.RELLENO:
+                            case Numerador.Effect_Type.Relleno:
                                 
                                 Capa_Serializar.LayerRelleno.FaderFactor = Lee.ReadInt32();
                                 Capa_Serializar.LayerRelleno.FaderGiro = Lee.ReadInt32();
@@ -696,7 +697,7 @@ namespace ALDEREX
                                     Capa_Serializar.LayerRelleno.ColorTable.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                 }
                                 break;
-                            case Numerador.Effect_Type.GOTAS:
+                            case Numerador.Effect_Type.Gotas:
                                 Capa_Serializar.LayerGotas.FaderCantidad = Lee.ReadInt32();
                                 Capa_Serializar.LayerGotas.FaderZoom = Lee.ReadInt32();
                                 Capa_Serializar.LayerGotas.TypeForm= (Numerador.TypeForm)Lee.ReadInt32();
@@ -709,7 +710,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.METABOLAS:
+                            case Numerador.Effect_Type.MetaBolas:
                                 Capa_Serializar.LayerMetaBolas.FaderPixel = Lee.ReadInt32();
                                 Capa_Serializar.LayerMetaBolas.FaderCantidad = Lee.ReadInt32();
                                 Capa_Serializar.LayerMetaBolas.FaderZoom = Lee.ReadInt32();
@@ -723,7 +724,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.FAN:
+                            case Numerador.Effect_Type.Ventilador:
                                 Capa_Serializar.LayerFan.FaderGiroGrados = Lee.ReadInt32();
                                 Capa_Serializar.LayerFan.FaderPosX = Lee.ReadInt32();
                                 Capa_Serializar.LayerFan.FaderPosY = Lee.ReadInt32();
@@ -747,7 +748,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.SATELITE:
+                            case Numerador.Effect_Type.Satelite:
                                 Capa_Serializar.LayerSatelite.FaderAmplitud = Lee.ReadInt32();
                                 Capa_Serializar.LayerSatelite.FaderAvance = Lee.ReadInt32();
                                 Capa_Serializar.LayerSatelite.FaderCantidad = Lee.ReadInt32();
@@ -763,7 +764,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.STARFIELD:
+                            case Numerador.Effect_Type.Estrellas:
                                 Capa_Serializar.LayerStarField.FaderCantidad = Lee.ReadInt32();
                                 Capa_Serializar.LayerStarField.FaderGiroGrados = Lee.ReadInt32();
                                 Capa_Serializar.LayerStarField.FaderPosX = Lee.ReadInt32();
@@ -783,7 +784,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.ROTACION:
+                            case Numerador.Effect_Type.Rotacion:
                                 Capa_Serializar.LayerRotacion.FaderAmplitud = Lee.ReadInt32();
                                 Capa_Serializar.LayerRotacion.FaderAvance = Lee.ReadInt32();
                                 Capa_Serializar.LayerRotacion.FaderAvance2 = Lee.ReadInt32();
@@ -803,7 +804,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.OBJETOZOOM:
+                            case Numerador.Effect_Type.Acercamiento:
                                 Capa_Serializar.LayerObjetoZoom.FaderCantidad = Lee.ReadInt32();
                                 Capa_Serializar.LayerObjetoZoom.FaderGiroGrados = Lee.ReadInt32();
                                 Capa_Serializar.LayerObjetoZoom.FaderSize = Lee.ReadInt32();
@@ -817,7 +818,7 @@ namespace ALDEREX
                                 }
 
                                 break;
-                            case Numerador.Effect_Type.AJEDREZ:
+                            case Numerador.Effect_Type.Ajedrez:
                               
                                 Capa_Serializar.LayerAjedrez.NLayerAj = Lee.ReadInt32();
                                 Capa_Serializar.LayerAjedrez.NoEfecto = Lee.ReadInt32();
@@ -834,11 +835,11 @@ namespace ALDEREX
 
                                 switch (Capa_Serializar.LayerAjedrez.LyrAj1.TypeEffect)
                                 {
-                                    case Numerador.Effect_Type.COLOR:
+                                    case Numerador.Effect_Type.Color:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerColor.Color = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                         break;
-                                    case Numerador.Effect_Type.CHANGE:
+                                    case Numerador.Effect_Type.ColorChange:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerChgd.Total_Change = Lee.ReadInt32();
                                         int CombChgdL1 = Lee.ReadInt32();
@@ -849,7 +850,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.PWM:
+                                    case Numerador.Effect_Type.ColorsFade:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPWM.Total_PWM = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPWM.Transition_Color = Lee.ReadByte();
@@ -867,7 +868,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.SCROLL:
+                                    case Numerador.Effect_Type.Scroll:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerScroll.Direction = (Numerador.BotonDireccion)Lee.ReadByte();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerScroll.Flag_Fade = Lee.ReadBoolean();
@@ -887,7 +888,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.RAIN:
+                                    case Numerador.Effect_Type.Rain:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRain.PositionX = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRain.PositionY = Lee.ReadInt32();
@@ -914,7 +915,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.TEXT:
+                                    case Numerador.Effect_Type.RunningText:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerText.PosX_Texto = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerText.PosY_Texto = Lee.ReadInt32();
@@ -934,7 +935,7 @@ namespace ALDEREX
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerText.FaderFactorPWM = Lee.ReadInt32();
 
                                         break;
-                                    case Numerador.Effect_Type.SNAKE:
+                                    case Numerador.Effect_Type.SnakeColor:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerSnake.Direction_Snake = (Numerador.BotonDireccion)Lee.ReadByte();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerSnake.OffSetX_Snake = Lee.ReadInt32();
@@ -954,7 +955,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.SENO:
+                                    case Numerador.Effect_Type.Senoide:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerSeno.Pitch = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerSeno.Height_Seno = Lee.ReadInt32();
@@ -976,7 +977,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.PINGS:
+                                    case Numerador.Effect_Type.Pongs:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPings.Cantidad_Shapes = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping = (Numerador.FiguraType)Lee.ReadByte();
@@ -1020,7 +1021,7 @@ namespace ALDEREX
 
 
                                         break;
-                                    case Numerador.Effect_Type.EXPLO:
+                                    case Numerador.Effect_Type.Explosion:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerExplo.Fader_Gravity = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerExplo.Fader_Particle_Length = Lee.ReadInt32();
@@ -1067,7 +1068,7 @@ namespace ALDEREX
                                             Capa_Serializar.LayerAjedrez.LyrAj1.LayerExplo.ColorTableExplo.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                         }
                                         break;
-                                    case Numerador.Effect_Type.LINES:
+                                    case Numerador.Effect_Type.Lineas:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Lines = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Puntos = Lee.ReadInt32();
@@ -1116,12 +1117,12 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.VIDEO:
+                                    case Numerador.Effect_Type.Video:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerVideo.RutaVideo = Lee.ReadString();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerVideo.AngType = (Numerador.AngleType)Lee.ReadByte();
                                         break;
-                                    case Numerador.Effect_Type.SHAPES:
+                                    case Numerador.Effect_Type.Objetos:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerShapes.FaderCantidadShapes = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerShapes.FaderSizeXShapes = Lee.ReadInt32();
@@ -1137,7 +1138,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.GUSANO:
+                                    case Numerador.Effect_Type.Gusanos:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGusanos.FaderCantidadGusanos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGusanos.FaderSizeXGusanos = Lee.ReadInt32();
@@ -1162,7 +1163,7 @@ namespace ALDEREX
                                             Capa_Serializar.LayerAjedrez.LyrAj1.LayerGusanos.DY_Gusanos[b] = Lee.ReadInt32();
 
                                         break;
-                                    case Numerador.Effect_Type.OBJETOSINOUT:
+                                    case Numerador.Effect_Type.ObjetosInOut:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerObjetosInOut.Sel_Figura_InOut = (Numerador.FiguraType)Lee.ReadByte();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerObjetosInOut.Total_ColorInOut = Lee.ReadInt32();
@@ -1179,7 +1180,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.GIF:
+                                    case Numerador.Effect_Type.CargarGif:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGif.Total_Capas_Gif = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGif.Contador_Capas_Gif = Lee.ReadInt32();
@@ -1205,7 +1206,7 @@ namespace ALDEREX
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGif.ColorImagenGif = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                         break;
-                                    case Numerador.Effect_Type.IMAGE:
+                                    case Numerador.Effect_Type.CargarImagen:
 
                                         int totalBytesL12 = LeerCantidad(Lee, 1);
 
@@ -1221,7 +1222,7 @@ namespace ALDEREX
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerImage.ColorImagen = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                         break;
-                                    case Numerador.Effect_Type.PETALOS:
+                                    case Numerador.Effect_Type.Petalos:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPetalos.Total_ColorPetalos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPetalos.SlidX = Lee.ReadInt32();
@@ -1242,7 +1243,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.HURACAN:
+                                    case Numerador.Effect_Type.Huracan:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerHuracan.Pasos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerHuracan.TotalElem = Lee.ReadInt32();
@@ -1268,7 +1269,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.RADAR:
+                                    case Numerador.Effect_Type.Radar:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRadar.Pasos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRadar.TotalElem = Lee.ReadInt32();
@@ -1293,7 +1294,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.MOSAICO:
+                                    case Numerador.Effect_Type.Mosaico:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerMosaico.CantidadX = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerMosaico.CantidadY = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerMosaico.TotalColor_Mosaico = Lee.ReadInt32();
@@ -1304,7 +1305,7 @@ namespace ALDEREX
                                             Capa_Serializar.LayerAjedrez.LyrAj1.LayerMosaico.ColorTableMosaico.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                         }
                                         break;
-                                    case Numerador.Effect_Type.ORBITA:
+                                    case Numerador.Effect_Type.Orbitando:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerOrbita.Avance = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerOrbita.Banderaregresa = Lee.ReadBoolean();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerOrbita.BanderaVaiven = Lee.ReadBoolean();
@@ -1344,7 +1345,7 @@ namespace ALDEREX
 
 
                                         break;
-                                    case Numerador.Effect_Type.FIRE:
+                                    case Numerador.Effect_Type.Fuego:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerFuego.Cooling = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerFuego.Direction = (Numerador.BotonDireccion)Lee.ReadInt32();
@@ -1370,7 +1371,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.ESPACIAL:
+                                    case Numerador.Effect_Type.Espacial:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerEspacial.Amplitud = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerEspacial.Direction = (Numerador.BotonDireccion)Lee.ReadInt32();
@@ -1391,7 +1392,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.PLASMA:
+                                    case Numerador.Effect_Type.Plasma:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPlasma.FaderSelect = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerPlasma.FaderSpeed = Lee.ReadInt32();
@@ -1406,7 +1407,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.RELLENO:
+                                    case Numerador.Effect_Type.Relleno:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRelleno.FaderFactor = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRelleno.FaderGiro = Lee.ReadInt32();
@@ -1422,7 +1423,7 @@ namespace ALDEREX
                                             Capa_Serializar.LayerAjedrez.LyrAj1.LayerRelleno.ColorTable.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                         }
                                         break;
-                                    case Numerador.Effect_Type.GOTAS:
+                                    case Numerador.Effect_Type.Gotas:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGotas.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGotas.FaderZoom = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerGotas.TypeForm = (Numerador.TypeForm)Lee.ReadInt32();
@@ -1435,7 +1436,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.METABOLAS:
+                                    case Numerador.Effect_Type.MetaBolas:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerMetaBolas.FaderPixel = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerMetaBolas.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerMetaBolas.FaderZoom = Lee.ReadInt32();
@@ -1449,7 +1450,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.FAN:
+                                    case Numerador.Effect_Type.Ventilador:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerFan.FaderGiroGrados = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerFan.FaderPosX = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerFan.FaderPosY = Lee.ReadInt32();
@@ -1473,7 +1474,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.SATELITE:
+                                    case Numerador.Effect_Type.Satelite:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerSatelite.FaderAmplitud = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerSatelite.FaderAvance = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerSatelite.FaderCantidad = Lee.ReadInt32();
@@ -1489,7 +1490,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.STARFIELD:
+                                    case Numerador.Effect_Type.Estrellas:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerStarField.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerStarField.FaderGiroGrados = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerStarField.FaderPosX = Lee.ReadInt32();
@@ -1509,7 +1510,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.ROTACION:
+                                    case Numerador.Effect_Type.Rotacion:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRotacion.FaderAmplitud = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRotacion.FaderAvance = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerRotacion.FaderAvance2 = Lee.ReadInt32();
@@ -1529,7 +1530,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.OBJETOZOOM:
+                                    case Numerador.Effect_Type.Acercamiento:
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderGiroGrados = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderSize = Lee.ReadInt32();
@@ -1547,11 +1548,11 @@ namespace ALDEREX
                                 }
                                 switch (Capa_Serializar.LayerAjedrez.LyrAj2.TypeEffect)
                                 {
-                                    case Numerador.Effect_Type.COLOR:
+                                    case Numerador.Effect_Type.Color:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerColor.Color = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                         break;
-                                    case Numerador.Effect_Type.CHANGE:
+                                    case Numerador.Effect_Type.ColorChange:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerChgd.Total_Change = Lee.ReadInt32();
                                         int CombChgdL21 = Lee.ReadInt32();
@@ -1562,7 +1563,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.PWM:
+                                    case Numerador.Effect_Type.ColorsFade:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPWM.Total_PWM = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPWM.Transition_Color = Lee.ReadByte();
@@ -1580,7 +1581,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.SCROLL:
+                                    case Numerador.Effect_Type.Scroll:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerScroll.Direction = (Numerador.BotonDireccion)Lee.ReadByte();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerScroll.Flag_Fade = Lee.ReadBoolean();
@@ -1600,7 +1601,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.RAIN:
+                                    case Numerador.Effect_Type.Rain:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRain.PositionX = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRain.PositionY = Lee.ReadInt32();
@@ -1627,7 +1628,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.TEXT:
+                                    case Numerador.Effect_Type.RunningText:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerText.PosX_Texto = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerText.PosY_Texto = Lee.ReadInt32();
@@ -1647,7 +1648,7 @@ namespace ALDEREX
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerText.FaderFactorPWM = Lee.ReadInt32();
 
                                         break;
-                                    case Numerador.Effect_Type.SNAKE:
+                                    case Numerador.Effect_Type.SnakeColor:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerSnake.Direction_Snake = (Numerador.BotonDireccion)Lee.ReadByte();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerSnake.OffSetX_Snake = Lee.ReadInt32();
@@ -1667,7 +1668,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.SENO:
+                                    case Numerador.Effect_Type.Senoide:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerSeno.Pitch = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerSeno.Height_Seno = Lee.ReadInt32();
@@ -1689,7 +1690,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.PINGS:
+                                    case Numerador.Effect_Type.Pongs:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPings.Cantidad_Shapes = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPings.Sel_Figura_Ping = (Numerador.FiguraType)Lee.ReadByte();
@@ -1733,7 +1734,7 @@ namespace ALDEREX
 
 
                                         break;
-                                    case Numerador.Effect_Type.EXPLO:
+                                    case Numerador.Effect_Type.Explosion:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerExplo.Fader_Gravity = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerExplo.Fader_Particle_Length = Lee.ReadInt32();
@@ -1781,7 +1782,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.LINES:
+                                    case Numerador.Effect_Type.Lineas:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Lines = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Puntos = Lee.ReadInt32();
@@ -1830,12 +1831,12 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.VIDEO:
+                                    case Numerador.Effect_Type.Video:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerVideo.RutaVideo = Lee.ReadString();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerVideo.AngType = (Numerador.AngleType)Lee.ReadByte();
                                         break;
-                                    case Numerador.Effect_Type.SHAPES:
+                                    case Numerador.Effect_Type.Objetos:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerShapes.FaderCantidadShapes = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerShapes.FaderSizeXShapes = Lee.ReadInt32();
@@ -1851,7 +1852,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.GUSANO:
+                                    case Numerador.Effect_Type.Gusanos:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGusanos.FaderCantidadGusanos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGusanos.FaderSizeXGusanos = Lee.ReadInt32();
@@ -1876,7 +1877,7 @@ namespace ALDEREX
                                             Capa_Serializar.LayerAjedrez.LyrAj2.LayerGusanos.DY_Gusanos[b] = Lee.ReadInt32();
 
                                         break;
-                                    case Numerador.Effect_Type.OBJETOSINOUT:
+                                    case Numerador.Effect_Type.ObjetosInOut:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerObjetosInOut.Sel_Figura_InOut = (Numerador.FiguraType)Lee.ReadByte();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerObjetosInOut.Total_ColorInOut = Lee.ReadInt32();
@@ -1893,7 +1894,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.GIF:
+                                    case Numerador.Effect_Type.CargarGif:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGif.Total_Capas_Gif = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGif.Contador_Capas_Gif = Lee.ReadInt32();
@@ -1919,7 +1920,7 @@ namespace ALDEREX
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGif.ColorImagenGif = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                         break;
-                                    case Numerador.Effect_Type.IMAGE:
+                                    case Numerador.Effect_Type.CargarImagen:
 
                                         int totalBytesL2l2 = LeerCantidad(Lee, 1);
 
@@ -1935,7 +1936,7 @@ namespace ALDEREX
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerImage.ColorImagen = Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte());
 
                                         break;
-                                    case Numerador.Effect_Type.PETALOS:
+                                    case Numerador.Effect_Type.Petalos:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPetalos.Total_ColorPetalos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPetalos.SlidX = Lee.ReadInt32();
@@ -1956,7 +1957,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.HURACAN:
+                                    case Numerador.Effect_Type.Huracan:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerHuracan.Pasos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerHuracan.TotalElem = Lee.ReadInt32();
@@ -1982,7 +1983,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.RADAR:
+                                    case Numerador.Effect_Type.Radar:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRadar.Pasos = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRadar.TotalElem = Lee.ReadInt32();
@@ -2007,7 +2008,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.MOSAICO:
+                                    case Numerador.Effect_Type.Mosaico:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerMosaico.CantidadX = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerMosaico.CantidadY = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerMosaico.TotalColor_Mosaico = Lee.ReadInt32();
@@ -2018,7 +2019,7 @@ namespace ALDEREX
                                             Capa_Serializar.LayerAjedrez.LyrAj2.LayerMosaico.ColorTableMosaico.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                         }
                                         break;
-                                    case Numerador.Effect_Type.ORBITA:
+                                    case Numerador.Effect_Type.Orbitando:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerOrbita.Avance = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerOrbita.Banderaregresa = Lee.ReadBoolean();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerOrbita.BanderaVaiven = Lee.ReadBoolean();
@@ -2058,7 +2059,7 @@ namespace ALDEREX
 
 
                                         break;
-                                    case Numerador.Effect_Type.FIRE:
+                                    case Numerador.Effect_Type.Fuego:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerFuego.Cooling = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerFuego.Direction = (Numerador.BotonDireccion)Lee.ReadInt32();
@@ -2084,7 +2085,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.ESPACIAL:
+                                    case Numerador.Effect_Type.Espacial:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerEspacial.Amplitud = Lee.ReadSingle();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerEspacial.Direction = (Numerador.BotonDireccion)Lee.ReadInt32();
@@ -2105,7 +2106,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.PLASMA:
+                                    case Numerador.Effect_Type.Plasma:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPlasma.FaderSelect = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerPlasma.FaderSpeed = Lee.ReadInt32();
@@ -2120,7 +2121,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.RELLENO:
+                                    case Numerador.Effect_Type.Relleno:
 
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRelleno.FaderFactor = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRelleno.FaderGiro = Lee.ReadInt32();
@@ -2136,7 +2137,7 @@ namespace ALDEREX
                                             Capa_Serializar.LayerAjedrez.LyrAj2.LayerRelleno.ColorTable.Add(Color.FromArgb(Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte(), Lee.ReadByte()));
                                         }
                                         break;
-                                    case Numerador.Effect_Type.GOTAS:
+                                    case Numerador.Effect_Type.Gotas:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGotas.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGotas.FaderZoom = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerGotas.TypeForm = (Numerador.TypeForm)Lee.ReadInt32();
@@ -2149,7 +2150,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.METABOLAS:
+                                    case Numerador.Effect_Type.MetaBolas:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerMetaBolas.FaderPixel = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerMetaBolas.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerMetaBolas.FaderZoom = Lee.ReadInt32();
@@ -2163,7 +2164,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.FAN:
+                                    case Numerador.Effect_Type.Ventilador:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerFan.FaderGiroGrados = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerFan.FaderPosX = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerFan.FaderPosY = Lee.ReadInt32();
@@ -2187,7 +2188,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.SATELITE:
+                                    case Numerador.Effect_Type.Satelite:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerSatelite.FaderAmplitud = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerSatelite.FaderAvance = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerSatelite.FaderCantidad = Lee.ReadInt32();
@@ -2203,7 +2204,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.STARFIELD:
+                                    case Numerador.Effect_Type.Estrellas:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerStarField.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerStarField.FaderGiroGrados = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerStarField.FaderPosX = Lee.ReadInt32();
@@ -2223,7 +2224,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.ROTACION:
+                                    case Numerador.Effect_Type.Rotacion:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRotacion.FaderAmplitud = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRotacion.FaderAvance = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerRotacion.FaderAvance2 = Lee.ReadInt32();
@@ -2243,7 +2244,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Numerador.Effect_Type.OBJETOZOOM:
+                                    case Numerador.Effect_Type.Acercamiento:
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderCantidad = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderGiroGrados = Lee.ReadInt32();
                                         Capa_Serializar.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderSize = Lee.ReadInt32();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using System.Management; //biblioteca com.
 using EVVAVEL;
 using GRAFICODISPLAY;
@@ -141,7 +142,7 @@ namespace ALDEREX
 
                                         lyr_borrar.LayerColor.Color = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
                                         break;
-                                    case Effect_Type.CHDG:
+                                    case Effect_Type.ColorChange:
                                         lyr_borrar.LayerChgd.Total_Change = binaryReader.ReadInt32();
 
                                         int cntTotalTColorDeg = binaryReader.ReadInt32();
@@ -154,7 +155,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Effect_Type.PWM:
+                                    case Effect_Type.ColorsFade:
                                         lyr_borrar.LayerPWM.Total_PWM = binaryReader.ReadInt32();
                                         lyr_borrar.LayerPWM.Transition_Color = binaryReader.ReadByte();
                                         lyr_borrar.LayerPWM.PWM_R1 = binaryReader.ReadInt32();
@@ -202,7 +203,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Effect_Type.Rain_BCI:
+                                    case Effect_Type.Rain:
                                         lyr_borrar.LayerRain.PositionX = binaryReader.ReadInt32();
                                         lyr_borrar.LayerRain.PositionY = binaryReader.ReadInt32();
                                         lyr_borrar.LayerRain.Direction = (Numerador.BotonDireccion)binaryReader.ReadByte();
@@ -244,7 +245,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Effect_Type.Texto:
+                                    case Effect_Type.RunningText:
                                         lyr_borrar.LayerText.PosX_Texto = binaryReader.ReadInt32();
                                         lyr_borrar.LayerText.PosY_Texto = binaryReader.ReadInt32();
                                         lyr_borrar.LayerText.OffSet_X = binaryReader.ReadInt32();
@@ -263,7 +264,7 @@ namespace ALDEREX
                                         lyr_borrar.LayerText.FaderFactorPWM = binaryReader.ReadInt32();
 
                                         break;
-                                    case Effect_Type.Snake:
+                                    case Effect_Type.SnakeColor:
                                         lyr_borrar.LayerSnake.Direction_Snake = (BotonDireccion)binaryReader.ReadByte();
                                         lyr_borrar.LayerSnake.OffSetX_Snake = binaryReader.ReadInt32();
                                         lyr_borrar.LayerSnake.OffSetY_Snake = binaryReader.ReadInt32();
@@ -286,7 +287,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Effect_Type.Seno:
+                                    case Effect_Type.Senoide:
                                         lyr_borrar.LayerSeno.Pitch = binaryReader.ReadInt32();
                                         lyr_borrar.LayerSeno.Height_Seno = binaryReader.ReadInt32();
                                         lyr_borrar.LayerSeno.With_Seno = binaryReader.ReadInt32();
@@ -311,7 +312,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Effect_Type.Ping:
+                                    case Effect_Type.Pongs:
 
                                         lyr_borrar.LayerPings.Cantidad_Shapes = binaryReader.ReadInt32();
                                         lyr_borrar.LayerPings.Sel_Figura_Ping = (Numerador.FiguraType)binaryReader.ReadByte();
@@ -370,7 +371,7 @@ namespace ALDEREX
 
 
                                         break;
-                                    case Effect_Type.Eq:
+                                    case Effect_Type.EQ:
                                         lyr_borrar.LayerEq.Pitch_Eq = binaryReader.ReadInt32();
                                         lyr_borrar.LayerEq.Height_Eq = binaryReader.ReadInt32();
                                         lyr_borrar.LayerEq.With_Eq = binaryReader.ReadInt32();
@@ -381,7 +382,7 @@ namespace ALDEREX
                                         lyr_borrar.LayerEq.SizeY_Eq = binaryReader.ReadInt32();
                                         lyr_borrar.LayerEq.ColorTableEq = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
                                      break;
-                                    case Effect_Type.Explosiones:
+                                    case Effect_Type.Explosion:
                                         lyr_borrar.LayerExplo.Fader_Gravity = binaryReader.ReadInt32();
                                         lyr_borrar.LayerExplo.Fader_Particle_Length = binaryReader.ReadInt32();
                                         lyr_borrar.LayerExplo.Fader_Particle_Step = binaryReader.ReadInt32();
@@ -472,7 +473,7 @@ namespace ALDEREX
 
 
                                         break;
-                                    case Effect_Type.Lines:
+                                    case Effect_Type.Lineas:
                                         lyr_borrar.LayerLines.FaderCantidad_Lines = binaryReader.ReadInt32();
                                         lyr_borrar.LayerLines.FaderCantidad_Puntos = binaryReader.ReadInt32();
                                         lyr_borrar.LayerLines.Total_Color_Lines = binaryReader.ReadInt32();
@@ -563,7 +564,7 @@ namespace ALDEREX
                                         lyr_borrar.LayerVideo.RutaVideo = binaryReader.ReadString();
                                         lyr_borrar.LayerVideo.AngType = (Numerador.AngleType)binaryReader.ReadByte();
                                         break;
-                                    case Effect_Type.Shape:
+                                    case Effect_Type.Objetos:
                                         lyr_borrar.LayerShapes.FaderCantidadShapes = binaryReader.ReadInt32();
                                         lyr_borrar.LayerShapes.FaderSizeXShapes = binaryReader.ReadInt32();
                                         lyr_borrar.LayerShapes.FaderSizeYShapes = binaryReader.ReadInt32();
@@ -642,7 +643,7 @@ namespace ALDEREX
                                         }
 
                                         break;
-                                    case Effect_Type.Gif:
+                                    case Effect_Type.CargarGif:
 
                                         lyr_borrar.LayerGif.Total_Capas_Gif = binaryReader.ReadInt32();
                                         lyr_borrar.LayerGif.Contador_Capas_Gif = binaryReader.ReadInt32();
@@ -679,7 +680,7 @@ namespace ALDEREX
                                         lyr_borrar.LayerGif.ColorImagenGif = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
 
                                         break;
-                                    case Effect_Type.Image:
+                                    case Effect_Type.CargarImagen:
                                         int imgLenghtImage = binaryReader.ReadInt32();
                                         ComprobarCantidad(binaryReader, imgLenghtImage, 1);
                                         byte[] imgReadImage = new byte[imgLenghtImage];
@@ -798,7 +799,7 @@ namespace ALDEREX
                                         }
                                         break;
 
-                                    case Effect_Type.Orbita:
+                                    case Effect_Type.Orbitando:
                                         lyr_borrar.LayerOrbita.Avance = binaryReader.ReadSingle();
                                         lyr_borrar.LayerOrbita.Banderaregresa = binaryReader.ReadBoolean();
                                         lyr_borrar.LayerOrbita.BanderaVaiven = binaryReader.ReadBoolean();
@@ -946,7 +947,7 @@ namespace ALDEREX
                                         }
                                         break;
 
-                                    case Effect_Type.Fan:
+                                    case Effect_Type.Ventilador:
 
                                         lyr_borrar.LayerFan.FaderGiroGrados = binaryReader.ReadInt32();
                                         lyr_borrar.LayerFan.FaderPosX = binaryReader.ReadInt32();
@@ -995,7 +996,7 @@ namespace ALDEREX
                                         }
                                         break;
 
-                                    case Effect_Type.StarField:
+                                    case Effect_Type.Estrellas:
 
                                         lyr_borrar.LayerStarField.FaderCantidad = binaryReader.ReadInt32();
                                         lyr_borrar.LayerStarField.FaderGiroGrados = binaryReader.ReadInt32();
@@ -1044,7 +1045,7 @@ namespace ALDEREX
                                         }
                                         break;
 
-                                    case Effect_Type.ObjetoZoom:
+                                    case Effect_Type.Acercamiento:
                                         lyr_borrar.LayerObjetoZoom.FaderCantidad = binaryReader.ReadInt32();
                                         lyr_borrar.LayerObjetoZoom.FaderGiroGrados = binaryReader.ReadInt32();
                                         lyr_borrar.LayerObjetoZoom.FaderSize = binaryReader.ReadInt32();
@@ -1104,7 +1105,7 @@ namespace ALDEREX
                                             case Effect_Type.Color:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerColor.Color = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
                                                 break;
-                                            case Effect_Type.CHDG:
+                                            case Effect_Type.ColorChange:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerChgd.Total_Change = binaryReader.ReadInt32();
 
                                                 int cntTotalTColorDeg3 = binaryReader.ReadInt32();
@@ -1116,7 +1117,7 @@ namespace ALDEREX
                                                     cnttcd3++;
                                                 }
                                                 break;
-                                            case Effect_Type.PWM:
+                                            case Effect_Type.ColorsFade:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerPWM.Total_PWM = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerPWM.Transition_Color = binaryReader.ReadByte();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerPWM.PWM_R1 = binaryReader.ReadInt32();
@@ -1164,7 +1165,7 @@ namespace ALDEREX
                                                 }
 
                                                 break;
-                                            case Effect_Type.Rain_BCI:
+                                            case Effect_Type.Rain:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerRain.PositionX = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerRain.PositionY = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerRain.Direction = (Numerador.BotonDireccion)binaryReader.ReadByte();
@@ -1207,7 +1208,7 @@ namespace ALDEREX
                                                     cntTColor3++;
                                                 }
                                                 break;
-                                            case Effect_Type.Texto:
+                                            case Effect_Type.RunningText:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerText.PosX_Texto = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerText.PosY_Texto = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerText.OffSet_X = binaryReader.ReadInt32();
@@ -1226,7 +1227,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerText.FaderFactorPWM = binaryReader.ReadInt32();
 
                                                 break;
-                                            case Effect_Type.Snake:
+                                            case Effect_Type.SnakeColor:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerSnake.Direction_Snake = (BotonDireccion)binaryReader.ReadByte();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerSnake.OffSetX_Snake = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerSnake.OffSetY_Snake = binaryReader.ReadInt32();
@@ -1248,7 +1249,7 @@ namespace ALDEREX
                                                     cntTSnake1++;
                                                 }
                                                 break;
-                                            case Effect_Type.Seno:
+                                            case Effect_Type.Senoide:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerSeno.Pitch = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerSeno.Height_Seno = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerSeno.With_Seno = binaryReader.ReadInt32();
@@ -1272,7 +1273,7 @@ namespace ALDEREX
                                                     cntTSeno1++;
                                                 }
                                                 break;
-                                            case Effect_Type.Ping:
+                                            case Effect_Type.Pongs:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerPings.Cantidad_Shapes = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerPings.Sel_Figura_Ping = (Numerador.FiguraType)binaryReader.ReadByte();
@@ -1331,7 +1332,7 @@ namespace ALDEREX
 
 
                                                break;
-                                            case Effect_Type.Eq:
+                                            case Effect_Type.EQ:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerEq.Pitch_Eq = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerEq.Height_Eq = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerEq.With_Eq = binaryReader.ReadInt32();
@@ -1342,7 +1343,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerEq.SizeY_Eq = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerEq.ColorTableEq = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
                                                 break;
-                                            case Effect_Type.Explosiones:
+                                            case Effect_Type.Explosion:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerExplo.Fader_Gravity = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerExplo.Fader_Particle_Length = binaryReader.ReadInt32();
@@ -1434,7 +1435,7 @@ namespace ALDEREX
 
 
                                                break;
-                                            case Effect_Type.Lines:
+                                            case Effect_Type.Lineas:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Lines = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerLines.FaderCantidad_Puntos = binaryReader.ReadInt32();
@@ -1526,7 +1527,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerVideo.RutaVideo = binaryReader.ReadString();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerVideo.AngType = (Numerador.AngleType)binaryReader.ReadByte();
                                                 break;
-                                            case Effect_Type.Shape:
+                                            case Effect_Type.Objetos:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerShapes.FaderCantidadShapes = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerShapes.FaderSizeXShapes = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerShapes.FaderSizeYShapes = binaryReader.ReadInt32();
@@ -1605,7 +1606,7 @@ namespace ALDEREX
                                                 }
 
                                                 break;
-                                            case Effect_Type.Gif:
+                                            case Effect_Type.CargarGif:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerGif.Total_Capas_Gif = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerGif.Contador_Capas_Gif = binaryReader.ReadInt32();
@@ -1642,7 +1643,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerGif.ColorImagenGif = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
 
                                                 break;
-                                            case Effect_Type.Image:
+                                            case Effect_Type.CargarImagen:
                                                 int imgLenghtImage3 = binaryReader.ReadInt32();
                                                 ComprobarCantidad(binaryReader, imgLenghtImage3, 1);
                                                 byte[] imgReadImage3 = new byte[imgLenghtImage3];
@@ -1760,7 +1761,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.Orbita:
+                                            case Effect_Type.Orbitando:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerOrbita.Avance = binaryReader.ReadSingle();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerOrbita.Banderaregresa = binaryReader.ReadBoolean();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerOrbita.BanderaVaiven = binaryReader.ReadBoolean();
@@ -1908,7 +1909,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.Fan:
+                                            case Effect_Type.Ventilador:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerFan.FaderGiroGrados = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerFan.FaderPosX = binaryReader.ReadInt32();
@@ -1957,7 +1958,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.StarField:
+                                            case Effect_Type.Estrellas:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerStarField.FaderCantidad = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerStarField.FaderGiroGrados = binaryReader.ReadInt32();
@@ -2006,7 +2007,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.ObjetoZoom:
+                                            case Effect_Type.Acercamiento:
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderCantidad = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderGiroGrados = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj1.LayerObjetoZoom.FaderSize = binaryReader.ReadInt32();
@@ -2054,7 +2055,7 @@ namespace ALDEREX
                                             case Effect_Type.Color:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerColor.Color = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
                                                 break;
-                                            case Effect_Type.CHDG:
+                                            case Effect_Type.ColorChange:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerChgd.Total_Change = binaryReader.ReadInt32();
 
                                                 int cntTotalTColorDeg2 = binaryReader.ReadInt32();
@@ -2066,7 +2067,7 @@ namespace ALDEREX
                                                     cnttcd2++;
                                                 }
                                                 break;
-                                            case Effect_Type.PWM:
+                                            case Effect_Type.ColorsFade:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerPWM.Total_PWM = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerPWM.Transition_Color = binaryReader.ReadByte();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerPWM.PWM_R1 = binaryReader.ReadInt32();
@@ -2114,7 +2115,7 @@ namespace ALDEREX
                                                 }
 
                                                 break;
-                                            case Effect_Type.Rain_BCI:
+                                            case Effect_Type.Rain:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerRain.PositionX = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerRain.PositionY = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerRain.Direction = (Numerador.BotonDireccion)binaryReader.ReadByte();
@@ -2157,7 +2158,7 @@ namespace ALDEREX
                                                     cntTColor2++;
                                                 }
                                                 break;
-                                            case Effect_Type.Texto:
+                                            case Effect_Type.RunningText:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerText.PosX_Texto = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerText.PosY_Texto = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerText.OffSet_X = binaryReader.ReadInt32();
@@ -2176,7 +2177,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerText.FaderFactorPWM = binaryReader.ReadInt32();
 
                                                 break;
-                                            case Effect_Type.Snake:
+                                            case Effect_Type.SnakeColor:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerSnake.Direction_Snake = (BotonDireccion)binaryReader.ReadByte();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerSnake.OffSetX_Snake = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerSnake.OffSetY_Snake = binaryReader.ReadInt32();
@@ -2198,7 +2199,7 @@ namespace ALDEREX
                                                     cntTSnake2++;
                                                 }
                                                 break;
-                                            case Effect_Type.Seno:
+                                            case Effect_Type.Senoide:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerSeno.Pitch = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerSeno.Height_Seno = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerSeno.With_Seno = binaryReader.ReadInt32();
@@ -2222,7 +2223,7 @@ namespace ALDEREX
                                                     cntTSeno2++;
                                                 }
                                                 break;
-                                            case Effect_Type.Ping:
+                                            case Effect_Type.Pongs:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerPings.Cantidad_Shapes = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerPings.Sel_Figura_Ping = (Numerador.FiguraType)binaryReader.ReadByte();
@@ -2281,7 +2282,7 @@ namespace ALDEREX
 
 
                                                 break;
-                                            case Effect_Type.Eq:
+                                            case Effect_Type.EQ:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerEq.Pitch_Eq = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerEq.Height_Eq = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerEq.With_Eq = binaryReader.ReadInt32();
@@ -2292,7 +2293,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerEq.SizeY_Eq = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerEq.ColorTableEq = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
                                                 break;
-                                            case Effect_Type.Explosiones:
+                                            case Effect_Type.Explosion:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerExplo.Fader_Gravity = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerExplo.Fader_Particle_Length = binaryReader.ReadInt32();
@@ -2384,7 +2385,7 @@ namespace ALDEREX
 
 
                                                 break;
-                                            case Effect_Type.Lines:
+                                            case Effect_Type.Lineas:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Lines = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerLines.FaderCantidad_Puntos = binaryReader.ReadInt32();
@@ -2476,7 +2477,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerVideo.RutaVideo = binaryReader.ReadString();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerVideo.AngType = (Numerador.AngleType)binaryReader.ReadByte();
                                                 break;
-                                            case Effect_Type.Shape:
+                                            case Effect_Type.Objetos:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerShapes.FaderCantidadShapes = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerShapes.FaderSizeXShapes = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerShapes.FaderSizeYShapes = binaryReader.ReadInt32();
@@ -2555,7 +2556,7 @@ namespace ALDEREX
                                                 }
 
                                                 break;
-                                            case Effect_Type.Gif:
+                                            case Effect_Type.CargarGif:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerGif.Total_Capas_Gif = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerGif.Contador_Capas_Gif = binaryReader.ReadInt32();
@@ -2592,7 +2593,7 @@ namespace ALDEREX
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerGif.ColorImagenGif = Color.FromArgb(binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte(), binaryReader.ReadByte());
 
                                                 break;
-                                            case Effect_Type.Image:
+                                            case Effect_Type.CargarImagen:
                                                 int imgLenghtImage2 = binaryReader.ReadInt32();
                                                 ComprobarCantidad(binaryReader, imgLenghtImage2, 1);
                                                 byte[] imgReadImage2 = new byte[imgLenghtImage2];
@@ -2710,7 +2711,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.Orbita:
+                                            case Effect_Type.Orbitando:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerOrbita.Avance = binaryReader.ReadSingle();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerOrbita.Banderaregresa = binaryReader.ReadBoolean();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerOrbita.BanderaVaiven = binaryReader.ReadBoolean();
@@ -2858,7 +2859,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.Fan:
+                                            case Effect_Type.Ventilador:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerFan.FaderGiroGrados = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerFan.FaderPosX = binaryReader.ReadInt32();
@@ -2907,7 +2908,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.StarField:
+                                            case Effect_Type.Estrellas:
 
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerStarField.FaderCantidad = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerStarField.FaderGiroGrados = binaryReader.ReadInt32();
@@ -2956,7 +2957,7 @@ namespace ALDEREX
                                                 }
                                                 break;
 
-                                            case Effect_Type.ObjetoZoom:
+                                            case Effect_Type.Acercamiento:
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderCantidad = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderGiroGrados = binaryReader.ReadInt32();
                                                 lyr_borrar.LayerAjedrez.LyrAj2.LayerObjetoZoom.FaderSize = binaryReader.ReadInt32();

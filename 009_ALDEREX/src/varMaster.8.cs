@@ -4,6 +4,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using static LAYERDATOS.Numerador;
+using EfxSenoRobot = LAYERROBOTICA.EfxSenoRobot;
+using EfxManualRobot = LAYERROBOTICA.EfxManualRobot;
+using EfxCuadroRobot = LAYERROBOTICA.EfxCuadroRobot;
+using EfxCirculoRobot = LAYERROBOTICA.EfxCirculoRobot;
 
 namespace ALDEREX
 {

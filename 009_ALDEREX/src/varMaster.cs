@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using ALVEREN;
 using LAYERDATOS;
+using Numerador = LAYERDATOS.Numerador;
 using PANTA_LAYER;
 using System.Windows.Forms;
 
