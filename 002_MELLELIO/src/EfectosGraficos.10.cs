@@ -94,28 +94,28 @@ namespace MELLELIO
                     // centre. It then flips or restarts the in/out drift according to TipoInOut.
                     if ((p[1].X - p[0].X + lyr.LayerOrbita.PosX) - (lyr.LayerOrbita.SizeX / 2) <= lyr.LayerOrbita.PosX - (GetMatrixWidth(lyr) / 2f) - (lyr.LayerOrbita.SizeX / 2))
                     {
-                        if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.INOUT)
+                        if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.Normal)
                         {
                             lyr.LayerOrbita.FactorAvance = 0.01f;
                             lyr.LayerOrbita.Avance = 0;
                         }
-                        else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.IN)
+                        else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.dentro)
                         {
                             lyr.LayerOrbita.FactorAvance = -0.01f;
                         }
-                        else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.OUT)
+                        else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.fuera)
                         {
                             lyr.LayerOrbita.FactorAvance = -0.01f;
                         }
                     }
                     else if (lyr.LayerOrbita.Avance < 0)
                     {
-                        if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.OUT)
+                        if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.fuera)
                         {
                             lyr.LayerOrbita.FactorAvance = -0.01f;
                             lyr.LayerOrbita.Avance = ((SWD / 2) - (ravio_max / 2)) / 2;
                         }
-                        else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.IN)
+                        else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.dentro)
                         {
                             lyr.LayerOrbita.FactorAvance = 0.01f;
                         }
@@ -193,28 +193,28 @@ namespace MELLELIO
                 int last = lyr.LayerOrbita.Cantidad.Count - 1;
                 if ((p[1].X - p[0].X + lyr.LayerOrbita.PosX) - (lyr.LayerOrbita.SizeX / 2) <= lyr.LayerOrbita.PosX - (GetMatrixWidth(lyr) / 2f) - (lyr.LayerOrbita.SizeX / 2))
                 {
-                    if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.INOUT)
+                    if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.Normal)
                     {
                         lyr.LayerOrbita.FactorAvance = 0.01f;
                         lyr.LayerOrbita.Avance = 0;
                     }
-                    else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.IN)
+                    else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.dentro)
                     {
                         lyr.LayerOrbita.FactorAvance = -0.01f;
                     }
-                    else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.OUT)
+                    else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.fuera)
                     {
                         lyr.LayerOrbita.FactorAvance = -0.01f;
                     }
                 }
                 else if (lyr.LayerOrbita.Avance < 0)
                 {
-                    if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.OUT)
+                    if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.fuera)
                     {
                         lyr.LayerOrbita.FactorAvance = -0.01f;
                         lyr.LayerOrbita.Avance = ((SWD/2) - (ravio_max / 2)) / 2;
                     }
-                    else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.IN)
+                    else if (lyr.LayerOrbita.TipoInOut == Numerador.TypeInout.dentro)
                     {
                         lyr.LayerOrbita.FactorAvance = 0.01f;
                     }
@@ -367,7 +367,7 @@ namespace MELLELIO
                     Color c2 = lyr.LayerFuego.ColorTable[0];
                     for (i = 0; i < lyr.LayerFuego.Resolucion; i++)
                     {
-                        clrs = ColorPWM(c3, c1, c2, LAYERDATOS.Numerador.TypeForm.COLOR);
+                        clrs = ColorPWM(c3, c1, c2, LAYERDATOS.Numerador.TypeForm.Fade);
                         lyr.LayerFuego.Palette[i] = RGBtoInt(clrs);
                         c3 += ratio;
                         // When c3 reaches 90, the current target colour becomes the new start and

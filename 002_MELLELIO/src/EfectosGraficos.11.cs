@@ -430,7 +430,7 @@ namespace MELLELIO
                     // never reaches it.
                     for (int i = 0; i < 255; i++)//en este modelo, i es el color
                     {
-                        clrs = ColorPWM(interpol, clr1, clr2, Numerador.TypeForm.cambia);
+                        clrs = ColorPWM(interpol, clr1, clr2, Numerador.TypeForm.Fade);
                         lyr.LayerPlasma.Palette[i] = RGBtoInt(clrs);
                         interpol = interpol + separacion;
                         // After each 90-unit blend the next pair of table colours starts, wrapping

@@ -277,7 +277,7 @@ public partial class EfectosGraficos
                     B = (byte)(lyr.LayerFan.Buffer[(int)u1, (int)v1]);
 
                     clrs = Color.FromArgb(R, G, B);
-                    SelectObjetoGral(g, clrs, (int)u1, (int)v1, (int)lyr.LayerFan.Sizex, (int)lyr.LayerFan.Sizey, LAYERDATOS.Numerador.FiguraType.rectangle);
+                    SelectObjetoGral(g, clrs, (int)u1, (int)v1, (int)lyr.LayerFan.Sizex, (int)lyr.LayerFan.Sizey, LAYERDATOS.Numerador.FiguraType.FillRectangulo);
                 }
             }
             // All animation state advances once per drawn frame, so the frame rate sets the

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using LAYERDATOS;
+using Estaticos = LAYERROBOTICA.Estaticos;
 using MELLELIO;
 
 namespace MELLELIO
@@ -68,7 +69,7 @@ namespace MELLELIO
                     // Speed is a percentage of a quarter of the travel axis. For example,
                     // FaderSpeed 50 across 64 columns gives 8 pixels per frame. The result is then
                     // clamped to at least 1.
-                    if (lyr.LayerEspacial.Direction == Numerador.BotonDireccion.Right || lyr.LayerEspacial.Direction == Numerador.BotonDireccion.Left)
+                    if (lyr.LayerEspacial.Direction == Numerador.BotonDireccion.Derecha || lyr.LayerEspacial.Direction == Numerador.BotonDireccion.Izquierda)
                         lyr.LayerEspacial.Speed = (int)((float)(lyr.LayerEspacial.FaderSpeed / 100f) * (GetMatrixWidth(lyr) / 4.0f));
                     else
                         lyr.LayerEspacial.Speed = (int)((float)(lyr.LayerEspacial.FaderSpeed / 100f) * (GetMatrixHeight(lyr) / 4.0f));
@@ -90,7 +91,7 @@ namespace MELLELIO
             lyr.GradosFigura = lyr.Fader_GiroFigura / 3.2f;
             switch (lyr.LayerEspacial.Direction)
             {
-                case Numerador.BotonDireccion.Right:
+                case Numerador.BotonDireccion.Derecha:
                     // The colour index restarts at 0 every frame, so shape i always gets the same
                     // colour. The index wraps at whichever is smaller, the colour count or the
                     // shape count.
@@ -126,7 +127,7 @@ namespace MELLELIO
                             lyr.LayerEspacial.posicion[i].X = -lyr.LayerEspacial.tamaño[i];
                     }
                     break;
-                case Numerador.BotonDireccion.Left:
+                case Numerador.BotonDireccion.Izquierda:
                     lyr.LayerEspacial.ContarColor = 0;
                     for (int i = 0; i < cantidad; i++)
                     {
@@ -154,7 +155,7 @@ namespace MELLELIO
                             lyr.LayerEspacial.posicion[i].X = width + lyr.LayerEspacial.tamaño[i];
                     }
                     break;
-                case Numerador.BotonDireccion.Down:
+                case Numerador.BotonDireccion.Abajo:
                     lyr.LayerEspacial.ContarColor = 0;
                     for (int i = 0; i < cantidad; i++)
                     {
@@ -183,7 +184,7 @@ namespace MELLELIO
 
                     }
                     break;
-                case Numerador.BotonDireccion.Up:
+                case Numerador.BotonDireccion.Arriba:
                     lyr.LayerEspacial.ContarColor = 0;
                     for (int i = 0; i < cantidad; i++)
                     {
@@ -388,7 +389,7 @@ namespace MELLELIO
                     // Pulse-wave form types use a 180-degree colour sweep and all others use 90.
                     // Factor is that sweep times the colour count, and it is also the palette
                     // length and the modulus for heights.
-                    if (lyr.LayerGotas.TypeForm <= Numerador.FiguraType.Vertical_PWV && lyr.LayerGotas.TypeForm >= Numerador.FiguraType.Horizontal_PWH)
+                    if (lyr.LayerGotas.TypeForm <= Numerador.TypeForm.Fade && lyr.LayerGotas.TypeForm >= Numerador.TypeForm.MinMaxMinS)
                         lyr.LayerGotas.GRADOS = 180;
                     else
                         lyr.LayerGotas.GRADOS = 90;
@@ -474,7 +475,7 @@ namespace MELLELIO
                         G = (byte)(lyr.LayerGotas.Buffer[p, kk] >> 8);
                         B = (byte)(lyr.LayerGotas.Buffer[p, kk]);
                         clrs = Color.FromArgb(R, G, B);
-                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.Rectangle, 1.0f, 0f, 0.5f, 0.5f);
+                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.FillRectangulo, 1.0f, 0f, 0.5f, 0.5f);
                     }
                 }
                 // Border cells are never written by the update or by drops. They stay 0 in both
@@ -487,7 +488,7 @@ namespace MELLELIO
                         G = (byte)(lyr.LayerGotas.Buffer[p, kk] >> 8);
                         B = (byte)(lyr.LayerGotas.Buffer[p, kk]);
                         clrs = Color.FromArgb(R, G, B);
-                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.Rectangle, 1.0f, 0f, 0.5f, 0.5f);
+                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.FillRectangulo, 1.0f, 0f, 0.5f, 0.5f);
                    
                 }
                 kk = height - 1;
@@ -499,7 +500,7 @@ namespace MELLELIO
                         G = (byte)(lyr.LayerGotas.Buffer[p, kk] >> 8);
                         B = (byte)(lyr.LayerGotas.Buffer[p, kk]);
                         clrs = Color.FromArgb(R, G, B);
-                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.Rectangle, 1.0f, 0f, 0.5f, 0.5f);
+                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.FillRectangulo, 1.0f, 0f, 0.5f, 0.5f);
                   
                 }
                 p = 0;
@@ -510,7 +511,7 @@ namespace MELLELIO
                         G = (byte)(lyr.LayerGotas.Buffer[p, kk] >> 8);
                         B = (byte)(lyr.LayerGotas.Buffer[p, kk]);
                         clrs = Color.FromArgb(R, G, B);
-                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.Rectangle, 1.0f, 0f, 0.5f, 0.5f);
+                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.FillRectangulo, 1.0f, 0f, 0.5f, 0.5f);
                    
                 }
                 p = width - 1;
@@ -522,7 +523,7 @@ namespace MELLELIO
                         G = (byte)(lyr.LayerGotas.Buffer[p, kk] >> 8);
                         B = (byte)(lyr.LayerGotas.Buffer[p, kk]);
                         clrs = Color.FromArgb(R, G, B);
-                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.Rectangle, 1.0f, 0f, 0.5f, 0.5f);
+                        SelectObjetoGral(g, clrs, p, kk, 1.0f, 1.0f, Numerador.FiguraType.FillRectangulo, 1.0f, 0f, 0.5f, 0.5f);
                   
                 }
                 // The swap makes this frame's result the current map for the next frame. The older

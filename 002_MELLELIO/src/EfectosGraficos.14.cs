@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using LAYERDATOS;
+using Estaticos = LAYERROBOTICA.Estaticos;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MELLELIO
@@ -434,7 +435,7 @@ namespace MELLELIO
 
                         clrs = Color.FromArgb((byte)R, (byte)G, (byte)B);
 
-                        SelectObjetoGral(g, clrs, x, y, lyr.LayerMetaBolas.Sizex + lyr.LayerMetaBolas.Pixel, lyr.LayerMetaBolas.Sizey + lyr.LayerMetaBolas.Pixel, Numerador.FiguraType.Rectangle, 1f ,0f, 0.5f, 0.5f);
+                        SelectObjetoGral(g, clrs, x, y, lyr.LayerMetaBolas.Sizex + lyr.LayerMetaBolas.Pixel, lyr.LayerMetaBolas.Sizey + lyr.LayerMetaBolas.Pixel, Numerador.FiguraType.FillRectangulo, 1f ,0f, 0.5f, 0.5f);
 
                     }
                 }

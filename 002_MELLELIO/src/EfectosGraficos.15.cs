@@ -10,7 +10,6 @@ using Effect_Type = LAYERDATOS.Numerador.Effect_Type;
 
 namespace MELLELIO
 {
-    [Serializable()]
     public partial class EfectosGraficos
     {
         /// <summary>
@@ -135,24 +134,24 @@ namespace MELLELIO
         {
             switch (lyr.TypeEffect)
             {
-                case Effect_Type.Fixed_Color:
+                case Effect_Type.Color:
                     EfectosGraficosAj.SolidColor(gDraw, lyr);
                     break;
 
-                case Effect_Type.Strobe_Light:
+                case Effect_Type.ColorChange:
                     EfectosGraficosAj.CambiarColor(gDraw, lyr);
 
                     break;
 
-                case Effect_Type.Change_color:
+                case Effect_Type.ColorsFade:
                     EfectosGraficosAj.FadeColors(gDraw, lyr);
                     break;
 
-                case Effect_Type.Wave:
+                case Effect_Type.Senoide:
                     EfectosGraficosAj.Draw_Grafica(gDraw, lyr);
                     break;
 
-                case Effect_Type.Ball:
+                case Effect_Type.Pongs:
                     EfectosGraficosAj.Draw_Ping_Pong(gDraw, lyr);
                     break;
 
@@ -164,23 +163,23 @@ namespace MELLELIO
                     // separate arguments instead of reading them from the layer itself.
                     EfectosGraficosAj.Draw_Scroll(gDraw, lyr, lyr.Size_X, lyr.Size_Y);
                     break;
-                case Effect_Type.Flocking:
+                case Effect_Type.Gusanos:
                     EfectosGraficosAj.Draw_Gusanos(gDraw, lyr);
                     break;
 
-                case Effect_Type.Boids:
+                case Effect_Type.Objetos:
                     EfectosGraficosAj.Draw_Objetos(gDraw, lyr);
                     break;
 
-                case Effect_Type.Hurricane:
+                case Effect_Type.Huracan:
                     EfectosGraficosAj.Draw_Huracan(gDraw, lyr);
                     break;
 
-                case Effect_Type.Snake:
+                case Effect_Type.SnakeColor:
                     EfectosGraficosAj.DrawSnake(gDraw, lyr);
                     break;
 
-                case Effect_Type.Text:
+                case Effect_Type.RunningText:
                     EfectosGraficosAj.DrawText(gDraw, lyr);
                     break;
 
@@ -188,15 +187,15 @@ namespace MELLELIO
                     EfectosGraficosAj.Draw_Radar(gDraw, lyr);
                     break;
 
-                case Effect_Type.Petal:
+                case Effect_Type.Petalos:
                     EfectosGraficosAj.Draw_Petalos(gDraw, lyr);
                     break;
 
-                case Effect_Type.SizeBoids:
+                case Effect_Type.ObjetosInOut:
                     EfectosGraficosAj.Draw_SizeObjetos(gDraw, lyr);
                     break;
 
-                case Effect_Type.Equalizer:
+                case Effect_Type.EQ:
                     EfectosGraficosAj.Draw_Eq(gDraw, lyr);
                     break;
 
@@ -204,19 +203,19 @@ namespace MELLELIO
                     EfectosGraficosAj.Draw_Explosions(gDraw, lyr);
                     break;
 
-                case Effect_Type.LinesRebote:
+                case Effect_Type.Lineas:
                     EfectosGraficosAj.Draw_LinesRebote(gDraw, lyr);
                     break;
 
-                case Effect_Type.Orbit:
+                case Effect_Type.Orbitando:
                     EfectosGraficosAj.Draw_Orbita(gDraw, lyr);
                     break;
 
-                case Effect_Type.Fire:
+                case Effect_Type.Fuego:
                     EfectosGraficosAj.DrawFuego(gDraw, lyr);
                     break;
 
-                case Effect_Type.Space:
+                case Effect_Type.Espacial:
                     EfectosGraficosAj.DrawEspacial(gDraw, lyr);
                     break;
 
@@ -224,21 +223,21 @@ namespace MELLELIO
                     EfectosGraficosAj.DrawPlasma(gDraw, lyr);
                     break;
 
-                case Effect_Type.FanSigns:
+                case Effect_Type.Ventilador:
                     EfectosGraficosAj.DrawFan(gDraw, lyr);
                     break;
 
-                case Effect_Type.FillRebote:
+                case Effect_Type.Rebotes:
                     EfectosGraficosAj.DrawRebotes(gDraw, lyr);
                     break;
 
-                case Effect_Type.Stars:
+                case Effect_Type.Estrellas:
                     EfectosGraficosAj.DrawStars(gDraw, lyr);
                     break;
-                case Effect_Type.Drops:
+                case Effect_Type.Gotas:
                     EfectosGraficosAj.DrawGotas(gDraw, lyr);
                     break;
-                case Effect_Type.Mesh:
+                case Effect_Type.MetaBolas:
                     EfectosGraficosAj.DrawMeta(gDraw, lyr);
                     break;
 
@@ -246,15 +245,15 @@ namespace MELLELIO
                     EfectosGraficosAj.DrawSatelite(gDraw, lyr);
                     break;
 
-                case Effect_Type.Rotation:
+                case Effect_Type.Rotacion:
                     EfectosGraficosAj.DrawRotacion(gDraw, lyr);
                     break;
 
-                case Effect_Type.Closeup:
+                case Effect_Type.Acercamiento:
                     EfectosGraficosAj.DrawAcercamiento(gDraw, lyr);
                     break;
 
-                case Effect_Type.Fill:
+                case Effect_Type.Relleno:
                     EfectosGraficosAj.DrawRelleno(gDraw, lyr);
                     break;
             }
@@ -269,24 +268,24 @@ namespace MELLELIO
         {
             switch (lyr.TypeEffect)
             {
-                case Effect_Type.Fixed_Color:
+                case Effect_Type.Color:
                     EfectosGraficosAj.SolidColor(gDraw, lyr);
                     break;
 
-                case Effect_Type.Strobe_Light:
+                case Effect_Type.ColorChange:
                     EfectosGraficosAj.CambiarColor(gDraw, lyr);
 
                     break;
 
-                case Effect_Type.Change_color:
+                case Effect_Type.ColorsFade:
                     EfectosGraficosAj.FadeColors(gDraw, lyr);
                     break;
 
-                case Effect_Type.Wave:
+                case Effect_Type.Senoide:
                     EfectosGraficosAj.Draw_Grafica(gDraw, lyr);
                     break;
 
-                case Effect_Type.Ball:
+                case Effect_Type.Pongs:
                     EfectosGraficosAj.Draw_Ping_Pong(gDraw, lyr);
                     break;
 
@@ -296,23 +295,23 @@ namespace MELLELIO
                 case Effect_Type.Scroll:
                     EfectosGraficosAj.Draw_Scroll(gDraw, lyr, lyr.Size_X, lyr.Size_Y);
                     break;
-                case Effect_Type.Flocking:
+                case Effect_Type.Gusanos:
                     EfectosGraficosAj.Draw_Gusanos(gDraw, lyr);
                     break;
 
-                case Effect_Type.Boids:
+                case Effect_Type.Objetos:
                     EfectosGraficosAj.Draw_Objetos(gDraw, lyr);
                     break;
 
-                case Effect_Type.Hurricane:
+                case Effect_Type.Huracan:
                     EfectosGraficosAj.Draw_Huracan(gDraw, lyr);
                     break;
 
-                case Effect_Type.Snake:
+                case Effect_Type.SnakeColor:
                     EfectosGraficosAj.DrawSnake(gDraw, lyr);
                     break;
 
-                case Effect_Type.Text:
+                case Effect_Type.RunningText:
                     EfectosGraficosAj.DrawText(gDraw, lyr);
                     break;
 
@@ -320,15 +319,15 @@ namespace MELLELIO
                     EfectosGraficosAj.Draw_Radar(gDraw, lyr);
                     break;
 
-                case Effect_Type.Petal:
+                case Effect_Type.Petalos:
                     EfectosGraficosAj.Draw_Petalos(gDraw, lyr);
                     break;
 
-                case Effect_Type.SizeBoids:
+                case Effect_Type.ObjetosInOut:
                     EfectosGraficosAj.Draw_SizeObjetos(gDraw, lyr);
                     break;
 
-                case Effect_Type.Equalizer:
+                case Effect_Type.EQ:
                     EfectosGraficosAj.Draw_Eq(gDraw, lyr);
                     break;
 
@@ -336,19 +335,19 @@ namespace MELLELIO
                     EfectosGraficosAj.Draw_Explosions(gDraw, lyr);
                     break;
 
-                case Effect_Type.LinesRebote:
+                case Effect_Type.Lineas:
                     EfectosGraficosAj.Draw_LinesRebote(gDraw, lyr);
                     break;
 
-                case Effect_Type.Orbit:
+                case Effect_Type.Orbitando:
                     EfectosGraficosAj.Draw_Orbita(gDraw, lyr);
                     break;
 
-                case Effect_Type.Fire:
+                case Effect_Type.Fuego:
                     EfectosGraficosAj.DrawFuego(gDraw, lyr);
                     break;
 
-                case Effect_Type.Space:
+                case Effect_Type.Espacial:
                     EfectosGraficosAj.DrawEspacial(gDraw, lyr);
                     break;
 
@@ -356,21 +355,21 @@ namespace MELLELIO
                     EfectosGraficosAj.DrawPlasma(gDraw, lyr);
                     break;
 
-                case Effect_Type.FanSigns:
+                case Effect_Type.Ventilador:
                     EfectosGraficosAj.DrawFan(gDraw, lyr);
                     break;
 
-                case Effect_Type.FillRebote:
+                case Effect_Type.Rebotes:
                     EfectosGraficosAj.DrawRebotes(gDraw, lyr);
                     break;
 
-                case Effect_Type.Stars:
+                case Effect_Type.Estrellas:
                     EfectosGraficosAj.DrawStars(gDraw, lyr);
                     break;
-                case Effect_Type.Drops:
+                case Effect_Type.Gotas:
                     EfectosGraficosAj.DrawGotas(gDraw, lyr);
                     break;
-                case Effect_Type.Mesh:
+                case Effect_Type.MetaBolas:
                     EfectosGraficosAj.DrawMeta(gDraw, lyr);
                     break;
 
@@ -378,15 +377,15 @@ namespace MELLELIO
                     EfectosGraficosAj.DrawSatelite(gDraw, lyr);
                     break;
 
-                case Effect_Type.Rotation:
+                case Effect_Type.Rotacion:
                     EfectosGraficosAj.DrawRotacion(gDraw, lyr);
                     break;
 
-                case Effect_Type.Closeup:
+                case Effect_Type.Acercamiento:
                     EfectosGraficosAj.DrawAcercamiento(gDraw, lyr);
                     break;
 
-                case Effect_Type.Fill:
+                case Effect_Type.Relleno:
                     EfectosGraficosAj.DrawRelleno(gDraw, lyr);
                     break;
             }

@@ -27,7 +27,7 @@ namespace MELLELIO
                 #region ESCOGE LA DIRECCION =================================
 
                 //De Izquiedar a Derecha 
-                case Numerador.BotonDireccion.Izquierda_Derecha:
+                case Numerador.BotonDireccion.Derecha:
 
                     // Spreads FrecuenciaSeno over half the matrix height. FrecuenciaSeno 4 on a
                     // height of 32 gives angle 0.25, so each row adds 0.05 rad to the phase.
@@ -107,7 +107,7 @@ namespace MELLELIO
                     break;
 
                 // De Derecha a Izquierda 
-                case Numerador.BotonDireccion.Derecha_Izquierda:
+                case Numerador.BotonDireccion.Izquierda:
 
                     angle = Convert.ToSingle(lyr.LayerSeno.FrecuenciaSeno / (GetMatrixHeight(lyr) / 2.0f));
                     lyr.LayerSeno.Contar_Color_Seno = 0;
@@ -171,7 +171,7 @@ namespace MELLELIO
                     break;
 
                 // De Abajo hacia Arriba
-                case Numerador.BotonDireccion.Abajo_Arriba:
+                case Numerador.BotonDireccion.Arriba:
 
                     // For vertical travel the frequency is spread over half the width, because i
                     // now steps across columns.
@@ -241,7 +241,7 @@ namespace MELLELIO
                     break;
 
                 // De Arriba hacia Abajo
-                case Numerador.BotonDireccion.Arriba_Abajo:
+                case Numerador.BotonDireccion.Abajo:
 
                     x = (float)(lyr.LayerSeno.PromedioWith_Seno / 2.0f);
                     lyr.LayerSeno.Contar_Color_Seno = 0;
@@ -328,7 +328,7 @@ namespace MELLELIO
                         #region Selecciona la Dirección ==================================
 
                         // Ecualizador Normal
-                        case Numerador.BotonDireccion.Izquierda_Derecha:
+                        case Numerador.BotonDireccion.Derecha:
 
                             #region Ecualizador Izquierda Derecha Normal
                             // Height_Eq and With_Eq are percentages of the matrix. Height_Eq 50 on
@@ -361,7 +361,7 @@ namespace MELLELIO
                             break;
 
                         // Ecualizador Invertido
-                        case Numerador.BotonDireccion.Derecha_Izquierda:
+                        case Numerador.BotonDireccion.Izquierda:
 
                             #region Ecualizador Izquierda Derecha Invertido
                             Hi = (int)((lyr.LayerEq.Height_Eq / 100.0f) * GetMatrixHeight(lyr));
@@ -393,7 +393,7 @@ namespace MELLELIO
                             break;
 
                         // De Abajo Hacia Arriba
-                        case Numerador.BotonDireccion.Abajo_Arriba:
+                        case Numerador.BotonDireccion.Arriba:
 
                             #region Ecualizador Abajo Arriba Normal
                             // For vertical directions the percentages swap axes. Bar length is
@@ -425,7 +425,7 @@ namespace MELLELIO
                             break;
 
                         //Ecualizador Invertido
-                        case Numerador.BotonDireccion.Arriba_Abajo:
+                        case Numerador.BotonDireccion.Abajo:
 
                             #region Ecualizador Abajo Arriba Invertido
                             Hi = (int)((lyr.LayerEq.Height_Eq / 100.0f) * GetMatrixWidth(lyr));

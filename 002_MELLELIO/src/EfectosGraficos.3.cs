@@ -259,27 +259,27 @@ namespace MELLELIO
             Color _colorResult = Color.Black;
             switch (Typeform)
             {
-                case Numerador.TypeForm.Coseno:
+                case Numerador.TypeForm.MaxMinS:
                     factor = (float)System.Math.Cos((Grados * System.Math.PI) / 180);
                     factor = Factor(factor);
                     _colorResult = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.Seno:
+                case Numerador.TypeForm.MinMaxS:
                     factor = (float)System.Math.Sin((Grados * System.Math.PI) / 180);
                     factor = Factor(factor);
                     _colorResult = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.Coseno_Invertido:
+                case Numerador.TypeForm.MaxMinMaxS:
                     factor = (float)System.Math.Cos((Grados * System.Math.PI) / 180);
                     factor = Factor(factor);
                     _colorResult = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.Seno_Invertido:
+                case Numerador.TypeForm.MinMaxMinS:
                     factor = (float)System.Math.Sin((Grados * System.Math.PI) / 180);
                     factor = Factor(factor);
                     _colorResult = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.Tanguente:
+                case Numerador.TypeForm.MaxMaxMinT:
                     factor = (float)System.Math.Tan((Grados * System.Math.PI) / 180);
                     // Tangent is 0 at 0 and 180 degrees; forcing it to 1 gives full brightness
                     // there, because Factor multiplies by 255 again and ColorAtenuacion clamps the
@@ -292,7 +292,7 @@ namespace MELLELIO
                     factor = Factor(factor);
                     _colorResult = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.coseno_seno_adicion:
+                case Numerador.TypeForm.Fade:
                     factor = (float)System.Math.Cos((Grados * System.Math.PI) / 180);
                     factor = Factor(factor);
                     color1 = ColorAtenuacion(color1, (int)factor);
@@ -303,7 +303,7 @@ namespace MELLELIO
 
                     _colorResult = ColorResultante(color1, color2);
                     break;
-                case Numerador.TypeForm.Coseno_Seno_Mixeo:
+                case Numerador.TypeForm.Mix:
                     // Unlike the other modes, neither factor is passed through Factor, so negative
                     // cosine or sine values reach ColorAtenuacion as negative numbers and its
                     // channels clamp to 0 instead of mirroring.
@@ -321,17 +321,17 @@ namespace MELLELIO
         {
             switch (lyr.LayerScroll.TypeForm)
             {
-                case Numerador.TypeForm.Seno:
+                case Numerador.TypeForm.MinMaxS:
                     break;
-                case Numerador.TypeForm.Coseno:
+                case Numerador.TypeForm.MaxMinS:
                     break;
-                case Numerador.TypeForm.Coseno_Invertido:
+                case Numerador.TypeForm.MaxMinMaxS:
                     break;
-                case Numerador.TypeForm.Seno_Invertido:
+                case Numerador.TypeForm.MinMaxMinS:
                     break;
-                case Numerador.TypeForm.Tanguente:
+                case Numerador.TypeForm.MaxMaxMinT:
                     break;
-                case Numerador.TypeForm.coseno_seno_adicion:
+                case Numerador.TypeForm.Fade:
                     break;
 
             }

@@ -211,31 +211,31 @@ namespace MELLELIO
                              // of Avance2, which sets which way the pattern scrolls.
                              switch ( (Numerador.BotonDireccion)lyr.LayerScroll.Direction)
                              {
-		                        case Numerador.BotonDireccion.SENOIDAL_LINEAL_ARRIBA:
+		                        case Numerador.BotonDireccion.CirculoDentro:
                                         if (lyr.LayerScroll.Rotar != 0f)
                                           scr = (int)Math.Floor(radial(x, y, lyr.LayerScroll.Avance2, (PixelX - T) / 2f + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (PixelY - SX) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom));
                                         else
                                           scr = (int)Math.Floor(radial(x, y, lyr.LayerScroll.Avance2, (PixelX - T) / 2f, (PixelY - SX) / 2, lyr.LayerScroll.Zoom));
 				                        break;
-                                    case Numerador.BotonDireccion.SENOIDAL_LINEAL_ABAJO:
+                                    case Numerador.BotonDireccion.CirculoFuera:
                                         if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)Math.Floor(radial(x, y, -lyr.LayerScroll.Avance2, (PixelX - T) / 2f + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), PixelY / 2f + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom));
                                         else
                                             scr = (int)Math.Floor(radial(x, y, -lyr.LayerScroll.Avance2, (PixelX - T) / 2f, (PixelY - SX) / 2, lyr.LayerScroll.Zoom));
 				                        break;
-                                    case Numerador.BotonDireccion.SENOIDAL_CHEBYSHEV_ARRIBA:
+                                    case Numerador.BotonDireccion.CuadroDentro:
                                         if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)Chebyshev(x, y, lyr.LayerScroll.Avance2, (PixelX - T) / 2f + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (PixelY - SX) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
                                         else
                                             scr = (int)Chebyshev(x, y, lyr.LayerScroll.Avance2, (PixelX - T) / 2f, (PixelY - SX) / 2, lyr.LayerScroll.Zoom);
 				                        break;
-                                    case Numerador.BotonDireccion.SENOIDAL_CHEBYSHEV_ABAJO:
+                                    case Numerador.BotonDireccion.CuadroFuera:
                                         if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)Chebyshev(x, y, -lyr.LayerScroll.Avance2, (PixelX - T) / 2f + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (PixelY - SX) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
                                         else
                                             scr = (int)Chebyshev(x, y, -lyr.LayerScroll.Avance2, (PixelX - T) / 2f, (PixelY - SX) / 2, lyr.LayerScroll.Zoom);
 				                        break;
-                                    case Numerador.BotonDireccion.SENOIDAL_CHEBYSHEV_IZQUIERDA:
+                                    case Numerador.BotonDireccion.RectDentro:
                                         if (lyr.LayerScroll.Rotar != 0f)
                                         {
                                             // On portrait layers x is stretched by FactorRect; on
@@ -255,7 +255,7 @@ namespace MELLELIO
                                                  scr = (int)Chebyshev(x, y * lyr.LayerScroll.FactorRect, lyr.LayerScroll.Avance2, (PixelX - T) / 2f, lyr.LayerScroll.FactorRect * (PixelY - SX) / 2, lyr.LayerScroll.Zoom);
                                         }
 				                        break;
-                                    case Numerador.BotonDireccion.SENOIDAL_CHEBYSHEV_DERECHA:
+                                    case Numerador.BotonDireccion.RectFuera:
                                         if (lyr.LayerScroll.Rotar != 0f)
                                         {
                                             if (PixelY > PixelX)
@@ -271,19 +271,19 @@ namespace MELLELIO
                                                 scr = (int)Chebyshev(x, y * lyr.LayerScroll.FactorRect, -lyr.LayerScroll.Avance2, (PixelX - T) / 2f, lyr.LayerScroll.FactorRect * (PixelY - SX) / 2, lyr.LayerScroll.Zoom);
                                         }
 				                        break;
-		                        case Numerador.BotonDireccion.MANHATTAN_DIAGONAL_ARRIBA:
+		                        case Numerador.BotonDireccion.DiamanteDentro:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)function_Manhattan(x, y, lyr.LayerScroll.Avance2, (PixelX - T) / 2 + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (PixelY - SX) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)function_Manhattan(x, y, lyr.LayerScroll.Avance2, (PixelX - T) / 2, (PixelY - SX) / 2, lyr.LayerScroll.Zoom);
 					                    break;
-                                     case Numerador.BotonDireccion.MANHATTAN_DIAGONAL_ABAJO:
+                                     case Numerador.BotonDireccion.DiamanteFuera:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)function_Manhattan(x, y, -lyr.LayerScroll.Avance2, (PixelX - T) / 2 + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (PixelY - SX) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)function_Manhattan(x, y, -lyr.LayerScroll.Avance2, (PixelX - T) / 2, (PixelY - SX) / 2, lyr.LayerScroll.Zoom);
 					                    break;
-                                     case Numerador.BotonDireccion.CORAZON_ARRIBA:
+                                     case Numerador.BotonDireccion.CorazonDentro:
 					                        // The heart distance is x² + (y - 0.53·PixelY +
 					                        // (x²)^Forma)², divided by FactorCorazon² and a zoom
 					                        // term. The 0.53 places the heart a little below the
@@ -297,14 +297,14 @@ namespace MELLELIO
 					                        // inward as Avance2 grows.
 					                        scr = (int)Math.Abs(Math.Floor(r + lyr.LayerScroll.Avance2));
 					                        break;
-                                    case Numerador.BotonDireccion.CORAZON_ABAJO:
+                                    case Numerador.BotonDireccion.CorazonFuera:
 					                        if (lyr.LayerScroll.Rotar != 0f)
 						                        r = ((x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) + (float)(Math.Pow(((y - PixelY * 0.53f) - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)) + Math.Pow((x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))),lyr.LayerScroll.Forma)), 2))) / (lyr.LayerScroll.FactorCorazon * lyr.LayerScroll.FactorCorazon * (32 - lyr.LayerScroll.Zoom * lyr.LayerScroll.FactorCorazon2));
 					                        else
 						                        r = ((x - (PixelX - T) / 2f) * (x - (PixelX - T) / 2f) + (float)(Math.Pow(((y - PixelY * 0.53f) + Math.Pow((x - (PixelX - T) / 2f) * (x - (PixelX - T) / 2f),lyr.LayerScroll.Forma)), 2))) / (lyr.LayerScroll.FactorCorazon * lyr.LayerScroll.FactorCorazon * (32 - lyr.LayerScroll.Zoom * lyr.LayerScroll.FactorCorazon2));
 					                        scr = (int)Math.Abs(Math.Floor(r - lyr.LayerScroll.Avance2));
 					                        break;
-		                        case Numerador.BotonDireccion.CHEBYSHEV_FORMA_ARRIBA:
+		                        case Numerador.BotonDireccion.CruzDentro:
 					                    if (lyr.LayerScroll.Rotar != 0f)
 						                    r = (float)(lyr.LayerScroll.Zoom * Math.Abs(Math.Pow(Math.Abs(lyr.LayerScroll.Forma * 5 * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) - lyr.LayerScroll.Forma * 5 * (y - (PixelY - SX) / 2f - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) * (y - (PixelY - SX) / 2f - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)))),lyr.LayerScroll.Forma)));
 					                    else
@@ -312,7 +312,7 @@ namespace MELLELIO
 
 					                    scr = (int)Math.Floor(Math.Abs(r + lyr.LayerScroll.Avance2));
 					                    break;
-                                    case Numerador.BotonDireccion.CHEBYSHEV_FORMA_ABAJO:
+                                    case Numerador.BotonDireccion.CruzFuera:
 					                    if (lyr.LayerScroll.Rotar != 0f)
 						                    r = (float)(lyr.LayerScroll.Zoom * Math.Abs(Math.Pow(Math.Abs(lyr.LayerScroll.Forma * 5 * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) - lyr.LayerScroll.Forma * 5 * (y - (PixelY - SX) / 2f - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) * (y - (PixelY - SX) / 2f - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)))),lyr.LayerScroll.Forma)));
 					                    else
@@ -320,55 +320,55 @@ namespace MELLELIO
 
 					                    scr = (int)Math.Floor(Math.Abs(r - lyr.LayerScroll.Avance2));
 					                    break;
-                                    case Numerador.BotonDireccion.LINEAL_ARRIBA:
+                                    case Numerador.BotonDireccion.Izquierda:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 1, 0, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-                                    case Numerador.BotonDireccion.LINEAL_ABAJO:
+                                    case Numerador.BotonDireccion.Derecha:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 1, 0, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-		                        case Numerador.BotonDireccion.LINEAL_DERECHA:
+		                        case Numerador.BotonDireccion.Arriba:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 0, 1, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-                                    case Numerador.BotonDireccion.LINEAL_IZQUIERDA:
+                                    case Numerador.BotonDireccion.Abajo:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 0, 1, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-                                    case Numerador.BotonDireccion.LINEAL_DIAGONAL_ARRIBA:
+                                    case Numerador.BotonDireccion.ArribaIzq:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 1, 1, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-                                    case Numerador.BotonDireccion.LINEAL_DIAGONAL_ABAJO:
+                                    case Numerador.BotonDireccion.AbajoDer:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 1, 1, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-                                    case Numerador.BotonDireccion.LINEAL_DIAGONAL_IZQUIERDA:
+                                    case Numerador.BotonDireccion.AbajaIzq:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 1, -1, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-                                    case Numerador.BotonDireccion.LINEAL_DIAGONAL_DERECHA:
+                                    case Numerador.BotonDireccion.ArribaDer:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             scr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    else
                                             scr = (int)funcionLinea(x, y, 1, -1, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
 					                    break;
-                                    case Numerador.BotonDireccion.FLOWER_ARRIBA:
+                                    case Numerador.BotonDireccion.VerLinDentro:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             r = (float)(Math.Abs(x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)) + Math.Abs(Math.Pow((x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))), 0)))) * lyr.LayerScroll.Zoom;
 					                    else
@@ -376,7 +376,7 @@ namespace MELLELIO
 
 					                    scr = (int)Math.Abs(Math.Floor((r + lyr.LayerScroll.Avance2)));
 					                    break;
-                                    case Numerador.BotonDireccion.FLOWER_ABAJO:
+                                    case Numerador.BotonDireccion.VerLinFuera:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             r = (float)(Math.Abs(x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)) + Math.Abs(Math.Pow((x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))), 0)))) * lyr.LayerScroll.Zoom;
 
@@ -385,7 +385,7 @@ namespace MELLELIO
 
 					                    scr = (int)Math.Abs(Math.Floor((r - lyr.LayerScroll.Avance2)));
 					                    break;
-                                    case Numerador.BotonDireccion.FLOWER_IZQUIERDA:
+                                    case Numerador.BotonDireccion.HorLinDentro:
 					                    if (lyr.LayerScroll.Rotar != 0f)
                                             r = (float)(Math.Abs(y - (PixelY - SX) / 2f - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)) + Math.Abs(Math.Pow((x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))), 0)))) * lyr.LayerScroll.Zoom;
 					                    else
@@ -393,7 +393,7 @@ namespace MELLELIO
 
 					                    scr = (int)Math.Abs(Math.Floor((r + lyr.LayerScroll.Avance2)));
 					                    break;
-                                    case Numerador.BotonDireccion.FLOWER_DERECHA:
+                                    case Numerador.BotonDireccion.HorlinFuera:
                                         if (lyr.LayerScroll.Rotar != 0f)
                                             r = (float)(Math.Abs(y - (PixelY - SX) / 2f - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)) + Math.Abs(Math.Pow((x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (PixelX - T) / 2f - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))), 0)))) * lyr.LayerScroll.Zoom;
                                         else
@@ -402,7 +402,7 @@ namespace MELLELIO
                                         scr = (int)Math.Abs(Math.Floor((r - lyr.LayerScroll.Avance2)));
 
 					                    break;
-                                    case Numerador.BotonDireccion.SENOIDAL:
+                                    case Numerador.BotonDireccion.CircDentroFuera:
 					                    if (lyr.LayerScroll.Rotar != 0f)
 						                    scr = (int)(128 + 128 * Math.Sin(Math.Sqrt(((x - (PixelX - T) / 2f + ((float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)))) * (x - (PixelX - T) / 2f + ((float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)))) + (y - (PixelY - SX) / 2f + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) * (y - (PixelY - SX) / 2f + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))))) / lyr.LayerScroll.Zoom) + lyr.LayerScroll.Avance2);
 					                    else
@@ -422,7 +422,7 @@ namespace MELLELIO
 				    clrs = Color.FromArgb(R, G, B);
                     // Each cell is filled as a square of size plus gap, with its top-left corner
                     // at x, y.
-                    SelectObjetoGral(g, clrs, x, y, (lyr.LayerScroll.Sizex + lyr.LayerScroll.Pixel), (lyr.LayerScroll.Sizey + lyr.LayerScroll.Pixel), Numerador.FiguraType.CUADRADO, 1, 0, x + lyr.LayerScroll.Sizex, y + lyr.LayerScroll.Sizey); 
+                    SelectObjetoGral(g, clrs, x, y, (lyr.LayerScroll.Sizex + lyr.LayerScroll.Pixel), (lyr.LayerScroll.Sizey + lyr.LayerScroll.Pixel), Numerador.FiguraType.FillRectangulo, 1, 0, x + lyr.LayerScroll.Sizex, y + lyr.LayerScroll.Sizey); 
 		
 		    }
 	    }

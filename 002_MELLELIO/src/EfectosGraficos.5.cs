@@ -106,7 +106,7 @@ namespace MELLELIO
                     // from 0 to about 0.8, which gives a radius growing faster than linear toward
                     // the outer end.
                     Fator = (float)Math.Tan((double)(Fx)) * hp;
-                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd._2D)
+                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
                     {
                         //Coordenada 1
                         Lines[1].X = ((0.5f + lyr.LayerHuracan.Radio) * (float)(Fator)) * ((float)(Math.Cos((lyr.LayerHuracan.Cantidad[c2] + Fy) * Math.PI / 180)));
@@ -134,7 +134,7 @@ namespace MELLELIO
                             Lines[2].Y = Lines[2].X * (float)Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180) + Lines[2].Y * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180);
                         }
                     } // 2D
-                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd._3D)
+                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)
                     {
                         //Coordenada 1                        
                         Lines[1].X = ((1 + lyr.LayerHuracan.Radio) * (float)(Fator)) * ((float)(Math.Cos((Fy) * Math.PI / 180)));
@@ -145,7 +145,7 @@ namespace MELLELIO
                         Lines[2].X += lyr.LayerHuracan.PosX;
                         Lines[2].Y += lyr.LayerHuracan.PosY;
                     } // 3D
-                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Mix)
+                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdy)
                     {
                         //Coordenada 1                        
                         Lines[1].X = ((1 + lyr.LayerHuracan.Radio) * (float)(Fator)) * ((float)(Math.Cos((lyr.LayerHuracan.Cantidad[c2] + Fy) * Math.PI / 180)));
@@ -182,7 +182,7 @@ namespace MELLELIO
                     BrochaDibujo = new SolidBrush(lyr.LayerHuracan.ColorTableHuracan[lyr.LayerHuracan.Counter_Color]);
                     // 2D only fills the band. The other views also outline it so thin bands stay
                     // visible.
-                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd._2D)
+                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
                     {
                         g.FillPolygon(BrochaDibujo, Lines);
                     }
@@ -380,21 +380,21 @@ namespace MELLELIO
                     // Warm-up steps. Here the radius may go as low as 1 − ceil(PromedioGrueso/2).
                     // PromedioGrueso 5 gives ceil(2.5) = 3, so the floor is −2, which lets the
                     // thick stroke close fully before the shape grows again.
-                    lyr.LayerObjetosInOut.RadioObjetos += (float)(lyr.LayerObjetosInOut.StepObjetos);
+                    lyr.LayerObjetosInOut.RadioObjetos += (int)(float)(lyr.LayerObjetosInOut.StepObjetos);
                     if (lyr.LayerObjetosInOut.RadioObjetos >= CueRad)
                     {
                         lyr.LayerObjetosInOut.RadioObjetos = CueRad;
                         // At the top the step flips negative and the colour index advances,
                         // wrapping at Total_ColorInOut.
-                        lyr.LayerObjetosInOut.StepObjetos = (float)-lyr.LayerObjetosInOut.Step_Promedio;
+                        lyr.LayerObjetosInOut.StepObjetos = (int)(float)-lyr.LayerObjetosInOut.Step_Promedio;
                         lyr.LayerObjetosInOut.ContarColorObjetos_InOut += 1;
                         if (!(lyr.LayerObjetosInOut.ContarColorObjetos_InOut < lyr.LayerObjetosInOut.Total_ColorInOut))
                             lyr.LayerObjetosInOut.ContarColorObjetos_InOut = 0;
                     }
                     else if (lyr.LayerObjetosInOut.RadioObjetos <= -Math.Ceiling(lyr.LayerObjetosInOut.PromedioGrueso / 2f) + 1)
                     {
-                        lyr.LayerObjetosInOut.RadioObjetos = (float)-(int)Math.Ceiling(lyr.LayerObjetosInOut.PromedioGrueso / 2f) + 1;
-                        lyr.LayerObjetosInOut.StepObjetos = (float)lyr.LayerObjetosInOut.Step_Promedio;
+                        lyr.LayerObjetosInOut.RadioObjetos = (int)((float)-(int)Math.Ceiling(lyr.LayerObjetosInOut.PromedioGrueso / 2f) + 1);
+                        lyr.LayerObjetosInOut.StepObjetos = (int)(float)lyr.LayerObjetosInOut.Step_Promedio;
                     }
                 }//Pasos   
                 // x = centre − Pad − R/2 + PadWith, which keeps the R-sized shape centred as R
@@ -404,11 +404,11 @@ namespace MELLELIO
                     GetMatrixHeight(lyr) / 2.0f - PadY + (lyr.LayerObjetosInOut.RadioObjetos / 2.0f) - (lyr.LayerObjetosInOut.RadioObjetos - PadHeight),
                     lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.Sel_Figura_InOut,
                     (float)lyr.LayerObjetosInOut.PromedioGrueso, lyr.GradosGiroFigura, GetMatrixWidth(lyr) / 2.0f, GetMatrixHeight(lyr) / 2.0f);              
-                lyr.LayerObjetosInOut.RadioObjetos += (float)(lyr.LayerObjetosInOut.StepObjetos);
+                lyr.LayerObjetosInOut.RadioObjetos += (int)(float)(lyr.LayerObjetosInOut.StepObjetos);
                 if (lyr.LayerObjetosInOut.RadioObjetos >= CueRad)
                 {
                     lyr.LayerObjetosInOut.RadioObjetos = CueRad;
-                    lyr.LayerObjetosInOut.StepObjetos = (float)-lyr.LayerObjetosInOut.Step_Promedio;
+                    lyr.LayerObjetosInOut.StepObjetos = (int)(float)-lyr.LayerObjetosInOut.Step_Promedio;
                     lyr.LayerObjetosInOut.ContarColorObjetos_InOut += 1;
                     if (!(lyr.LayerObjetosInOut.ContarColorObjetos_InOut < lyr.LayerObjetosInOut.Total_ColorInOut))
                         lyr.LayerObjetosInOut.ContarColorObjetos_InOut = 0;
@@ -416,7 +416,7 @@ namespace MELLELIO
                 else if (!(lyr.LayerObjetosInOut.RadioObjetos > 0))
                 {
                     lyr.LayerObjetosInOut.RadioObjetos = 0;
-                    lyr.LayerObjetosInOut.StepObjetos = (float)lyr.LayerObjetosInOut.Step_Promedio;
+                    lyr.LayerObjetosInOut.StepObjetos = (int)(float)lyr.LayerObjetosInOut.Step_Promedio;
                 }
             }
             else
@@ -455,7 +455,7 @@ namespace MELLELIO
             lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.Arriba;
             lyr.LayerSeno.FrecuenciaSeno = 5;
             lyr.LayerSeno.Pitch = 12;
-            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.Cuadrado;
+            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.Rectangulo;
             lyr.LayerSeno.PromedioPitch = 3;
             lyr.LayerSeno.PromedioHeight_Seno = 4;
             lyr.LayerSeno.X_Seno = (double)0;
@@ -550,7 +550,7 @@ namespace MELLELIO
             lyr.LayerScroll.ColorTable.Add(clr1);
             lyr.LayerScroll.ColorTable.Add(clr2);
             lyr.LayerScroll.Total_Color = 2;
-            lyr.LayerScroll.TypeForm = Numerador.TypeForm.Rectangulo;
+            lyr.LayerScroll.TypeForm = Numerador.TypeForm.Fade;
         }
         #endregion Scroll mosaico
     }

@@ -64,93 +64,93 @@ namespace MELLELIO
                     #region SCROLL MOSAICO
 
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.ScrollUp:
+                    case Numerador.Effect_TypeMosaico.Scrl1:
                         // Scroll cases use red on white, and the Bandera cases below use
                         // (239,70,0) on black.
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollUp, Color.Red, Color.White);
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Arriba, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.ScrollDo:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollDown, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl2:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Abajo, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.ScrollIz:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollLeft, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl3:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Izquierda, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.ScrollDe:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollRigth, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl4:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Derecha, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaUp:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollUp, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl5:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Arriba, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaDo:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollDown, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl6:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Abajo, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaIz:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollLeft, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl7:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Izquierda, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaDe:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.ScrollRigth, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl8:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Derecha, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     //--------------------------------------------
                     #endregion
                     #region EFECTO MOSAICO OUT
-                    case Numerador.Effect_TypeMosaico.MosaicoOutU:
+                    case Numerador.Effect_TypeMosaico.Scrl9:
                         // The four Out variants map to Brinco, Quiet, OutUp and OutDown rather
                         // than to the four scroll directions.
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Brinco, Color.Red, Color.White);
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinDentro, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.MosaicoOutD:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Quiet, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl10:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorLinDentro, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.MosaicoOutL:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.OutUp, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl11:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinFuera, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.MosaicoOutR:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.OutDown, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl12:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorlinFuera, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderMosaicoOutU:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Brinco, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl13:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinDentro, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaMosaicoOutD:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Quiet, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl14:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorLinDentro, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaMosaicoOutL:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.OutUp, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl15:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinFuera, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.MBanderaMosaicoOutR:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.OutDown, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl16:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorlinFuera, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
                     #endregion
                     #region OBJETOS EN IN-OUT
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.ObjetosInsAtras:
-                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Cuadro, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Obj1:
+                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Rectangulo, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.ObjetosOutAdelante:
+                    case Numerador.Effect_TypeMosaico.Obj2:
                         AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Circulo, Color.Red, Color.White);
                         break;
                     //--------------------------------------------
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaObjetosInAtras:
-                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Cuadro, Color.FromArgb(239, 70, 0), Color.FromArgb(239, 70, 0));
+                    case Numerador.Effect_TypeMosaico.Obj3:
+                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Rectangulo, Color.FromArgb(239, 70, 0), Color.FromArgb(239, 70, 0));
                         break;
                     //--------------------------------------------
-                    case Numerador.Effect_TypeMosaico.BanderaObjetosOutAdelante:
+                    case Numerador.Effect_TypeMosaico.Obj4:
                         AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Circulo, Color.FromArgb(239, 70, 0), Color.FromArgb(239, 70, 0));
                         break;
                     #endregion
@@ -171,90 +171,90 @@ namespace MELLELIO
                 #region SCROLL MOSAICO
 
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.ScrollUp:
+                case Numerador.Effect_TypeMosaico.Scrl1:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.ScrollDo:
+                case Numerador.Effect_TypeMosaico.Scrl2:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.ScrollIz:
+                case Numerador.Effect_TypeMosaico.Scrl3:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.ScrollDe:
+                case Numerador.Effect_TypeMosaico.Scrl4:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaUp:
+                case Numerador.Effect_TypeMosaico.Scrl5:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaDo:
+                case Numerador.Effect_TypeMosaico.Scrl6:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaIz:
+                case Numerador.Effect_TypeMosaico.Scrl7:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaDe:
+                case Numerador.Effect_TypeMosaico.Scrl8:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
                 #endregion
                 #region EFECTO MOSAICO OUT
-                case Numerador.Effect_TypeMosaico.MosaicoOutU:
+                case Numerador.Effect_TypeMosaico.Scrl9:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.MosaicoOutD:
+                case Numerador.Effect_TypeMosaico.Scrl10:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.MosaicoOutL:
+                case Numerador.Effect_TypeMosaico.Scrl11:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.MosaicoOutR:
+                case Numerador.Effect_TypeMosaico.Scrl12:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderMosaicoOutU:
+                case Numerador.Effect_TypeMosaico.Scrl13:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaMosaicoOutD:
+                case Numerador.Effect_TypeMosaico.Scrl14:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaMosaicoOutL:
+                case Numerador.Effect_TypeMosaico.Scrl15:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.MBanderaMosaicoOutR:
+                case Numerador.Effect_TypeMosaico.Scrl16:
                     Draw_Scroll(gIcon, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
                 //--------------------------------------------
                 #endregion
                 #region OBJETOS EN IN-OUT
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.ObjetosInsAtras:
+                case Numerador.Effect_TypeMosaico.Obj1:
                     Draw_SizeObjetos(gIcon, lyr);
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.ObjetosOutAdelante:
+                case Numerador.Effect_TypeMosaico.Obj2:
                     Draw_SizeObjetos(gIcon, lyr);
                     break;
                 //--------------------------------------------
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaObjetosInAtras:
+                case Numerador.Effect_TypeMosaico.Obj3:
                     Draw_SizeObjetos(gIcon, lyr);
                     break;
                 //--------------------------------------------
-                case Numerador.Effect_TypeMosaico.BanderaObjetosOutAdelante:
+                case Numerador.Effect_TypeMosaico.Obj4:
                     Draw_SizeObjetos(gIcon, lyr);
                     break;
                 //--------------------------------------------
@@ -290,7 +290,7 @@ namespace MELLELIO
                     LapizDibujo.Color = Color2;
                     // Each side is inset by offset, e.g. TamY 8 and LineY 2 give a rectangle 4 px
                     // tall starting 2 px in.
-                    if (lyr.LayerMosaico.TypeEffect == Numerador.Effect_TypeMosaico.SinEfecto)
+                    if (lyr.LayerMosaico.TypeEffect == Numerador.Effect_TypeMosaico.Obj5)
                         g.DrawRectangle(LapizDibujo, PosX + offset, offset + PosY, TamX - 2 * offset, TamY - 2 * offset);
                     else
                         g.DrawImage(iconMosaico, (float)PosX, (float)PosY, (float)TamX, (float)TamY);
@@ -503,21 +503,21 @@ namespace MELLELIO
                 {
                     //-----------------------------------------------------
                     
-                    case Numerador.BotonDireccion.Up:
+                    case Numerador.BotonDireccion.Arriba:
                         LluviaUp_Down(g, lyr);
                         break;
                     //-----------------------------------------------------
                     
-                    case Numerador.BotonDireccion.Down:
+                    case Numerador.BotonDireccion.Abajo:
                         LluviaDown_Up(g, lyr);
                         break;
                     //-----------------------------------------------------
                    
-                    case Numerador.BotonDireccion.Left:
+                    case Numerador.BotonDireccion.Izquierda:
                         LluviaLeft_Rigth(g, lyr);
                         break;
                     //-----------------------------------------------------
-                    case Numerador.BotonDireccion.Rigth:
+                    case Numerador.BotonDireccion.Derecha:
                         LluviaRight_Left(g, lyr);
                         break;
 

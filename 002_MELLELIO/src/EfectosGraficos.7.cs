@@ -254,20 +254,20 @@ namespace MELLELIO
                         q[cont_p].X = lyr.LayerPetalos.CentroX + (p[cont_p].X - lyr.LayerPetalos.CentroX) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro) - ((p[cont_p].Y - lyr.LayerPetalos.CentroY) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro));
                         q[cont_p].Y = lyr.LayerPetalos.CentroY + (p[cont_p].X - lyr.LayerPetalos.CentroX) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro) + ((p[cont_p].Y - lyr.LayerPetalos.CentroY) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro));
                         break;
-                    case Numerador.TypeTresd.EjeY:
+                    case Numerador.TypeTresd.Tresdx:
                         p[cont_p].X = lyr.LayerPetalos.CentroX + ((float)(((((lyr.LayerPetalos.Tamaño) * 1.5f) * ((float)Math.Sin((lyr.LayerPetalos.CantidadPetalos + 1) * (grados * Math.PI) / 180d))) * (float)Math.Sin(((grados * Math.PI) * lyr.LayerPetalos.Distor) / 180f))) * (float)Math.Cos(lyr.LayerPetalos.Walk * Math.PI / 180f));
                         p[cont_p].Y = lyr.LayerPetalos.CentroY + ((float)(((((lyr.LayerPetalos.Tamaño) * 1.5f) * ((float)Math.Sin((lyr.LayerPetalos.CantidadPetalos + 1) * (grados * Math.PI) / 180d))) * (float)Math.Cos(((grados * Math.PI) * lyr.LayerPetalos.Distor) / 180f))));
                         q[cont_p].X = lyr.LayerPetalos.CentroX + (p[cont_p].X - lyr.LayerPetalos.CentroX) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro) - ((p[cont_p].Y - lyr.LayerPetalos.CentroY) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro));
                         q[cont_p].Y = lyr.LayerPetalos.CentroY + (p[cont_p].X - lyr.LayerPetalos.CentroX) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro) + ((p[cont_p].Y - lyr.LayerPetalos.CentroY) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro));
                         break;
-                    case Numerador.TypeTresd.EjeX:
+                    case Numerador.TypeTresd.Tresdy:
                         p[cont_p].X = lyr.LayerPetalos.CentroX + ((float)(((((lyr.LayerPetalos.Tamaño) * 1.5f) * ((float)Math.Sin((lyr.LayerPetalos.CantidadPetalos + 1) * (grados * Math.PI) / 180d))) * (float)Math.Sin(((grados * Math.PI) * lyr.LayerPetalos.Distor) / 180f))));
                         p[cont_p].Y = lyr.LayerPetalos.CentroY + (2 * (float)(((((lyr.LayerPetalos.Tamaño) * 1f) * ((float)Math.Sin((lyr.LayerPetalos.CantidadPetalos + 1) * (grados * Math.PI) / 180d))) * (float)Math.Cos(((grados * Math.PI) * lyr.LayerPetalos.Distor) / 180f))) * (float)Math.Cos(lyr.LayerPetalos.Walk * Math.PI / 180f));
                         q[cont_p].X = lyr.LayerPetalos.CentroX + (p[cont_p].X - lyr.LayerPetalos.CentroX) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro) - ((p[cont_p].Y - lyr.LayerPetalos.CentroY) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro));
                         q[cont_p].Y = lyr.LayerPetalos.CentroY + (p[cont_p].X - lyr.LayerPetalos.CentroX) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro) + ((p[cont_p].Y - lyr.LayerPetalos.CentroY) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro));
 
                         break;
-                    case Numerador.TypeTresd.Diagonal:
+                    case Numerador.TypeTresd.Tresdxy:
                         p[cont_p].X = lyr.LayerPetalos.CentroX + ((float)(((((lyr.LayerPetalos.Tamaño) * 1.5f) * ((float)Math.Sin((lyr.LayerPetalos.CantidadPetalos + 1) * (grados * Math.PI) / 180d))) * (float)Math.Sin(((grados * Math.PI) * lyr.LayerPetalos.Distor) / 180f))) * (float)Math.Cos(lyr.LayerPetalos.Walk * Math.PI / 180f));
                         p[cont_p].Y = lyr.LayerPetalos.CentroY + ((float)(((((lyr.LayerPetalos.Tamaño) * 1.5f) * ((float)Math.Sin((lyr.LayerPetalos.CantidadPetalos + 1) * (grados * Math.PI) / 180d))) * (float)Math.Cos(((grados * Math.PI) * lyr.LayerPetalos.Distor) / 180f))) * (float)Math.Sin(lyr.LayerPetalos.Walk * Math.PI / 180f));
                         q[cont_p].X = lyr.LayerPetalos.CentroX + (p[cont_p].X - lyr.LayerPetalos.CentroX) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro) - ((p[cont_p].Y - lyr.LayerPetalos.CentroY) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro));

@@ -165,52 +165,52 @@ namespace MELLELIO
 			switch (lyr.LayerText.AnguloText) {
 				// The names with and without a D suffix map to different flips. For example,
 				// OneEightD is Rotate180FlipX while OneEightZero is Rotate180FlipNone.
-				case LAYERDATOS.Numerador.AngleType.ZeroD:
+				case LAYERDATOS.Numerador.AngleType.Normal0:
 					bmpaux.RotateFlip(RotateFlipType.RotateNoneFlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FZeroD:
+				case LAYERDATOS.Numerador.AngleType.EspejoV0:
 					bmpaux.RotateFlip(RotateFlipType.RotateNoneFlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.OneEightD:
+				case LAYERDATOS.Numerador.AngleType.EspejoH0:
 					bmpaux.RotateFlip(RotateFlipType.Rotate180FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FOneEightD:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV0:
 					bmpaux.RotateFlip(RotateFlipType.Rotate180FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.NineD:
+				case LAYERDATOS.Numerador.AngleType.Normal90:
 					bmpaux.RotateFlip(RotateFlipType.Rotate90FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FNineD:
+				case LAYERDATOS.Numerador.AngleType.EspejoV90:
 					bmpaux.RotateFlip(RotateFlipType.Rotate90FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.TwoSevenD:
+				case LAYERDATOS.Numerador.AngleType.EspejoH90:
 					bmpaux.RotateFlip(RotateFlipType.Rotate270FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FTwoSevenD:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV90:
 					bmpaux.RotateFlip(RotateFlipType.Rotate270FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.OneEightZero:
+				case LAYERDATOS.Numerador.AngleType.Normal180:
 					bmpaux.RotateFlip(RotateFlipType.Rotate180FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FOneEightZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoV180:
 					bmpaux.RotateFlip(RotateFlipType.Rotate180FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.ThreeSixZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoH180:
 					bmpaux.RotateFlip(RotateFlipType.RotateNoneFlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FThreeSixZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV180:
 					bmpaux.RotateFlip(RotateFlipType.RotateNoneFlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.TwoSeven:
+				case LAYERDATOS.Numerador.AngleType.Normal270:
 					bmpaux.RotateFlip(RotateFlipType.Rotate270FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FTwoSeven:
+				case LAYERDATOS.Numerador.AngleType.EspejoV270:
 					bmpaux.RotateFlip(RotateFlipType.Rotate270FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.NineZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoH270:
 					bmpaux.RotateFlip(RotateFlipType.Rotate90FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FNineZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV270:
 					bmpaux.RotateFlip(RotateFlipType.Rotate90FlipNone);
 					break;
 
@@ -223,7 +223,7 @@ namespace MELLELIO
 
 
 			// The rotated bitmap is drawn at the layer position and scaled to the matrix size.
-			GetImagen(g, Color.White, bmpaux, Numerador.Effect_Type.Normal, Numerador.AngleType.ZeroD, false, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
+			GetImagen(g, Color.White, bmpaux, Numerador.Effect_Type.RunningText, Numerador.AngleType.Normal0, false, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 			gNuevaMatriz.Dispose();
 			bmpaux.Dispose();
 			gaux.Dispose();
@@ -344,52 +344,52 @@ namespace MELLELIO
 				// The same angle mapping is used for text, video and capture, so a given AngleType
 				// turns every layer the same way.
 				switch (lyr.LayerVideo.AngType) {
-					case LAYERDATOS.Numerador.AngleType.ZeroD:
+					case LAYERDATOS.Numerador.AngleType.Normal0:
 						newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipNone);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FZeroD:
+					case LAYERDATOS.Numerador.AngleType.EspejoV0:
 						newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.OneEightD:
+					case LAYERDATOS.Numerador.AngleType.EspejoH0:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FOneEightD:
+					case LAYERDATOS.Numerador.AngleType.EspejoHV0:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
 						break;
-					case LAYERDATOS.Numerador.AngleType.NineD:
+					case LAYERDATOS.Numerador.AngleType.Normal90:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FNineD:
+					case LAYERDATOS.Numerador.AngleType.EspejoV90:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.TwoSevenD:
+					case LAYERDATOS.Numerador.AngleType.EspejoH90:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FTwoSevenD:
+					case LAYERDATOS.Numerador.AngleType.EspejoHV90:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
 						break;
-					case LAYERDATOS.Numerador.AngleType.OneEightZero:
+					case LAYERDATOS.Numerador.AngleType.Normal180:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FOneEightZero:
+					case LAYERDATOS.Numerador.AngleType.EspejoV180:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.ThreeSixZero:
+					case LAYERDATOS.Numerador.AngleType.EspejoH180:
 						newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FThreeSixZero:
+					case LAYERDATOS.Numerador.AngleType.EspejoHV180:
 						newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipNone);
 						break;
-					case LAYERDATOS.Numerador.AngleType.TwoSeven:
+					case LAYERDATOS.Numerador.AngleType.Normal270:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FTwoSeven:
+					case LAYERDATOS.Numerador.AngleType.EspejoV270:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.NineZero:
+					case LAYERDATOS.Numerador.AngleType.EspejoH270:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipX);
 						break;
-					case LAYERDATOS.Numerador.AngleType.FNineZero:
+					case LAYERDATOS.Numerador.AngleType.EspejoHV270:
 						newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
 						break;
 				}
@@ -427,52 +427,52 @@ namespace MELLELIO
 			ggraficos.CopyFromScreen(lyr.LayerCaptura.PosX, lyr.LayerCaptura.PosY, 0, 0, Rec.Size);
 
 			switch (lyr.LayerCaptura.AngType) {
-				case LAYERDATOS.Numerador.AngleType.ZeroD:
+				case LAYERDATOS.Numerador.AngleType.Normal0:
 					newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FZeroD:
+				case LAYERDATOS.Numerador.AngleType.EspejoV0:
 					newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.OneEightD:
+				case LAYERDATOS.Numerador.AngleType.EspejoH0:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FOneEightD:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV0:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.NineD:
+				case LAYERDATOS.Numerador.AngleType.Normal90:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FNineD:
+				case LAYERDATOS.Numerador.AngleType.EspejoV90:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.TwoSevenD:
+				case LAYERDATOS.Numerador.AngleType.EspejoH90:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FTwoSevenD:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV90:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.OneEightZero:
+				case LAYERDATOS.Numerador.AngleType.Normal180:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FOneEightZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoV180:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.ThreeSixZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoH180:
 					newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FThreeSixZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV180:
 					newMemoryBitmap.RotateFlip(RotateFlipType.RotateNoneFlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.TwoSeven:
+				case LAYERDATOS.Numerador.AngleType.Normal270:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FTwoSeven:
+				case LAYERDATOS.Numerador.AngleType.EspejoV270:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate270FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.NineZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoH270:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipX);
 					break;
-				case LAYERDATOS.Numerador.AngleType.FNineZero:
+				case LAYERDATOS.Numerador.AngleType.EspejoHV270:
 					newMemoryBitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
 					break;
 			}
@@ -491,7 +491,7 @@ namespace MELLELIO
 		{
 
 			try{
-				GetImagen(g, Color.White, lyr.LayerCaptura.miImage, Numerador.Effect_Type.Captura, lyr.LayerCaptura.AngType, lyr.Flag_Captura, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
+				GetImagen(g, Color.White, lyr.LayerCaptura.miImage, Numerador.Effect_Type.CapturarPantalla, lyr.LayerCaptura.AngType, lyr.Flag_Captura, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 			}catch{
 				
 			}

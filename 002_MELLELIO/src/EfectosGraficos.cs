@@ -217,225 +217,225 @@ namespace MELLELIO
                          // is.
                          switch (TypeEffect)
                          {
-                              case Numerador.Effect_Type.Type2_Image:
+                              case Numerador.Effect_Type.CargarImagen:
                                    if(imagen!=null)
                                    {
                                         switch (AnguloImage)
                                         {
-                                             case Numerador.AngleType.Ang0:
+                                             case Numerador.AngleType.Normal0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90:
+                                             case Numerador.AngleType.EspejoV0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180:
+                                             case Numerador.AngleType.EspejoH0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270:
+                                             case Numerador.AngleType.EspejoHV0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_X:
+                                             case Numerador.AngleType.Normal90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_X:
+                                             case Numerador.AngleType.EspejoV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_X:
+                                             case Numerador.AngleType.EspejoH90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_X:
+                                             case Numerador.AngleType.EspejoHV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_Y:
+                                             case Numerador.AngleType.Normal180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_Y:
+                                             case Numerador.AngleType.EspejoV180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_Y:
+                                             case Numerador.AngleType.EspejoH180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_Y:
+                                             case Numerador.AngleType.EspejoHV180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_XY:
+                                             case Numerador.AngleType.Normal270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_XY:
+                                             case Numerador.AngleType.EspejoV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_XY:
+                                             case Numerador.AngleType.EspejoH270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_XY:
+                                             case Numerador.AngleType.EspejoHV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
                                         }
                                    }
                                    break;
-                              case Numerador.Effect_Type.Type1_Image:
+                              case Numerador.Effect_Type.CargarGif:
                                    if(imagen!=null)
                                    {
                                         switch (AnguloImage)
                                         {
-                                             case Numerador.AngleType.Ang0:
+                                             case Numerador.AngleType.Normal0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90:
+                                             case Numerador.AngleType.EspejoV0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180:
+                                             case Numerador.AngleType.EspejoH0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270:
+                                             case Numerador.AngleType.EspejoHV0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_X:
+                                             case Numerador.AngleType.Normal90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_X:
+                                             case Numerador.AngleType.EspejoV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_X:
+                                             case Numerador.AngleType.EspejoH90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_X:
+                                             case Numerador.AngleType.EspejoHV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_Y:
+                                             case Numerador.AngleType.Normal180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_Y:
+                                             case Numerador.AngleType.EspejoV180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_Y:
+                                             case Numerador.AngleType.EspejoH180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_Y:
+                                             case Numerador.AngleType.EspejoHV180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_XY:
+                                             case Numerador.AngleType.Normal270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_XY:
+                                             case Numerador.AngleType.EspejoV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_XY:
+                                             case Numerador.AngleType.EspejoH270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_XY:
+                                             case Numerador.AngleType.EspejoHV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
                                         }
                                    }
                                    break;
-                              case Numerador.Effect_Type.Type7_Image:
+                              case Numerador.Effect_Type.CapturarPantalla:
                                    if(imagen!=null)
                                    {
                                         switch (AnguloImage)
                                         {
-                                             case Numerador.AngleType.Ang0:
+                                             case Numerador.AngleType.Normal0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90:
+                                             case Numerador.AngleType.EspejoV0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180:
+                                             case Numerador.AngleType.EspejoH0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270:
+                                             case Numerador.AngleType.EspejoHV0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_X:
+                                             case Numerador.AngleType.Normal90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_X:
+                                             case Numerador.AngleType.EspejoV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_X:
+                                             case Numerador.AngleType.EspejoH90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_X:
+                                             case Numerador.AngleType.EspejoHV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_Y:
+                                             case Numerador.AngleType.Normal180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_Y:
+                                             case Numerador.AngleType.EspejoV180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_Y:
+                                             case Numerador.AngleType.EspejoH180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_Y:
+                                             case Numerador.AngleType.EspejoHV180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_XY:
+                                             case Numerador.AngleType.Normal270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_XY:
+                                             case Numerador.AngleType.EspejoV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_XY:
+                                             case Numerador.AngleType.EspejoH270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_XY:
+                                             case Numerador.AngleType.EspejoHV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
                                         }
                                    }
                                    break;
-                              case Numerador.Effect_Type.Type15_Image:
+                              case Numerador.Effect_Type.Video:
                                    if (imagen != null)
                                    {
                                         switch (AnguloImage)
                                         {
-                                             case Numerador.AngleType.Ang0:
+                                             case Numerador.AngleType.Normal0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90:
+                                             case Numerador.AngleType.EspejoV0:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180:
+                                             case Numerador.AngleType.EspejoH0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270:
+                                             case Numerador.AngleType.EspejoHV0:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_X:
+                                             case Numerador.AngleType.Normal90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_X:
+                                             case Numerador.AngleType.EspejoV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_X:
+                                             case Numerador.AngleType.EspejoH90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_X:
+                                             case Numerador.AngleType.EspejoHV90:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_Y:
+                                             case Numerador.AngleType.Normal180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_Y:
+                                             case Numerador.AngleType.EspejoV180:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_Y:
+                                             case Numerador.AngleType.EspejoH180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_Y:
+                                             case Numerador.AngleType.EspejoHV180:
                                                   BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang180_Mirror_XY:
+                                             case Numerador.AngleType.Normal270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                                   break;
-                                             case Numerador.AngleType.Ang270_Mirror_XY:
+                                             case Numerador.AngleType.EspejoV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang0_Mirror_XY:
+                                             case Numerador.AngleType.EspejoH270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                                   break;
-                                             case Numerador.AngleType.Ang90_Mirror_XY:
+                                             case Numerador.AngleType.EspejoHV270:
                                                   BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                                   break;
                                         }
@@ -594,45 +594,45 @@ namespace MELLELIO
                     // A figure type not listed here draws nothing.
                     switch (TypeFigura)
                     {
-                         case Numerador.FiguraType.cuadradouno:
+                         case Numerador.FiguraType.Rectangulo:
                               Rectangulo.DrawRectangulo(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.cuadradodos:
+                         case Numerador.FiguraType.FillRectangulo:
                               Rectangulo.DrawFillRectangulo(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.hueco:
+                         case Numerador.FiguraType.Circulo:
                               Circulo.DrawCirculo(g, colorObjeto, X, Y, SizeX, SizeY,grueso);
                               break;
-                         case Numerador.FiguraType.lleno:
+                         case Numerador.FiguraType.FillCirculo:
                               Circulo.DrawFillCirculo(g, colorObjeto, X, Y, SizeX, SizeY);
                               break;
                          // The line is horizontal from X to X+SizeX before rotation. SizeY is not
                          // used for this shape.
-                         case Numerador.FiguraType.linea:
+                         case Numerador.FiguraType.Linea:
                               Linea.DrawLinePixel(g, colorObjeto, X, Y, X + SizeX, Y, grueso, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.estrellahueca:
+                         case Numerador.FiguraType.Estrella:
                               Estrella.DrawStarPixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.estrellallena:
+                         case Numerador.FiguraType.FillEstrella:
                               Estrella.DrawFillStarPixel(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.corazonhueco:
+                         case Numerador.FiguraType.Corazon:
                               Corazon.DrawHeartPixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.corazonlleno:
+                         case Numerador.FiguraType.FillCorazon:
                               Corazon.DrawFillHeartPixel(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.cruz:
+                         case Numerador.FiguraType.Cruz:
                               Cruz.DrawCruzPixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.diamantehueco:
+                         case Numerador.FiguraType.Diamante:
                               Diamante.DrawDiamantePixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.diamantelleno:
+                         case Numerador.FiguraType.FillDiamante:
                               Diamante.DrawFillDiamantePixel(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy);
                               break;
-                         case Numerador.FiguraType.textoXRC:
+                         case Numerador.FiguraType.Texto:
                               Texto.DrawText(g, colorObjeto, X, Y, "XRC", SizeX, SizeY);
                               break;
                     }

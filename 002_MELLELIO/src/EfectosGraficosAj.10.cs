@@ -71,23 +71,23 @@ namespace MELLELIO
                     // start pulling it back in.
                     if ((((points[1].X - points[0].X) + lyr.LayerOrbita.PosX) - (lyr.LayerOrbita.SizeX / 2f)) <= ((lyr.LayerOrbita.PosX - (GetMatrixWidth(lyr) / 2f)) - (lyr.LayerOrbita.SizeX / 2f)))
                     {
-                        if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.ALL)
+                        if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.Normal)
                         {
                             lyr.LayerOrbita.FactorAvance = 0.01f;
                             lyr.LayerOrbita.Avance = 0f;
                         }
-                        else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.IN)
+                        else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.dentro)
                         {
                             lyr.LayerOrbita.FactorAvance = -0.01f;
                         }
-                        else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.OUT)
+                        else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.fuera)
                         {
                             lyr.LayerOrbita.FactorAvance = -0.01f;
                         }
                     }
                     else if (lyr.LayerOrbita.Avance < 0f)
                     {
-                        if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.OUT)
+                        if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.fuera)
                         {
                             lyr.LayerOrbita.FactorAvance = -0.01f;
                             // OUT jumps Avance straight to a quarter of the radius minus the shape
@@ -95,7 +95,7 @@ namespace MELLELIO
                             // from the centre.
                             lyr.LayerOrbita.Avance = (radio / 2f - diagonal / 2f) / 2;
                         }
-                        else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.IN)
+                        else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.dentro)
                         {
                             lyr.LayerOrbita.FactorAvance = 0.01f;
                         }
@@ -171,28 +171,28 @@ namespace MELLELIO
 
                 if ((((points[1].X - points[0].X) + lyr.LayerOrbita.PosX) - (lyr.LayerOrbita.SizeX / 2f)) <= ((lyr.LayerOrbita.PosX - (GetMatrixWidth(lyr) / 2f)) - (lyr.LayerOrbita.SizeX / 2f)))
                 {
-                    if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.ALL)
+                    if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.Normal)
                     {
                         lyr.LayerOrbita.FactorAvance = 0.01f;
                         lyr.LayerOrbita.Avance = 0f;
                     }
-                    else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.IN)
+                    else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.dentro)
                     {
                         lyr.LayerOrbita.FactorAvance = -0.01f;
                     }
-                    else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.OUT)
+                    else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.fuera)
                     {
                         lyr.LayerOrbita.FactorAvance = -0.01f;
                     }
                 }
                 else if (lyr.LayerOrbita.Avance < 0f)
                 {
-                    if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.OUT)
+                    if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.fuera)
                     {
                         lyr.LayerOrbita.FactorAvance = -0.01f;
                         lyr.LayerOrbita.Avance = (radio / 2f - diagonal / 2f) / 2;
                     }
-                    else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.IN)
+                    else if (lyr.LayerOrbita.TipoInOut == global::LAYERDATOS.Numerador.TypeInout.dentro)
                     {
                         lyr.LayerOrbita.FactorAvance = 0.01f;
                     }
@@ -326,7 +326,7 @@ namespace MELLELIO
                     lyr.LayerFuego.Sizey = 1f;
                 }
 
-                if ((lyr.LayerFuego.Direction == global::LAYERDATOS.Numerador.BotonDireccion.ARRIBA) || (lyr.LayerFuego.Direction == global::LAYERDATOS.Numerador.BotonDireccion.ABAJO))
+                if ((lyr.LayerFuego.Direction == global::LAYERDATOS.Numerador.BotonDireccion.Arriba) || (lyr.LayerFuego.Direction == global::LAYERDATOS.Numerador.BotonDireccion.Abajo))
                 {
                     lyr.LayerFuego.Fuerza = lyr.LayerFuego.FaderFuerza;
                     lyr.LayerFuego.Sparking = (int)((lyr.LayerFuego.FaderSparking / 100f) * GetMatrixHeight(lyr));
@@ -366,7 +366,7 @@ namespace MELLELIO
                 Color to = lyr.LayerFuego.ColorTable[0];
                 for (int i = 0; i < lyr.LayerFuego.Resolucion; i++)
                 {
-                    clrs = ColorPWM(fase, from, to, global::LAYERDATOS.Numerador.TypeForm.PWM);
+                    clrs = ColorPWM(fase, from, to, global::LAYERDATOS.Numerador.TypeForm.Fade);
                     lyr.LayerFuego.Palette[i] = RGBtoInt(clrs);
                     fase += colorStep;
                     // When a blend finishes, the old target becomes the new start and the next
@@ -398,7 +398,7 @@ namespace MELLELIO
             int step;
             switch (lyr.LayerFuego.Direction)
             {
-                case global::LAYERDATOS.Numerador.BotonDireccion.ABAJO:
+                case global::LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     for (index = 0; index < cols; index++)
                     {
                         // Sparks are placed in the last Sparking rows, which are the rows the
@@ -462,7 +462,7 @@ namespace MELLELIO
                     }
                     break;
 
-                case global::LAYERDATOS.Numerador.BotonDireccion.ARRIBA:
+                case global::LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     for (index = 0; index < cols; index++)
                     {
                         sparkPos = randonGen.Next(0, lyr.LayerFuego.Sparking);
@@ -511,7 +511,7 @@ namespace MELLELIO
                     }
                     break;
 
-                case global::LAYERDATOS.Numerador.BotonDireccion.IZQUIERDA:
+                case global::LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     for (row = 0; row < rows; row++)
                     {
                         // The spark goes into the rightmost Sparking columns. The left-moving pass
@@ -567,7 +567,7 @@ namespace MELLELIO
                     }
                     break;
 
-                case global::LAYERDATOS.Numerador.BotonDireccion.DERECHA:
+                case global::LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     for (row = 0; row < rows; row++)
                     {
                         index = randonGen.Next(0, lyr.LayerFuego.Sparking);

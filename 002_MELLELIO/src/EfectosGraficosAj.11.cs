@@ -36,7 +36,7 @@ namespace MELLELIO
             {
 
                 if (
-                    (lyr.LayerFuego.Direction == LAYERDATOS.Numerador.BotonDireccion.SIGUETA_LEFT) || (lyr.LayerFuego.Direction == LAYERDATOS.Numerador.BotonDireccion.SIGUETA_RIGHT)
+                    (lyr.LayerFuego.Direction == LAYERDATOS.Numerador.BotonDireccion.Derecha) || (lyr.LayerFuego.Direction == LAYERDATOS.Numerador.BotonDireccion.Izquierda)
                     )
                 {
                     // Fuerza uses /200 rather than /100, so it reaches only half the span that
@@ -71,7 +71,7 @@ namespace MELLELIO
             switch (lyr.LayerFuego.Direction)
             {
 
-                case LAYERDATOS.Numerador.BotonDireccion.SIGUETA_LEFT:
+                case LAYERDATOS.Numerador.BotonDireccion.Derecha:
                     {
                         // Only the first Relleno columns from the left edge are cooled each frame.
                         for (a = 0; a < lyr.LayerFuego.Relleno; a++)
@@ -154,7 +154,7 @@ namespace MELLELIO
                         break;
                     }
 
-                case LAYERDATOS.Numerador.BotonDireccion.SIGUETA_RIGHT:
+                case LAYERDATOS.Numerador.BotonDireccion.Izquierda:
                     {
                         // This mirrors the left case: it cools the Relleno columns nearest the
                         // right edge.
@@ -227,7 +227,7 @@ namespace MELLELIO
                         break;
                     }
 
-                case LAYERDATOS.Numerador.BotonDireccion.SIGUETA_UP:
+                case LAYERDATOS.Numerador.BotonDireccion.Arriba:
                     {
                         // Upward fire cools the first Relleno rows.
                         for (b = 0; b < (int)lyr.LayerFuego.Relleno; b++)
@@ -298,7 +298,7 @@ namespace MELLELIO
                         break;
                     }
 
-                case LAYERDATOS.Numerador.BotonDireccion.SIGUETA_DOWN:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     {
                         // This starts at the last row; the band is one row shorter than Relleno
                         // because of the > comparison.
@@ -458,7 +458,7 @@ namespace MELLELIO
                 for (k = 0; k < 255; k++)
                 {
 
-                    clrs = ColorPWM(c, col1, col2, LAYERDATOS.Numerador.TypeForm.CONSTANTE);
+                    clrs = ColorPWM(c, col1, col2, LAYERDATOS.Numerador.TypeForm.Fade);
 
                     lyr.LayerPlasma.Palette[k] = RGBtoInt(clrs);
                     c = c + cstep;

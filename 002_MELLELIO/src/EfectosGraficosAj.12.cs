@@ -75,7 +75,7 @@ namespace MELLELIO
                 }
                 // Mix types in the lineal...ClockCounter enum range blend over 180 counter units
                 // per colour; all other mix types use 90.
-                if (lyr.LayerFan.MixType <= LayerFan.MixTypeEnum.linealClockCounter && lyr.LayerFan.MixType >= LayerFan.MixTypeEnum.linealSubClockCounter)
+                if (lyr.LayerFan.MixType <= Numerador.TypeForm.Fade && lyr.LayerFan.MixType >= Numerador.TypeForm.MinMaxMinS)
                 {
                     lyr.LayerFan.GRADOS = 180;
                 }
@@ -309,7 +309,7 @@ namespace MELLELIO
                     G = (byte)(lyr.LayerFan.Buffer[(int)x, (int)y] >> 8);
                     B = (byte)(lyr.LayerFan.Buffer[(int)x, (int)y]);
                     clrs = Color.FromArgb((int)R, (int)G, (int)B);
-                    SelectObjetoGral(g, clrs, x, y, lyr.LayerFan.Sizex, lyr.LayerFan.Sizey, Numerador.FiguraType.cuadro, 1f, 0f, 0.5f, 0.5f);
+                    SelectObjetoGral(g, clrs, x, y, lyr.LayerFan.Sizex, lyr.LayerFan.Sizey, Numerador.FiguraType.FillRectangulo, 1f, 0f, 0.5f, 0.5f);
                 }
             }
             // The animation state moves forward once per frame, after all cells are drawn, so

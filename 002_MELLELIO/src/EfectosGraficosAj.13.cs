@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using LAYERDATOS;
+using Estaticos = LAYERROBOTICA.Estaticos;
 using System.Drawing.Text;
 
 namespace MELLELIO
@@ -92,7 +93,7 @@ namespace MELLELIO
                     lyr.LayerEspacial.Amplitud = (float)((float)lyr.LayerEspacial.FaderAmplitud / (float)100) * (float)GetMatrixHeight(lyr);
                     // Speed is scaled to a quarter of the side the shapes travel along. For
                     // example, FaderSpeed 50 on a width of 64 gives 64/4*0.5 = 8 pixels per frame.
-                    if (lyr.LayerEspacial.Direction == Numerador.BotonDireccion.direccionizquierda || lyr.LayerEspacial.Direction == Numerador.BotonDireccion.direccionderecha)
+                    if (lyr.LayerEspacial.Direction == Numerador.BotonDireccion.Izquierda || lyr.LayerEspacial.Direction == Numerador.BotonDireccion.Derecha)
                     {
                         lyr.LayerEspacial.Speed = (int)((float)((float)lyr.LayerEspacial.FaderSpeed / (float)100) * ((float)(GetMatrixWidth(lyr) / (float)4)));
                     }
@@ -128,7 +129,7 @@ namespace MELLELIO
 
             switch(lyr.LayerEspacial.Direction)
             {
-                case Numerador.BotonDireccion.direccionderecha:
+                case Numerador.BotonDireccion.Derecha:
                     // The colour index restarts at 0 on every frame, so shape x always takes the
                     // same palette entry. It wraps at the end of the palette or at the shape
                     // count, whichever comes first.
@@ -165,7 +166,7 @@ namespace MELLELIO
                         }
                     }
                     break;
-                case Numerador.BotonDireccion.direccionizquierda:
+                case Numerador.BotonDireccion.Izquierda:
                     lyr.LayerEspacial.ContarColor = 0;
                     for (int x = 0; x < cantidad; x++)
                     {
@@ -191,7 +192,7 @@ namespace MELLELIO
                         }
                     }
                     break;
-                case Numerador.BotonDireccion.direccionabajo:
+                case Numerador.BotonDireccion.Abajo:
                     lyr.LayerEspacial.ContarColor = 0;
                     for (int x = 0; x < cantidad; x++)
                     {
@@ -216,7 +217,7 @@ namespace MELLELIO
                         }
                     }
                     break;
-                case Numerador.BotonDireccion.direccionarriba:
+                case Numerador.BotonDireccion.Arriba:
                     lyr.LayerEspacial.ContarColor = 0;
                     for (int x = 0; x < cantidad; x++)
                     {
@@ -477,10 +478,10 @@ namespace MELLELIO
                 // forms get 90. The value is also passed to ColorPWM as the blend range.
                 switch (lyr.LayerGotas.TypeForm)
                 {
-                    case Numerador.FiguraType.lineavertical:
-                    case Numerador.FiguraType.lineahorizontal:
-                    case Numerador.FiguraType.triangulo:
-                    case Numerador.FiguraType.pentagono:
+                    case Numerador.TypeForm.MinMaxMinS:
+                    case Numerador.TypeForm.MaxMinMaxS:
+                    case Numerador.TypeForm.MaxMaxMinT:
+                    case Numerador.TypeForm.Fade:
                         lyr.LayerGotas.GRADOS = 180;
                         break;
                     default:
@@ -601,7 +602,7 @@ namespace MELLELIO
                     B = (byte)lyr.LayerGotas.Buffer[x, y];
                     clrs = Color.FromArgb(R, G, B);
 
-                    SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.cuadrado, 1f, 0, 0.5f, 0.5f);
+                    SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.FillRectangulo, 1f, 0, 0.5f, 0.5f);
 
                 }
             }
@@ -618,7 +619,7 @@ namespace MELLELIO
                 B = (byte)lyr.LayerGotas.Buffer[x, y];
                 clrs = Color.FromArgb(R, G, B);
 
-                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.cuadrado, 1f, 0, 0.5f, 0.5f);
+                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.FillRectangulo, 1f, 0, 0.5f, 0.5f);
             }
             y = h - 1;
             for (x = 0; x < w; x++)
@@ -629,7 +630,7 @@ namespace MELLELIO
                 B = (byte)lyr.LayerGotas.Buffer[x, y];
                 clrs = Color.FromArgb(R, G, B);
 
-                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.cuadrado, 1f, 0, 0.5f, 0.5f);
+                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.FillRectangulo, 1f, 0, 0.5f, 0.5f);
             }
             x = 0;
             for (y = 0; y < h; y++)
@@ -640,7 +641,7 @@ namespace MELLELIO
                 B = (byte)lyr.LayerGotas.Buffer[x, y];
                 clrs = Color.FromArgb(R, G, B);
 
-                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.cuadrado, 1f, 0, 0.5f, 0.5f);
+                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.FillRectangulo, 1f, 0, 0.5f, 0.5f);
             }
             x = w - 1;
             for (y = 0; y < h; y++)
@@ -651,7 +652,7 @@ namespace MELLELIO
                 B = (byte)lyr.LayerGotas.Buffer[x, y];
                 clrs = Color.FromArgb(R, G, B);
 
-                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.cuadrado, 1f, 0, 0.5f, 0.5f);
+                SelectObjetoGral(g, clrs, x, y, 1, 1, Numerador.FiguraType.FillRectangulo, 1f, 0, 0.5f, 0.5f);
             }
 
 

@@ -533,7 +533,7 @@ namespace MELLELIO
                             B = (byte)(lyr.LayerMetaBolas.Buffer[(int)X, (int)Y]);
                             clrs = Color.FromArgb((int)R, (int)G, (int)B);
 
-                            SelectObjetoGral(g, clrs, X, Y, (lyr.LayerMetaBolas.Sizex + lyr.LayerMetaBolas.Pixel), (lyr.LayerMetaBolas.Sizey + lyr.LayerMetaBolas.Pixel), Numerador.FiguraType.FIGURA_CUADRADO,1,0,.5f,.5f);
+                            SelectObjetoGral(g, clrs, X, Y, (lyr.LayerMetaBolas.Sizex + lyr.LayerMetaBolas.Pixel), (lyr.LayerMetaBolas.Sizey + lyr.LayerMetaBolas.Pixel), Numerador.FiguraType.FillRectangulo,1,0,.5f,.5f);
                         
                     }
                 }

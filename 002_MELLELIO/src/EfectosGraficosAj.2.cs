@@ -44,7 +44,7 @@ namespace MELLELIO
 
 
             {
-                case Numerador.BotonDireccion.IZQUIERDA:
+                case Numerador.BotonDireccion.Derecha:
                     // alpha scales FrecuenciaSeno to the length of the travel axis. For example,
                     // FrecuenciaSeno 10 on a height of 64 gives alpha 0.3125, which is 0.0625 rad
                     // per pixel once the 0.2 factor is applied.
@@ -127,7 +127,7 @@ namespace MELLELIO
                     }
 
                     break;
-                case Numerador.BotonDireccion.DERECHA:
+                case Numerador.BotonDireccion.Izquierda:
                     alpha = Convert.ToSingle(lyr.LayerSeno.FrecuenciaSeno / (GetMatrixHeight(lyr) / 2F));
                     lyr.LayerSeno.Contar_Color_Seno = 0;
                     xt = 0.0F;
@@ -188,7 +188,7 @@ namespace MELLELIO
                     }
 
                     break;
-                case Numerador.BotonDireccion.ARRIBA:
+                case Numerador.BotonDireccion.Arriba:
                     // Here the wave runs along the width, so alpha is scaled by the width and the
                     // swing by the height.
                     alpha = Convert.ToSingle(lyr.LayerSeno.FrecuenciaSeno / (GetMatrixWidth(lyr) / 2F));
@@ -256,7 +256,7 @@ namespace MELLELIO
                     }
 
                     break;
-                case Numerador.BotonDireccion.ABAJO:
+                case Numerador.BotonDireccion.Abajo:
                     {
                         float yt;
                         // This starting value is always replaced inside the loops. It is kept only
@@ -341,7 +341,7 @@ namespace MELLELIO
             {
 
 
-                case Numerador.BotonDireccion.IZQUIERDA:
+                case Numerador.BotonDireccion.Derecha:
                     // Height_Eq and With_Eq are percentages of the surface. For example, Height_Eq
                     // 50 on a height of 32 gives bars up to 16 pixels long.
                     xheight_Eq = (int)((lyr.LayerEq.Height_Eq / 100.0F) * GetMatrixHeight(lyr));
@@ -365,7 +365,7 @@ namespace MELLELIO
 
 
                     } break;
-                case Numerador.BotonDireccion.DERECHA:
+                case Numerador.BotonDireccion.Izquierda:
                     xheight_Eq = (int)((lyr.LayerEq.Height_Eq / 100.0F) * GetMatrixHeight(lyr));
                     xWidth_Eq = (int)((lyr.LayerEq.With_Eq / 100.0F) * GetMatrixWidth(lyr));
                     if (xWidth_Eq == 0)
@@ -383,7 +383,7 @@ namespace MELLELIO
 
 
                     } break;
-                case Numerador.BotonDireccion.ARRIBA:
+                case Numerador.BotonDireccion.Arriba:
                     // In the vertical directions the axes swap: the length follows the width and
                     // the thickness follows the height.
                     xheight_Eq = (int)((lyr.LayerEq.Height_Eq / 100.0F) * GetMatrixWidth(lyr));
@@ -405,7 +405,7 @@ namespace MELLELIO
                     }
                     break;
           
-                case Numerador.BotonDireccion.ABAJO:
+                case Numerador.BotonDireccion.Abajo:
                     xheight_Eq = (int)((lyr.LayerEq.Height_Eq / 100.0F) * GetMatrixWidth(lyr));
                     xWidth_Eq = (int)((lyr.LayerEq.With_Eq / 100.0F) * GetMatrixHeight(lyr));
                     if (xWidth_Eq == 0)

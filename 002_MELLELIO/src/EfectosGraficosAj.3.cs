@@ -267,29 +267,29 @@ namespace MELLELIO
             Color newcolor = Color.Black;
             switch (Typeform)
             {
-                case Numerador.TypeForm.TIPO_1:
+                case Numerador.TypeForm.MaxMinS:
                     // The angle is in degrees and is converted to radians for Math.Cos and
                     // Math.Sin.
                     factor = (float)Math.Cos(((Grados * Math.PI)) / 180);
                     factor = Factor(factor);
                     newcolor = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.TIPO_2:
+                case Numerador.TypeForm.MinMaxS:
                     factor = (float)Math.Sin(((Grados * Math.PI)) / 180);
                     factor = Factor(factor);
                     newcolor = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.TIPO_4:
+                case Numerador.TypeForm.MaxMinMaxS:
                     factor = (float)Math.Cos(((Grados * Math.PI)) / 180);
                     factor = Factor(factor);
                     newcolor = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.TIPO_3:
+                case Numerador.TypeForm.MinMaxMinS:
                     factor = (float)Math.Sin(((Grados * Math.PI)) / 180);
                     factor = Factor(factor);
                     newcolor = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.TIPO_5:
+                case Numerador.TypeForm.MaxMaxMinT:
                     // Tangent is unbounded, and near 90° the factor grows large, so the channels
                     // saturate at 255.
                     factor = (float)Math.Tan(((Grados * Math.PI)) / 180);
@@ -303,7 +303,7 @@ namespace MELLELIO
                     factor = Factor(factor);
                     newcolor = ColorAtenuacion(color1, (int)factor);
                     break;
-                case Numerador.TypeForm.TIPO_6:
+                case Numerador.TypeForm.Fade:
                     // Cosine fades color1 and sine fades color2, so they cross-fade. At 45° both
                     // get a factor of about 180, and the sum is clamped per channel.
                     factor = (float)Math.Cos(((Grados * Math.PI)) / 180);
@@ -314,7 +314,7 @@ namespace MELLELIO
                     color2 = ColorAtenuacion(color2, (int)factor1);
                     newcolor = ColorResultante(color1, color2);
                     break;
-                case Numerador.TypeForm.TIPO_7:
+                case Numerador.TypeForm.Mix:
                     // Abs is not applied here, so angles from 90° to 270° give a negative cosine
                     // factor and color1 drops to black. The same happens to color2 with the sine
                     // from 180° to 360°.
@@ -336,20 +336,20 @@ namespace MELLELIO
         {
             switch (lyr.LayerScroll.TypeForm)
             {
-                case Numerador.TypeForm.TIPO_2:
+                case Numerador.TypeForm.MinMaxS:
                     break;
 
-                case Numerador.TypeForm.TIPO_1:
+                case Numerador.TypeForm.MaxMinS:
                     break;
 
-                case Numerador.TypeForm.TIPO_4:
+                case Numerador.TypeForm.MaxMinMaxS:
                     break;
 
-                case Numerador.TypeForm.TIPO_3:
+                case Numerador.TypeForm.MinMaxMinS:
                     break;
-                case Numerador.TypeForm.TIPO_5:
+                case Numerador.TypeForm.MaxMaxMinT:
                     break;
-                case Numerador.TypeForm.TIPO_6:
+                case Numerador.TypeForm.Fade:
                     break;
             }
            

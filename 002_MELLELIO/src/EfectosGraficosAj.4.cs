@@ -197,7 +197,7 @@ namespace MELLELIO
                 {
                     switch (lyr.LayerScroll.Direction)
                     {
-                        case Numerador.BotonDireccion.ANGULARDOBLE1:
+                        case Numerador.BotonDireccion.CirculoDentro:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // The orbiting centre moves Rotx·sin(Avance) across and
@@ -210,7 +210,7 @@ namespace MELLELIO
                                 addr = (int)Math.Floor(radial(x, y, lyr.LayerScroll.Avance2, (sx - lx) / 2, (sy - ly) / 2, lyr.LayerScroll.Zoom));
                             }
                             break;
-                        case Numerador.BotonDireccion.ANGULARDOBLE2:
+                        case Numerador.BotonDireccion.CirculoFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // Negating Avance2 runs the same pattern in the opposite scroll
@@ -222,7 +222,7 @@ namespace MELLELIO
                                 addr = (int)Math.Floor(radial(x, y, -lyr.LayerScroll.Avance2, (sx - lx) / 2, (sy - ly) / 2, lyr.LayerScroll.Zoom));
                             }
                             break;
-                        case Numerador.BotonDireccion.RADIALRIGHT:
+                        case Numerador.BotonDireccion.CuadroDentro:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)Chebyshev(x, y, lyr.LayerScroll.Avance2, (sx - lx) / 2 + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (sy - ly) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
@@ -232,7 +232,7 @@ namespace MELLELIO
                                 addr = (int)Chebyshev(x, y, lyr.LayerScroll.Avance2, (sx - lx) / 2, (sy - ly) / 2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.RADIALLEFT:
+                        case Numerador.BotonDireccion.CuadroFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)Chebyshev(x, y, -lyr.LayerScroll.Avance2, (sx - lx) / 2 + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (sy - ly) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
@@ -242,7 +242,7 @@ namespace MELLELIO
                                 addr = (int)Chebyshev(x, y, -lyr.LayerScroll.Avance2, (sx - lx) / 2, (sy - ly) / 2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.ELIPTIC_ASC:
+                        case Numerador.BotonDireccion.RectDentro:
                             {
                                 if (lyr.LayerScroll.Rotar != 0)
                                 {
@@ -272,7 +272,7 @@ namespace MELLELIO
                                 }
                             }
                             break;
-                        case Numerador.BotonDireccion.ELIPTIC_DESC:
+                        case Numerador.BotonDireccion.RectFuera:
                             {
                                 if (lyr.LayerScroll.Rotar != 0)
                                 {
@@ -300,7 +300,7 @@ namespace MELLELIO
                                 }
                             }
                             break;
-                        case Numerador.BotonDireccion.FUNCIONMANHATANASC:
+                        case Numerador.BotonDireccion.DiamanteDentro:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)function_Manhattan(x, y, lyr.LayerScroll.Avance2, (sx - lx) / 2 + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (sy - ly) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
@@ -310,7 +310,7 @@ namespace MELLELIO
                                 addr = (int)function_Manhattan(x, y, lyr.LayerScroll.Avance2, (sx - lx) / 2, (sy - ly) / 2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.FUNCIONMANHATANDESC:
+                        case Numerador.BotonDireccion.DiamanteFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)function_Manhattan(x, y, -lyr.LayerScroll.Avance2, (sx - lx) / 2 + (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (sy - ly) / 2 + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), lyr.LayerScroll.Zoom);
@@ -320,7 +320,7 @@ namespace MELLELIO
                                 addr = (int)function_Manhattan(x, y, -lyr.LayerScroll.Avance2, (sx - lx) / 2, (sy - ly) / 2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.SAWTOOTHORASC:
+                        case Numerador.BotonDireccion.CorazonDentro:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // This is a heart curve built from dx² + (dy + (dx²)^Forma)². The
@@ -337,7 +337,7 @@ namespace MELLELIO
                             // offset pushes r below zero.
                             addr = (int)Math.Abs(Math.Floor(r + lyr.LayerScroll.Avance2));
                             break;
-                        case Numerador.BotonDireccion.SAWTOOTHORDESC:
+                        case Numerador.BotonDireccion.CorazonFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 r = (float)((x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) + Math.Pow(y - sy * 0.53f - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)) + Math.Pow((x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))), lyr.LayerScroll.Forma), 2)) / (lyr.LayerScroll.FactorCorazon * lyr.LayerScroll.FactorCorazon * (32 - lyr.LayerScroll.Zoom * lyr.LayerScroll.FactorCorazon2));
@@ -348,7 +348,7 @@ namespace MELLELIO
                             }
                             addr = (int)Math.Abs(Math.Floor(r - lyr.LayerScroll.Avance2));
                             break;
-                        case Numerador.BotonDireccion.TRIANGLEASC:
+                        case Numerador.BotonDireccion.CruzDentro:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // The triangular form uses |Forma·5·(dx² - dy²)|^Forma scaled by
@@ -362,7 +362,7 @@ namespace MELLELIO
                             }
                             addr = (int)Math.Floor(Math.Abs(r + lyr.LayerScroll.Avance2));
                             break;
-                        case Numerador.BotonDireccion.TRIANGLEDESC:
+                        case Numerador.BotonDireccion.CruzFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 r = lyr.LayerScroll.Zoom * (float)Math.Abs(Math.Pow(Math.Abs(lyr.LayerScroll.Forma * 5 * (x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) - lyr.LayerScroll.Forma * 5 * (y - (sy - ly) / 2 - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) * (y - (sy - ly) / 2 - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)))), lyr.LayerScroll.Forma));
@@ -373,7 +373,7 @@ namespace MELLELIO
                             }
                             addr = (int)Math.Floor(Math.Abs(r - lyr.LayerScroll.Avance2));
                             break;
-                        case Numerador.BotonDireccion.STRAIGHTLOADINGUP:
+                        case Numerador.BotonDireccion.Izquierda:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // With rotation on, the line direction is the orbit vector itself,
@@ -389,7 +389,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 1, 0, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.STRAIGHTLOADINGDOWN:
+                        case Numerador.BotonDireccion.Derecha:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
@@ -399,7 +399,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 1, 0, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.STRAIGHTLEFTASC:
+                        case Numerador.BotonDireccion.Arriba:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
@@ -409,7 +409,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 0, 1, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.STRAIGHTLEFTDESC:
+                        case Numerador.BotonDireccion.Abajo:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
@@ -419,7 +419,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 0, 1, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.STRAIGHTRIGHTDESC:
+                        case Numerador.BotonDireccion.ArribaIzq:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
@@ -429,7 +429,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 1, 1, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.STRAIGHTRIGHTASC:
+                        case Numerador.BotonDireccion.AbajoDer:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
@@ -439,7 +439,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 1, 1, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.LINEASYMMETRYIZQDES:
+                        case Numerador.BotonDireccion.AbajaIzq:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
@@ -449,7 +449,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 1, -1, lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.LINEASYMMETRYIZQASC:
+                        case Numerador.BotonDireccion.ArribaDer:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 addr = (int)funcionLinea(x, y, (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)), (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)), -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
@@ -459,7 +459,7 @@ namespace MELLELIO
                                 addr = (int)funcionLinea(x, y, 1, -1, -lyr.LayerScroll.Avance2, lyr.LayerScroll.Zoom);
                             }
                             break;
-                        case Numerador.BotonDireccion.SAWTOOTHORONEFECT:
+                        case Numerador.BotonDireccion.VerLinDentro:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // Math.Pow of anything to 0 is 1, so this term adds a constant 1.
@@ -473,7 +473,7 @@ namespace MELLELIO
                             }
                             addr = (int)Math.Abs(Math.Floor(r + lyr.LayerScroll.Avance2));
                             break;
-                        case Numerador.BotonDireccion.SAWTOOTHORFXD:
+                        case Numerador.BotonDireccion.VerLinFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 r = (float)Math.Abs(x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)) + Math.Abs(Math.Pow((x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))), 0))) * lyr.LayerScroll.Zoom;
@@ -484,7 +484,7 @@ namespace MELLELIO
                             }
                             addr = (int)Math.Abs(Math.Floor(r - lyr.LayerScroll.Avance2));
                             break;
-                        case Numerador.BotonDireccion.SAWTOOTHORFXY:
+                        case Numerador.BotonDireccion.HorLinDentro:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // The FXY variants measure from the centre row instead, which
@@ -497,7 +497,7 @@ namespace MELLELIO
                             }
                             addr = (int)Math.Abs(Math.Floor(r + lyr.LayerScroll.Avance2));
                             break;
-                        case Numerador.BotonDireccion.SAWTOOTHORFXYD:
+                        case Numerador.BotonDireccion.HorlinFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 r = (float)Math.Abs(y - (sy - ly) / 2 - (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)) + Math.Abs(Math.Pow((x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))) * (x - (sx - lx) / 2 - (float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance))), 0))) * lyr.LayerScroll.Zoom;
@@ -509,7 +509,7 @@ namespace MELLELIO
                             addr = (int)Math.Abs(Math.Floor(r - lyr.LayerScroll.Avance2));
 
                             break;
-                        case Numerador.BotonDireccion.SAWTOOTHANDSIN:
+                        case Numerador.BotonDireccion.CircDentroFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
                                 // The sine of distance over Zoom gives concentric ripples. The 128
@@ -536,7 +536,7 @@ namespace MELLELIO
                     clrs = Color.FromArgb((int)R, (int)G, (int)B);
                     // Each block is drawn as a square one pitch wide, block size plus the Pixel
                     // gap, at the block origin.
-                    SelectObjetoGral(g, clrs, x, y, lyr.LayerScroll.Sizex + lyr.LayerScroll.Pixel, lyr.LayerScroll.Sizey + lyr.LayerScroll.Pixel, Numerador.FiguraType.CUADRADO, 1, 0, x + lyr.LayerScroll.Sizex, y + lyr.LayerScroll.Sizey);
+                    SelectObjetoGral(g, clrs, x, y, lyr.LayerScroll.Sizex + lyr.LayerScroll.Pixel, lyr.LayerScroll.Sizey + lyr.LayerScroll.Pixel, Numerador.FiguraType.FillRectangulo, 1, 0, x + lyr.LayerScroll.Sizex, y + lyr.LayerScroll.Sizey);
                     
                 }
             }

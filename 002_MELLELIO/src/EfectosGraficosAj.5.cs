@@ -110,7 +110,7 @@ namespace MELLELIO
                 {
                     // num7 stays below π/2 over the 90 steps, so tan never reaches its pole here.
                     num3 = ((float) Math.Tan((double) num7)) * num8;
-                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.TresDddd)
+                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
                     {
                         // The second edge of the quad is offset by Grosor degrees, so Grosor sets
                         // the angular width of the arm.
@@ -136,7 +136,7 @@ namespace MELLELIO
                             pfPoints[2].Y = (pfPoints[2].X * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) + (pfPoints[2].Y * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
                         }
                     }
-                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.TresDdmd)
+                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)
                     {
                         pfPoints[1].X = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) a) * 3.1415926535897931) / 180.0));
                         pfPoints[1].Y = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0));
@@ -145,7 +145,7 @@ namespace MELLELIO
                         pfPoints[2].X += lyr.LayerHuracan.PosX;
                         pfPoints[2].Y += lyr.LayerHuracan.PosY;
                     }
-                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.TresDmdd)
+                    else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdy)
                     {
                         pfPoints[1].X = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0));
                         pfPoints[1].Y = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) a) * 3.1415926535897931) / 180.0));
@@ -174,7 +174,7 @@ namespace MELLELIO
                     BrochaDibujo = new SolidBrush(lyr.LayerHuracan.ColorTableHuracan[lyr.LayerHuracan.Counter_Color]);
                     // The TresDddd view only fills the quads. The other views also outline them,
                     // so that thin, flat quads still show up.
-                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.TresDddd)
+                    if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
                     {
                         g.FillPolygon(BrochaDibujo, pfPoints);
                     }
@@ -457,10 +457,10 @@ namespace MELLELIO
         {
             lyr.LayerSeno.Total_Color_Seno = 6;
             lyr.LayerSeno.Contar_Color_Seno = 0;
-            lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.ArribaAbajo;
+            lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.Arriba;
             lyr.LayerSeno.FrecuenciaSeno = 5;
             lyr.LayerSeno.Pitch = 12;
-            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.Rectangle;
+            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.FillRectangulo;
             lyr.LayerSeno.PromedioPitch = 3;
             lyr.LayerSeno.PromedioHeight_Seno = 4;
             lyr.LayerSeno.X_Seno = 0.0;
@@ -485,10 +485,10 @@ namespace MELLELIO
         {
             lyr.LayerSeno.Total_Color_Seno = 6;
             lyr.LayerSeno.Contar_Color_Seno = 0;
-            lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.AbajoArriba;
+            lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.Abajo;
             lyr.LayerSeno.FrecuenciaSeno = 10;
             lyr.LayerSeno.Pitch = 10;
-            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.Circle;
+            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.Circulo;
             lyr.LayerSeno.PromedioPitch = 5;
             lyr.LayerSeno.PromedioHeight_Seno = 6;
             lyr.LayerSeno.PromedioWith_Seno = 6;
@@ -564,7 +564,7 @@ namespace MELLELIO
             // Must equal the number of entries just added, since the colour index wraps on this
             // count.
             lyr.LayerScroll.Total_Color = 2;
-            lyr.LayerScroll.TypeForm = Numerador.TypeForm.Mosaico;
+            lyr.LayerScroll.TypeForm = Numerador.TypeForm.Fade;
         }
     }
 }

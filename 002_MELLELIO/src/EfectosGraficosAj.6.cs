@@ -83,100 +83,100 @@ namespace MELLELIO
                 {
                     // *********************  SCROLL  ************
 
-                    case Numerador.Effect_TypeMosaico.ScrollUp:
+                    case Numerador.Effect_TypeMosaico.Scrl1:
                         // The Hautor variants further down pass the same directions with an
                         // orange/black pair instead of red/white.
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Up, Color.Red, Color.White);
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Arriba, Color.Red, Color.White);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollDown:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Down, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl2:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Abajo, Color.Red, Color.White);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollLeft:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Left, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl3:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Izquierda, Color.Red, Color.White);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollRigth:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Rigth, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl4:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Derecha, Color.Red, Color.White);
                         break;
 
                     // ******************  sCROLL + HAUTOR  **************
                   
-                    case Numerador.Effect_TypeMosaico.ScrollUp_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Up, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl5:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Arriba, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollDown_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Down, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl6:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Abajo, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollLeft_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Left, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl7:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Izquierda, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollRigth_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Scroll_Rigth, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl8:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Derecha, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
                     //***********************  SCROLL_IN_OUT   ********************
 
-                    case Numerador.Effect_TypeMosaico.ScrollIN_X:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.In_X, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl9:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinDentro, Color.Red, Color.White);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollIN_Y:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.In_Y, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl10:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorLinDentro, Color.Red, Color.White);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollOUT_X:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Out_X, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl11:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinFuera, Color.Red, Color.White);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollOUT_Y:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Out_Y, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Scrl12:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorlinFuera, Color.Red, Color.White);
                         break;
 
                     //*********************  SCROLL IN,OUT + HAUTOR   ******************
 
-                    case Numerador.Effect_TypeMosaico.ScrollIN_X_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.In_X, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl13:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinDentro, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollIN_Y_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.In_Y, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl14:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorLinDentro, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollOUT_X_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Out_X, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl15:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.VerLinFuera, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.ScrollOUT_Y_Hautor:
-                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.Out_Y, Color.FromArgb(239, 70, 0), Color.Black);
+                    case Numerador.Effect_TypeMosaico.Scrl16:
+                        AgregaEfxScrollMsaico(lyr, Numerador.BotonDireccion.HorlinFuera, Color.FromArgb(239, 70, 0), Color.Black);
                         break;
 
                     // *****************  Objeto In-Out     *********** 
 
-                    case Numerador.Effect_TypeMosaico.FIgura_In_Out:
+                    case Numerador.Effect_TypeMosaico.Obj1:
                         // The figure and circle in-out effects share one setup and differ only in
                         // the shape passed.
-                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Cuadro, Color.Red, Color.White);
+                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Rectangulo, Color.Red, Color.White);
                         break;
 
-                    case Numerador.Effect_TypeMosaico.Circle_In_Out:
-                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Circle, Color.Red, Color.White);
+                    case Numerador.Effect_TypeMosaico.Obj2:
+                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Circulo, Color.Red, Color.White);
                         break;
 
 
 
                     // *****************  Objeto In-Out + Hautor     *********** 
 
-                    case Numerador.Effect_TypeMosaico.FIgura_In_Out_Hautor:
-                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Cuadro, Color.FromArgb(239, 70, 0), Color.FromArgb(239, 70, 0));
+                    case Numerador.Effect_TypeMosaico.Obj3:
+                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Rectangulo, Color.FromArgb(239, 70, 0), Color.FromArgb(239, 70, 0));
                         break;
 
-                    case Numerador.Effect_TypeMosaico.Circle_In_Out_Hautor:
-                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Circle, Color.FromArgb(239, 70, 0), Color.FromArgb(239, 70, 0));
+                    case Numerador.Effect_TypeMosaico.Obj4:
+                        AgregarEfxObjetosInOut(lyr, Numerador.FiguraType.Circulo, Color.FromArgb(239, 70, 0), Color.FromArgb(239, 70, 0));
                         break;
 
 
@@ -194,93 +194,93 @@ namespace MELLELIO
             {
                 // ************************ SCROOL EFECTO EN TODAS LAS DIRECCIONES  *********************
 
-                case Numerador.Effect_TypeMosaico.ScrollUp:
+                case Numerador.Effect_TypeMosaico.Scrl1:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollDown:
+                case Numerador.Effect_TypeMosaico.Scrl2:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollLeft:
+                case Numerador.Effect_TypeMosaico.Scrl3:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollRigth:
+                case Numerador.Effect_TypeMosaico.Scrl4:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
                 // ******************** SCROOL CON EFECTO HAUTOR ************************
 
-                case Numerador.Effect_TypeMosaico.ScrollUp_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl5:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollDown_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl6:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollLeft_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl7:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollRigth_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl8:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
                 //******************** SCROLL IN OUT ******************************
 
-                case Numerador.Effect_TypeMosaico.ScrollIN_X:
+                case Numerador.Effect_TypeMosaico.Scrl9:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollIN_Y:
+                case Numerador.Effect_TypeMosaico.Scrl10:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollOUT_X:
+                case Numerador.Effect_TypeMosaico.Scrl11:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollOUT_Y:
+                case Numerador.Effect_TypeMosaico.Scrl12:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
                 //******************** SCROLL IN, OUT Hautor**************************
 
-                case Numerador.Effect_TypeMosaico.ScrollIN_X_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl13:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollIN_Y_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl14:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollOUT_X_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl15:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
-                case Numerador.Effect_TypeMosaico.ScrollOUT_Y_Hautor:
+                case Numerador.Effect_TypeMosaico.Scrl16:
                     Draw_Scroll(newG, lyr, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                     break;
 
                 // *******************  figuras IN OUT  **********************
 
-                case Numerador.Effect_TypeMosaico.FIgura_In_Out:
+                case Numerador.Effect_TypeMosaico.Obj1:
                     Draw_SizeObjetos(newG, lyr);
                     break;
 
-                case Numerador.Effect_TypeMosaico.Circle_In_Out:
+                case Numerador.Effect_TypeMosaico.Obj2:
                     Draw_SizeObjetos(newG, lyr);
                     break;
 
                 //*********************** Figura INO OUT + Hautor ************************
 
-                case Numerador.Effect_TypeMosaico.FIgura_In_Out_Hautor:
+                case Numerador.Effect_TypeMosaico.Obj3:
                     Draw_SizeObjetos(newG, lyr);
                     break;
 
-                case Numerador.Effect_TypeMosaico.Circle_In_Out_Hautor:
+                case Numerador.Effect_TypeMosaico.Obj4:
                     Draw_SizeObjetos(newG, lyr);
                     break;
 
@@ -325,7 +325,7 @@ namespace MELLELIO
                     LapizDibujo.Width = 1;
                     LapizDibujo.Color = ColorLineCuadro;
                 
-                    if (lyr.LayerMosaico.TypeEffect == Numerador.Effect_TypeMosaico.Rectangle_In_Out)
+                    if (lyr.LayerMosaico.TypeEffect == Numerador.Effect_TypeMosaico.Obj5)
                     {
                         // The rectangle is shrunk by LineY on each side, so its size is the cell
                         // size minus twice the inset. Example: 8-pixel cells with LineY 2 give a
@@ -580,19 +580,19 @@ namespace MELLELIO
 
                 switch (lyr.LayerRain.Direction)
                 {
-                    case Numerador.BotonDireccion.Up:
+                    case Numerador.BotonDireccion.Arriba:
                         LluviaUp_Down(g, lyr);
                         break;
 
-                    case Numerador.BotonDireccion.Down:
+                    case Numerador.BotonDireccion.Abajo:
                         LluviaDown_Up(g, lyr);
                         break;
 
-                    case Numerador.BotonDireccion.Left:
+                    case Numerador.BotonDireccion.Izquierda:
                         LluviaLeft_Rigth(g, lyr);
                         break;
 
-                    case Numerador.BotonDireccion.Rigth:
+                    case Numerador.BotonDireccion.Derecha:
                         LluviaRight_Left(g, lyr);
                         break;
                 }

@@ -266,7 +266,7 @@ namespace MELLELIO
                 switch (lyr.LayerPetalos.TypeVision)
                 {
 
-                    case Numerador.TypeTresd.TypeX_Y:
+                    case Numerador.TypeTresd.Normal:
                         pointS[contPasos].X = lyr.LayerPetalos.CentroX + ((float)((lyr.LayerPetalos.Tamaño * 1.0f) * Math.Sin(((lyr.LayerPetalos.CantidadPetalos + 1) * ((j) * Math.PI)) / 180)) * (float)Math.Sin(((j) * Math.PI) * (lyr.LayerPetalos.Distor) / 180));
                         pointS[contPasos].Y = lyr.LayerPetalos.CentroY + ((float)((lyr.LayerPetalos.Tamaño * 1.0f) * Math.Sin(((lyr.LayerPetalos.CantidadPetalos + 1) * ((j) * Math.PI)) / 180)) * (float)Math.Cos(((j) * Math.PI) * (lyr.LayerPetalos.Distor) / 180));
                         //Rotation
@@ -274,7 +274,7 @@ namespace MELLELIO
                         pointR[contPasos].Y = lyr.LayerPetalos.CentroY + ((pointS[contPasos].X - lyr.LayerPetalos.CentroX) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro) + (pointS[contPasos].Y - lyr.LayerPetalos.CentroY) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro));
 
                         break;
-                    case Numerador.TypeTresd.TypeX_Z:
+                    case Numerador.TypeTresd.Tresdx:
                         // Multiplying one axis by cos(Walk) squashes it over time, so the flat
                         // figure seems to turn in depth about the other axis.
                         pointS[contPasos].X = lyr.LayerPetalos.CentroX + ((float)((lyr.LayerPetalos.Tamaño * 1.5f) * Math.Sin(((lyr.LayerPetalos.CantidadPetalos + 1) * ((j) * Math.PI)) / 180)) * (float)Math.Sin(((j) * Math.PI) * (lyr.LayerPetalos.Distor) / 180)) * (float)Math.Cos(lyr.LayerPetalos.Walk * Math.PI / 180);
@@ -284,7 +284,7 @@ namespace MELLELIO
                         pointR[contPasos].Y = lyr.LayerPetalos.CentroY + ((pointS[contPasos].X - lyr.LayerPetalos.CentroX) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro) + (pointS[contPasos].Y - lyr.LayerPetalos.CentroY) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro));
 
                         break;
-                    case Numerador.TypeTresd.TypeZ_Y:
+                    case Numerador.TypeTresd.Tresdy:
                         pointS[contPasos].X = lyr.LayerPetalos.CentroX + ((float)((lyr.LayerPetalos.Tamaño * 1.5f) * Math.Sin(((lyr.LayerPetalos.CantidadPetalos + 1) * ((j) * Math.PI)) / 180)) * (float)Math.Sin(((j) * Math.PI) * (lyr.LayerPetalos.Distor) / 180));
                         pointS[contPasos].Y = lyr.LayerPetalos.CentroY + ((float)((lyr.LayerPetalos.Tamaño * 2) * Math.Sin(((lyr.LayerPetalos.CantidadPetalos + 1) * ((j) * Math.PI)) / 180)) * (float)Math.Cos(((j) * Math.PI) * (lyr.LayerPetalos.Distor) / 180)) * (float)Math.Cos(lyr.LayerPetalos.Walk * Math.PI / 180);
                         //Rotation
@@ -292,7 +292,7 @@ namespace MELLELIO
                         pointR[contPasos].Y = lyr.LayerPetalos.CentroY + ((pointS[contPasos].X - lyr.LayerPetalos.CentroX) * (float)Math.Sin(lyr.LayerPetalos.GradosGiro) + (pointS[contPasos].Y - lyr.LayerPetalos.CentroY) * (float)Math.Cos(lyr.LayerPetalos.GradosGiro));
                         break;
 
-                    case Numerador.TypeTresd.TypeX_Y_Z:
+                    case Numerador.TypeTresd.Tresdxy:
                         // This type squashes X by cos(Walk) and Y by sin(Walk), so the two axes
                         // shrink and grow out of phase.
                         pointS[contPasos].X = lyr.LayerPetalos.CentroX + ((float)((lyr.LayerPetalos.Tamaño * 1.5f) * Math.Sin(((lyr.LayerPetalos.CantidadPetalos + 1) * ((j) * Math.PI)) / 180)) * (float)Math.Sin(((j) * Math.PI) * (lyr.LayerPetalos.Distor) / 180)) * (float)Math.Cos(lyr.LayerPetalos.Walk * Math.PI / 180);

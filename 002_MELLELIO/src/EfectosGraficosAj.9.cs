@@ -226,82 +226,82 @@ namespace MELLELIO
             // 270 cases swap the bitmap's width and height.
             switch (lyr.LayerText.AnguloText)
             {
-                case LAYERDATOS.Numerador.AngleType.RotateNoneFlipNone:
+                case LAYERDATOS.Numerador.AngleType.Normal0:
                     {
                         fuente.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.RotateNoneFlipX:
+                case LAYERDATOS.Numerador.AngleType.EspejoV0:
                     {
                         fuente.RotateFlip(RotateFlipType.RotateNoneFlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate180FlipX:
+                case LAYERDATOS.Numerador.AngleType.EspejoH0:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate180FlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate180FlipNone:
+                case LAYERDATOS.Numerador.AngleType.EspejoHV0:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate180FlipNone);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate90FlipNone:
+                case LAYERDATOS.Numerador.AngleType.Normal90:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate90FlipNone);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate90FlipX:
+                case LAYERDATOS.Numerador.AngleType.EspejoV90:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate90FlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate270FlipX:
+                case LAYERDATOS.Numerador.AngleType.EspejoH90:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate270FlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate270FlipNone:
+                case LAYERDATOS.Numerador.AngleType.EspejoHV90:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate270FlipNone);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate180:
+                case LAYERDATOS.Numerador.AngleType.Normal180:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate180FlipNone);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate180X:
+                case LAYERDATOS.Numerador.AngleType.EspejoV180:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate180FlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.RotateNone:
+                case LAYERDATOS.Numerador.AngleType.EspejoH180:
                     {
                         fuente.RotateFlip(RotateFlipType.RotateNoneFlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.RotateNoneX:
+                case LAYERDATOS.Numerador.AngleType.EspejoHV180:
                     {
                         fuente.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate90:
+                case LAYERDATOS.Numerador.AngleType.Normal270:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate270FlipNone);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate90X:
+                case LAYERDATOS.Numerador.AngleType.EspejoV270:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate270FlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate270:
+                case LAYERDATOS.Numerador.AngleType.EspejoH270:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate90FlipX);
                         break;
                     }
-                case LAYERDATOS.Numerador.AngleType.Rotate270X:
+                case LAYERDATOS.Numerador.AngleType.EspejoHV270:
                     {
                         fuente.RotateFlip(RotateFlipType.Rotate90FlipNone);
                         break;
@@ -318,7 +318,7 @@ namespace MELLELIO
             // The rotation is already in fuente, so GetImagen is passed RotateNoneFlipNone to
             // avoid rotating again. The image is scaled to the matrix rectangle at the layer's
             // position.
-            GetImagen(g, Color.White, fuente, LAYERDATOS.Numerador.Effect_Type.LeftToRightVeryFast, LAYERDATOS.Numerador.AngleType.RotateNoneFlipNone, false, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
+            GetImagen(g, Color.White, fuente, LAYERDATOS.Numerador.Effect_Type.RunningText, LAYERDATOS.Numerador.AngleType.Normal0, false, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 
             gdd.Dispose();
             fuente.Dispose();
@@ -333,7 +333,7 @@ namespace MELLELIO
             int off = 1;
             switch (lyr.LayerText.Direction_Text)
             {
-                case LAYERDATOS.Numerador.BotonDireccion.Ninguno:
+                case LAYERDATOS.Numerador.BotonDireccion.Abajo:
                     off = (int)(((float)lyr.LayerText.Step_Text / 100) * GetMatrixHeight(lyr));
                     if (off == 0)
                         lyr.LayerText.PosY_Texto = 0;
@@ -415,82 +415,82 @@ namespace MELLELIO
 
                 switch (lyr.LayerVideo.AngType)
                 {
-                    case LAYERDATOS.Numerador.AngleType.RotateNoneFlipNone:
+                    case LAYERDATOS.Numerador.AngleType.Normal0:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.RotateNoneFlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV0:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.RotateNoneFlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180FlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH0:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate180FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180FlipNone:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV0:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate180FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90FlipNone:
+                    case LAYERDATOS.Numerador.AngleType.Normal90:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90FlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV90:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate90FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270FlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH90:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate270FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270FlipNone:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV90:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate270FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180:
+                    case LAYERDATOS.Numerador.AngleType.Normal180:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate180FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180X:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV180:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate180FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.RotateNone:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH180:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.RotateNoneFlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.RotateNoneX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV180:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90:
+                    case LAYERDATOS.Numerador.AngleType.Normal270:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate270FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90X:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV270:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate270FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH270:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate90FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270X:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV270:
                         {
                             imagenvideo.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             break;
@@ -538,82 +538,82 @@ namespace MELLELIO
 
                 switch (lyr.LayerCaptura.AngType)
                 {
-                    case LAYERDATOS.Numerador.AngleType.RotateNoneFlipNone:
+                    case LAYERDATOS.Numerador.AngleType.Normal0:
                         {
                             capturaaux.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.RotateNoneFlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV0:
                         {
                             capturaaux.RotateFlip(RotateFlipType.RotateNoneFlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180FlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH0:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate180FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180FlipNone:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV0:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate180FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90FlipNone:
+                    case LAYERDATOS.Numerador.AngleType.Normal90:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90FlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV90:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate90FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270FlipX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH90:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate270FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270FlipNone:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV90:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate270FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180:
+                    case LAYERDATOS.Numerador.AngleType.Normal180:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate180FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate180X:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV180:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate180FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.RotateNone:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH180:
                         {
                             capturaaux.RotateFlip(RotateFlipType.RotateNoneFlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.RotateNoneX:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV180:
                         {
                             capturaaux.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90:
+                    case LAYERDATOS.Numerador.AngleType.Normal270:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate270FlipNone);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate90X:
+                    case LAYERDATOS.Numerador.AngleType.EspejoV270:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate270FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270:
+                    case LAYERDATOS.Numerador.AngleType.EspejoH270:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate90FlipX);
                             break;
                         }
-                    case LAYERDATOS.Numerador.AngleType.Rotate270X:
+                    case LAYERDATOS.Numerador.AngleType.EspejoHV270:
                         {
                             capturaaux.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             break;
@@ -635,7 +635,7 @@ namespace MELLELIO
         {
             try
             {
-                GetImagen(g, Color.White, lyr.LayerCaptura.miImage, LAYERDATOS.Numerador.Effect_Type.CurtainOpen, lyr.LayerCaptura.AngType, lyr.Flag_Captura, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
+                GetImagen(g, Color.White, lyr.LayerCaptura.miImage, LAYERDATOS.Numerador.Effect_Type.CapturarPantalla, lyr.LayerCaptura.AngType, lyr.Flag_Captura, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
             }
             catch { }
         }

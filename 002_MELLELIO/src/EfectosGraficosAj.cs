@@ -177,36 +177,36 @@ namespace MELLELIO
                     //Ajustamos los efectos
                     switch (TypeEffect)
                     {
-                        case Numerador.Effect_Type.DoscoloresA:
+                        case Numerador.Effect_Type.CargarImagen:
                             if (imagen != null)
                             {
                                 switch (AnguloImage)
                                 {
-                                    case Numerador.AngleType.ANGULO_0:
+                                    case Numerador.AngleType.Normal0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_0_Flip:
+                                    case Numerador.AngleType.EspejoV0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_180_Flip:
+                                    case Numerador.AngleType.EspejoH0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_180:
+                                    case Numerador.AngleType.EspejoHV0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_90:
+                                    case Numerador.AngleType.Normal90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_90_Flip:
+                                    case Numerador.AngleType.EspejoV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_270_Flip:
+                                    case Numerador.AngleType.EspejoH90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_270:
+                                    case Numerador.AngleType.EspejoHV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
 
@@ -214,227 +214,227 @@ namespace MELLELIO
                                     // transforms. For _9 and _11 the flip is the other way round
                                     // from the plain angles, so ANGULO_9 flips and ANGULO_9_Flip
                                     // does not. The three switches below keep this same mapping.
-                                    case Numerador.AngleType.ANGULO_8:
+                                    case Numerador.AngleType.Normal180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_8_Flip:
+                                    case Numerador.AngleType.EspejoV180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9:
+                                    case Numerador.AngleType.EspejoH180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9_Flip:
+                                    case Numerador.AngleType.EspejoHV180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_10:
+                                    case Numerador.AngleType.Normal270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_10_Flip:
+                                    case Numerador.AngleType.EspejoV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11:
+                                    case Numerador.AngleType.EspejoH270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11_Flip:
+                                    case Numerador.AngleType.EspejoHV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
 
                                 }
                             }
                             break;
-                        case Numerador.Effect_Type.DoscoloresN:
+                        case Numerador.Effect_Type.CargarGif:
                             if (imagen != null)
                             {
                                 switch (AnguloImage)
                                 {
-                                    case Numerador.AngleType.ANGULO_0:
+                                    case Numerador.AngleType.Normal0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_0_Flip:
+                                    case Numerador.AngleType.EspejoV0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_180_Flip:
+                                    case Numerador.AngleType.EspejoH0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_180:
+                                    case Numerador.AngleType.EspejoHV0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_90:
+                                    case Numerador.AngleType.Normal90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_90_Flip:
+                                    case Numerador.AngleType.EspejoV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_270_Flip:
+                                    case Numerador.AngleType.EspejoH90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_270:
+                                    case Numerador.AngleType.EspejoHV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_8:
+                                    case Numerador.AngleType.Normal180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_8_Flip:
+                                    case Numerador.AngleType.EspejoV180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9:
+                                    case Numerador.AngleType.EspejoH180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9_Flip:
+                                    case Numerador.AngleType.EspejoHV180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_10:
+                                    case Numerador.AngleType.Normal270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_10_Flip:
+                                    case Numerador.AngleType.EspejoV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11:
+                                    case Numerador.AngleType.EspejoH270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11_Flip:
+                                    case Numerador.AngleType.EspejoHV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
 
                                 }
                             }
                             break;
-                        case Numerador.Effect_Type.Arcoiris:
+                        case Numerador.Effect_Type.CapturarPantalla:
                             if (imagen != null)
                             {
                                 switch (AnguloImage)
                                 {
-                                    case Numerador.AngleType.ANGULO_0:
+                                    case Numerador.AngleType.Normal0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_0_Flip:
+                                    case Numerador.AngleType.EspejoV0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_180_Flip:
+                                    case Numerador.AngleType.EspejoH0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_180:
+                                    case Numerador.AngleType.EspejoHV0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_90:
+                                    case Numerador.AngleType.Normal90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_90_Flip:
+                                    case Numerador.AngleType.EspejoV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_270_Flip:
+                                    case Numerador.AngleType.EspejoH90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_270:
+                                    case Numerador.AngleType.EspejoHV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_8:
+                                    case Numerador.AngleType.Normal180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_8_Flip:
+                                    case Numerador.AngleType.EspejoV180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9:
+                                    case Numerador.AngleType.EspejoH180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9_Flip:
+                                    case Numerador.AngleType.EspejoHV180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_10:
+                                    case Numerador.AngleType.Normal270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_10_Flip:
+                                    case Numerador.AngleType.EspejoV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11:
+                                    case Numerador.AngleType.EspejoH270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11_Flip:
+                                    case Numerador.AngleType.EspejoHV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
 
                                 }
                             }
                             break;
-                        case Numerador.Effect_Type.Multicolor:
+                        case Numerador.Effect_Type.Video:
                             if (imagen != null)
                             {
                                 switch (AnguloImage)
                                 {
-                                    case Numerador.AngleType.ANGULO_0:
+                                    case Numerador.AngleType.Normal0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_0_Flip:
+                                    case Numerador.AngleType.EspejoV0:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_180_Flip:
+                                    case Numerador.AngleType.EspejoH0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_180:
+                                    case Numerador.AngleType.EspejoHV0:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_90:
+                                    case Numerador.AngleType.Normal90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_90_Flip:
+                                    case Numerador.AngleType.EspejoV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_270_Flip:
+                                    case Numerador.AngleType.EspejoH90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_270:
+                                    case Numerador.AngleType.EspejoHV90:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_8:
+                                    case Numerador.AngleType.Normal180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_8_Flip:
+                                    case Numerador.AngleType.EspejoV180:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate180FlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9:
+                                    case Numerador.AngleType.EspejoH180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipX);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_9_Flip:
+                                    case Numerador.AngleType.EspejoHV180:
                                         BmpWork.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                                         break;
 
-                                    case Numerador.AngleType.ANGULO_10:
+                                    case Numerador.AngleType.Normal270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         break;
-                                    case Numerador.AngleType.ANGULO_10_Flip:
+                                    case Numerador.AngleType.EspejoV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate270FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11:
+                                    case Numerador.AngleType.EspejoH270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipX);
                                         break;
-                                    case Numerador.AngleType.ANGULO_11_Flip:
+                                    case Numerador.AngleType.EspejoHV270:
                                         BmpWork.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         break;
 
@@ -582,46 +582,46 @@ namespace MELLELIO
             {
                 switch (TypeFigura)
                 {
-                    case Numerador.FiguraType.RECTANGULO:
+                    case Numerador.FiguraType.Rectangulo:
                         Rectangulo.DrawRectangulo(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy);
                         break;
-                    case Numerador.FiguraType.RECTANGULO_FULL:
+                    case Numerador.FiguraType.FillRectangulo:
                         Rectangulo.DrawFillRectangulo(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy);
                         break;
-                    case Numerador.FiguraType.CIRCULO:
+                    case Numerador.FiguraType.Circulo:
                         Circulo.DrawCirculo(g, colorObjeto, X, Y, SizeX, SizeY, grueso);
                         break;
-                    case Numerador.FiguraType.CIRCULO_FULL:
+                    case Numerador.FiguraType.FillCirculo:
                         Circulo.DrawFillCirculo(g, colorObjeto, X, Y, SizeX, SizeY);
                         break;
-                    case Numerador.FiguraType.LINEA:
+                    case Numerador.FiguraType.Linea:
                         // A line is always horizontal, from X to X plus SizeX at height Y. Any
                         // slope comes only from the rotation in grados about centrox and centroy,
                         // and SizeY is not used.
                         Linea.DrawLinePixel(g, colorObjeto, X, Y, (X + SizeX), Y, grueso, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.ESTRELLA:
+                    case Numerador.FiguraType.Estrella:
                         Estrella.DrawStarPixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.ESTRELLA_FULL:
+                    case Numerador.FiguraType.FillEstrella:
                         Estrella.DrawFillStarPixel(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.CORAZON:
+                    case Numerador.FiguraType.Corazon:
                         Corazon.DrawHeartPixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.CORAZON_FULL:
+                    case Numerador.FiguraType.FillCorazon:
                         Corazon.DrawFillHeartPixel(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.CRUZ:
+                    case Numerador.FiguraType.Cruz:
                         Cruz.DrawCruzPixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.DIAMANTE:
+                    case Numerador.FiguraType.Diamante:
                         Diamante.DrawDiamantePixel(g, colorObjeto, X, Y, SizeX, SizeY, grueso, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.DIAMANTE_FULL:
+                    case Numerador.FiguraType.FillDiamante:
                         Diamante.DrawFillDiamantePixel(g, colorObjeto, X, Y, SizeX, SizeY, grados, centrox, centroy); 
                         break;
-                    case Numerador.FiguraType.LETRAS:
+                    case Numerador.FiguraType.Texto:
                         // The letters figure always draws the fixed text "XRC", sized by SizeX and
                         // SizeY.
                         Texto.DrawText(g, colorObjeto, X, Y, "XRC", SizeX, SizeY);

@@ -7,6 +7,7 @@ using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
 using AForge.Video.DirectShow;
+using MELLELIO;
 using PRIVILIN;
 
 namespace PRIVILIN
@@ -314,7 +315,7 @@ namespace PRIVILIN
 								{
 									switch (Metdslyr[nlyr].Lyrd.TypeBlend)
 									{
-										case LAYERDATOS.Numerador.MixEfectType.Normal:
+										case LAYERDATOS.Numerador.MixEfectType.Arriba:
 											// A layer pixel whose first three bytes are zero acts
 											// as see-through. ORing with zero keeps those master
 											// bytes, so only the fourth byte and the white channel
@@ -344,7 +345,7 @@ namespace PRIVILIN
 										// 2 give 12; master 128 and layer 1 give 256 % 255 = 1. C#
 										// uses only the low five bits of an int shift count, so a
 										// layer value of 32 shifts by 0.
-										case LAYERDATOS.Numerador.MixEfectType.Add:
+										case LAYERDATOS.Numerador.MixEfectType.MagicoIzq:
 											buffermaster[i] = (byte)(((buffermaster[i] << Metdslyr[nlyr].Lyrd.Buffer[i])) % 255);
 											buffermaster[i + 1] = (byte)(((buffermaster[i + 1] << Metdslyr[nlyr].Lyrd.Buffer[i + 1])) % 255);
 											buffermaster[i + 2] = (byte)(((buffermaster[i + 2] << Metdslyr[nlyr].Lyrd.Buffer[i + 2])) % 255);
@@ -354,7 +355,7 @@ namespace PRIVILIN
 										// Shifts right by the layer value: master 200 and layer 1
 										// give 100. The remainder by 255 only changes a result of
 										// 255, which becomes 0.
-										case LAYERDATOS.Numerador.MixEfectType.subtract:
+										case LAYERDATOS.Numerador.MixEfectType.MagicoDer:
 											buffermaster[i] = (byte)(((buffermaster[i] >> Metdslyr[nlyr].Lyrd.Buffer[i])) % 255);
 											buffermaster[i + 1] = (byte)(((buffermaster[i + 1] >> Metdslyr[nlyr].Lyrd.Buffer[i + 1])) % 255);
 											buffermaster[i + 2] = (byte)(((buffermaster[i + 2] >> Metdslyr[nlyr].Lyrd.Buffer[i + 2])) % 255);
@@ -365,7 +366,7 @@ namespace PRIVILIN
 										// the master shifted left and cut to eight bits. Example:
 										// master 3 and layer 2 give 3 | 12 = 15. Set bits of the
 										// master are never lost.
-										case LAYERDATOS.Numerador.MixEfectType.Multiply:
+										case LAYERDATOS.Numerador.MixEfectType.MagicoInvIzq:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] << Metdslyr[nlyr].Lyrd.Buffer[i]) & 0xFF));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (buffermaster[i + 1] << Metdslyr[nlyr].Lyrd.Buffer[i + 1]) & 0xFF));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (buffermaster[i + 2] << Metdslyr[nlyr].Lyrd.Buffer[i + 2]) & 0xFF));
@@ -374,7 +375,7 @@ namespace PRIVILIN
 											break;
 										// Here the layer byte is shifted right by the master byte.
 										// Example: master 1 and layer 8 give 1 | 4 = 5.
-										case LAYERDATOS.Numerador.MixEfectType.Divide:
+										case LAYERDATOS.Numerador.MixEfectType.MagicoInvDer:
 											buffermaster[i] = (byte)((buffermaster[i] | ((Metdslyr[nlyr].Lyrd.Buffer[i] >> buffermaster[i])) & 0xFF));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | ((Metdslyr[nlyr].Lyrd.Buffer[i + 1] >> buffermaster[i + 1])) & 0xFF));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | ((Metdslyr[nlyr].Lyrd.Buffer[i + 2] >> buffermaster[i + 2])) & 0xFF));
@@ -383,7 +384,7 @@ namespace PRIVILIN
 											break;
 										// Same as Normal, except the white channel is ORed instead
 										// of added.
-										case LAYERDATOS.Numerador.MixEfectType.Screen:
+										case LAYERDATOS.Numerador.MixEfectType.Especial:
 											if (Metdslyr[nlyr].Lyrd.Buffer[i] == 0 && Metdslyr[nlyr].Lyrd.Buffer[i + 1] == 0 && Metdslyr[nlyr].Lyrd.Buffer[i + 2] == 0)
 											{
 												buffermaster[i] = (byte)(buffermaster[i] | Metdslyr[nlyr].Lyrd.Buffer[i]);
@@ -404,7 +405,7 @@ namespace PRIVILIN
 										// The sum is cut to eight bits before the OR. Example:
 										// master 200 and layer 100 give 300 & 0xFF = 44, and 200 |
 										// 44 = 236.
-										case LAYERDATOS.Numerador.MixEfectType.Overlay:
+										case LAYERDATOS.Numerador.MixEfectType.Progresivo:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] + Metdslyr[nlyr].Lyrd.Buffer[i]) & 0xFF));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (buffermaster[i + 1] + Metdslyr[nlyr].Lyrd.Buffer[i + 1]) & 0xFF));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (buffermaster[i + 2] + Metdslyr[nlyr].Lyrd.Buffer[i + 2]) & 0xFF));
@@ -413,7 +414,7 @@ namespace PRIVILIN
 											break;
 										// The division happens before the OR. Example: master 100
 										// and layer 50 give 100 | 75 = 111.
-										case LAYERDATOS.Numerador.MixEfectType.Average:
+										case LAYERDATOS.Numerador.MixEfectType.Promedio:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] + Metdslyr[nlyr].Lyrd.Buffer[i]) / 2) & 0xFF);
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (buffermaster[i + 1] + Metdslyr[nlyr].Lyrd.Buffer[i + 1]) / 2) & 0xFF);
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (buffermaster[i + 2] + Metdslyr[nlyr].Lyrd.Buffer[i + 2]) / 2) & 0xFF);
@@ -423,14 +424,14 @@ namespace PRIVILIN
 										// A negative difference keeps its two's complement low
 										// byte. Example: master 10 and layer 20 give -10, and 10 |
 										// -10 masked to eight bits is 254.
-										case LAYERDATOS.Numerador.MixEfectType.Substract:
+										case LAYERDATOS.Numerador.MixEfectType.RestaIzq:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] - Metdslyr[nlyr].Lyrd.Buffer[i])) & 0xFF);
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (buffermaster[i + 1] - Metdslyr[nlyr].Lyrd.Buffer[i + 1])) & 0xFF);
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (buffermaster[i + 2] - Metdslyr[nlyr].Lyrd.Buffer[i + 2])) & 0xFF);
 											buffermaster[i + 3] = (byte)((buffermaster[i + 3] | (buffermaster[i + 3] - Metdslyr[nlyr].Lyrd.Buffer[i + 3])) & 0xFF);
 											bufferRGBW[i + 3] = (byte)((bufferRGBW[i + 3] | (bufferRGBW[i + 3] - Metdslyr[nlyr].Lyrd.Bufferwc[i + 3])) & 0xFF);
 											break;
-										case LAYERDATOS.Numerador.MixEfectType.Inverse_Substract:
+										case LAYERDATOS.Numerador.MixEfectType.RestaDer:
 											buffermaster[i] = (byte)((buffermaster[i] | (Metdslyr[nlyr].Lyrd.Buffer[i] - buffermaster[i])) & 0xFF);
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (Metdslyr[nlyr].Lyrd.Buffer[i + 1] - buffermaster[i + 1])) & 0xFF);
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (Metdslyr[nlyr].Lyrd.Buffer[i + 2] - buffermaster[i + 2])) & 0xFF);
@@ -438,7 +439,7 @@ namespace PRIVILIN
 											bufferRGBW[i + 3] = (byte)((bufferRGBW[i + 3] | (bufferRGBW[i + 3] - Metdslyr[nlyr].Lyrd.Bufferwc[i + 3])) & 0xFF);
 											break;
 										// Example: master 40 and layer 100 give 40 | 60 = 60.
-										case LAYERDATOS.Numerador.MixEfectType.Difference:
+										case LAYERDATOS.Numerador.MixEfectType.Resta:
 											buffermaster[i] = (byte)((buffermaster[i] | (Math.Abs(buffermaster[i] - Metdslyr[nlyr].Lyrd.Buffer[i]))) & 0xFF);
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (Math.Abs(buffermaster[i + 1] - Metdslyr[nlyr].Lyrd.Buffer[i + 1]))) & 0xFF);
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (Math.Abs(buffermaster[i + 2] - Metdslyr[nlyr].Lyrd.Buffer[i + 2]))) & 0xFF);
@@ -448,7 +449,7 @@ namespace PRIVILIN
 										// The float product stays below 1 unless both bytes are
 										// 255. The byte cast therefore yields 0 or 1, and the ORed
 										// term is 0 or 255.
-										case LAYERDATOS.Numerador.MixEfectType.Multiply_color_Divided_255:
+										case LAYERDATOS.Numerador.MixEfectType.Multiplicar:
 											buffermaster[i] = (byte)(buffermaster[i] | (byte)((buffermaster[i] / 255f) * (Metdslyr[nlyr].Lyrd.Buffer[i] / 255f)) * 255);
 											buffermaster[i + 1] = (byte)(buffermaster[i + 1] | (byte)((buffermaster[i + 1] / 255f) * (Metdslyr[nlyr].Lyrd.Buffer[i + 1] / 255f)) * 255);
 											buffermaster[i + 2] = (byte)(buffermaster[i + 2] | (byte)((buffermaster[i + 2] / 255f) * (Metdslyr[nlyr].Lyrd.Buffer[i + 2] / 255f)) * 255);
@@ -457,14 +458,14 @@ namespace PRIVILIN
 											break;
 										// The smaller byte is ORed into the master. Example:
 										// master 12 and layer 5 give 12 | 5 = 13.
-										case LAYERDATOS.Numerador.MixEfectType.Minimum:
+										case LAYERDATOS.Numerador.MixEfectType.Mixmin:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] < Metdslyr[nlyr].Lyrd.Buffer[i] ? buffermaster[i] : Metdslyr[nlyr].Lyrd.Buffer[i])));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (buffermaster[i + 1] < Metdslyr[nlyr].Lyrd.Buffer[i + 1] ? buffermaster[i + 1] : Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (buffermaster[i + 2] < Metdslyr[nlyr].Lyrd.Buffer[i + 2] ? buffermaster[i + 2] : Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
 											buffermaster[i + 3] = (byte)((buffermaster[i + 3] | (buffermaster[i + 3] < Metdslyr[nlyr].Lyrd.Buffer[i + 3] ? buffermaster[i + 3] : Metdslyr[nlyr].Lyrd.Buffer[i + 3])));
 											bufferRGBW[i + 3] = (byte)((bufferRGBW[i + 3] | (bufferRGBW[i + 3] < Metdslyr[nlyr].Lyrd.Bufferwc[i + 3] ? bufferRGBW[i + 3] : Metdslyr[nlyr].Lyrd.Bufferwc[i + 3])));
 											break;
-										case LAYERDATOS.Numerador.MixEfectType.Maximum:
+										case LAYERDATOS.Numerador.MixEfectType.Mixmax:
 											buffermaster[i] = (byte)((buffermaster[i] | (Metdslyr[nlyr].Lyrd.Buffer[i] > buffermaster[i] ? buffermaster[i] : Metdslyr[nlyr].Lyrd.Buffer[i])));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (Metdslyr[nlyr].Lyrd.Buffer[i + 1] > buffermaster[i + 1] ? buffermaster[i + 1] : Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (Metdslyr[nlyr].Lyrd.Buffer[i + 2] > buffermaster[i + 2] ? buffermaster[i + 2] : Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
@@ -474,7 +475,7 @@ namespace PRIVILIN
 										// sqrt(a*a + b*b) / sqrt(2) is the root mean square of the
 										// two bytes and stays within 0 to 255. Example: master 0
 										// and layer 200 give 141.
-										case LAYERDATOS.Numerador.MixEfectType.Exclusion:
+										case LAYERDATOS.Numerador.MixEfectType.Mezcla:
 											buffermaster[i] = (byte)((buffermaster[i] | (byte)(Math.Sqrt(buffermaster[i] * buffermaster[i] + Metdslyr[nlyr].Lyrd.Buffer[i] * Metdslyr[nlyr].Lyrd.Buffer[i]) / Math.Sqrt(2))));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (byte)(Math.Sqrt(buffermaster[i + 1] * buffermaster[i + 1] + Metdslyr[nlyr].Lyrd.Buffer[i + 1] * Metdslyr[nlyr].Lyrd.Buffer[i + 1]) / Math.Sqrt(2))));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (byte)(Math.Sqrt(buffermaster[i + 2] * buffermaster[i + 2] + Metdslyr[nlyr].Lyrd.Buffer[i + 2] * Metdslyr[nlyr].Lyrd.Buffer[i + 2]) / Math.Sqrt(2))));
@@ -483,7 +484,7 @@ namespace PRIVILIN
 											break;
 										// A plain bitwise AND with no OR of the master, so bits
 										// can be cleared here.
-										case LAYERDATOS.Numerador.MixEfectType.Logical_AND:
+										case LAYERDATOS.Numerador.MixEfectType.And:
 											buffermaster[i] = (byte)((buffermaster[i] & Metdslyr[nlyr].Lyrd.Buffer[i]));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] & Metdslyr[nlyr].Lyrd.Buffer[i + 1]));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] & Metdslyr[nlyr].Lyrd.Buffer[i + 2]));
@@ -492,7 +493,7 @@ namespace PRIVILIN
 											break;
 										// 255 minus the AND is its eight-bit complement. Example:
 										// master 12 and layer 10 give 255 - 8 = 247.
-										case LAYERDATOS.Numerador.MixEfectType.Logical_NAND:
+										case LAYERDATOS.Numerador.MixEfectType.Nand:
 											buffermaster[i] = (byte)((255-(buffermaster[i] & Metdslyr[nlyr].Lyrd.Buffer[i])));
 											buffermaster[i + 1] = (byte)((255-(buffermaster[i + 1] & Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
 											buffermaster[i + 2] = (byte)((255-(buffermaster[i + 2] & Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
@@ -510,7 +511,7 @@ namespace PRIVILIN
 												bufferRGBW[i+3] = 0;
 											}
 											break;
-										case LAYERDATOS.Numerador.MixEfectType.Logical_OR:
+										case LAYERDATOS.Numerador.MixEfectType.Or:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] | Metdslyr[nlyr].Lyrd.Buffer[i])));
 											buffermaster[i + 1] = (byte)((buffermaster[i] | (buffermaster[i + 1] | Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
 											buffermaster[i + 2] = (byte)((buffermaster[i] | (buffermaster[i + 2] | Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
@@ -521,7 +522,7 @@ namespace PRIVILIN
 										// ORing with the master adds them back. Master 0 and layer
 										// 0 give 255, which the reset below handles when the whole
 										// pixel matches.
-										case LAYERDATOS.Numerador.MixEfectType.Logical_NOR:
+										case LAYERDATOS.Numerador.MixEfectType.Nor:
 											buffermaster[i] = (byte)((buffermaster[i] | (255-(buffermaster[i] | Metdslyr[nlyr].Lyrd.Buffer[i]))));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (255-(buffermaster[i + 1] | Metdslyr[nlyr].Lyrd.Buffer[i + 1]))));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (255-(buffermaster[i + 2] | Metdslyr[nlyr].Lyrd.Buffer[i + 2]))));
@@ -538,7 +539,7 @@ namespace PRIVILIN
 											break;
 										// master | (master ^ layer) equals master | layer, so this
 										// behaves as OR.
-										case LAYERDATOS.Numerador.MixEfectType.Logical_XOR:
+										case LAYERDATOS.Numerador.MixEfectType.Xor:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] ^ Metdslyr[nlyr].Lyrd.Buffer[i])));
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (buffermaster[i + 1] ^ Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (buffermaster[i + 2] ^ Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
@@ -549,7 +550,7 @@ namespace PRIVILIN
 										// agree, then the master is ORed back in. Example: master
 										// 12 and layer 10 give XOR 6, then 249, then 12 | 249 =
 										// 253.
-										case LAYERDATOS.Numerador.MixEfectType.Logical_XNOR:
+										case LAYERDATOS.Numerador.MixEfectType.Nxor:
 											buffermaster[i] = (byte)((buffermaster[i] | (255-(buffermaster[i] ^ Metdslyr[nlyr].Lyrd.Buffer[i])))); 
 											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (255-(buffermaster[i + 1] ^ Metdslyr[nlyr].Lyrd.Buffer[i + 1]))));
 											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (255-(buffermaster[i + 2] ^ Metdslyr[nlyr].Lyrd.Buffer[i + 2]))));
@@ -680,22 +681,22 @@ namespace PRIVILIN
 			}
 			switch (Metdslyr[nlyr].Lyrd.TypeEffectMap)
 			{
-				case LAYERDATOS.Numerador.EfectRepeatType.None:
+				case LAYERDATOS.Numerador.EfectRepeatType.Ninguno:
 					// ResetTransform drops the scale, position and rotation set above, so None
 					// draws the texture once, unrotated, at its origin.
 					BrochaTexture.ResetTransform();
 					BrochaTexture.WrapMode = WrapMode.Clamp;
 					break;
-				case LAYERDATOS.Numerador.EfectRepeatType.Repetir:
+				case LAYERDATOS.Numerador.EfectRepeatType.Tile:
 					BrochaTexture.WrapMode = WrapMode.Tile;
 					break;
-				case LAYERDATOS.Numerador.EfectRepeatType.InvertirX:
+				case LAYERDATOS.Numerador.EfectRepeatType.TileFlipX:
 					BrochaTexture.WrapMode = WrapMode.TileFlipX;
 					break;
-				case LAYERDATOS.Numerador.EfectRepeatType.InvertirY:
+				case LAYERDATOS.Numerador.EfectRepeatType.TileFlipY:
 					BrochaTexture.WrapMode = WrapMode.TileFlipY;
 					break;
-				case LAYERDATOS.Numerador.EfectRepeatType.InvertirXYRepetir:
+				case LAYERDATOS.Numerador.EfectRepeatType.TileFlipXY:
 					BrochaTexture.WrapMode = WrapMode.TileFlipXY;
 					break;
 			}
@@ -887,7 +888,7 @@ namespace PRIVILIN
 						break;
 
 
-						case LAYERDATOS.Numerador.Effect_Type.Gif:
+						case LAYERDATOS.Numerador.Effect_Type.CargarGif:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -958,7 +959,7 @@ namespace PRIVILIN
 								}
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.Cambiar_Color:
+						case LAYERDATOS.Numerador.Effect_Type.ColorChange:
 							
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -974,7 +975,7 @@ namespace PRIVILIN
 								EfectosGraficos.CambiarColor(gDraw, Metdslyr[nlyr].Lyrd);
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.FadeColor:
+						case LAYERDATOS.Numerador.Effect_Type.ColorsFade:
 
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -994,7 +995,7 @@ namespace PRIVILIN
 
 
 
-						case LAYERDATOS.Numerador.Effect_Type.Grafica:
+						case LAYERDATOS.Numerador.Effect_Type.Senoide:
 
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -1014,7 +1015,7 @@ namespace PRIVILIN
 							}
 							break;
 
-						case LAYERDATOS.Numerador.Effect_Type.Ping_Pong:
+						case LAYERDATOS.Numerador.Effect_Type.Pongs:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -1031,7 +1032,7 @@ namespace PRIVILIN
 							break;
 
 
-						case LAYERDATOS.Numerador.Effect_Type.Lluvia:
+						case LAYERDATOS.Numerador.Effect_Type.Rain:
 
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -1117,7 +1118,7 @@ namespace PRIVILIN
 							}
 							break;
 
-						case LAYERDATOS.Numerador.Effect_Type.Snake:
+						case LAYERDATOS.Numerador.Effect_Type.SnakeColor:
 
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -1135,7 +1136,7 @@ namespace PRIVILIN
 							}
 							break;
 
-						case LAYERDATOS.Numerador.Effect_Type.Texto:
+						case LAYERDATOS.Numerador.Effect_Type.RunningText:
 
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -1186,7 +1187,7 @@ namespace PRIVILIN
 							}
 							break;
 
-						case LAYERDATOS.Numerador.Effect_Type.SizeObjetos:
+						case LAYERDATOS.Numerador.Effect_Type.ObjetosInOut:
 
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -1219,7 +1220,7 @@ namespace PRIVILIN
 								EfectosGraficos.DrawMosaico(gDraw, Metdslyr[nlyr].Lyrd);
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.Imagen:
+						case LAYERDATOS.Numerador.Effect_Type.CargarImagen:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -1234,7 +1235,7 @@ namespace PRIVILIN
 							}
 							break;
 
-						case LAYERDATOS.Numerador.Effect_Type.Eq:
+						case LAYERDATOS.Numerador.Effect_Type.EQ:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -1248,7 +1249,7 @@ namespace PRIVILIN
 								EfectosGraficos.Draw_Eq(gDraw, Metdslyr[nlyr].Lyrd);
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.Explosions:
+						case LAYERDATOS.Numerador.Effect_Type.Explosion:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -1262,7 +1263,7 @@ namespace PRIVILIN
 								EfectosGraficos.Draw_Explosions(gDraw, Metdslyr[nlyr].Lyrd);
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.LineasRebote:
+						case LAYERDATOS.Numerador.Effect_Type.Lineas:
 
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -1319,7 +1320,7 @@ namespace PRIVILIN
 								}
 							break;
 
-						case LAYERDATOS.Numerador.Effect_Type.Captura:
+						case LAYERDATOS.Numerador.Effect_Type.CapturarPantalla:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -1352,7 +1353,7 @@ namespace PRIVILIN
 
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.Orbitar:
+						case LAYERDATOS.Numerador.Effect_Type.Orbitando:
 							Metdslyr[nlyr].RefreshValueFaderOrbitando();
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
@@ -1415,7 +1416,7 @@ namespace PRIVILIN
 								EfectosGraficos.DrawPlasma(gDraw, Metdslyr[nlyr].Lyrd);
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.Fan:
+						case LAYERDATOS.Numerador.Effect_Type.Ventilador:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -1447,7 +1448,7 @@ namespace PRIVILIN
 								EfectosGraficos.DrawRebotes(gDraw, Metdslyr[nlyr].Lyrd);
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.Stars:
+						case LAYERDATOS.Numerador.Effect_Type.Estrellas:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)
@@ -1475,7 +1476,7 @@ namespace PRIVILIN
 								EfectosGraficos.DrawGotas(gDraw, Metdslyr[nlyr].Lyrd);
 							}
 							break;
-						case LAYERDATOS.Numerador.Effect_Type.Meta:
+						case LAYERDATOS.Numerador.Effect_Type.MetaBolas:
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{
 								if (Metdslyr[nlyr].Lyrd.Flag_AudioActive)

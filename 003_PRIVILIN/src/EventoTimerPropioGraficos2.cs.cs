@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Drawing;
+using EVVAVEL;
 
 namespace PRIVILIN//espacio de lanonbresxd
 {
@@ -108,7 +109,7 @@ namespace PRIVILIN//espacio de lanonbresxd
                         if (NewFrame != null)
                         {
                             // The handler runs on the worker thread, not on the caller's thread.
-                            NewFrame(this, new EventoTimerEventArgs(c));
+                            NewFrame(this, new EventoTimerEventArgs(null));
                         }
                     }
                     //si existe un intervalo en milisegundos entre cuadros --> removemos el retardo en su creación

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using Numerador;
+using static PANTA_LAYER.Numerador;
 
 namespace PANTA_LAYER
 {
@@ -110,6 +110,46 @@ namespace PANTA_LAYER
             Marshal.Copy(pixelBuffer, 0, imgData.Scan0, pixelBuffer.Length);
             img.UnlockBits(imgData);
             return img;
+        }
+
+        /// <summary>
+        /// Convierte la imagen de una capa en los buffers del display: buffer recibe la imagen como
+        /// bytes de BMP (cabecera de 54 bytes, luego 4 bytes por pixel B, G, R, A) con cada canal
+        /// escalado por su nivel (red, green, blue) y por el brillo; bufferRGBW tiene el mismo
+        /// tamano y en cada pixel lleva el blanco en el cuarto byte y el blanco calido en el
+        /// tercero, ambos tomados del canal mas alto del pixel. Los niveles van de 0 a 255. Un
+        /// buffer nulo o de otro tamano se crea de nuevo. La imagen no se desecha.
+        /// </summary>
+        public static void ConvertirImagen_Byte(ref byte[] buffer, ref byte[] bufferRGBW, Bitmap imagen, double brillo, byte red, byte green, byte blue, byte white, byte whitecalido)
+        {
+            byte[] b;
+            using (MemoryStream stream = new MemoryStream())
+            {
+                imagen.Save(stream, ImageFormat.Bmp);
+                b = stream.ToArray();
+            }
+            if (buffer == null || buffer.Length != b.Length)
+                buffer = new byte[b.Length];
+            if (bufferRGBW == null || bufferRGBW.Length != b.Length)
+                bufferRGBW = new byte[b.Length];
+            double factor = brillo / 255.0;
+            for (int i = 0; i < 54; i++)
+            {
+                buffer[i] = b[i];
+                bufferRGBW[i] = b[i];
+            }
+            for (int i = 54; i + 3 < b.Length; i += 4)
+            {
+                byte mayor = Math.Max(b[i], Math.Max(b[i + 1], b[i + 2]));
+                buffer[i] = (byte)(b[i] * blue / 255 * factor);
+                buffer[i + 1] = (byte)(b[i + 1] * green / 255 * factor);
+                buffer[i + 2] = (byte)(b[i + 2] * red / 255 * factor);
+                buffer[i + 3] = b[i + 3];
+                bufferRGBW[i] = 0;
+                bufferRGBW[i + 1] = 0;
+                bufferRGBW[i + 2] = (byte)(mayor * whitecalido / 255 * factor);
+                bufferRGBW[i + 3] = (byte)(mayor * white / 255 * factor);
+            }
         }
 
         /// <summary>

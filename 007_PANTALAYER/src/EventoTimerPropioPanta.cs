@@ -50,7 +50,7 @@ namespace PANTA_LAYER
         /// This is static, so every instance's worker thread draws the same layer list and writes
         /// into the same master buffer.
         /// </summary>
-        public static MELLELIO.EventoPantalla pantalla = new MELLELIO.EventoPantalla();
+        public static PRIVILIN.EventoPantallaGraficos2 pantalla = new PRIVILIN.EventoPantallaGraficos2();
         private DateTime centuryBegin;
         private DateTime currentDate;
         bool banderaok = false;
@@ -212,7 +212,7 @@ namespace PANTA_LAYER
                                     if (r == 0)
                                     {
 
-                                        MELLELIO.BlendAritmeticGraficos.ConvertirImagen_Byte(ref pantalla.buffermaster, ref pantalla.bufferRGBW, pantalla.Metdslyr[r].BMPEfecto
+                                        BlendAritmeticPanta.ConvertirImagen_Byte(ref pantalla.buffermaster, ref pantalla.bufferRGBW, pantalla.Metdslyr[r].BMPEfecto
                                        , (double)pantalla.Metdslyr[r].Lyrd.FaderBrillo
                                        , pantalla.Metdslyr[r].Lyrd.red
                                        , pantalla.Metdslyr[r].Lyrd.green
@@ -225,7 +225,7 @@ namespace PANTA_LAYER
                                     {
                                         if (pantalla.Metdslyr[r].Lyrd != null)
                                         {
-                                            MELLELIO.BlendAritmeticGraficos.ConvertirImagen_Byte(ref bufferl1, ref bufferlw1, pantalla.Metdslyr[r].BMPEfecto
+                                            BlendAritmeticPanta.ConvertirImagen_Byte(ref bufferl1, ref bufferlw1, pantalla.Metdslyr[r].BMPEfecto
                                             , (double)pantalla.Metdslyr[r].Lyrd.FaderBrillo
                                             , pantalla.Metdslyr[r].Lyrd.red
                                             , pantalla.Metdslyr[r].Lyrd.green

@@ -1,5 +1,5 @@
 using System;
-using Numerador;
+using static PANTA_LAYER.Numerador;
 using System.Drawing;
 
 namespace PANTA_LAYER

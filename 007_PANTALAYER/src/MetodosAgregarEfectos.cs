@@ -29,10 +29,10 @@ namespace PANTA_LAYER
         /// </summary>
         public static void AgregaLayerDatos(LayerDatos lyr)
         {
-            lyr.AnguloImage = Numerador.AngleType.Angulo_0;
+            lyr.AnguloImage = LAYERDATOS.Numerador.AngleType.Normal0;
             // Stores the enum's integer value, while AnguloImage keeps the enum itself.
-            lyr.AnguloMap = System.Convert.ToInt32(Numerador.AngleType.Angulo_0);
-            lyr.TypeEffect = Numerador.Effect_Type.Colores;
+            lyr.AnguloMap = System.Convert.ToInt32(LAYERDATOS.Numerador.AngleType.Normal0);
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Color;
             lyr.Posicion_X = 0;
             lyr.Posicion_Y = 0;
             lyr.PosMapX = 0;
@@ -51,8 +51,8 @@ namespace PANTA_LAYER
             lyr.Cuenta_Speed_Efect = 25;
             lyr.Fader_Speed = 1500;
             lyr.Fader_CantidadScaleEfectMap = 20;
-            lyr.TypeEffectMap = Numerador.EfectRepeatType.No_Repeat;
-            lyr.TypeBlend = Numerador.MixEfectType.Comun;
+            lyr.TypeEffectMap = LAYERDATOS.Numerador.EfectRepeatType.Ninguno;
+            lyr.TypeBlend = LAYERDATOS.Numerador.MixEfectType.Arriba;
             lyr.Flag_ContarGiroAnguloMap = false;
             lyr.Flag_GiroAnguloMap = false;
             lyr.Flag_CentrarGiroAnguloMap = false;
@@ -77,7 +77,7 @@ namespace PANTA_LAYER
         /// </summary>
         public static void AgregaEfxColor(LayerDatos lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.Colores;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Color;
             lyr.LayerColor.Color = Color.Transparent;
         }
 
@@ -85,13 +85,13 @@ namespace PANTA_LAYER
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.Sen;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Senoide;
             lyr.LayerSeno.Total_Color_Seno = 6;
             lyr.LayerSeno.Contar_Color_Seno = 0;
-            lyr.LayerSeno.Direction_Seno = Numerador.BotonDireccion.Hor;
+            lyr.LayerSeno.Direction_Seno = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
             lyr.LayerSeno.FrecuenciaSeno = 10;
             lyr.LayerSeno.Pitch = 12;
-            lyr.LayerSeno.Sel_Figura_Seno = Numerador.FiguraType.Triangulos;
+            lyr.LayerSeno.Sel_Figura_Seno = LAYERDATOS.Numerador.FiguraType.Triangulos;
             lyr.LayerSeno.PromedioPitch = 3;
             lyr.LayerSeno.PromedioHeight_Seno = 4;
             lyr.LayerSeno.PromedioWith_Seno = 4;
@@ -114,7 +114,7 @@ namespace PANTA_LAYER
         public static void AgregaEfxChgd(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Chgd;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.ColorChange;
             lyr.LayerChgd.Contar_Color_Change = 0;
             lyr.LayerChgd.Total_Change = 6;
             lyr.LayerChgd.ColorTableChange.Add(Color.Red);
@@ -128,21 +128,21 @@ namespace PANTA_LAYER
         public static void AgregaEfxEcualo(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Ecualo;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.EQ;
             lyr.LayerEq.X_Eq = 0;
             lyr.LayerEq.With_Eq = 10;
             lyr.LayerEq.Height_Eq = 50;
-            lyr.LayerEq.Direction_Eq = Numerador.BotonDireccion.Ver;
+            lyr.LayerEq.Direction_Eq = LAYERDATOS.Numerador.BotonDireccion.Arriba;
             lyr.LayerEq.Y_Eq = 0;
-            lyr.LayerEq.Sel_Figura_Eq = Numerador.FiguraType.Star;
+            lyr.LayerEq.Sel_Figura_Eq = LAYERDATOS.Numerador.FiguraType.Estrella;
             lyr.LayerEq.ColorTableEq = Color.Red;
         }
 
         public static void AgregarEfxGif(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Gif;
-            lyr.LayerGif.AnguloGif = Numerador.AngleType.Angulo_0;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.CargarGif;
+            lyr.LayerGif.AnguloGif = LAYERDATOS.Numerador.AngleType.Normal0;
             lyr.LayerGif.Total_Capas_Gif = 0;
             lyr.LayerGif.Contador_Capas_Gif = 0;
             lyr.LayerGif.TotalGif = 0;
@@ -153,14 +153,14 @@ namespace PANTA_LAYER
         public static void AgregaEfxImagen(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Imagen;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.CargarImagen;
             lyr.LayerImage.ColorImagen = Color.White;
         }
 
         public static void AgregaEfxPWM(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.PWM;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.ColorsFade;
             lyr.LayerPWM.Contar_Color_PWM = 0;
             lyr.LayerPWM.Total_PWM = 6;
             lyr.LayerPWM.Transition_Color = 4;
@@ -176,11 +176,11 @@ namespace PANTA_LAYER
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.Rain;
-            lyr.LayerRain.Sel_Figura = Numerador.FiguraType.Star;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Rain;
+            lyr.LayerRain.Sel_Figura = LAYERDATOS.Numerador.FiguraType.Estrella;
             lyr.LayerRain.TotalColor_Rain = 6;
             lyr.LayerRain.ContarColorLluvia = 0;
-            lyr.LayerRain.Direction = Numerador.BotonDireccion.Abajo;
+            lyr.LayerRain.Direction = LAYERDATOS.Numerador.BotonDireccion.Abajo;
             lyr.LayerRain.ContarColoresRain = 0;
             lyr.LayerRain.FaderCountX_Rain = 10;
             lyr.LayerRain.FaderCountY_Rain = 1;
@@ -205,7 +205,7 @@ namespace PANTA_LAYER
         public static void AgregEfxScroll(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Scroll;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Scroll;
             lyr.Flag_Init = false;
             lyr.LayerScroll.Total_Color = 6;
             lyr.LayerScroll.Faderrotar = 10;
@@ -221,15 +221,15 @@ namespace PANTA_LAYER
             lyr.LayerScroll.ColorTable.Add(Color.Black);
             lyr.LayerScroll.ColorTable.Add(Color.Lime);
             lyr.LayerScroll.ColorTable.Add(Color.Black);
-            lyr.LayerScroll.TypeForm = Numerador.TypeForm.Hex;
-            lyr.LayerScroll.Direction = Numerador.BotonDireccion.DerTop;
+            lyr.LayerScroll.TypeForm = LAYERDATOS.Numerador.TypeForm.Mix;
+            lyr.LayerScroll.Direction = LAYERDATOS.Numerador.BotonDireccion.ArribaDer;
         }
 
         public static void AgregaEfxPing(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.Ping;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Pongs;
             lyr.LayerPings.Cantidad_Shapes = 10;
             lyr.LayerPings.Total_Color_Ping = 6;
             lyr.LayerPings.SizeX_Ping = 15;
@@ -252,9 +252,9 @@ namespace PANTA_LAYER
         public static void AgregaEfxShapes(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Shapes;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Objetos;
             lyr.LayerShapes.Total_Color_Shapes = 6;
-            lyr.LayerShapes.Sel_Figura_Shapes = Numerador.FiguraType.Star;
+            lyr.LayerShapes.Sel_Figura_Shapes = LAYERDATOS.Numerador.FiguraType.Estrella;
             lyr.LayerShapes.FaderCantidadShapes = 10;
             lyr.LayerShapes.ContarColor = 0;
             lyr.LayerShapes.ColorTableShapes.Add(Color.Red);
@@ -269,10 +269,10 @@ namespace PANTA_LAYER
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.Snake;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.SnakeColor;
             lyr.LayerSnake.Total_Snake = 6;
-            lyr.LayerSnake.Direction_Snake = Numerador.BotonDireccion.Abajo;
-            lyr.LayerSnake.Sel_Figura_Snake = Numerador.FiguraType.Star;
+            lyr.LayerSnake.Direction_Snake = LAYERDATOS.Numerador.BotonDireccion.Abajo;
+            lyr.LayerSnake.Sel_Figura_Snake = LAYERDATOS.Numerador.FiguraType.Estrella;
             lyr.LayerSnake.Flag_Direccion = false;
             lyr.LayerSnake.Flag_Snake = false;
             lyr.LayerSnake.Apuntar_Color_Snake = 0;
@@ -295,9 +295,9 @@ namespace PANTA_LAYER
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.Text;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.RunningText;
             lyr.LayerText.Step_Text = 8;
-            lyr.LayerText.Direction_Text = Numerador.BotonDireccion.Hor;
+            lyr.LayerText.Direction_Text = LAYERDATOS.Numerador.BotonDireccion.Izquierda;
             lyr.LayerText.OffSet_X = 0;
             lyr.LayerText.OffSet_Y = 0;
             lyr.LayerText.PosX_Texto = 0;
@@ -307,7 +307,7 @@ namespace PANTA_LAYER
             lyr.LayerText.Size_Text = 8;
             lyr.LayerText.Fuente = "Arial";
             lyr.LayerText.Texto = "Valtevia";
-            lyr.LayerText.AnguloText = Numerador.AngleType.Angulo_0;
+            lyr.LayerText.AnguloText = LAYERDATOS.Numerador.AngleType.Normal0;
             lyr.LayerText.ColorText = Color.White;
             lyr.LayerText.FactorPWM = 0;
             lyr.LayerText.FaderFactorPWM = 0;
@@ -317,7 +317,7 @@ namespace PANTA_LAYER
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.Lines;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Lineas;
             lyr.LayerLines.FaderCantidad_Lines = 3;
             lyr.LayerLines.FaderCantidad_Puntos = 2;
             lyr.LayerLines.Total_Color_Lines = 6;
@@ -345,7 +345,7 @@ namespace PANTA_LAYER
         {
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
-            lyr.TypeEffect = Numerador.Effect_Type.Gusanos;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Gusanos;
             lyr.LayerGusanos.FaderCantidadGusanos = 10;
             lyr.LayerGusanos.FaderSizeXGusanos = 2;
             lyr.LayerGusanos.FaderSizeYGusanos = 2;
@@ -366,8 +366,8 @@ namespace PANTA_LAYER
         public static void AgregaEfxExplo(LayerDatos lyr)
         {
             lyr.Flag_Init = false;
-            lyr.TypeEffect = Numerador.Effect_Type.Explo;
-            lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Star;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Explosion;
+            lyr.LayerExplo.Sel_Figura_Explo = LAYERDATOS.Numerador.FiguraType.Estrella;
             lyr.LayerExplo.Fader_Particle_Step = 1;
             lyr.LayerExplo.Particle_Step = 2;
             lyr.LayerExplo.Gravity = 0;
@@ -389,7 +389,7 @@ namespace PANTA_LAYER
             lyr.LayerExplo.Size_Explo = (int)(lyr.LayerExplo.Fader_Size_Explo / 100F * ((float)Math.Sqrt(Math.Pow(GetMatrixWidth(lyr), 2) + Math.Pow(GetMatrixHeight(lyr), 2))));
             // This overrides the Star set at the top of this method, so the explosion shape starts
             // as a circle.
-            lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Circulo;
+            lyr.LayerExplo.Sel_Figura_Explo = LAYERDATOS.Numerador.FiguraType.Circulo;
             lyr.LayerExplo.TotalFaderExploLifeTime = 15;
             lyr.LayerExplo.Pasos = 0;
             lyr.LayerExplo.FaderCantidadExplosiones = 3;
@@ -409,13 +409,13 @@ namespace PANTA_LAYER
         public static void AgregaEfxVideo(LayerDatos lyr)
         {
             lyr.LayerVideo.RutaVideo = "";
-            lyr.TypeEffect = Numerador.Effect_Type.Video;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Video;
             lyr.Flag_Init = false;
-            lyr.LayerVideo.AngType = Numerador.AngleType.Angulo_0;
+            lyr.LayerVideo.AngType = LAYERDATOS.Numerador.AngleType.Normal0;
         }
         public static void AgregaEfxHuracan(LayerDatos lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.Huracan;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Huracan;
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
             // Starts with one element whose value is 0, which agrees with TotalElem = 1 below.
@@ -429,7 +429,7 @@ namespace PANTA_LAYER
             lyr.LayerHuracan.SlidY = 50;
             lyr.LayerHuracan.SlidRadio = 1;
             lyr.LayerHuracan.Counter_Color = 0;
-            lyr.LayerHuracan.TypeVision = Numerador.TypeTresd.Arriba;
+            lyr.LayerHuracan.TypeVision = LAYERDATOS.Numerador.TypeTresd.Normal;
             lyr.LayerHuracan.Total_Color_Huracan = 6;
             lyr.LayerHuracan.ColorTableHuracan.Add(Color.Red);
             lyr.LayerHuracan.ColorTableHuracan.Add(Color.Lime);
@@ -449,7 +449,7 @@ namespace PANTA_LAYER
         }
         public static void AgregaEfxRadar(LayerDatos lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.Radar;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Radar;
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
             lyr.LayerRadar.Cantidad = new List<float>(1) { 0 };
@@ -477,9 +477,9 @@ namespace PANTA_LAYER
         /// </summary>
         public static void AgregaEfxObjetosInOut(LayerDatos lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.ObjetosInOut;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.ObjetosInOut;
             lyr.Fader_Value = 0;
-            lyr.LayerObjetosInOut.Sel_Figura_InOut = Numerador.FiguraType.Star;
+            lyr.LayerObjetosInOut.Sel_Figura_InOut = LAYERDATOS.Numerador.FiguraType.Estrella;
             lyr.LayerObjetosInOut.Total_ColorInOut = 6;
             lyr.LayerObjetosInOut.Fader_Step = 0;
             lyr.LayerObjetosInOut.StepObjetos = 1;
@@ -499,7 +499,7 @@ namespace PANTA_LAYER
         }
         public static void AgregaEfxPetalos(LayerDatos lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.Petalos;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Petalos;
             lyr.Flag_Init = false;
             lyr.Fader_Value = 0;
             lyr.LayerPetalos.Tamaño = 0;
@@ -535,11 +535,11 @@ namespace PANTA_LAYER
             lyr.LayerPetalos.FaderWalk = 0;
             lyr.LayerPetalos.PromedioWalk = lyr.LayerPetalos.FaderWalk / 50f;
             lyr.LayerPetalos.Walk = 0;
-            lyr.LayerPetalos.TypeVision = Numerador.TypeTresd.Arriba;     
+            lyr.LayerPetalos.TypeVision = LAYERDATOS.Numerador.TypeTresd.Normal;     
         }
         public static void AgregaEfxMosaico(LayerDatos lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.Mosaico;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.Mosaico;
             lyr.Flag_Init = false;
             lyr.LayerMosaico.CantidadY = 4;
             lyr.LayerMosaico.CantidadX = 4;
@@ -550,9 +550,9 @@ namespace PANTA_LAYER
         }
         public static void AgregaEfxCaptura(LayerDatos lyr)
         {
-            lyr.TypeEffect = Numerador.Effect_Type.Captura;
+            lyr.TypeEffect = LAYERDATOS.Numerador.Effect_Type.CapturarPantalla;
             lyr.Flag_Init = false;
-            lyr.LayerCaptura.AngType = Numerador.AngleType.Angulo_0;
+            lyr.LayerCaptura.AngType = LAYERDATOS.Numerador.AngleType.Normal0;
             lyr.LayerCaptura.PosX = 0;
             lyr.LayerCaptura.PosY = 0;
             lyr.LayerCaptura.Width = 100;

@@ -411,18 +411,7 @@ public partial class Main_Form : Form
 					case LAYERDATOS.Numerador.Effect_Type.ColorChange:
 						break;
 					
-					case LAYERDATOS.Numerador.Effect_Type.Senoide:
-						break;
-						
 					case LAYERDATOS.Numerador.Effect_Type.Lineas:
-						break;
-					case LAYERDATOS.Numerador.Effect_Type.Plasma:
-						break;
-					case LAYERDATOS.Numerador.Effect_Type.Plasma:
-						break;
-					case LAYERDATOS.Numerador.Effect_Type.Plasma:
-						break;
-					case LAYERDATOS.Numerador.Effect_Type.Plasma:
 						break;
 					case LAYERDATOS.Numerador.Effect_Type.Plasma:
 						break;

@@ -17,7 +17,7 @@ namespace ALDEREX
         /// constructed.
         /// </summary>
         public PANTA_LAYER.FrmDisplay pantalla1 = new PANTA_LAYER.FrmDisplay();
-        public PANTA_LAYER2.FrmDisplay pantalla2 = new PANTA_LAYER2.FrmDisplay();
+        public PANTA_LAYER.FrmDisplay pantalla2 = new PANTA_LAYER.FrmDisplay();
         public ALVEREN.FrmDisplayMaster PantallaMaster = new ALVEREN.FrmDisplayMaster();
     }
 

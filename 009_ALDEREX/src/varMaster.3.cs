@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using LAYERROBOTICA;
 using LAYERDATOS;
 using Numerador = LAYERDATOS.Numerador;
-using PANTA_LAYER2;
+using PANTA_LAYER;
 using System.Drawing;
 
 namespace ALDEREX

@@ -29,7 +29,7 @@ namespace ALDEREX
         internal List<MatrizPixel> m_matrixpxlsrbticas;
         internal List<MEMS> m_storemem;
         internal List<PANTA_LAYER.ListaBotones> m_lstbtns;
-        internal List<PANTA_LAYER2.ListaBotones> m_lstbtns2;
+        internal List<PANTA_LAYER.ListaBotones> m_lstbtns2;
         internal List<LayerDatos> m_layer;
         internal List<CanalDMX> m_canalesdmx;
         internal List<CanalDMXFade> m_canalesdmxfade;
@@ -69,7 +69,7 @@ namespace ALDEREX
             m_storemem = storemem;
             m_lstbtns = lstbtns;
         }
-        public varMaster(List<MEMS> storemem, List<PANTA_LAYER2.ListaBotones> lstbtns)
+        public varMaster(List<MEMS> storemem, List<PANTA_LAYER.ListaBotones> lstbtns)
         {
             m_storemem = storemem;
             m_lstbtns2 = lstbtns;
