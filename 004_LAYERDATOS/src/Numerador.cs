@@ -49,7 +49,7 @@ namespace LAYERDATOS
         public enum EsquinaPixel { ArribaIzq, ArribaDer, AbajoIzq, AbajoDer };
         public enum CombinacionType : int { RGB, RBG, GBR, GRB, BGR, BRG, WB, RGBW, RBGW, GBRW, GRBW, BGRW, BRGW, WRGB, WRBG, WGBR,
                                                      WGRB, WBGR, WBRG, RGWB, RBWG, GBWR, GRWB, BGWR, BRWG, RGBUV, RBGUV,
-                                                     GBRUV, GRBUV, BGRUV, BRGUV, RGBWY, RBGWY, GBRWY, GRBWY, BGRWY, BRGWY, RGBYW, RBGYW, GBRYW, GRBYW, BGRYW, BRGYW };
+                                                     GBRUV, GRBUV, BGRUV, BRGUV, RGBWY, RBGWY, GBRWY, GRBWY, BGRWY, BRGWY, RGBYW, RBGYW, GBRYW, GRBYW, BGRYW, BRGYW, Undefined };
 
         /// <summary>
         /// GRB and GBR, and BRG and BGR, are in a different order than in CombinacionType, so the
@@ -75,7 +75,7 @@ namespace LAYERDATOS
         { 
             Arriba, MagicoIzq, MagicoDer, MagicoInvIzq, MagicoInvDer, Especial, Progresivo,
             Promedio, Mezcla, Resta, Mixmin, Mixmax, Multiplicar, RestaIzq,
-            RestaDer, And, Nand, Or, Nor, Xor, Nxor ,Ajedrezmix
+            RestaDer, And, Nand, Or, Nor, Xor, Nxor ,Ajedrezmix, None
         };
         
         public enum Effect_TypeMosaico
@@ -104,7 +104,7 @@ namespace LAYERDATOS
             IzqFaderGreen,
             DerFaderGreen
         };
-        public enum FiguraType { Rectangulo, FillRectangulo, Circulo, FillCirculo, Linea, Cruz, Estrella, FillEstrella, Corazon, FillCorazon, Diamante, FillDiamante, Texto }
+        public enum FiguraType { Rectangulo, FillRectangulo, Circulo, FillCirculo, Linea, Cruz, Estrella, FillEstrella, Corazon, FillCorazon, Diamante, FillDiamante, Texto, Triangulos }
         public enum CodigoBtnGral { CodeBtnBlackOut, CodeBtnMuteMaster, CodeBtnApagar, CodeBtnPlayCue, CodeBtnStrobe, CodeBtnLeftDisplay, CodeBtnRightDisplay, CodeBtnCapasMidi }
         public enum CodigoFaderGral { CodeFaderMasterBrillo, CodeFaderMasterBalance, CodeFaderMasterVolMic, CodeFaderSpeed1, CodeFaderSpeed2 }
         

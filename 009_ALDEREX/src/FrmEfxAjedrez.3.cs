@@ -253,7 +253,7 @@ namespace ALDEREX
                     {
                         // The sine frequency is kept as a float, although the slider gives a whole
                         // number.
-                        VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.FrecuenciaSeno = (float)Slider.Value;
+                        VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerSeno.FrecuenciaSeno = (int)Slider.Value;
 
                     }
 

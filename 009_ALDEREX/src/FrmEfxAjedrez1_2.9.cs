@@ -90,7 +90,7 @@ namespace ALDEREX
             BtnTipoFade.Location = new  System.Drawing.Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X + SliderA[0].Width + 10) * porcentajeX), Convert.ToInt16(55 * porcentajeY));
             // TypeForm must be a valid item index for CbTipoFade, or -1; any other value throws
             // ArgumentOutOfRangeException.
-            CbTipoFade.SelectedIndex = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGotas.TypeForm;
+            CbTipoFade.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerGotas.TypeForm;
             // Re-applies the palette state after the fade type has been selected.
             On_Paleta();
 
@@ -163,7 +163,7 @@ namespace ALDEREX
             CbTipoFade.Location = new  System.Drawing.Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X + SliderA[0].Width + 10) * porcentajeX), Convert.ToInt16(55 * porcentajeY));
             BtnTipoFade.Location = new  System.Drawing.Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X + SliderA[0].Width + 10) * porcentajeX), Convert.ToInt16(55 * porcentajeY));
             // TypeForm here comes from LayerMetaBolas, not from the drops layer.
-            CbTipoFade.SelectedIndex = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerMetaBolas.TypeForm;
+            CbTipoFade.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerMetaBolas.TypeForm;
             On_Paleta();
 
             panelBtnsColortext.Location =   new  System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
@@ -245,7 +245,7 @@ namespace ALDEREX
             // LayerFan.MixType, which must be a valid index or -1.
             CbTipoFade.Location =  new  System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
             BtnTipoFade.Location = new   System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
-            CbTipoFade.SelectedIndex = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerFan.MixType;
+            CbTipoFade.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerFan.MixType;
             On_Paleta();
             panelBtnsColortext.Location =  new  System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
 
@@ -324,7 +324,7 @@ namespace ALDEREX
             CbTipoFade.Location =  new  System.Drawing.Point(Convert.ToInt16(310 * porcentajeX), Convert.ToInt16(55 * porcentajeY));
             BtnTipoFade.Location = new  System.Drawing.Point(Convert.ToInt16(310 * porcentajeX), Convert.ToInt16(55 * porcentajeY));
             // TypeForm from LayerRotacion must be a valid index into CbTipoFade or -1.
-            CbTipoFade.SelectedIndex = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRotacion.TypeForm;
+            CbTipoFade.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerRotacion.TypeForm;
             On_Paleta();
             panelBtnsColortext.Location =  new  System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
         }

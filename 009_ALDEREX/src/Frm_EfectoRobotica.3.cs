@@ -48,7 +48,7 @@ namespace ALDEREX
 			this.PanelBtnLayer.Enabled = true;
 			this.PanelEfx.Enabled = true;
 			this.PnlSave.Enabled = true;
-			this.Typeeffect = Numerador.FuncionMoverRobotica.Manual;
+			Frm_EfectoRobotica.Typeeffect = Numerador.FuncionMoverRobotica.Manual;
 			this.Btn_ResetEfectos.Enabled = false;
 			VariablesGlobal.Flag_PlayFuntion = false;
 			this.Btn_PlayTestFunction.BackgroundImage = this.imgn[this.Btn_off].Image;
@@ -724,7 +724,7 @@ namespace ALDEREX
 		private void Btn_Agregar_Click(object sender, EventArgs e)
 		{
 			VariablesGlobal.Flag_AgregarEfecto = true;
-			this.Typeeffect = Numerador.FuncionMoverRobotica.Manual;
+			Frm_EfectoRobotica.Typeeffect = Numerador.FuncionMoverRobotica.Manual;
 			this.AgregaEfectos();
 		}
 	}

@@ -98,22 +98,22 @@ namespace ALDEREX
                             }
                         case 7:
                             {
-                                combination = Numerador.CombinacionType.R.ToString();
+                                combination = Numerador.CombinacionType.RGBW.ToString();
                                 break;
                             }
                         case 11:
                             {
-                                combination = Numerador.CombinacionType.G.ToString();
+                                combination = Numerador.CombinacionType.BGRW.ToString();
                                 break;
                             }
                         case 12:
                             {
-                                combination = Numerador.CombinacionType.B.ToString();
+                                combination = Numerador.CombinacionType.BRGW.ToString();
                                 break;
                             }
                         case 9:
                             {
-                                combination = Numerador.CombinacionType.RBR.ToString();
+                                combination = Numerador.CombinacionType.GBRW.ToString();
                                 break;
                             }
                         case 10:
@@ -123,12 +123,12 @@ namespace ALDEREX
                             }
                         case 8:
                             {
-                                combination = Numerador.CombinacionType.BRB.ToString();
+                                combination = Numerador.CombinacionType.RBGW.ToString();
                                 break;
                             }
                         case 25:
                             {
-                                combination = Numerador.CombinacionType.BRBG1.ToString();
+                                combination = Numerador.CombinacionType.RGBUV.ToString();
                                 break;
                             }
                         case 29:
@@ -138,22 +138,22 @@ namespace ALDEREX
                             }
                         case 30:
                             {
-                                combination = Numerador.CombinacionType.BGRG1.ToString();
+                                combination = Numerador.CombinacionType.BRGUV.ToString();
                                 break;
                             }
                         case 27:
                             {
-                                combination = Numerador.CombinacionType.RGBR1.ToString();
+                                combination = Numerador.CombinacionType.GBRUV.ToString();
                                 break;
                             }
                         case 28:
                             {
-                                combination = Numerador.CombinacionType.RGRB1.ToString();
+                                combination = Numerador.CombinacionType.GRBUV.ToString();
                                 break;
                             }
                         case 26:
                             {
-                                combination = Numerador.CombinacionType.BRGG1.ToString();
+                                combination = Numerador.CombinacionType.RBGUV.ToString();
                                 break;
                             }
 

@@ -503,7 +503,7 @@ namespace ALDEREX
                         case 6:
                             slider.Maximum = 500;
                             slider.Minimum = 0;
-                            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.SlidRadio = (float)(int)slider.Value;
+                            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.SlidRadio = (int)slider.Value;
 
                             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.Radio = ((float)slider.Value / 10000) * ((float)Math.Sqrt(Math.Pow(VariablesGlobal.GetMatrixWidth2(), 2) + Math.Pow(VariablesGlobal.GetMatrixHeight2(), 2)));
                             break;

@@ -534,7 +534,7 @@ namespace ALDEREX
 			}
 			lyr.LayerExplo.Sel_Figura_Explo = Numerador.FiguraType.Rectangulo;
 			lyr.LayerExplo.Fader_Particle_Step = 1;
-			lyr.LayerExplo.Particle_Step = 2f;
+			lyr.LayerExplo.Particle_Step = 2;
 			lyr.LayerExplo.Gravity = 0f;
 			lyr.LayerExplo.Fader_Particles = 20;
 			lyr.LayerExplo.Particle_Length = 10;
@@ -605,7 +605,7 @@ namespace ALDEREX
 			{
 				0f
 			};
-			lyr.LayerHuracan.Pasos = 0f;
+			lyr.LayerHuracan.Pasos = 0;
 			lyr.LayerHuracan.TotalElem = 1;
 			lyr.LayerHuracan.FaderGrosor = 40;
 			lyr.LayerHuracan.DireccionHuracan = -1;
@@ -654,7 +654,7 @@ namespace ALDEREX
 			{
 				0f
 			};
-			lyr.LayerRadar.Pasos = 1f;
+			lyr.LayerRadar.Pasos = 1;
 			lyr.LayerRadar.TotalElem = 1;
 			// Unlike the hurricane layer, this divides as integers before the cast, so odd sizes
 			// lose the half pixel: width 33 gives 16, not 16.5.

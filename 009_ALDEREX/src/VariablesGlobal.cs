@@ -330,7 +330,7 @@ namespace ALDEREX
         public int ObtieneIndiceRoboticaTest(int nint)
         {
             int num = -1;
-            num = RoboticaTest.FindIndex(var => ((var.No_Robot == 0) && (var.No_interfase == nint)));
+            num = RoboticaTest.FindIndex(var => ((var.No_Robotica == 0) && (var.No_Interfase == nint)));
             return num;
         }
 
@@ -415,19 +415,19 @@ namespace ALDEREX
 
         public static int ObtieneIndiceRoboticaGenerarRobotica(int nint, int nouniv, int nrbt)
         {
-            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.NoUniverso == nouniv)) && (var.No_Robot == nrbt));
+            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
             return num;
         }
 
         public static int ObtieneIndiceRoboticaUniverso(int nint, int nouniv, int nrbt)
         {
-            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.NoUniverso == nouniv)) && (var.No_Robot == nrbt));
+            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
             return num;
         }
 
         public static int ObtieneIndiceRobotica(int nint, int nouniv, int nrbt)
         {
-            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.NoUniverso == nouniv)) && (var.No_Robot == nrbt));
+            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
             return num;
         }
 
@@ -467,7 +467,7 @@ namespace ALDEREX
         /// </summary>
         public static int obtieneIndexLayerRobot(int noint, int nscna, int nout, int ngrp, string namerbt)
         {
-            return LayerRbtica.FindIndex(var => ((((var.No_Out == nout) && (var.No_interfase == noint)) && (var.No_Escena == nscna)) && (var.No_grupo == ngrp)) && (string.Compare(var.BtnRobotName.Trim(), namerbt.Trim()) == 0));
+            return LayerRbtica.FindIndex(var => ((((var.No_OUT == nout) && (var.No_Interfaz == noint)) && (var.No_escena == nscna)) && (var.No_Grupo == ngrp)) && (string.Compare(var.NameRobot.Trim(), namerbt.Trim()) == 0));
         }
 
         /// <summary>
@@ -499,13 +499,13 @@ namespace ALDEREX
 
         public static int obtieneIndexLayerRobotSecuencia(int nscna, int nsecu)
         {
-            int num = LayerRbticaSecuencia.FindIndex(var => (var.No_Escena == nscna) && (var.No_Secuencia == nsecu));
+            int num = LayerRbticaSecuencia.FindIndex(var => (var.No_escena == nscna) && (var.No_Secuencia == nsecu));
             return num;
         }
 
         public static int obtieneIndexLayerRobotSecuenciaEfecto(int indice, int nscna, int nout, int ngrp)
         {
-            int num = LayerRbticaSecuencia[indice].LayerRobot.FindIndex(var => ((var.No_Out == nout) && (var.No_Escena == nscna)) && (var.No_grupo == ngrp));
+            int num = LayerRbticaSecuencia[indice].LayerRobot.FindIndex(var => ((var.No_OUT == nout) && (var.No_escena == nscna)) && (var.No_Grupo == ngrp));
             return num;
         }
 
@@ -517,7 +517,7 @@ namespace ALDEREX
 
         public static int ObtieneIndiceAsignarDMX(int noint, int nuniv)
         {
-            return AsignarDMX.FindIndex(var => ((var.No_interfase == noint) && (var.NoUniverso == nuniv)));
+            return AsignarDMX.FindIndex(var => ((var.No_interfase == noint) && (var.No_Universo == nuniv)));
         }
 
         public static int ObtieneIndiceConfigMODE(int noint)

@@ -195,6 +195,9 @@ namespace ALDEREX
         public static string TextLabelmonitorciclos;
         public static string TextLabelmonitorSecuencia;
         public static string TextLabelmmonitoLoops;
+        // Textos de rb3DX / rb3DY en MetaBolas y Satelite (botones ocultos, como en FrmEfxAjedrez)
+        public static string STRING_para_X = "";
+        public static string STRING_para_Y = "";
         // Variable de funcion
         public static int Apuntarfuncion = 0;        
         public static string LblFunction;
