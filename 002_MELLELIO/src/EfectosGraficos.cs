@@ -638,6 +638,10 @@ namespace MELLELIO
                     }
                }
           }
+          public static void SelectObjetoGral(Graphics g, Color colorObjeto, float X, float Y, float SizeX, float SizeY, Numerador.FiguraType TypeFigura)
+          {
+               SelectObjetoGral(g, colorObjeto, X, Y, SizeX, SizeY, TypeFigura, 1f, 0f, 0.5f, 0.5f);
+          }
           #endregion
 
           #region para Solids 

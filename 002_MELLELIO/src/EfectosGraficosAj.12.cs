@@ -24,8 +24,8 @@ namespace MELLELIO
             lyr.LayerFan.Speed2 = (lyr.LayerFan.FaderSpeed2 / 15f);
             // FaderPosX / 100 is a fraction of the matrix width. If FaderPosX is an integer, this
             // division truncates before the multiply; a value of 50 gives 0.
-            lyr.LayerFan.PosX = (int)Math.Ceiling(lyr.LayerFan.FaderPosX/100 * GetMatrixWidth(lyr));
-            lyr.LayerFan.PosY = (int)Math.Ceiling(lyr.LayerFan.FaderPosY / 100 * GetMatrixHeight(lyr));
+            lyr.LayerFan.PosX = (int)Math.Ceiling((double)(lyr.LayerFan.FaderPosX/100 * GetMatrixWidth(lyr)));
+            lyr.LayerFan.PosY = (int)Math.Ceiling((double)(lyr.LayerFan.FaderPosY / 100 * GetMatrixHeight(lyr)));
             lyr.LayerFan.Rotx = (int)(lyr.LayerFan.FaderRotx / 100f * (GetMatrixHeight(lyr) / 2f));
             lyr.LayerFan.Roty = (int)(lyr.LayerFan.FaderRoty / 100f * (GetMatrixHeight(lyr) / 2f));
             // Integer division turns the fader into a case index for the switch below. As the
