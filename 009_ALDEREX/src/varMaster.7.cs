@@ -3022,7 +3022,7 @@ namespace ALDEREX
                     }
                 }
             }
-            return new varMaster(_GetMEMS, _GetListaBoton);
+            return new varMaster(_GetListaBoton, _GetMEMS);
         }
 
         private static void ComprobarCantidad(BinaryReader reader, int cantidad, int tamañoElemento)

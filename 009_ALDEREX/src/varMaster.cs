@@ -69,7 +69,8 @@ namespace ALDEREX
             m_storemem = storemem;
             m_lstbtns = lstbtns;
         }
-        public varMaster(List<MEMS> storemem, List<PANTA_LAYER.ListaBotones> lstbtns)
+        // Lado 2 (pantalla2): mismos tipos que el lado 1, por eso la lista va primero.
+        public varMaster(List<PANTA_LAYER.ListaBotones> lstbtns, List<MEMS> storemem)
         {
             m_storemem = storemem;
             m_lstbtns2 = lstbtns;
