@@ -20,7 +20,7 @@ namespace ALDEREX
 		/// </summary>
 		public static ALDEREX.Frm_Configuracion frmCFG_Eth = new ALDEREX.Frm_Configuracion();
 
-        static IPAddress broadcastAddress = IPAddress.Parse("192.168.1.255");
+        static IPAddress broadcastAddress = IPAddress.Parse(ConfiguracionRed.DireccionRed);
         /// <summary>
         /// Static initializer resolves the host name and takes only the first address, which may be
         /// IPv6 or loopback; an empty address list throws when the class is first used.

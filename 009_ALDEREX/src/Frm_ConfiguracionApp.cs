@@ -211,15 +211,15 @@ namespace ALDEREX
         int UNIVERSO_DMX = 1;
         int UNIVERSO_SPI = 1;
         //================ Broadcast
-        private static IPAddress broadcastAddress = IPAddress.Parse("192.168.1.255");
+        private static IPAddress broadcastAddress = IPAddress.Parse(ConfiguracionRed.DireccionRed);
         private static IPAddress localAddress = Dns.Resolve(Dns.GetHostName()).AddressList[0];
-        private IPEndPoint miDireccion2 = new IPEndPoint(IPAddress.Parse("192.168.1.255"), PUERTOUDP);
+        private IPEndPoint miDireccion2 = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), PUERTOUDP);
         bool done = false;
         public Frm_ConfiguracionApp.Datos[] MatrizDataReceived = new Frm_ConfiguracionApp.Datos[200];
         private IPEndPoint miDireccionend = new IPEndPoint(IPAddress.Any, PUERTOUDP);
 
        
-        IPEndPoint miDireccion = new IPEndPoint(IPAddress.Parse("255.255.255.255"), PUERTOUDP);
+        IPEndPoint miDireccion = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), PUERTOUDP);
         public Socket socket;
         Numerador.ChipType Tipo_Chip = Numerador.ChipType.WS2801;
         private System.ComponentModel.IContainer components = null;

@@ -30,7 +30,7 @@ namespace ALDEREX
         }
 
         // Variable of the broadcast address of the network.
-        static IPAddress broadcastAddress = IPAddress.Parse("192.168.1.255");
+        static IPAddress broadcastAddress = IPAddress.Parse(ConfiguracionRed.DireccionRed);
         // Variable of the local address of the computer 
 
         static IPAddress localAddress = System.Net.Dns.Resolve(System.Net.Dns.GetHostName()).AddressList[0];

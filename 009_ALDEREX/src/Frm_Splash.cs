@@ -85,7 +85,7 @@ namespace ALDEREX
         private int PUERTOOENXRC = 5600;               //CONEXIÓN XRC-xx
         private int deviceIndex = -1;
         
-        IPEndPoint miDireccionInit = new IPEndPoint(IPAddress.Parse("192.168.1.255"), 4640);
+        IPEndPoint miDireccionInit = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), 4640);
         Socket MySocketInit = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 
         //_____________MULTICAST XRC____________________________________
@@ -97,7 +97,7 @@ namespace ALDEREX
         bool done = false;
 
         //____________IP Y PUERTO DONDE ESCUCHARA ________________________
-        IPEndPoint DireccionCualquiera = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 5600);
+        IPEndPoint DireccionCualquiera = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), 5600);
         #endregion
 
         private void CerrarUDPinicial()

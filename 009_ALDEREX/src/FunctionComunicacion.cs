@@ -85,7 +85,7 @@ namespace ALDEREX
         public static byte[] MAC_INTERFASE_CONEXION = { 0x85, 0xF0, 0x96, 0x55, 0x24, 0x01 };
 
         //Variables para el modo USER
-        public static IPEndPoint DireccionUser = new IPEndPoint(IPAddress.Parse("192.168.1.255"), 4000);
+        public static IPEndPoint DireccionUser = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), 4000);
         /// <summary>
         /// Both sockets and both endpoints are static and shared by every instance of this class.
         /// </summary>
@@ -102,8 +102,8 @@ namespace ALDEREX
 
         //Variables para el modo CONEXION
         public static Socket SocketConexion = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-        public static IPEndPoint DireccionConexion = new IPEndPoint(IPAddress.Parse("192.168.1.255"), 4645);
-        public static IPEndPoint DireccionPrueba = new IPEndPoint(IPAddress.Parse("192.168.1.255"), 4640);
+        public static IPEndPoint DireccionConexion = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), 4645);
+        public static IPEndPoint DireccionPrueba = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), 4640);
         public static Socket SocketPrueba = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
         public static int[] IP_Show = new int[4];
         public static int[] MAC_Show = new int[6];

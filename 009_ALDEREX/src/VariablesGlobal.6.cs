@@ -62,8 +62,8 @@ namespace ALDEREX
         /// it must fit within 200 bytes.
         /// </summary>
         private static byte[] buf_xrc_sendconected = new byte[200]; // Buffer para envio.
-        public static IPEndPoint DireccionCualquieraCONECTED = new IPEndPoint(IPAddress.Parse("255.255.255.255"), PUERTOCONECTED);// direccion de cualquiera.
-        public static IPEndPoint DireccionCualquieraCONECTEDApp = new IPEndPoint(IPAddress.Parse("255.255.255.255"), PUERTOCONECTEDAPP);// direccion de cualquiera.
+        public static IPEndPoint DireccionCualquieraCONECTED = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), PUERTOCONECTED);// direccion de cualquiera.
+        public static IPEndPoint DireccionCualquieraCONECTEDApp = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), PUERTOCONECTEDAPP);// direccion de cualquiera.
         public static Boolean BanderaConectada = false;
         public static int contadorConectado = 0;
         public static List<LayerXRCNet> lyrXRCNet = new List<LayerXRCNet>();
@@ -85,11 +85,11 @@ namespace ALDEREX
         /// initialization. A host on another subnet will not receive it unless this endpoint is
         /// replaced.
         /// </summary>
-        public static IPEndPoint endpointaddr = new IPEndPoint(IPAddress.Parse("192.168.1.255"), PUERTOUDPXRC);// direccion destino.
+        public static IPEndPoint endpointaddr = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), PUERTOUDPXRC);// direccion destino.
         public static int PUERTOUDPXRCAPP = 9001; //PUERTO.
         public static string hostnameApp = ""; // HOSTNAME FUENTE.
         public static UdpClient clientXRCAPP = new UdpClient(); // udp.
-        public static IPEndPoint endpointaddrAPP = new IPEndPoint(IPAddress.Parse("192.168.1.255"), PUERTOUDPXRCAPP);// direccion destino.
+        public static IPEndPoint endpointaddrAPP = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), PUERTOUDPXRCAPP);// direccion destino.
         #endregion
         #region ValteVia ROBOTICA V.2
         /// <summary>
