@@ -118,6 +118,7 @@ namespace ALDEREX
             this.PaletaColor2Ajedrez.Red = 0;
             this.PaletaColor2Ajedrez.Size = new System.Drawing.Size(208, 133);
             this.PaletaColor2Ajedrez.TabIndex = 179;
+            this.PaletaColor2Ajedrez.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PaletaColor2Ajedrez_MouseDown);
             // 
             // Btn_Borrar
             // 
@@ -250,6 +251,7 @@ namespace ALDEREX
             this.Btn_vaiven.Size = new System.Drawing.Size(23, 21);
             this.Btn_vaiven.TabIndex = 167;
             this.Btn_vaiven.UseVisualStyleBackColor = true;
+            this.Btn_vaiven.Click += new System.EventHandler(this.Btn_vaiven_Click);
             // 
             // FaderColor
             // 
@@ -489,6 +491,7 @@ namespace ALDEREX
             this.Btn_GifUpDwn.Size = new System.Drawing.Size(23, 21);
             this.Btn_GifUpDwn.TabIndex = 150;
             this.Btn_GifUpDwn.UseVisualStyleBackColor = false;
+            this.Btn_GifUpDwn.Click += new System.EventHandler(this.Btn_GifUpDwn_Click);
             // 
             // Btn_Figura
             // 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Net.Sockets;
 
 namespace ALDEREX
 {
@@ -214,7 +215,16 @@ namespace ALDEREX
                 paquete[XRC_NET.ADDR_RESERVADO] = 0;
                 Array.Copy(datos, bloque * TAMANO_UNIVERSO, paquete, ADDR_DATOS_XRCNET, largo);
 
-                VariablesGlobal.EnviarXRC(ADDR_DATOS_XRCNET + largo);
+                // Si nadie escucha en la direccion (controlador apagado, 127.0.0.1 sin el
+                // sustituto) el socket conectado informa el rechazo en el siguiente envio; ese
+                // paquete se pierde y el siguiente frame vuelve a enviar.
+                try
+                {
+                    VariablesGlobal.EnviarXRC(ADDR_DATOS_XRCNET + largo);
+                }
+                catch (SocketException)
+                {
+                }
             }
         }
     }
