@@ -406,7 +406,7 @@ namespace ALDEREX
         private void CargarImagenes()
         {
             string currentPath = System.IO.Path.GetFullPath(System.Windows.Forms.Application.StartupPath);
-            string Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "grupooff1.jpg");
+            string Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "grupooff1.jpg");
             string imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
@@ -416,7 +416,7 @@ namespace ALDEREX
             imgn[0].Visible = false;
 
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "grupoon1.jpg");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "grupoon1.jpg");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
@@ -424,7 +424,7 @@ namespace ALDEREX
             imgn[1].Visible = false;
 
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "robotica1_off.png");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "robotica1_off.png");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
@@ -432,14 +432,14 @@ namespace ALDEREX
             imgn[2].Visible = false;
 
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "robotica1_on.png");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "robotica1_on.png");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
             imgn[3].Load(imgpath);
             imgn[3].Visible = false;
             //
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "BtnEscenaOff.jpg");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "BtnEscenaOff.jpg");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
@@ -447,14 +447,14 @@ namespace ALDEREX
             imgn[4].Visible = false;
 
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "BtnEscenaOn.jpg");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "BtnEscenaOn.jpg");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
             imgn[5].Load(imgpath);
             imgn[5].Visible = false;
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "BtnEscenaSave.jpg");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "BtnEscenaSave.jpg");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
@@ -462,21 +462,21 @@ namespace ALDEREX
             imgn[6].Visible = false;
 
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "grupoused.jpg");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "grupoused.jpg");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
             imgn[7].Load(imgpath);
             imgn[7].Visible = false;
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "Btn_off.jpg");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "Btn_off.jpg");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());
             imgn[Btn_off].Load(imgpath);
             imgn[Btn_off].Visible = false;
 
-            Ruta = System.IO.Path.Combine(currentPath + "\\Picture", "Btn_on.jpg");
+            Ruta = System.IO.Path.Combine(System.IO.Path.Combine(currentPath, "Picture"), "Btn_on.jpg");
             imgpath = Ruta;
 
             imgn.Add(new System.Windows.Forms.PictureBox());

@@ -67,7 +67,7 @@ namespace ALDEREX
                     for (int zIndex = 0; zIndex < global::ALDEREX.VariablesGlobal.CopiarMatriz.Count; zIndex++)
                     {
                         if (global::ALDEREX.VariablesGlobal.Flag_InterfaseCorrecta)
-                            this.Limite_Pixeles = global::ALDEREX.VariablesGlobal.ConfigMODE[index].Limite_PixelesConInter;
+                            Limite_Pixeles = global::ALDEREX.VariablesGlobal.ConfigMODE[index].Limite_PixelesConInter;
 
                         // no_pixln counts pixels placed on the current output. Once it reaches
                         // PIXELESSPI, the paste moves on to the next output.
@@ -82,9 +82,9 @@ namespace ALDEREX
                                 {
                                     // Each output has its own pixel cap. When that cap is reached,
                                     // the pixel is dropped rather than placed on another output.
-                                    if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[this.No_Out]))
+                                    if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, this.No_Out);
+                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                         // Total_Pix and indexPixel go up together, so pixel
                                         // numbers stay contiguous within the interface.
                                         global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
@@ -97,9 +97,9 @@ namespace ALDEREX
                             {
                                 // In overlap mode only the per-output cap is checked. Pixels may
                                 // land on occupied cells or outside the grid.
-                                if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[this.No_Out]))
+                                if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                 {
-                                    AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, this.No_Out);
+                                    AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                     global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
                                     indexPixel++;
                                     no_pixln++;
@@ -111,12 +111,12 @@ namespace ALDEREX
                             // The current output is full. Its counter resets and the same zIndex
                             // is placed on the next output in this pass.
                             no_pixln = 0;
-                            if (zIndex < this.Limite_Pixeles)
+                            if (zIndex < Limite_Pixeles)
                             {
                                 // Outputs are indexed 0 to 15 and mapped to radio buttons 1 to 16.
                                 // A No_Out past 15 matches no case, so no button changes.
-                                this.No_Out++;
-                                switch (this.No_Out)
+                                No_Out++;
+                                switch (No_Out)
                                 {
                                     case 0:
                                         this.RdioBtnGrupo1.Checked = true;
@@ -189,9 +189,9 @@ namespace ALDEREX
                                 {
                                     if (!VerificaArreglo(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY)) && !VerificaLimites(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY)))
                                     {
-                                        if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[this.No_Out]))
+                                        if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, this.No_Out);
+                                            AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                             global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
                                             indexPixel++;
                                             no_pixln++;
@@ -200,9 +200,9 @@ namespace ALDEREX
                                 }
                                 else
                                 {
-                                    if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[this.No_Out]))
+                                    if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, this.No_Out);
+                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                         global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
                                         indexPixel++;
                                         no_pixln++;
@@ -218,7 +218,7 @@ namespace ALDEREX
                                 {
                                     global::ALDEREX.VariablesGlobal.No_Interface++;
                                     indexPixel = 0;
-                                    this.No_Out = 0;
+                                    No_Out = 0;
                                     this.RdioBtnGrupo1.Checked = true;
                                     // Stepping zIndex back makes the loop retry the same copied
                                     // pixel on the new interface.
@@ -261,7 +261,7 @@ namespace ALDEREX
                     drawArea.Cursormine = new System.Windows.Forms.Cursor(this.bm.GetHicon());
                 }
             }
-            else if (((!global::ALDEREX.VariablesGlobal.Flag_CargarRbticaPixel && this.Flag_SaveLibrary_Robotica) && (e.Button == MouseButtons.Left)) && !this.Flag_Pegar && !this.FlagPixelRob)
+            else if (((!global::ALDEREX.VariablesGlobal.Flag_CargarRbticaPixel && this.Flag_SaveLibrary_Robotica) && (e.Button == MouseButtons.Left)) && !this.Flag_Pegar && !FlagPixelRob)
             {
                 // The robot editor opens only when flagButtonRobotic is false. It then resets the
                 // per-interface robot flags and clears the matrix before anything is drawn.
@@ -274,7 +274,7 @@ namespace ALDEREX
                 }
                 // A cancel in the robot editor skips drawing. The flag is reset right after either
                 // way, so the cancel only affects this release.
-                if (!this.Flag_Cancel_Robotica)
+                if (!Flag_Cancel_Robotica)
                 {
                     // ConexionMode picks the wiring: 0 simple rows, 1 snake rows, 2 simple
                     // columns, 3 snake columns. Any other value draws nothing.
@@ -295,7 +295,7 @@ namespace ALDEREX
                         this.Make_Columna_Snake();
                     }
                 }
-                this.Flag_Cancel_Robotica = false;
+                Flag_Cancel_Robotica = false;
                 // The line start moves to the release point, so the next drag connects to the end
                 // of this stroke.
                 this.PosicionMouseMakeLine[0].X = this.PosicionMouse[1].X;
@@ -348,7 +348,7 @@ namespace ALDEREX
                         // stay default while CuentaPixelesCopiar stops rising, so later fills go
                         // to earlier indices.
                         global::ALDEREX.VariablesGlobal.CopiarMatriz.Add(new MatrizPixel());
-                        if (!this.VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[num5].No_PixelesOUT[this.No_Out]))
+                        if (!this.VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[num5].No_PixelesOUT[No_Out]))
                         {
                             global::ALDEREX.VariablesGlobal.CopiarMatriz[this.CuentaPixelesCopiar].Flag_Pixel = true;
                             global::ALDEREX.VariablesGlobal.CopiarMatriz[this.CuentaPixelesCopiar].X = global::ALDEREX.VariablesGlobal.MatrizPixeles[j].X;
@@ -367,10 +367,10 @@ namespace ALDEREX
                 int num10 = Math.Abs(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y) + 1;
                 // The dialog defaults are how many whole copies fit across the grid. For example,
                 // 32 columns with a block 5 wide gives 32 / 5 = 6.
-                this.CuantosW = global::ALDEREX.VariablesGlobal.No_Pixeles_X / num9;
-                this.CuantosH = global::ALDEREX.VariablesGlobal.No_Pixeles_Y / num10;
-                Frm_MultiplicarMatriz.frmMul.Sel_SizeX.Value = (decimal)this.CuantosW;
-                Frm_MultiplicarMatriz.frmMul.Sel_SizeY.Value = (decimal)this.CuantosH;
+                CuantosW = global::ALDEREX.VariablesGlobal.No_Pixeles_X / num9;
+                CuantosH = global::ALDEREX.VariablesGlobal.No_Pixeles_Y / num10;
+                Frm_MultiplicarMatriz.frmMul.Sel_SizeX.Value = (decimal)CuantosW;
+                Frm_MultiplicarMatriz.frmMul.Sel_SizeY.Value = (decimal)CuantosH;
                 Frm_MultiplicarMatriz.frmMul.ShowDialog();
                 // The copies are laid out only if the dialog was accepted. Flag_Mul stays set
                 // after a cancel, so the next release opens the dialog again.
@@ -379,10 +379,10 @@ namespace ALDEREX
                     // TipoConexionMUL picks the wiring: 0 simple rows, 1 snake rows, 2 simple
                     // columns, 3 snake columns. Sel_EsquinaMUL picks the start corner: 0 top-left,
                     // 1 top-right, 2 bottom-left, 3 bottom-right, going by the method names.
-                    switch (this.TipoConexionMUL)
+                    switch (TipoConexionMUL)
                     {
                         case 0:
-                            switch (this.Sel_EsquinaMUL)
+                            switch (Sel_EsquinaMUL)
                             {
                                 case 0:
                                     this.ConexionMUL_LineSimple(num9, num10, indexPixel);
@@ -403,7 +403,7 @@ namespace ALDEREX
                             break;
 
                         case 1:
-                            switch (this.Sel_EsquinaMUL)
+                            switch (Sel_EsquinaMUL)
                             {
                                 case 0:
                                     this.ConexionMUL_LineSnake(num9, num10, indexPixel);
@@ -424,7 +424,7 @@ namespace ALDEREX
                             break;
 
                         case 2:
-                            switch (this.Sel_EsquinaMUL)
+                            switch (Sel_EsquinaMUL)
                             {
                                 case 0:
                                     this.ConexionMUL_ColSimple(num9, num10, indexPixel);
@@ -445,7 +445,7 @@ namespace ALDEREX
                             break;
 
                         case 3:
-                            switch (this.Sel_EsquinaMUL)
+                            switch (Sel_EsquinaMUL)
                             {
                                 case 0:
                                     this.ConexionMUL_ColSnake(num9, num10, indexPixel);
@@ -478,7 +478,7 @@ namespace ALDEREX
             {
                 // The edit dialog is modal. Flag_AceptatEdit is set only when the user accepts.
                 Frm_EditPixel.frmEditpixel.ShowDialog();
-                if (this.Flag_AceptatEdit)
+                if (Flag_AceptatEdit)
                 {
                     this.Cursor = Cursors.WaitCursor;
                     // Edits are applied, then the list is sorted, then the connections are
@@ -486,12 +486,12 @@ namespace ALDEREX
                     this.EditarPixeles();
                     global::ALDEREX.VariablesGlobal.OrdenaMatriz();
                     this.ShowValoresText();
-                    this.Flag_AceptatEdit = false;
+                    Flag_AceptatEdit = false;
                     this.HacerConexion();
                     this.Cursor = Cursors.Default;
                 }
             }
-            else if (((((((e.Button == MouseButtons.Left) && !global::ALDEREX.VariablesGlobal.Flag_CargarRbticaPixel) && this.Flag_SaveLibrary_Robotica) && !this.FlagActivarMoverPixel) && (!this.Flag_Copy && !this.Flag_Pegar)) && ((!this.FlagMoverAll && !this.Flag_InitPixel) && !this.Flag_SaveLibrary)) && this.FlagPixelRob)
+            else if (((((((e.Button == MouseButtons.Left) && !global::ALDEREX.VariablesGlobal.Flag_CargarRbticaPixel) && this.Flag_SaveLibrary_Robotica) && !this.FlagActivarMoverPixel) && (!this.Flag_Copy && !this.Flag_Pegar)) && ((!this.FlagMoverAll && !this.Flag_InitPixel) && !this.Flag_SaveLibrary)) && FlagPixelRob)
             {
                 if (global::ALDEREX.VariablesGlobal.Flag_InterfaseCorrecta)
                 {
@@ -561,7 +561,7 @@ namespace ALDEREX
                 int num6 = global::ALDEREX.VariablesGlobal.ObtieneIndiceConfigMODE(global::ALDEREX.VariablesGlobal.No_Interface);
                 // The active RGB order is saved on the current output, so the new pixels keep the
                 // color order they were drawn with.
-                global::ALDEREX.VariablesGlobal.ConfigMODE[num6].CombiRGB[this.No_Out] = (Numerador.CombinacionType)global::ALDEREX.VariablesGlobal.CombiRGB;
+                global::ALDEREX.VariablesGlobal.ConfigMODE[num6].CombiRGB[No_Out] = (Numerador.CombinacionType)global::ALDEREX.VariablesGlobal.CombiRGB;
                 global::ALDEREX.VariablesGlobal.OrdenaMatriz();
                 this.PosicionMouseMakeLine[0].X = this.PosicionMouse[1].X;
                 this.PosicionMouseMakeLine[0].Y = this.PosicionMouse[1].Y;
@@ -608,7 +608,7 @@ namespace ALDEREX
                     }
                 }
                 int num7 = global::ALDEREX.VariablesGlobal.ObtieneIndiceConfigMODE(global::ALDEREX.VariablesGlobal.No_Interface);
-                global::ALDEREX.VariablesGlobal.ConfigMODE[num7].CombiRGB[this.No_Out] = (Numerador.CombinacionType)global::ALDEREX.VariablesGlobal.CombiRGB;
+                global::ALDEREX.VariablesGlobal.ConfigMODE[num7].CombiRGB[No_Out] = (Numerador.CombinacionType)global::ALDEREX.VariablesGlobal.CombiRGB;
                 global::ALDEREX.VariablesGlobal.OrdenaMatriz();
                 this.PosicionMouseMakeLine[0].X = this.PosicionMouse[1].X;
                 this.PosicionMouseMakeLine[0].Y = this.PosicionMouse[1].Y;
@@ -634,7 +634,7 @@ namespace ALDEREX
                     {
                         // Pixels are copied only while the current output is below its cap, so a
                         // capped output limits what gets copied.
-                        if (!this.VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[no_layer].No_PixelesOUT[this.No_Out]))
+                        if (!this.VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[no_layer].No_PixelesOUT[No_Out]))
                         {
                             global::ALDEREX.VariablesGlobal.CopiarMatriz.Add(new MatrizPixel());
                             global::ALDEREX.VariablesGlobal.CopiarMatriz[num11].Flag_Pixel = true;
@@ -853,7 +853,7 @@ namespace ALDEREX
                     IndexConfigmod = global::ALDEREX.VariablesGlobal.ObtieneIndiceConfigMODE(i);
                     // Interfaces with no config entry return -1 and are skipped.
                     if (IndexConfigmod == -1) continue;
-                    this.Total_pixeles += global::ALDEREX.VariablesGlobal.ConfigMODE[IndexConfigmod].Total_Pix;
+                    Total_pixeles += global::ALDEREX.VariablesGlobal.ConfigMODE[IndexConfigmod].Total_Pix;
                 }
             }
         }

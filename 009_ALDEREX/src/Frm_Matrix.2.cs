@@ -22,7 +22,7 @@ namespace ALDEREX
             this.ToolHerramientas.Enabled = true;
             // Test output buffer is replaced with a fresh 3072-byte array, so all test frame data
             // is dropped and starts at zero.
-            this.MatrizPrueba = new byte[3072];
+            MatrizPrueba = new byte[3072];
             // The test timer is stopped here so no further test frames are produced once the
             // window is closing.
             this.Tmr_Test.Enabled = false;
