@@ -557,6 +557,19 @@ namespace ALDEREX
 
         }
 
+        /// <summary>
+        /// The window is the single frm3d instance: closing it hides it, so Btn_3D can show it
+        /// again.
+        /// </summary>
+        private void Frm_3D_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -596,6 +609,7 @@ namespace ALDEREX
             this.Text = "VISTA 3D";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.Frm_3D_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_3D_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.AreaDibujo3D)).EndInit();
             this.ResumeLayout(false);
         }

@@ -93,6 +93,7 @@ namespace ALDEREX
         Numerador.ChipType Tipo_Chip = Numerador.ChipType.WS2801;
         Point posicionVentana;
         IPEndPoint miDireccion = new IPEndPoint(IPAddress.Parse(ConfiguracionRed.DireccionRed), PUERTOUDP);
+        private System.ComponentModel.IContainer components = null;
 
         public Frm_Configuracion()
         {
@@ -434,6 +435,16 @@ namespace ALDEREX
         {
             BtnSalir_Click(sender, e);
             Frm_ConfiguracionMaster.frmCFG_EthMaster.ShowDialog();
+        }
+
+        private static Bitmap ImagenPestana(Color color)
+        {
+            Bitmap imagen = new Bitmap(16, 16);
+            using (Graphics g = Graphics.FromImage(imagen))
+            {
+                g.Clear(color);
+            }
+            return imagen;
         }
     }
 }

@@ -653,6 +653,7 @@ namespace ALDEREX
             // Tmr_Play
             // 
             this.Tmr_Play.Interval = 1000;
+            this.Tmr_Play.Tick += new System.EventHandler(this.Tmr_Play_Tick);
             // 
             // Tmr_Play2
             // 
@@ -2375,6 +2376,7 @@ namespace ALDEREX
             this.BtnActivar.TabIndex = 134;
             this.BtnActivar.Text = "Teclado";
             this.BtnActivar.UseVisualStyleBackColor = false;
+            this.BtnActivar.Click += new System.EventHandler(this.BtnActivar_Click);
             // 
             // Btn_Robotica
             // 
@@ -2450,6 +2452,7 @@ namespace ALDEREX
             this.Btn_Cue.TabIndex = 139;
             this.Btn_Cue.Text = "Cue";
             this.Btn_Cue.UseVisualStyleBackColor = false;
+            this.Btn_Cue.Click += new System.EventHandler(this.Btn_Cue_Click);
             // 
             // Btn_Apagar
             // 
@@ -2477,6 +2480,7 @@ namespace ALDEREX
             this.Btn_Play.TabIndex = 141;
             this.Btn_Play.Text = "Play";
             this.Btn_Play.UseVisualStyleBackColor = false;
+            this.Btn_Play.Click += new System.EventHandler(this.Btn_Play_Click);
             // 
             // btnRejilla
             // 
@@ -2616,6 +2620,7 @@ namespace ALDEREX
             this.Text = "ALDEREX";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Main_Form_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Main_Form_KeyDown);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Main_Form_KeyPress);
             this.timerrefresh.NewFrame += new EventoTimerPropio.NewTimerEventHandler(this.RefrescarForm);
             this.menuStrip.ResumeLayout(false);

@@ -490,7 +490,7 @@ namespace ALDEREX
 
         private void Btn_Matrix_Click(object sender, EventArgs e)
         {
-            Frm_Matrix.frm_matrix.Show();
+            Frm_Matrix.frm_matrix.ShowDialog();
         }
 
         private void tecladoToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace ALDEREX
+{
+    public partial class Main_Form : Form
+    {
+        [DllImport("user32.dll")]
+        private static extern bool RegisterHotKey(IntPtr hWnd, int id, int fsModifiers, int vk);
+
+        [DllImport("user32.dll")]
+        private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+
+        /// <summary>
+        /// Codigos de tecla registrados como hot key; cada uno es tambien su id.
+        /// </summary>
+        private List<int> TeclasRegistradas = new List<int>();
+
+        /// <summary>
+        /// true cuando RegisterHotKey tomo las teclas. Sin user32 (Mono/X11) queda en false y las
+        /// teclas llegan por Main_Form_KeyDown.
+        /// </summary>
+        private bool HotKeysActivas = false;
+
+        /// <summary>
+        /// Enciende y apaga el teclado (banderaActivarTeclado). La imagen 0 es apagado; Frm_Teclado
+        /// la vuelve a 0 cuando borra o carga las teclas.
+        /// </summary>
+        private void BtnActivar_Click(object sender, EventArgs e)
+        {
+            VariablesGlobal.banderaActivarTeclado = !VariablesGlobal.banderaActivarTeclado;
+            if (VariablesGlobal.banderaActivarTeclado)
+            {
+                BtnActivar.BackgroundImage = Btn_Image_List.Images[1];
+            }
+            else
+            {
+                BtnActivar.BackgroundImage = Btn_Image_List.Images[0];
+            }
+            RegistrarTeclas();
+        }
+
+        /// <summary>
+        /// F6 a F12 cambian de pagina (WndProc); las demas son las teclas de un solo caracter de la
+        /// pagina activa, cuyo codigo de tecla es ese caracter.
+        /// </summary>
+        private bool EsTeclaDePagina(Keys tecla)
+        {
+            if (tecla >= Keys.F6 && tecla <= Keys.F12)
+            {
+                return true;
+            }
+            foreach (LayerTeclado t in VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado)
+            {
+                if (t.Tecla == ((char)tecla).ToString())
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Deja registradas, sin modificador, las teclas de la pagina activa; con el teclado apagado
+        /// no deja ninguna.
+        /// </summary>
+        public void RegistrarTeclas()
+        {
+            List<int> teclas = new List<int>();
+            if (VariablesGlobal.banderaActivarTeclado)
+            {
+                for (int vk = 1; vk < 256; vk++)
+                {
+                    if (EsTeclaDePagina((Keys)vk))
+                    {
+                        teclas.Add(vk);
+                    }
+                }
+            }
+            try
+            {
+                foreach (int id in TeclasRegistradas)
+                {
+                    UnregisterHotKey(this.Handle, id);
+                }
+                foreach (int id in teclas)
+                {
+                    RegisterHotKey(this.Handle, id, (int)KeyModifier.None, id);
+                }
+                HotKeysActivas = teclas.Count > 0;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                HotKeysActivas = false;
+            }
+            catch (DllNotFoundException)
+            {
+                HotKeysActivas = false;
+            }
+            TeclasRegistradas = teclas;
+        }
+
+        /// <summary>
+        /// WndProc cambia de pagina despues de base.WndProc, que pasa por aqui: las teclas de la
+        /// nueva pagina se registran cuando termina.
+        /// </summary>
+        protected override void DefWndProc(ref Message m)
+        {
+            base.DefWndProc(ref m);
+            if (m.Msg == 0x312)
+            {
+                BeginInvoke(new Action(RegistrarTeclas));
+            }
+        }
+
+        /// <summary>
+        /// Sin hot keys las teclas de la pagina llegan aqui (KeyPreview) cuando la ventana principal
+        /// tiene el foco: van a WndProc como el WM_HOTKEY que mandaria Windows y, como una hot key,
+        /// no siguen a Main_Form_KeyPress.
+        /// </summary>
+        private void Main_Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (!HotKeysActivas && VariablesGlobal.banderaActivarTeclado && e.Modifiers == Keys.None && EsTeclaDePagina(e.KeyCode))
+            {
+                Message m = Message.Create(this.Handle, 0x312, IntPtr.Zero, (IntPtr)((int)e.KeyCode << 16));
+                WndProc(ref m);
+                e.SuppressKeyPress = true;
+            }
+        }
+    }
+}
