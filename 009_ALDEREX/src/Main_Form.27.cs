@@ -141,7 +141,7 @@ namespace ALDEREX
             // The star field effect also takes its fade type from LayerFan.MixType. SelectedIndex
             // throws ArgumentOutOfRangeException if the stored value is below -1 or not less than
             // the number of items in CbTipoFadeB.
-            CbTipoFadeB.SelectedIndex = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFan.MixType;
+            CbTipoFadeB.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerFan.MixType;
 
             BtnMsico2.Location = new System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
 
@@ -262,7 +262,7 @@ namespace ALDEREX
 
             // The fade type combo is filled from LayerGotas.TypeForm, so its items double as
             // droplet shape choices. The stored index must be within the combo's item count.
-            CbTipoFade.SelectedIndex = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerGotas.TypeForm;
+            CbTipoFade.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerGotas.TypeForm;
 
             BtnMsico.Location = new System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
 
@@ -371,7 +371,7 @@ namespace ALDEREX
             BtnTipoFadeB.Location = new System.Drawing.Point(Convert.ToInt16(300 * porcentajeX), Convert.ToInt16(55 * porcentajeY));
 
             // The stored TypeForm must be a valid index in CbTipoFadeB.
-            CbTipoFadeB.SelectedIndex = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGotas.TypeForm;
+            CbTipoFadeB.SelectedIndex = (int)VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerGotas.TypeForm;
 
             BtnMsico2.Location = new System.Drawing.Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
 

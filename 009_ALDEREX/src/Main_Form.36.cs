@@ -328,7 +328,13 @@ namespace ALDEREX
 			// Opens the interface setup as a modal dialog, which blocks this form until the dialog
 			// is closed. The next line runs only after the dialog closes.
 			Frm_Configuracion.frmCFG_Eth.ShowDialog();
+			// user32 no existe en Mono: ahi no se hace.
+			try
+			{
 			SetWindowDisplayAffinity(base.Handle, 1u);
+			}
+			catch (DllNotFoundException) { }
+			catch (EntryPointNotFoundException) { }
 		}
 
 		private void pruebaInterfaseToolStripMenuItem_Click(object sender, EventArgs e)

@@ -18,7 +18,7 @@ namespace ALDEREX
         /// </summary>
         public PANTA_LAYER.FrmDisplay pantalla1 = new PANTA_LAYER.FrmDisplay();
         public PANTA_LAYER.FrmDisplay pantalla2 = new PANTA_LAYER.FrmDisplay();
-        public ALVEREN.FrmDisplayMaster PantallaMaster = new ALVEREN.FrmDisplayMaster();
+        public EVVAVEL.FrmDisplayMaster PantallaMaster = new EVVAVEL.FrmDisplayMaster();
     }
 
     public class MatrizBotones
