@@ -85,6 +85,13 @@ namespace EVVAVEL
         private bool _flag_InterfaseCorrecta = false;
         public bool Flag_InterfaseCorrecta { get { return _flag_InterfaseCorrecta; } set { _flag_InterfaseCorrecta = value; } }
 
+        private bool _banderarejilla = false;
+        public bool BanderaRejilla { get { return _banderarejilla; } set { _banderarejilla = value; } }
+
+        //mezcla de los buffers de los dos lados, la que se envia al controlador
+        private byte[] _bufermaster;
+        private byte[] _bufermasterRGBW;
+
         private delegate void UpdateTimerEnableCallback(bool enabled);
 
         public FrmDisplayMaster()
@@ -231,6 +238,49 @@ namespace EVVAVEL
             EventoTimerPropio.SetBtnBlackout(valor);
         }
 
+        /// <summary>
+        /// Mezcla los buffers de los dos lados como MixImagen mezcla sus imagenes: el lado 1 por
+        /// balance/255, el lado 2 por (255 - balance)/255, y los dos por brillo master/255 y por
+        /// el blackout (1 o 0). Los buffers son bytes de BMP; la cabecera de 54 bytes se copia del
+        /// lado 1. El resultado queda para GetBuferMaster/GetBuferMasterRGBW y como BmpMaster, la
+        /// imagen que dibuja cap_NewFramemaster. Un buffer nulo, o uno del lado 2 mas corto que el
+        /// del lado 1, deja la mezcla anterior.
+        /// </summary>
+        public void SetBuffers(byte[] buffer1, byte[] buffer2, byte[] bufferRGBW1, byte[] bufferRGBW2)
+        {
+            try
+            {
+                float ratiob1 = ((EventoTimerPropio.FaderMix / 255f) * (EventoTimerPropio.FaderBrilloMaster / 255f) * EventoTimerPropio.BtnBlackout);
+                float ratiob2 = (((255f - EventoTimerPropio.FaderMix) / 255f) * (EventoTimerPropio.FaderBrilloMaster / 255f) * EventoTimerPropio.BtnBlackout);
+                byte[] mezcla = new byte[buffer1.Length];
+                byte[] mezclaRGBW = new byte[bufferRGBW1.Length];
+                for (int i = 0; i < 54; i++)
+                {
+                    mezcla[i] = buffer1[i];
+                    mezclaRGBW[i] = bufferRGBW1[i];
+                }
+                for (int i = 54; i < mezcla.Length; i++)
+                {
+                    mezcla[i] = (byte)(buffer1[i] * ratiob1 + buffer2[i] * ratiob2);
+                    mezclaRGBW[i] = (byte)(bufferRGBW1[i] * ratiob1 + bufferRGBW2[i] * ratiob2);
+                }
+                _bufermaster = mezcla;
+                _bufermasterRGBW = mezclaRGBW;
+                EventoTimerPropio.BmpMaster = (Bitmap)ALVEREN.BlendAritmetic.byteArrayToImage(mezcla);
+            }
+            catch { }
+        }
+
+        public byte[] GetBuferMaster()
+        {
+            return _bufermaster;
+        }
+
+        public byte[] GetBuferMasterRGBW()
+        {
+            return _bufermasterRGBW;
+        }
+
         //trans/ procedimiento necesario para quitar el brillo de la imagen.
         //se puede usar TrackBar y llamar a esta funcion en cada movimiento una vez hecha.
         private void Fade(int FadeLevel)
@@ -314,6 +364,11 @@ namespace EVVAVEL
             g.DrawString("MASTER", fn, Brushes.GreenYellow, 5, (this.Height - 19));
             fn = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Pixel);
             g.DrawString(_no_pixeles_X.ToString() + " x " + _no_pixeles_Y.ToString(), fn, Brushes.AliceBlue, 2, (this.Height - 55));
+        }
+
+        public void StartEvento()
+        {
+            MeTimer.Start();
         }
 
         public void StopEvento()
