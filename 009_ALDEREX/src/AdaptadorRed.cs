@@ -115,6 +115,14 @@ namespace ALDEREX
                     }
                 }
             }
+            // The first adapter may have no IPv4 address (cable out, a virtual adapter) or there may
+            // be none: the receivers then bind this machine's loopback address instead of a null
+            // one, which would end the program.
+            if (MeIP == null)
+            {
+                MeIP = IPAddress.Loopback;
+                MeSub = IPAddress.Parse("255.0.0.0");
+            }
 
             string[] array1 = DirIP1.Split('.');
             string[] array2 = DirIP2.Split('.');

@@ -277,6 +277,7 @@ namespace ALDEREX
         }
         private void MulticastListener()
         {
+            if (adaptador_redwifi.MeIP == null) return; // no Wi-Fi adapter: nothing to listen on (Refresca already warns)
             string hostname = Dns.GetHostName();
             broadcastAddress = adaptador_redwifi.MeIP;
             localAddress = adaptador_redwifi.MeIP;
@@ -867,6 +868,7 @@ namespace ALDEREX
             // InicializaRed can bind port 9001 on the same address again.
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();
             }
@@ -887,6 +889,7 @@ namespace ALDEREX
             Refresca();
       
             // Whatever is in buf_xrc_send is broadcast, and then its first 32 bytes are cleared.
+            VariablesGlobal.clientXRCAPP.Connect(miDireccion); // the new client has no address yet: the setting's address, port 9001
             VariablesGlobal.clientXRCAPP.Send(buf_xrc_send, buf_xrc_send.Length);
             Refresca();
             LimpiarXRCSEND();
@@ -1028,11 +1031,13 @@ namespace ALDEREX
 
                 if (socket != null)
                 {
+                    if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                     socket.Shutdown(SocketShutdown.Both);
                     socket.Close();
                 }
                 if (VariablesGlobal.clientXRCAPP.Client != null)
                 {
+                    if (VariablesGlobal.clientXRCAPP.Client.Connected) // Mono: Shutdown throws on a client that has not sent yet
                     VariablesGlobal.clientXRCAPP.Client.Shutdown(SocketShutdown.Both);
                     VariablesGlobal.clientXRCAPP.Close();
                 }
@@ -1062,6 +1067,7 @@ namespace ALDEREX
             // PUERTOCONECTEDAPP. A socket that still held the port would make that bind throw.
             if (VariablesGlobal.socketRXApp != null)
             {
+                if (VariablesGlobal.socketRXApp.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 VariablesGlobal.socketRXApp.Shutdown(SocketShutdown.Both);
                 VariablesGlobal.socketRXApp.Close();
             }

@@ -538,6 +538,9 @@ namespace ALDEREX
                 VariablesGlobal.banderaPlayindividual = true;
                 DisplayGraf.MeTimer.W = 83;
                 DisplayGraf.MeTimer.H = 83;
+                // The preview layer's own buffer has the same size (a 0 by 0 buffer fails).
+                DisplayGraf.Width = 83;
+                DisplayGraf.Height = 83;
                 // A handler is added on every show and never removed when the form is hidden, so
                 // each later show adds one more call to DrawGrafica_NewFrame per frame.
                 DisplayGraf.MeTimer.NewFrame += new GRAFICODISPLAY.EventoTimerPropio.NewTimerEventHandler(DrawGrafica_NewFrame);

@@ -151,8 +151,35 @@ namespace ALDEREX
             foreach (Process app in appsWithTheSameName)
             {
                 if (app.Id != currentProcess.Id)
-                    if (app.ProcessName == currentProcess.ProcessName)
+                    if (MismoPrograma(app, currentProcess.ProcessName))
                         return true;
+            }
+            return false;
+        }
+        // Under Mono every other managed process is named "mono-sgen": the program's own name
+        // (ALDEREX) is then looked for among the .exe arguments of its command line. A process
+        // that ended after the list was taken is not this program.
+        private static bool MismoPrograma(Process app, string nombre)
+        {
+            try
+            {
+                if (app.ProcessName == nombre)
+                    return true;
+                string cmdline = "/proc/" + app.Id + "/cmdline";
+                if (app.ProcessName.StartsWith("mono") && File.Exists(cmdline))
+                {
+                    foreach (string arg in File.ReadAllText(cmdline).Split('\0'))
+                    {
+                        if (arg.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) && Path.GetFileNameWithoutExtension(arg) == nombre)
+                            return true;
+                    }
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            catch (IOException)
+            {
             }
             return false;
         }
@@ -165,7 +192,7 @@ namespace ALDEREX
             if (contadorImage < 61)
             {
                 Pic_Bx_Splash.SizeMode = PictureBoxSizeMode.StretchImage;
-                imageName = imageName + "\\R (" + (contadorImage + 1) + ").png";
+                imageName = Path.Combine(imageName, "R (" + (contadorImage + 1) + ").png");
                 Pic_Bx_Splash.Image = System.Drawing.Image.FromFile(imageName);
                 if (contadorImage == 3)
                 {

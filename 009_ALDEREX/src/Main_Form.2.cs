@@ -19,6 +19,9 @@ namespace ALDEREX
             // A helper process is started from the application folder on every reset, and
             // procesoHijo holds only the latest one.
             String path = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Xrc_app_tool.exe");
+            // The companion program is not part of this code; without it beside the executable
+            // the console starts all the same.
+            if (System.IO.File.Exists(path))
             procesoHijo = System.Diagnostics.Process.Start(path);
             VariablesGlobal.v_deviceId = 0;
             banderaabrepaletargbwc1 = false;

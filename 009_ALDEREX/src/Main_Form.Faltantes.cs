@@ -207,7 +207,9 @@ namespace ALDEREX
         }
 
         /// <summary>
-        /// Llena MatrizEnvioApp con el estado actual, en el mismo orden en que RecepcionXRCApp lo lee.
+        /// Llena MatrizEnvioApp con el estado actual, en el mismo orden en que RecepcionXRCApp lo lee,
+        /// y la envia a la app por clientXRC_CONECTEDApp (conectado a DireccionCualquieraCONECTEDApp,
+        /// puerto 9002). Antes de ConectarAppPelnero no hay cliente y no se envia nada.
         /// </summary>
         public void ActualizarvaloresApp()
         {
@@ -218,6 +220,10 @@ namespace ALDEREX
             VariablesGlobal.MatrizEnvioApp[4] = (byte)VariablesGlobal.ValVolumenMasterMicApp;
             VariablesGlobal.MatrizEnvioApp[6] = (byte)nlado;
             VariablesGlobal.MatrizEnvioApp[7] = (byte)(nlado == 1 ? VariablesGlobal.No_Boton : VariablesGlobal.No_Boton2);
+            if (VariablesGlobal.clientXRC_CONECTEDApp != null)
+            {
+                VariablesGlobal.clientXRC_CONECTEDApp.Send(VariablesGlobal.MatrizEnvioApp, VariablesGlobal.MatrizEnvioApp.Length);
+            }
         }
 
         #endregion

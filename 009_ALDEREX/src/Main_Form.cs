@@ -518,9 +518,17 @@ namespace ALDEREX
         {
             ManagementObject winmgmt;
             uint clockSpeed;
+            // Mono has no WMI (NotImplementedException); the speed is then 0. No caller uses it.
+            try
+            {
             winmgmt = new ManagementObject("Win32_Processor.DeviceID='CPU0'");
             clockSpeed = (uint)winmgmt["CurrentClockSpeed"];
             winmgmt.Dispose();
+            }
+            catch (NotImplementedException)
+            {
+                clockSpeed = 0;
+            }
             return clockSpeed;
         }
 
@@ -621,6 +629,11 @@ namespace ALDEREX
                 Frm_MasterOut.Master_porcent = 80;      
             }
             Init_Valores();
+            // Receiver of the controller's "connected" answer (sets BanderaConectada), started once
+            // per run as the splash starts its own receiver.
+            VariablesGlobal.startReceptor = new ThreadStart(RecepcionXRCPSW_CONECTADO);
+            VariablesGlobal.Receptor = new Thread(VariablesGlobal.startReceptor);
+            VariablesGlobal.Receptor.Start();
 
             // Detects a quoted program path followed by a quoted argument. For a command line of
             // "a.exe" "b.rcr", splitting on quotes gives "", a.exe, " ", b.rcr, and "", so index 3

@@ -282,6 +282,7 @@ namespace ALDEREX
             // PUERTOCONECTEDAPP. Binding a port that is still held throws a SocketException.
             if (socketRXApp != null)
             {
+                if (socketRXApp.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socketRXApp.Shutdown(SocketShutdown.Both);
                 socketRXApp.Close();
             }

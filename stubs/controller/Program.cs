@@ -24,6 +24,7 @@ namespace ControllerStandIn
             IPAddress direccion = IPAddress.Parse(args.Length > 1 ? args[1] : "127.0.0.1");
             UdpClient cliente = new UdpClient(new IPEndPoint(direccion, puerto));
             Console.WriteLine("controller stand-in listening on " + direccion + ":" + puerto);
+            Configuracion.Iniciar(direccion);   // configuration protocol, UDP 9001 (Configuracion.cs)
             while (true)
             {
                 IPEndPoint origen = new IPEndPoint(IPAddress.Any, 0);
