@@ -6,7 +6,7 @@ dotnet build ALDEREX.sln -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/*/tools/net48/xunit.console.exe | tail -n 1)
 export MONO_IOMAP=all
 set +e
-xvfb-run -a mono "$runner" tests/ALDEREX.Tests/bin/Debug/ALDEREX.Tests.dll -parallel none | tee /tmp/alderex-tests.log
+xvfb-run -a mono "$runner" tests/ALDEREX.Tests/bin/Debug/ALDEREX.Tests.dll -parallel none -noshadow | tee /tmp/alderex-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 # The runner's totals as a plain closing line.

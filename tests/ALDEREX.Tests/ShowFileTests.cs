@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using LAYERDATOS;
+using PANTA_LAYER;
+using Xunit;
+using Numerador = LAYERDATOS.Numerador;
+
+namespace ALDEREX.Tests
+{
+    // J29, J30: the show file (.rcr) written by Main_Form.Salvar_Archivo and read back by
+    // Main_Form.CargarDatosDeArchivoDeserealizado, and a fixture library (.xob) written by
+    // VariablesGlobal.EscribirBytes and read by VariablesGlobal.LeerArchivo.
+    public class ShowFileTests
+    {
+        static readonly Color Rojo = Color.FromArgb(255, 200, 0, 0);
+
+        // Both decks with empty memories, a 24 x 12 matrix and one mapped pixel; memory 2 of deck 1
+        // holds a Color layer and a Rain layer, memory 1 of deck 2 a Rain layer.
+        static void ArmarShow()
+        {
+            VariablesGlobal.No_Pixeles_X = 24;
+            VariablesGlobal.No_Pixeles_Y = 12;
+            foreach (FrmDisplay deck in new[] { VariablesGlobal.MtcsTrabajo.pantalla1, VariablesGlobal.MtcsTrabajo.pantalla2 })
+            {
+                deck.lstBtns.Clear();
+                deck.AgregaMtrzBotones(VariablesGlobal.Total_Botones);
+                deck.Npixles(24, 12);
+            }
+            VariablesGlobal.StoreMem.Clear();
+            VariablesGlobal.StoreMem2.Clear();
+            for (int i = 0; i < VariablesGlobal.Total_Botones; i++)
+            {
+                VariablesGlobal.StoreMem.Add(new MEMS { Cuantos_Layers = 1, Hay_Efecto = false });
+                VariablesGlobal.StoreMem2.Add(new MEMS { Cuantos_Layers = 1, Hay_Efecto = false });
+            }
+            if (VariablesGlobal.lyrkey.Count < 12)
+                VariablesGlobal.GeneraLayerFsTeclado();
+
+            FrmDisplay lado1 = VariablesGlobal.MtcsTrabajo.pantalla1;
+            lado1.NuevoLayerDatos(2);
+            lado1.NuevoLayerDatos(2);
+            LayerDatos color = lado1.lstBtns[2].lyrUser[0];
+            color.TypeEffect = Numerador.Effect_Type.Color;
+            color.LayerColor.Color = Rojo;
+            LayerDatos lluvia = lado1.lstBtns[2].lyrUser[1];
+            MetodosAgregarEfectos.AgregaEfxRain(lluvia);
+            lluvia.LayerRain.Direction = Numerador.BotonDireccion.Arriba;
+            lluvia.LayerRain.PromedioFaderSizeColor_Rain = 2;
+            lluvia.Fader_Value = 150;
+            VariablesGlobal.StoreMem[2].Cuantos_Layers = 2;
+            VariablesGlobal.StoreMem[2].Hay_Efecto = true;
+
+            FrmDisplay lado2 = VariablesGlobal.MtcsTrabajo.pantalla2;
+            lado2.NuevoLayerDatos(1);
+            MetodosAgregarEfectos.AgregaEfxRain(lado2.lstBtns[1].lyrUser[0]);
+            lado2.lstBtns[1].lyrUser[0].LayerRain.Direction = Numerador.BotonDireccion.Izquierda;
+            VariablesGlobal.StoreMem2[1].Hay_Efecto = true;
+
+            VariablesGlobal.ConfigMODE.Clear();
+            VariablesGlobal.AgregaConfigMODE(0);
+            VariablesGlobal.ConfigMODE[0].Limite_PixelesVendidos = 777;
+            VariablesGlobal.MatrizPixeles.Clear();
+            VariablesGlobal.MatrizPixeles.Add(new MatrizPixel { X = 3, Y = 4, No_Interfase = 0, No_Out = 1, No_Pixel = 7, Select_Mode = 1, Flag_Pixel = true });
+            VariablesGlobal.GenMatrix.Clear();
+            VariablesGlobal.GenMatrix.Add(new MatrizPixel { X = 3, Y = 4, No_Out = 1, No_Pixel = 7, Flag_Pixel = true });
+        }
+
+        static void BorrarShow()
+        {
+            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns.Clear();
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns.Clear();
+            VariablesGlobal.StoreMem.Clear();
+            VariablesGlobal.StoreMem2.Clear();
+            VariablesGlobal.ConfigMODE.Clear();
+            VariablesGlobal.MatrizPixeles.Clear();
+            VariablesGlobal.GenMatrix.Clear();
+            VariablesGlobal.No_Pixeles_X = 32;
+            VariablesGlobal.No_Pixeles_Y = 32;
+        }
+
+        [Fact]
+        public void ShowSavedClearedAndLoadedHasTheSameLayersSettingsAndMap()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "show_" + Guid.NewGuid().ToString("N") + ".rcr");
+            try
+            {
+                ArmarShow();
+                Main_Form.Salvar_Archivo(path);
+                BorrarShow();
+
+                Assert.True(Main_Form.CargarDatosDeArchivoDeserealizado(path));
+
+                Assert.Equal(24, VariablesGlobal.No_Pixeles_X);
+                Assert.Equal(12, VariablesGlobal.No_Pixeles_Y);
+                Assert.Equal(VariablesGlobal.Total_Botones, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns.Count);
+                Assert.True(VariablesGlobal.StoreMem[2].Hay_Efecto);
+                Assert.Equal(2, VariablesGlobal.StoreMem[2].Cuantos_Layers);
+                List<LayerDatos> mem1 = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[2].lyrUser;
+                Assert.Equal(2, mem1.Count);
+                Assert.Equal(Numerador.Effect_Type.Color, mem1[0].TypeEffect);
+                Assert.Equal(Rojo.ToArgb(), mem1[0].LayerColor.Color.ToArgb());
+                Assert.Equal(Numerador.Effect_Type.Rain, mem1[1].TypeEffect);
+                Assert.Equal(Numerador.BotonDireccion.Arriba, mem1[1].LayerRain.Direction);
+                Assert.Equal(2, mem1[1].LayerRain.PromedioFaderSizeColor_Rain);
+                Assert.Equal(150, mem1[1].Fader_Value);
+
+                Assert.True(VariablesGlobal.StoreMem2[1].Hay_Efecto);
+                List<LayerDatos> mem2 = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[1].lyrUser;
+                Assert.Single(mem2);
+                Assert.Equal(Numerador.Effect_Type.Rain, mem2[0].TypeEffect);
+                Assert.Equal(Numerador.BotonDireccion.Izquierda, mem2[0].LayerRain.Direction);
+
+                Assert.Equal(777, VariablesGlobal.ConfigMODE[0].Limite_PixelesVendidos);
+                MatrizPixel px = Assert.Single(VariablesGlobal.MatrizPixeles);
+                Assert.Equal(new[] { 3, 4, 1, 7 }, new[] { px.X, px.Y, px.No_Out, px.No_Pixel });
+                Assert.True(px.Flag_Pixel);
+                Assert.Single(VariablesGlobal.GenMatrix);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void EmptyOrTruncatedShowIsRefusedAndNothingIsReplaced()
+        {
+            string good = Path.Combine(Path.GetTempPath(), "show_" + Guid.NewGuid().ToString("N") + ".rcr");
+            string bad = Path.Combine(Path.GetTempPath(), "show_" + Guid.NewGuid().ToString("N") + ".rcr");
+            try
+            {
+                ArmarShow();
+                Main_Form.Salvar_Archivo(good);
+                byte[] bytes = File.ReadAllBytes(good);
+
+                File.WriteAllBytes(bad, new byte[0]);
+                Assert.False(Main_Form.CargarDatosDeArchivoDeserealizado(bad));
+
+                byte[] mitad = new byte[bytes.Length / 2];
+                Array.Copy(bytes, mitad, mitad.Length);
+                File.WriteAllBytes(bad, mitad);
+                Assert.False(Main_Form.CargarDatosDeArchivoDeserealizado(bad));
+
+                // The show in memory is still the one built above.
+                Assert.Equal(2, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[2].lyrUser.Count);
+                Assert.Single(VariablesGlobal.MatrizPixeles);
+            }
+            finally
+            {
+                File.Delete(good);
+                File.Delete(bad);
+            }
+        }
+
+        [Fact]
+        public void FixtureLibraryRoundTripsWithItsEncryptedVersion()
+        {
+            Frm_Matrix.FlagPixelRob = false;
+            VariablesGlobal.RoboticaEdit.Clear();
+            VariablesGlobal.RoboticaEdit.Add(new Roboticas
+            {
+                Marca = "Marca X",
+                Modelo = "Cabeza 7",
+                X = 5,
+                Y = 6,
+                No_interfase = 1,
+                No_Universo = 2,
+                TotalCanalesDMX = 3,
+                DireccionDMX = 10,
+                FlagEsLED = false,
+                CodeCanalDMX = new List<Numerador.FuncionesRoboticas> { Numerador.FuncionesRoboticas.Pan, Numerador.FuncionesRoboticas.Tilt, Numerador.FuncionesRoboticas.Dimmer },
+                FlagChLED = new List<bool> { false, false, true },
+            });
+            byte[] archivo = VariablesGlobal.EscribirBytes();
+            VariablesGlobal.RoboticaEdit.Clear();
+
+            Roboticas r = VariablesGlobal.LeerArchivo(archivo);
+
+            Assert.Equal("Marca X", r.Marca);
+            Assert.Equal("Cabeza 7", r.Modelo);
+            Assert.Equal(new[] { 5, 6, 1, 2, 3, 10 }, new[] { r.X, r.Y, r.No_interfase, r.No_Universo, r.TotalCanalesDMX, r.DireccionDMX });
+            Assert.Equal(new List<Numerador.FuncionesRoboticas> { Numerador.FuncionesRoboticas.Pan, Numerador.FuncionesRoboticas.Tilt, Numerador.FuncionesRoboticas.Dimmer }, r.CodeCanalDMX);
+            Assert.Equal(new[] { false, false, true }, r.FlagChLED);
+            // The version the file starts with is versionRobotica; it decrypts with the parameters
+            // it was encrypted with (VariablesGlobal.6.cs).
+            Assert.Equal(VariablesGlobal.versionRobotica, VariablesGlobal.Version);
+            Assert.Equal("ROSOX Ver 8.0 Ejemplo Sistemas",
+                Criptografia.Decrypt(VariablesGlobal.Version, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "MD5", 2, "IV_PLACEHOLDER", 256));
+        }
+    }
+}
