@@ -33,7 +33,7 @@ namespace ALDEREX.Tests
             var grupo = new GrupoSelect();
             for (int i = 0; i < 2; i++)
             {
-                VariablesGlobal.Robotica.Add(new Roboticas { DireccionDMX = i * 6, TotalCanalesDMX = 6, No_interfase = 0, No_Universo = 0, Modelo = "Cabeza" });
+                VariablesGlobal.Robotica.Add(new Roboticas { DireccionDMX = i * 6, TotalCanalesDMX = 6, No_interfase = 0, No_Universo = 0, Marca = "Taller", Modelo = "Cabeza" });
                 grupo.Robots.Add(new Botones { NombreModelo = "Cabeza", No_interfase = 0, FlagClickRobot = true });
             }
             VariablesGlobal.GrupoEscenas.Add(new GruposEscenas { Name = new List<string> { "Grupo1" }, GrpSelected = new List<GrupoSelect> { grupo } });
