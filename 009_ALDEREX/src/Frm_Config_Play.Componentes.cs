@@ -83,7 +83,7 @@ namespace ALDEREX
             // 
             // Rb_Lado1
             // 
-            this.Rb_Lado1.AutoSize = true;
+            this.Rb_Lado1.Size = new System.Drawing.Size(70, 20);
             this.Rb_Lado1.Checked = true;
             this.Rb_Lado1.Location = new System.Drawing.Point(155, 13);
             this.Rb_Lado1.Text = "Lado 1";
@@ -91,8 +91,8 @@ namespace ALDEREX
             // 
             // Rb_Lado2
             // 
-            this.Rb_Lado2.AutoSize = true;
-            this.Rb_Lado2.Location = new System.Drawing.Point(225, 13);
+            this.Rb_Lado2.Size = new System.Drawing.Size(70, 20);
+            this.Rb_Lado2.Location = new System.Drawing.Point(235, 13);
             this.Rb_Lado2.Text = "Lado 2";
             this.Rb_Lado2.Name = "Rb_Lado2";
             // 
@@ -128,6 +128,7 @@ namespace ALDEREX
             this.Btn_Agregar.Location = new System.Drawing.Point(190, 20);
             this.Btn_Agregar.Size = new System.Drawing.Size(75, 24);
             this.Btn_Agregar.Text = "Agregar";
+            this.Btn_Agregar.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.Btn_Agregar.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.Btn_Agregar.Name = "Btn_Agregar";
             this.Btn_Agregar.Click += new System.EventHandler(this.Btn_Agregar_Click);
@@ -138,6 +139,7 @@ namespace ALDEREX
             this.Btn_Velocidad.Location = new System.Drawing.Point(270, 20);
             this.Btn_Velocidad.Size = new System.Drawing.Size(80, 24);
             this.Btn_Velocidad.Text = "Cambiar ms";
+            this.Btn_Velocidad.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.Btn_Velocidad.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.Btn_Velocidad.Name = "Btn_Velocidad";
             this.Btn_Velocidad.Click += new System.EventHandler(this.Btn_Velocidad_Click);
@@ -165,6 +167,7 @@ namespace ALDEREX
             this.Btn_Borrar.Location = new System.Drawing.Point(270, 58);
             this.Btn_Borrar.Size = new System.Drawing.Size(80, 24);
             this.Btn_Borrar.Text = "Borrar";
+            this.Btn_Borrar.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.Btn_Borrar.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.Btn_Borrar.Name = "Btn_Borrar";
             this.Btn_Borrar.Click += new System.EventHandler(this.Btn_Borrar_Click);
@@ -226,6 +229,7 @@ namespace ALDEREX
             this.Btn_AgregarCal.Location = new System.Drawing.Point(230, 50);
             this.Btn_AgregarCal.Size = new System.Drawing.Size(120, 24);
             this.Btn_AgregarCal.Text = "Agregar";
+            this.Btn_AgregarCal.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.Btn_AgregarCal.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.Btn_AgregarCal.Name = "Btn_AgregarCal";
             this.Btn_AgregarCal.Click += new System.EventHandler(this.Btn_AgregarCal_Click);
@@ -236,6 +240,7 @@ namespace ALDEREX
             this.Btn_BorrarCal.Location = new System.Drawing.Point(230, 80);
             this.Btn_BorrarCal.Size = new System.Drawing.Size(120, 24);
             this.Btn_BorrarCal.Text = "Borrar";
+            this.Btn_BorrarCal.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.Btn_BorrarCal.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.Btn_BorrarCal.Name = "Btn_BorrarCal";
             this.Btn_BorrarCal.Click += new System.EventHandler(this.Btn_BorrarCal_Click);
