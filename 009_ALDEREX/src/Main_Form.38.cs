@@ -602,9 +602,9 @@ namespace ALDEREX
                         // Balance is forced to its minimum before the memory is recalled.
                         Fader_Balance.Value = Fader_Balance.Minimum;
                         Flag_Cuelist2 = true;
-                        // The button's 0-based index is passed as the sender to Btn_Mem2_Click.
+                        // The memory's button is passed as the sender to Btn_Mem2_Click.
                         // Flag_Cuelist2 is set only for the duration of that call.
-                        sender = cont;
+                        sender = VariablesGlobal.Btn_Mem2[cont];
                         Btn_Mem2_Click(sender, e);
                         Flag_Cuelist2 = false;
                         // The next tick is scheduled using this cue's speed. The value must be at

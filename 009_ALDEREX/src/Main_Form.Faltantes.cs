@@ -501,7 +501,7 @@ namespace ALDEREX
 
         private void tecladoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Frm_Teclado.frmteclado.Show();
+            Frm_Teclado.frmteclado.ShowDialog();
         }
 
         private void midiToolStripMenuItem_Click(object sender, EventArgs e)

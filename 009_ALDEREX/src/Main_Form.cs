@@ -271,7 +271,7 @@ namespace ALDEREX
                             {
                                 OprimirBtnBlackOut(0);
                             }
-                            else if (VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].Funcion == "Apagar todo")
+                            else if (VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].Funcion == "Apagar Todo")
                             {
                                 OprimirBtnApagar(2);
                             }

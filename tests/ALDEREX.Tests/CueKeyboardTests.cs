@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ALDEREX.Tests
+{
+    // J12: the cue list steps through the real timer handler. J14: key pages made in Frm_Teclado,
+    // saved and loaded as .tec, run from the main window's key events (no user32 under Mono).
+    public class CueKeyboardTests
+    {
+        const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Campo<T>(object o, string nombre)
+        {
+            return (T)o.GetType().GetField(nombre, Privado | BindingFlags.Public).GetValue(o);
+        }
+
+        static void Llamar(object o, string metodo, params object[] args)
+        {
+            o.GetType().GetMethod(metodo, Privado).Invoke(o, args);
+        }
+
+        static void Pump()
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        // Deck-1 memory buttons on a shown form, recording their clicks; memories 1 to 3 hold an
+        // effect. Deck 2 gets empty memories.
+        static List<int> Memorias()
+        {
+            var tocadas = new List<int>();
+            var host = new Form();
+            VariablesGlobal.Btn_Mem = new Button[VariablesGlobal.Total_Botones];
+            VariablesGlobal.StoreMem.Clear();
+            VariablesGlobal.StoreMem2.Clear();
+            VariablesGlobal.Btn_Mem2 = new Button[VariablesGlobal.Total_Botones];
+            for (int i = 0; i < VariablesGlobal.Total_Botones; i++)
+            {
+                int n = i;
+                VariablesGlobal.Btn_Mem[i] = new Button { Name = i.ToString() };
+                VariablesGlobal.Btn_Mem[i].Click += (s, e) => tocadas.Add(n);
+                host.Controls.Add(VariablesGlobal.Btn_Mem[i]);
+                VariablesGlobal.StoreMem.Add(new MEMS { Cuantos_Layers = 1, Hay_Efecto = i < 3 });
+                VariablesGlobal.StoreMem2.Add(new MEMS { Cuantos_Layers = 1 });
+                VariablesGlobal.Btn_Mem2[i] = new Button { Name = i.ToString() };
+            }
+            host.Show();
+            return tocadas;
+        }
+
+        // Answers the next file dialog (Mono's own) with the given path.
+        static void Dialogo(string ruta, Action abrir)
+        {
+            var tm = new System.Windows.Forms.Timer { Interval = 200 };
+            tm.Tick += (s, e) =>
+            {
+                var formas = new List<Form>();
+                foreach (Form x in Application.OpenForms) formas.Add(x);
+                foreach (Form f in formas)
+                {
+                    if (f.GetType().Name != "DialogForm") continue;
+                    ComboBox nombre = null; Button ok = null;
+                    foreach (Control c in f.Controls)
+                    {
+                        if (nombre == null && c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) nombre = (ComboBox)c;
+                        if (c is Button && (c.Text.Replace("&", "") == "Save" || c.Text.Replace("&", "") == "Open")) ok = (Button)c;
+                    }
+                    tm.Stop();
+                    nombre.Text = ruta;
+                    ok.PerformClick();
+                    return;
+                }
+            };
+            tm.Start();
+            abrir();
+            tm.Stop();
+        }
+
+        [Fact]
+        public void CueListStepsInOrderLoopsAndStops()
+        {
+            Main_Form f = Main_Form.frmMain;
+            List<int> tocadas = Memorias();
+            Frm_Config_Play cfg = Frm_Config_Play.frmconfigplay;
+            cfg.BorraLista();
+            foreach (var paso in new[] { new[] { 1, 1000 }, new[] { 2, 2000 }, new[] { 3, 1000 } })
+            {
+                Campo<NumericUpDown>(cfg, "Num_Memoria").Value = paso[0];
+                Campo<NumericUpDown>(cfg, "Num_Velocidad").Value = paso[1];
+                cfg.AgregarCue();
+            }
+            Assert.Equal(new[] { "M1-1", "M2-1", "M3-1" }, VariablesGlobal.ElementosCueList1);
+
+            VariablesGlobal.banderabtnEventoCalendario = false;
+            VariablesGlobal.Boton_PLAY_Activate = false;
+            f.OprimirBtnPlayCue(3);                       // Play: the first step sounds at once
+            Assert.True(f.Tmr_Play.Enabled);
+            Assert.Equal(new[] { 0 }, tocadas);
+            Assert.Equal(1000, f.Tmr_Play.Interval);
+
+            var intervalos = new List<int>();
+            for (int i = 0; i < 3; i++)
+            {
+                Llamar(f, "Tmr_Play_Tick", f.Tmr_Play, EventArgs.Empty);
+                intervalos.Add(f.Tmr_Play.Interval);
+            }
+            Assert.Equal(new[] { 0, 1, 2, 0 }, tocadas);    // in order, then back to the first
+            Assert.Equal(new[] { 2000, 1000, 1000 }, intervalos);
+
+            f.OprimirBtnPlayCue(3);                       // Stop
+            Assert.False(f.Tmr_Play.Enabled);
+            Assert.False(VariablesGlobal.Boton_PLAY_Activate);
+        }
+
+        [Fact]
+        public void KeyPageAssignedSavedLoadedAndPressedInTheMainWindow()
+        {
+            Main_Form f = Main_Form.frmMain;
+            Memorias();
+            VariablesGlobal.No_Pixeles_X = 16;                 // a 16 x 8 matrix, as a loaded show gives
+            VariablesGlobal.No_Pixeles_Y = 8;
+            VariablesGlobal.GeneraLayerFsTeclado();
+            VariablesGlobal.NumeroFs = 0;
+            Frm_Teclado t = Frm_Teclado.frmteclado;
+            t.Show();
+            Action<string> clic = n => Campo<Button>(t, n).PerformClick();
+
+            clic("BtnF6");                                   // page F6
+            clic("Btn_Guardar"); clic("BtnB"); clic("BtnBlkout");
+            clic("Btn_Guardar"); clic("Btn3"); t.Btn_Mem[2].PerformClick();   // memory 3 of deck 1
+
+            string ruta = Path.Combine(Path.GetTempPath(), "teclado_" + Guid.NewGuid().ToString("N") + ".tec");
+            Dialogo(ruta, () => clic("BtnSalvar"));
+            Assert.True(File.Exists(ruta));
+            VariablesGlobal.GeneraLayerFsTeclado();
+            Dialogo(ruta, () => clic("BtnCargar"));
+
+            var pagina = VariablesGlobal.lyrkey[0].lyrteclado;
+            Assert.Equal(2, pagina.Count);
+            Assert.Equal("B", pagina[0].Tecla); Assert.Equal("Blackout", pagina[0].Funcion);
+            Assert.Equal("3", pagina[1].Tecla); Assert.Equal("Lado 1", pagina[1].Funcion); Assert.Equal(2, pagina[1].No_Memoria);
+
+            Llamar(f, "BtnActivar_Click", f.BtnActivar, EventArgs.Empty);   // the loaded keys go live
+            Assert.True(VariablesGlobal.banderaActivarTeclado);
+
+            bool blackout = f.Flag_Blackout;
+            Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.B));
+            Assert.NotEqual(blackout, f.Flag_Blackout);
+
+            var tres = new KeyEventArgs(Keys.D3);
+            Llamar(f, "OnKeyDown", tres);
+            Pump();
+            Assert.Equal(2, VariablesGlobal.No_Boton);
+            Assert.True(tres.SuppressKeyPress);             // like a hot key: not also a brightness step
+            File.Delete(ruta);
+        }
+    }
+}
