@@ -1274,8 +1274,8 @@ namespace ALDEREX
             // 
             this.listimages.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.listimages.ImageSize = new System.Drawing.Size(16, 16);
-            this.listimages.Images.Add(ImagenPestana(System.Drawing.Color.DimGray));
-            this.listimages.Images.Add(ImagenPestana(System.Drawing.Color.SteelBlue));
+            this.listimages.Images.Add(ConfiguracionProtocolo.ImagenPestana(System.Drawing.Color.DimGray));
+            this.listimages.Images.Add(ConfiguracionProtocolo.ImagenPestana(System.Drawing.Color.SteelBlue));
             // 
             // Frm_ConfiguracionMaster
             // 
