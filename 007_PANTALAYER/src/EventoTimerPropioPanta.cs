@@ -47,10 +47,9 @@ namespace PANTA_LAYER
         private ManualResetEvent stopEvent = null;
         private Thread thread = null;
         /// <summary>
-        /// This is static, so every instance's worker thread draws the same layer list and writes
-        /// into the same master buffer.
+        /// Layers and buffers of this instance's deck: each deck (FrmDisplay) has its own.
         /// </summary>
-        public static PRIVILIN.EventoPantallaGraficos2 pantalla = new PRIVILIN.EventoPantallaGraficos2();
+        public PRIVILIN.EventoPantallaGraficos2 pantalla = new PRIVILIN.EventoPantallaGraficos2();
         private DateTime centuryBegin;
         private DateTime currentDate;
         bool banderaok = false;
@@ -157,7 +156,7 @@ namespace PANTA_LAYER
         private void WorkerThread()
         {
             byte[] bufferl1 = null, bufferlw1 = null;
-            while (true)
+            while (!stopEvent.WaitOne(0, false))
             {
                 try
                 {

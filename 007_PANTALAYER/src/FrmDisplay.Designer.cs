@@ -6,6 +6,11 @@ namespace PANTA_LAYER
 
         protected override void Dispose(bool disposing)
         {
+            // The frame loop thread belongs to the form and ends with it.
+            if (disposing)
+            {
+                MeTimer.Stop();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -32,7 +37,6 @@ namespace PANTA_LAYER
             this.Name = "FrmDisplay";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "FrmDisplay";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmDisplay_FormClosing);
             this.Load += new System.EventHandler(this.FrmDisplay_Load);
             this.ResumeLayout(false);
 

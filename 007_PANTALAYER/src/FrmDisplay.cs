@@ -19,7 +19,7 @@ namespace PANTA_LAYER
         private BufferedGraphics DibujoBuff;
         private Graphics gDraw;
 
-        //rutina principal del hilo: dibuja y mezcla los layers de EventoTimerPropioPanta.pantalla
+        //rutina principal del hilo: dibuja y mezcla los layers de MeTimer.pantalla
         private EventoTimerPropioPanta MeTimer = new EventoTimerPropioPanta();
 
         //botones de memoria del lado, cada uno con sus layers (lyrUser)
@@ -71,18 +71,39 @@ namespace PANTA_LAYER
             MeTimer.Start();
         }
 
+        //cuadro ya pasado al hilo de la forma y aun no dibujado; a lo mas uno cada 40 ms, asi la
+        //forma principal tiene tiempo de pintar sus controles
+        private bool _dibujando = false;
+        private long _ultimoCuadro = 0;
+
         /// <summary>
         /// Corre en el hilo de EventoTimerPropioPanta cada vez que termina de mezclar el ultimo
         /// layer. Los buffers se copian, asi el lector tiene un cuadro completo mientras el hilo
-        /// arma el siguiente. Sin DibujoBuff (forma aun no cargada) solo se guardan los buffers.
+        /// arma el siguiente. La vista previa se dibuja en el hilo de la forma (X11 en Mono no
+        /// admite dibujar la ventana desde otro hilo), un cuadro a la vez; sin forma cargada solo
+        /// se guardan los buffers.
         /// </summary>
         private void MeTimer_NewFrame(object sender, EventoTimerEventArgs eventArgs)
         {
             try
             {
                 buffer = (byte[])eventArgs.Frame.Clone();
-                bufferRGBW = (byte[])EventoTimerPropioPanta.pantalla.bufferRGBW.Clone();
+                bufferRGBW = (byte[])MeTimer.pantalla.bufferRGBW.Clone();
+                if (DibujoBuff != null && !_dibujando && DateTime.Now.Ticks - _ultimoCuadro >= 400000)
+                {
+                    _dibujando = true;
+                    _ultimoCuadro = DateTime.Now.Ticks;
+                    BeginInvoke(new Action(DibujarCuadro));
+                }
+            }
+            catch { }
+        }
 
+        private void DibujarCuadro()
+        {
+            _dibujando = false;
+            try
+            {
                 Matrix mx = new Matrix();
                 recAreadibujo = new Rectangle(0, 0, _no_pixeles_X, _no_pixeles_Y);
                 Brush BrochaDibujo = new SolidBrush(Color.FromArgb(50, 50, 50));
@@ -190,7 +211,7 @@ namespace PANTA_LAYER
             LayerDatos lyr = new LayerDatos();
             lyr.Size_X = npx;
             lyr.Size_Y = npy;
-            EventoTimerPropioPanta.pantalla.Metdslyr.Add(new Metodos(lyr));
+            MeTimer.pantalla.Metdslyr.Add(new Metodos(lyr));
         }
 
         /// <summary>
@@ -199,12 +220,12 @@ namespace PANTA_LAYER
         /// </summary>
         public void CopiarLayer(LayerDatos lyr, int nlyr)
         {
-            EventoTimerPropioPanta.pantalla.Metdslyr[nlyr] = new Metodos(lyr);
+            MeTimer.pantalla.Metdslyr[nlyr] = new Metodos(lyr);
         }
 
         public void RemoverLayerGraficoTodo()
         {
-            EventoTimerPropioPanta.pantalla.Metdslyr.Clear();
+            MeTimer.pantalla.Metdslyr.Clear();
         }
 
         /// <summary>
@@ -212,7 +233,7 @@ namespace PANTA_LAYER
         /// </summary>
         public void BanderaEfx(bool valor = false)
         {
-            EventoTimerPropioPanta.pantalla.banderaunaveziniciaefecto = valor;
+            MeTimer.pantalla.banderaunaveziniciaefecto = valor;
         }
 
         #endregion
@@ -223,8 +244,8 @@ namespace PANTA_LAYER
         {
             _no_pixeles_X = npx;
             _no_pixeles_Y = npy;
-            EventoTimerPropioPanta.pantalla.No_Pixeles_X = npx;
-            EventoTimerPropioPanta.pantalla.No_Pixeles_Y = npy;
+            MeTimer.pantalla.No_Pixeles_X = npx;
+            MeTimer.pantalla.No_Pixeles_Y = npy;
         }
 
         /// <summary>
@@ -242,9 +263,9 @@ namespace PANTA_LAYER
         /// </summary>
         public void AjustarBMPGrafico(int nlyr, int sizex, int sizey)
         {
-            if (nlyr < EventoTimerPropioPanta.pantalla.Metdslyr.Count)
+            if (nlyr < MeTimer.pantalla.Metdslyr.Count)
             {
-                Metodos mtd = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr];
+                Metodos mtd = MeTimer.pantalla.Metdslyr[nlyr];
                 mtd.bitmap = new Bitmap(sizex, sizey);
                 mtd.Gpantalla = Graphics.FromImage(mtd.bitmap);
             }
@@ -273,23 +294,27 @@ namespace PANTA_LAYER
 
         #region Video, captura y camara
 
+        //el video de cada lado lo reproduce su propia pantalla (EventoPantallaGraficos2), asi los
+        //cuadros de un video van al lado que lo abrio
+
         public void AbrirVideo(int nlyr)
         {
-            FrmVideo.AbrirArchivoVideo(nlyr);
+            MeTimer.pantalla.AbrirArchivoVideo(nlyr);
         }
 
         public void IniciarVideo(int nlyr)
         {
-            FrmVideo.IniciarVideo(nlyr);
+            MeTimer.pantalla.IniciarVideo(nlyr);
         }
 
         public void DetenerVideo(int nlyr)
         {
-            FrmVideo.DetenerVideo(nlyr);
+            MeTimer.pantalla.DetenerVideo(nlyr);
         }
 
         public void SetCaptura(int nlyr)
         {
+            Frm_Captura.frm_capture.EventoTimerPropioPanta = MeTimer;
             Frm_Captura.frm_capture.SetCaptura(nlyr);
         }
 
@@ -300,6 +325,7 @@ namespace PANTA_LAYER
 
         public void AbrirCamaraWeb(int nlyr)
         {
+            Frm_CamaraWeb.frmweb.EventoTimerPropioPanta = MeTimer;
             Frm_CamaraWeb.frmweb.No_Layer = nlyr;
             Frm_CamaraWeb.frmweb.ShowDialog();
         }
@@ -314,11 +340,6 @@ namespace PANTA_LAYER
             RedimensionarLayerGrafico();
             AjusteZoom();
             CentroDisplay();
-        }
-
-        private void FrmDisplay_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            MeTimer.Stop();
         }
 
         #endregion

@@ -17,6 +17,9 @@ namespace PANTA_LAYER
         public static DateTime _centuryBegin;
         public static DateTime _currentDate;
         static int _nlyr;
+        //lado (deck) cuyos layers reciben el video: EventoTimerPropioPanta.pantalla abajo es el de esta
+        //instancia. FrmDisplay no lo usa: cada lado reproduce su video con su propia pantalla.
+        public static EventoTimerPropioPanta EventoTimerPropioPanta;
 
         public static int No_Layer
         {

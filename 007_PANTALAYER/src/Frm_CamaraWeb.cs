@@ -20,6 +20,8 @@ namespace PANTA_LAYER
         public static Frm_CamaraWeb frmweb = new Frm_CamaraWeb();
 
         private int _nlyr;
+        //lado (deck) que abrio la camara: EventoTimerPropioPanta.pantalla abajo es el de esta instancia
+        public EventoTimerPropioPanta EventoTimerPropioPanta;
         public int No_Layer
         {
             get { return _nlyr; }

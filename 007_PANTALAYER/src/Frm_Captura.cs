@@ -18,6 +18,8 @@ namespace PANTA_LAYER
         public static Frm_Captura frm_capture = new Frm_Captura();
         private Point posicionVentana;
         private int _nlyr;
+        //lado (deck) que abrio la captura: EventoTimerPropioPanta.pantalla abajo es el de esta instancia
+        public EventoTimerPropioPanta EventoTimerPropioPanta;
         private int _posx;
         private int _posy;
         private int _width;
@@ -66,7 +68,7 @@ namespace PANTA_LAYER
             // KeyChar 27 is Escape; KeyPreview lets the form see it even when a label has focus.
             if (e.KeyChar == 27)
             {
-                this.Close();
+                this.Hide();
             }
         }
 
@@ -137,6 +139,8 @@ namespace PANTA_LAYER
         /// </summary>
         private void Frm_Captura_ClientSizeChanged(object sender, EventArgs e)
         {
+            //sin lado aun (la forma se escala al crearse, antes de que un lado la abra)
+            if (EventoTimerPropioPanta == null) return;
             flgsize = false;
 
             SetPos_SizeLayer(No_Layer);

@@ -16,8 +16,8 @@ namespace ALDEREX
     public partial class Main_Form : Form
     {
 
-        public Deslizable[] SliderA = new Deslizable[8];
-        public Deslizable[] SliderB = new Deslizable[5];
+        public Deslizable[] SliderA = new Deslizable[10];
+        public Deslizable[] SliderB = new Deslizable[10];
 
         private System.Windows.Forms.Panel Panel_Edit_Efect;
         public SliderSpeed sliderGiro1;

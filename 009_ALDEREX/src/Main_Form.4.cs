@@ -284,8 +284,12 @@ namespace ALDEREX
 				AudioMixerHelper.SetMicVolume(0, 0);
 			}
 
+			// X11 (Mono): the meters are invalidated from the form's own thread
+			if (IsHandleCreated)
+			BeginInvoke(new Action(() => {
 			VUmeterL.Invalidate();
 			VUmeterR.Invalidate();
+			}));
 		}
 
 		#endregion

@@ -2599,10 +2599,11 @@ namespace ALDEREX
             this.Controls.Add(this.Grupo_Memorias2);
             this.Controls.Add(this.Grp_Efect1);
             this.Controls.Add(this.Grp_Efect2);
-            this.Controls.Add(this.Control_Efectos);
+            // the edit panels lie over their tab controls (20 shorter, the tabs show below them)
             this.Controls.Add(this.Panel_Edit_Efect);
-            this.Controls.Add(this.Control_Efectos2);
+            this.Controls.Add(this.Control_Efectos);
             this.Controls.Add(this.Panel_Edit_Efect2);
+            this.Controls.Add(this.Control_Efectos2);
             this.Controls.Add(this.Picture_Text);
             this.Controls.Add(this.Panel_Fader);
             this.Controls.Add(this.BtnActivar);

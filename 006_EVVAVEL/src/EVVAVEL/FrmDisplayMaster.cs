@@ -102,10 +102,28 @@ namespace EVVAVEL
         }
 
 
+        //cuadro ya pasado al hilo de la forma y aun no dibujado; a lo mas uno cada 40 ms, asi la
+        //forma tiene tiempo de pintar sus controles
+        private bool _dibujando = false;
+        private long _ultimoCuadro = 0;
+
         public void cap_NewFramemaster()
         {
             try
             {
+                // X11 (Mono) is drawn from the form's own thread only: a frame asked from the
+                // timer thread is passed to it, one at a time.
+                if (this.InvokeRequired)
+                {
+                    if (!_dibujando && IsHandleCreated && DateTime.Now.Ticks - _ultimoCuadro >= 400000)
+                    {
+                        _dibujando = true;
+                        _ultimoCuadro = DateTime.Now.Ticks;
+                        this.BeginInvoke(new Action(cap_NewFramemaster));
+                    }
+                    return;
+                }
+                _dibujando = false;
                 mx = new Matrix();
                 DateTime DateStart = DateTime.Now;
                 DateTime DateEnd = DateTime.Now;
