@@ -470,7 +470,7 @@ namespace ALDEREX
 						// Bytes 0 to 14 are read as characters and each one is put in front of the
 						// string, so Validacion holds the first 15 header bytes in reverse order
 						// before it is compared with pswpixellib.
-						for(i = 0; i <15 ; i++)
+						for(i = 0; i <15 && i < TamanoBuffer; i++)
 						{
 							char data = Convert.ToChar(buffer[i]);
 							Validacion = data + Validacion;
