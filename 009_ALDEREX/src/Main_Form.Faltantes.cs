@@ -511,12 +511,17 @@ namespace ALDEREX
 
         private void imagenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            VariablesGlobal.frmimagen.Show();
+            // FrmImagen edita la ultima entrada de las cuatro listas: se agrega antes de abrirla.
+            VariablesGlobal.wbackimage.Add(VariablesGlobal.No_Pixeles_X);
+            VariablesGlobal.hbackimage.Add(VariablesGlobal.No_Pixeles_Y);
+            VariablesGlobal.posxbackimage.Add(0);
+            VariablesGlobal.posybackimage.Add(0);
+            VariablesGlobal.frmimagen.ShowDialog();
         }
 
         private void capturaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Frm_Capture.frm_capture.Show();
+            Frm_Capture.frm_capture.ShowDialog();
         }
 
         private void interfaseManualToolStripMenuItem_Click(object sender, EventArgs e)
