@@ -50,6 +50,11 @@ namespace PANTA_LAYER
         /// Layers and buffers of this instance's deck: each deck (FrmDisplay) has its own.
         /// </summary>
         public PRIVILIN.EventoPantallaGraficos2 pantalla = new PRIVILIN.EventoPantallaGraficos2();
+        /// <summary>
+        /// The effects share static pens, brushes and state (MELLELIO.EfectosGraficos): the decks'
+        /// threads draw one at a time.
+        /// </summary>
+        private static readonly object bloqueoDibujo = new object();
         private DateTime centuryBegin;
         private DateTime currentDate;
         bool banderaok = false;
@@ -195,7 +200,10 @@ namespace PANTA_LAYER
                                         if (pantalla.Metdslyr[r].BMPEfecto == null)
                                             pantalla.Metdslyr[r].BMPEfecto = new Bitmap(pantalla.No_Pixeles_X, pantalla.No_Pixeles_Y);
 
+                                        lock (bloqueoDibujo)
+                                        {
                                         pantalla.Draw(pantalla.Metdslyr[r].Gpantalla, r);
+                                        }
                                     }
 
                                 }

@@ -918,8 +918,8 @@ namespace ALDEREX
             // 
             // Panel_Edit_Efect
             // 
-            this.Panel_Edit_Efect.Controls.Add(this.comboEffect1);
             this.Panel_Edit_Efect.Controls.Add(this.btnEff1);
+            this.Panel_Edit_Efect.Controls.Add(this.comboEffect1);
             this.Panel_Edit_Efect.Controls.Add(this.Btn_ActiveAudio);
             this.Panel_Edit_Efect.Controls.Add(this.Btn_OpenAudio);
             this.Panel_Edit_Efect.Controls.Add(this.Fader_Brillo1);
@@ -1619,8 +1619,8 @@ namespace ALDEREX
             // 
             // Panel_Edit_Efect2
             // 
-            this.Panel_Edit_Efect2.Controls.Add(this.comboEffect2);
             this.Panel_Edit_Efect2.Controls.Add(this.btnEff2);
+            this.Panel_Edit_Efect2.Controls.Add(this.comboEffect2);
             this.Panel_Edit_Efect2.Controls.Add(this.Btn_ActiveAudioB);
             this.Panel_Edit_Efect2.Controls.Add(this.Btn_OpenAudioB);
             this.Panel_Edit_Efect2.Controls.Add(this.Fader_Brillo2);

@@ -134,6 +134,11 @@ namespace AForge.Video.DirectShow
                         NewFrame(this, new NewFrameEventArgs(frame));
                     frame.Dispose();
                     int retardo = 40;
+                    // libgdiplus gives the delay of the active frame only (one entry): read it again.
+                    if (retardos != null && retardos.Length == 1 && cuantos > 1)
+                        retardos[0] = BitConverter.ToInt32(imagen.GetPropertyItem(0x5100).Value, 0) * 10;
+                    if (retardos != null && retardos.Length == 1 && retardos[0] > 0)
+                        retardo = retardos[0];
                     if (retardos != null && n < retardos.Length && retardos[n] > 0)
                         retardo = retardos[n];
                     if (stopEvent.WaitOne(retardo, false))

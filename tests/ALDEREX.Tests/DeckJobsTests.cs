@@ -11,7 +11,8 @@ using Numerador = LAYERDATOS.Numerador;
 
 namespace ALDEREX.Tests
 {
-    // J6: a GIF layer on a deck; J10: a memory of deck 1 recalled from the main window.
+    // J3: the effect map on deck 1; J6: a GIF layer on a deck; J7: a video layer; J10: a memory of
+    // deck 1 recalled from the main window; J11: the master brightness.
     public class DeckJobsTests
     {
         const int W = 16, H = 8;
@@ -22,14 +23,14 @@ namespace ALDEREX.Tests
             return Color.FromArgb(b[i + 2], b[i + 1], b[i]);
         }
 
-        // Waits (up to 5 s) for a frame of the deck whose pixel (1, 1) has the colour.
-        static bool Muestra(FrmDisplay deck, Color c)
+        // Waits (up to 5 s) for a frame of the deck whose pixel (x, 1) has the colour.
+        static bool Muestra(FrmDisplay deck, Color c, int x = 1)
         {
             for (int t = 0; t < 100; t++)
             {
                 Application.DoEvents();
                 byte[] b = deck.buffer;
-                if (b != null && b.Length == 54 + W * H * 4 && Pixel(b, 1, 1).ToArgb() == c.ToArgb()) return true;
+                if (b != null && b.Length == 54 + W * H * 4 && Pixel(b, x, 1).ToArgb() == c.ToArgb()) return true;
                 Thread.Sleep(50);
             }
             return false;
@@ -69,6 +70,111 @@ namespace ALDEREX.Tests
                 deck.Dispose();
                 File.Delete(ruta);
             }
+        }
+
+        // J7: a video layer shows the frame of its file (the AForge stand-in plays the frames of a
+        // GIF; here one named .avi, as the code's dialog asks).
+        [Fact]
+        public void VideoLayerShowsTheFrameOfTheFile()
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), "deckjobs_video.avi");
+            using (var bmp = new Bitmap(W, H))
+            {
+                using (var g = Graphics.FromImage(bmp)) g.Clear(Color.FromArgb(0, 0, 255));
+                bmp.Save(ruta, ImageFormat.Gif);
+            }
+            var deck = new FrmDisplay();
+            try
+            {
+                deck.AgregaMtrzBotones(1);
+                deck.Npixles(W, H);
+                deck.NuevoLayerDatos(0);
+                deck.AgregaLayerGrafico(W, H);
+                LayerDatos lyr = deck.lstBtns[0].lyrUser[0];
+                lyr.TypeEffect = Numerador.Effect_Type.Video;
+                lyr.LayerVideo.RutaVideo = ruta;
+                deck.CopiarLayer(lyr, 0);
+                deck.start();
+                deck.IniciarVideo(0);
+                // the colour as the file holds it (its palette may round the blue drawn into it)
+                Color azul;
+                using (var img = new Bitmap(ruta)) azul = img.GetPixel(1, 1);
+                Assert.True(azul.B > 200 && azul.R == 0 && azul.G == 0);
+                Assert.True(Muestra(deck, azul));
+            }
+            finally
+            {
+                deck.Dispose();
+                File.Delete(ruta);
+            }
+        }
+
+        // J3: the effect map's width (Frm_Map, deck 1) narrows the layer: its right half goes dark.
+        [Fact]
+        public void EffectMapWidthNarrowsTheLayer()
+        {
+            VariablesGlobal.No_Pixeles_X = W;
+            VariablesGlobal.No_Pixeles_Y = H;
+            VariablesGlobal.No_Layer_Selected = 0;
+            FrmDisplay lado1 = VariablesGlobal.MtcsTrabajo.pantalla1;
+            lado1.lstBtns.Clear();
+            lado1.AgregaMtrzBotones(1);
+            lado1.Npixles(W, H);
+            lado1.NuevoLayerDatos(0);
+            lado1.AgregaLayerGrafico(W, H);
+            LayerDatos lyr = lado1.lstBtns[0].lyrUser[0];
+            Color verde = Color.FromArgb(0, 180, 0);
+            lyr.LayerColor.Color = verde;
+            lado1.CopiarLayer(lyr, 0);
+            lado1.start();
+            try
+            {
+                Assert.True(Muestra(lado1, verde, W - 2));
+                Frm_Map.Frm_Mapeo.Fader_Size_X.Maximum = W * 2;
+                Frm_Map.Frm_Mapeo.Fader_Size_X.Value = W / 2;
+                Frm_Map.Frm_Mapeo.AjustarSizeX();
+                Assert.Equal(W / 2, lyr.Size_X);
+                Assert.True(Muestra(lado1, Color.Black, W - 2));
+                Assert.True(Muestra(lado1, verde, 1));
+            }
+            finally
+            {
+                lado1.Dispose();
+            }
+        }
+
+        // J11: the master brightness fader scales the master frame (deck 1 alone at full balance).
+        [Fact]
+        public void MasterBrightnessDimsTheMaster()
+        {
+            var deck = new FrmDisplay();
+            byte[] lado1;
+            try
+            {
+                deck.AgregaMtrzBotones(1);
+                deck.Npixles(W, H);
+                deck.NuevoLayerDatos(0);
+                deck.AgregaLayerGrafico(W, H);
+                LayerDatos lyr = deck.lstBtns[0].lyrUser[0];
+                lyr.LayerColor.Color = Color.FromArgb(200, 0, 0);
+                deck.CopiarLayer(lyr, 0);
+                deck.start();
+                Assert.True(Muestra(deck, Color.FromArgb(200, 0, 0)));
+                lado1 = deck.buffer;
+            }
+            finally
+            {
+                deck.Dispose();
+            }
+            var master = new EVVAVEL.FrmDisplayMaster();
+            master.SetBtnBlackout(1);
+            master.SetFaderBalance(255);
+            master.SetFaderBrilloMaster(255);
+            master.SetBuffers(lado1, lado1, lado1, lado1);
+            Assert.Equal(200, Pixel(master.GetBuferMaster(), 1, 1).R);
+            master.SetFaderBrilloMaster(128);
+            master.SetBuffers(lado1, lado1, lado1, lado1);
+            Assert.InRange(Pixel(master.GetBuferMaster(), 1, 1).R, 99, 101);
         }
 
         [Fact]
