@@ -505,6 +505,7 @@ namespace ALDEREX
 
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();
             }
@@ -538,6 +539,8 @@ namespace ALDEREX
                     Code_Read_DatosExclusivos();
                     break;
             }
+            if (!client.Client.Connected) // el client es nuevo: se conecta como en Btn_Buscar_Click
+                client.Connect(miDireccion);
             client.Send(buf_xrc_send, buf_xrc_send.Length);
 
             this.Refresca();
@@ -761,6 +764,7 @@ namespace ALDEREX
             // client. The null and Connected checks guard these calls.
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();
             }
@@ -827,6 +831,7 @@ namespace ALDEREX
           
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();
             }
@@ -891,6 +896,7 @@ namespace ALDEREX
 
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();
             }
@@ -992,9 +998,11 @@ namespace ALDEREX
 
                 if (socket != null)
                 {
+                    if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                     socket.Shutdown(SocketShutdown.Both);
                     socket.Close();
                 }
+                if (client.Client.Connected) // Mono: Shutdown throws on a client that has not sent yet
                 client.Client.Shutdown(SocketShutdown.Both);
                 client.Close();
                 socket = null;

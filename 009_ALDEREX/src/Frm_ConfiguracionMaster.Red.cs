@@ -298,6 +298,7 @@ namespace ALDEREX
             grpparametros.Visible = true;
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();
             }

@@ -410,6 +410,7 @@ namespace ALDEREX
         {
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();   // deja libre el puerto
             }
@@ -453,6 +454,8 @@ namespace ALDEREX
 
             }
             //----------------------------------------------------------------
+            if (!client.Client.Connected) // el client es nuevo: se conecta como en Btn_Buscar_Click
+                client.Connect(miDireccion);
             client.Send(buf_xrc_send, buf_xrc_send.Length);        //envia datos
             Refresca();
             LimpiarXRCSEND();
@@ -615,6 +618,7 @@ namespace ALDEREX
             //------------------------------------------------------------------
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();   // deja libre el puerto
             }
@@ -679,6 +683,7 @@ namespace ALDEREX
             //------------------------------------------------------------------
             if (socket != null)
             {
+                if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                 socket.Shutdown(SocketShutdown.Both);
                 socket.Close();   // deja libre el puerto
             }
@@ -763,6 +768,7 @@ namespace ALDEREX
 				// esto se hace cada vez que se cambia de nicard
                 if (socket != null)
                 {
+                    if (socket.Connected) // Mono: Shutdown throws on a socket that has not received yet; Close alone ends ReceiveFrom
                     socket.Shutdown(SocketShutdown.Both);
                     socket.Close();   // deja libre el puerto
                 }
@@ -803,6 +809,8 @@ namespace ALDEREX
 
                 }
                 //----------------------------------------------------------------
+                if (!client.Client.Connected) // el client es nuevo: se conecta como en Btn_Buscar_Click
+                    client.Connect(miDireccion);
                 client.Send(buf_xrc_send, buf_xrc_send.Length);        //envia datos
                 Refresca();
                 LimpiarXRCSEND();

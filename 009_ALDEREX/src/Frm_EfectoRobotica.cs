@@ -554,6 +554,8 @@ namespace ALDEREX
 
                 this.Width = 1050;
                 this.Height = 737;
+                // Mono escala los controles por la fuente (x1.17 a lo ancho): el ancho llega hasta Btn_Cerrar; en Windows da los mismos 1050.
+                this.Width = Btn_Cerrar.Right + 2;
 
                 // The scene buttons are cleared before InitComponent runs, so its Btn_Escena.Count
                 // == 0 check rebuilds them each time the form is shown.

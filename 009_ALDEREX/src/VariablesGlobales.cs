@@ -293,7 +293,13 @@ namespace ALDEREX
                 // from holding the process open if it doesn't stop.
                 if (ReceptorApp.IsAlive == true)
                 {
+                    // Mono: el Close de arriba termina ReceiveFrom enseguida y el hilo puede morir
+                    // entre IsAlive y esta linea; IsBackground sobre un hilo muerto lanza.
+                    try
+                    {
                     ReceptorApp.IsBackground = true;
+                    }
+                    catch (ThreadStateException) { }
                     ReceptorApp.Interrupt();
                     startReceptorApp = null;
                     ReceptorApp = null;
