@@ -117,6 +117,46 @@ namespace ALDEREX.Tests
             Assert.False(VariablesGlobal.Boton_PLAY_Activate);
         }
 
+        // J13: a calendar cue made in Frm_Config_Play clicks its memory of deck 1 at its start time,
+        // not before, and at its end time blacks out and, being the last cue, stops the play.
+        [Fact]
+        public void CalendarCueFiresItsMemoryAtItsTimeAndEndsAtItsEnd()
+        {
+            Main_Form f = Main_Form.frmMain;
+            List<int> tocadas = Memorias();
+            Frm_Config_Play cfg = Frm_Config_Play.frmconfigplay;
+            VariablesGlobal.LayerCueCal.Clear();
+            Campo<NumericUpDown>(cfg, "Num_Memoria").Value = 3;
+            Campo<DateTimePicker>(cfg, "Dtp_Inicio").Value = DateTime.Now.AddSeconds(2);
+            Campo<DateTimePicker>(cfg, "Dtp_Fin").Value = DateTime.Now.AddSeconds(3);
+            cfg.AgregarCueCalendario();
+            DateTime inicio = VariablesGlobal.LayerCueCal[0].TimeInitCueCalendar;   // as the picker holds them
+            DateTime fin = VariablesGlobal.LayerCueCal[0].TimeEndCueCalendar;
+            VariablesGlobal.banderabtnEventoCalendario = true;
+            VariablesGlobal.Boton_PLAY_Activate = false;
+            f.Flag_Blackout = true;                       // dark until the cue releases it
+            f.OprimirBtnPlayCue(3);                       // Play starts WorkerThreadCue
+            try
+            {
+                Pump();
+                Assert.Empty(tocadas);                    // not before its time
+                while (tocadas.Count == 0 && DateTime.Now < fin) Pump();
+                Assert.True(DateTime.Now >= inicio);
+                Assert.Equal(new[] { 2 }, tocadas);
+                Assert.False(f.Flag_Blackout);
+                while (VariablesGlobal.Boton_PLAY_Activate && DateTime.Now < fin.AddSeconds(3)) Pump();
+                Assert.True(DateTime.Now >= fin);
+                Assert.False(VariablesGlobal.Boton_PLAY_Activate);
+                Assert.True(f.Flag_Blackout);
+                Assert.Equal(new[] { 2 }, tocadas);
+            }
+            finally
+            {
+                VariablesGlobal.banderabtnEventoCalendario = false;
+                f.StopCue();
+            }
+        }
+
         [Fact]
         public void KeyPageAssignedSavedLoadedAndPressedInTheMainWindow()
         {

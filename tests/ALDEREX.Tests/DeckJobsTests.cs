@@ -143,6 +143,46 @@ namespace ALDEREX.Tests
             }
         }
 
+        // J4: a chessboard layer (as the Ajedrez choice builds it) with a Color sub-effect in each of
+        // LyrAj1 and LyrAj2, on a 4 x 2 board: cells of 4 x 4 pixels, LyrAj2 where row + column
+        // is even, LyrAj1 where it is odd.
+        [Fact]
+        public void ChessboardAlternatesTheTwoSubEffects()
+        {
+            var deck = new FrmDisplay();
+            try
+            {
+                deck.AgregaMtrzBotones(1);
+                deck.Npixles(W, H);
+                deck.NuevoLayerDatos(0);
+                deck.AgregaLayerGrafico(W, H);
+                LayerDatos lyr = deck.lstBtns[0].lyrUser[0];
+                MetodosAgregarEfectos.AgregaEfxAjedrez(lyr);
+                lyr.LayerAjedrez.FaderSizeX = 4;
+                lyr.LayerAjedrez.FaderSizeY = 2;
+                Color rojo = Color.FromArgb(200, 0, 0), azul = Color.FromArgb(0, 0, 150);
+                foreach (LayerDatosAj sub in new[] { lyr.LayerAjedrez.LyrAj1, lyr.LayerAjedrez.LyrAj2 })
+                {
+                    sub.TypeEffect = Numerador.Effect_Type.Color;
+                    sub.Size_X = W;                                // as Frm_Map.ActualizarAjz1 sizes them
+                    sub.Size_Y = H;
+                }
+                lyr.LayerAjedrez.LyrAj1.LayerColor.Color = rojo;
+                lyr.LayerAjedrez.LyrAj2.LayerColor.Color = azul;
+                deck.CopiarLayer(lyr, 0);
+                deck.start();
+                Assert.True(Muestra(deck, azul, 1));              // cell (0, 0)
+                byte[] b = deck.buffer;
+                for (int y = 0; y < H; y++)
+                    for (int x = 0; x < W; x++)
+                        Assert.Equal(((x / 4 + y / 4) % 2 == 0 ? azul : rojo).ToArgb(), Pixel(b, x, y).ToArgb());
+            }
+            finally
+            {
+                deck.Dispose();
+            }
+        }
+
         // J11: the master brightness fader scales the master frame (deck 1 alone at full balance).
         [Fact]
         public void MasterBrightnessDimsTheMaster()

@@ -76,6 +76,42 @@ namespace ALDEREX.Tests
             }
         }
 
+        // J21: Frm_Test's pixel test, once started, makes the master's new frame send the test
+        // packet (code CODETEST_XRC) in place of the picture: the chosen pixel of the chosen
+        // interface and output in the chosen colour, all else dark.
+        [Fact]
+        public void PixelTestSendsTheTestColourToTheChosenOutput()
+        {
+            using (var controlador = Controlador())
+            using (var prueba = new Frm_Test())
+            {
+                VariablesGlobal.AgregaConfigMODE(2);
+                var campos = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                prueba.Show();                                       // its menu opens it as a dialog
+                prueba.Sel_Interfase.Value = 3;
+                prueba.Sel_Salida.Value = 5;
+                prueba.Sel_Pixel.Value = 2;
+                prueba.Cb_Color.SelectedIndex = 2;                   // Verde
+                ((System.Windows.Forms.Button)typeof(Frm_Test).GetField("Btn_Probar", campos).GetValue(prueba)).PerformClick();
+                try
+                {
+                    Assert.True(VariablesGlobal.Flag_TestRapida);
+                    typeof(Main_Form).GetMethod("Pantallamaster_NewFrame", campos)
+                        .Invoke(Main_Form.frmMain, new object[] { null, null });
+                    byte[] p = Recibir(controlador, 2, 4);
+                    Assert.Equal(XRC_NET.CODETEST_XRC, p[10] | (p[11] << 8));
+                    Assert.Equal(0, p[17]);                          // the first block of the output
+                    var datos = new byte[512];
+                    datos[4] = 255;                                  // pixel 2: G
+                    Assert.Equal(datos, p.Skip(21).Take(512).ToArray());
+                }
+                finally
+                {
+                    VariablesGlobal.Flag_TestRapida = false;
+                }
+            }
+        }
+
         [Fact]
         public void RoboticDmxValueIsInTheUniverseSent()
         {
