@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Numerador = LAYERDATOS.Numerador;
@@ -10,6 +14,7 @@ namespace ALDEREX.Tests
     // CanalesDMX. Radius and offsets are 127 (AgregaLayerEfectoCirculo), 90 degrees per frame.
     // CirculoRobot stores the first head's advanced angle before the second head reads it, so
     // DesFase 180 puts the second head 90 degrees behind the first.
+    // J24: the same show stored as a sequence and recorded for the SD card (.rxd).
     public class RoboticsTests
     {
         static int Dmx(int posicion)
@@ -69,6 +74,102 @@ namespace ALDEREX.Tests
             }
             // dimmer and colour channels are not driven by the circle
             Assert.Equal(-1, VariablesGlobal.ObtieneIndiceCanalesDMX(0, 2, 0));
+        }
+
+        static void Llamar(object o, string metodo)
+        {
+            o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        // The save dialog is answered as in CueKeyboardTests. Sequence play ticks every
+        // FaderSpeedDMX ms; recording stops on the tick after the last frame.
+        [Fact]
+        public void SdCardFileHoldsHeaderAndRecordedFrames()
+        {
+            VariablesGlobal.CanalesDMX.Clear();
+            VariablesGlobal.CanalesDMXFade.Clear();
+            VariablesGlobal.Robotica.Clear();
+            VariablesGlobal.GrupoEscenas.Clear();
+            VariablesGlobal.LayerRbtica.Clear();
+            VariablesGlobal.LayerRbticaSecuencia.Clear();
+            VariablesGlobal.Btn_ModeloRobot.Clear();
+            VariablesGlobal.PointerSecu.Clear();
+            VariablesGlobal.PointerSecuPlay.Clear();
+            VariablesGlobal.Flag_IsRobot[0] = true;
+            VariablesGlobal.IndiceEscena = 0;
+            Frm_EfectoRobotica f = VariablesGlobal.frmefectorobotica;
+            while (f.imgn.Count < 10) f.imgn.Add(new PictureBox());   // stand-ins for the Picture images
+            for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++) VariablesGlobal.AgregaConfigMODE(i);
+            VariablesGlobal.ConfigMODE[0].Total_Pix = 4;
+            VariablesGlobal.ConfigMODE[0].No_PixelesOUT[0] = 12;       // output 1: the two heads' channels
+            for (int u = 0; u < 16; u++)                               // as the matrix editor lays them out
+                for (int c = 0; c < 512; c++) VariablesGlobal.AgregarCanalesDMXFade(0, c, u);
+
+            var grupo = new GrupoSelect();
+            for (int i = 0; i < 2; i++)
+            {
+                VariablesGlobal.Robotica.Add(new Roboticas { DireccionDMX = i * 6, TotalCanalesDMX = 6, No_interfase = 0, No_Universo = 0, Marca = "Taller", Modelo = "Cabeza" });
+                grupo.Robots.Add(new Botones { NombreModelo = "Cabeza", No_interfase = 0, FlagClickRobot = true });
+            }
+            VariablesGlobal.GrupoEscenas.Add(new GruposEscenas { Name = new List<string> { "Grupo1" }, GrpSelected = new List<GrupoSelect> { grupo } });
+            VariablesGlobal.Btn_ModeloRobot.Add(new Button { Text = "Cabeza" });
+            f.No_BtnModeloRobot = 0;
+            VariablesGlobal.AgregarSecuencia();
+            VariablesGlobal.AgregarSecuenciaPlay();
+            int l = VariablesGlobal.AgregaLayerFunction(VariablesGlobal.LayerRbtica, 0, 0, 0, 0, "Cabeza");
+            LayerRobot layer = VariablesGlobal.LayerRbtica[l];
+            layer.CanalesDMX.AddRange(new[] { 0, 0, 255, 255, 0, 0 });
+            layer.TypeEfect.Add(Numerador.FuncionMoverRobotica.Circulo);
+            layer.NameLayer.Add(Numerador.FuncionMoverRobotica.Circulo.ToString());
+            layer.Total_LayerEfect = 1;
+            int k = VariablesGlobal.AgregaLayerEfectoCirculo(VariablesGlobal.LayerRbtica, l, 0);
+            layer.EfxCircRbt[k].StepGrados = 90;
+            layer.EfxCircRbt[k].DesFase = 180;
+            layer.EfxCircRbt[k].FlagAsigancion.AddRange(new[] { true, true, false, false, false, false });
+            layer.EfxCircRbt[k].CanalDMX.AddRange(new[] { 0, 0, 255, 255, 0, 0 });
+
+            Llamar(f, "Btn_SalvaGrupo_Click");                         // store the sequence
+            Assert.Equal(1, VariablesGlobal.PointerSecu[0].TotalSecuencia);
+            f.SelectTotalFrames.Value = 3;
+            Llamar(f, "Btn_generar_Click");                            // starts sequence play and recording
+            for (int i = 0; i < 100 && !VariablesGlobal.Flag_PlaySecuencias; i++) Thread.Sleep(10);
+            for (int i = 0; i < 4; i++)
+            {
+                Thread.Sleep(VariablesGlobal.FaderSpeedDMX + 5);
+                VariablesGlobal.CicloRoboticas();
+            }
+            Assert.False(VariablesGlobal.banderagenerasd);
+            Assert.Equal(3, VariablesGlobal.rbt_canalesSD_Save.Count);
+
+            string ruta = Path.Combine(Path.GetTempPath(), "alderex_sd.rxd");
+            File.Delete(ruta);
+            var tm = new System.Windows.Forms.Timer { Interval = 200 };
+            tm.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms)
+                {
+                    if (d.GetType().Name != "DialogForm") continue;
+                    tm.Stop();
+                    foreach (Control c in d.Controls)
+                        if (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) { c.Text = ruta; break; }
+                    foreach (Control c in d.Controls)
+                        if (c is Button && c.Text.Replace("&", "") == "Save") { ((Button)c).PerformClick(); break; }
+                    return;
+                }
+            };
+            tm.Start();
+            Llamar(f, "Btn_guardaSD_Click");
+            tm.Stop();
+
+            byte[] b = File.ReadAllBytes(ruta);
+            Assert.Equal(512 + 3 * 512, b.Length);                     // header, then one block per frame and used output
+            Assert.Equal("SDFLD Ver 7.10 ", System.Text.Encoding.ASCII.GetString(b, 0, 15));
+            Assert.Equal(new byte[] { 1, 0, 0, 12, 0 }, new[] { b[17], b[18], b[19], b[20], b[21] });
+            Assert.Equal(new byte[] { 3, 0 }, new[] { b[237], b[238] }); // frame count
+            Assert.Equal("13/10/2021 Nexo Fabricadores", System.Text.Encoding.ASCII.GetString(b, 484, 28));
+            // frame 1: pan, tilt, dimmer, R, G, B of head 1, then head 2 (see the circle test)
+            Assert.Equal(new byte[] { 254, 127, 255, 255, 0, 0, 127, 0, 255, 255, 0, 0, 0 }, new ArraySegment<byte>(b, 512, 13));
+            Assert.Equal(new byte[] { 127, 254, 255, 255, 0, 0, 254, 127, 255, 255, 0, 0 }, new ArraySegment<byte>(b, 1024, 12));
         }
     }
 }
