@@ -422,9 +422,10 @@ namespace MELLELIO
 			Rectangle r = new Rectangle(lyr.LayerCaptura.PosX, lyr.LayerCaptura.PosY, lyr.LayerCaptura.Width, lyr.LayerCaptura.Height);
 
 
-			// The copy starts at PosX, PosY on the screen and uses the size of RecCaptura. Any
-			// part larger than the Width × Height bitmap is cut off.
-			ggraficos.CopyFromScreen(lyr.LayerCaptura.PosX, lyr.LayerCaptura.PosY, 0, 0, Rec.Size);
+			// The copy starts at PosX, PosY on the screen and takes the capture window's size (r),
+			// which is the bitmap's: RecCaptura's whole working area from there would pass the
+			// screen's edge, which X11 refuses.
+			ggraficos.CopyFromScreen(lyr.LayerCaptura.PosX, lyr.LayerCaptura.PosY, 0, 0, r.Size);
 
 			switch (lyr.LayerCaptura.AngType) {
 				case LAYERDATOS.Numerador.AngleType.Normal0:
