@@ -419,6 +419,20 @@ namespace ALDEREX
 
         }
 
+        //la eleccion del layer para el boton Load: marcada captura de pantalla (Frm_Captura), sin marcar camara web (Frm_CamaraWeb);
+        //Flag_Captura da el titulo (Carga_DatosLayers). Click y no CheckedChanged: Init_Valores las marca antes de haber botones
+        private void Chk_Captura_Pantalla_Click(object sender, EventArgs e)
+        {
+            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerCaptura.FlagCaptura = Chk_Captura_Pantalla.Checked;
+            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Captura = !Chk_Captura_Pantalla.Checked;
+        }
+
+        private void Chk_Captura_Pantalla2_Click(object sender, EventArgs e)
+        {
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerCaptura.FlagCaptura = Chk_Captura_Pantalla2.Checked;
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Captura = !Chk_Captura_Pantalla2.Checked;
+        }
+
         /// <summary>
         /// Applies the shape picked in the display-2 shape selector to the selected layer of the
         /// current button. The same list is read differently by effect type: as a scroll direction

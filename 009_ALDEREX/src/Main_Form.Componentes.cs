@@ -1190,6 +1190,7 @@ namespace ALDEREX
             this.Chk_Captura_Pantalla.Size = new System.Drawing.Size(155, 21);
             this.Chk_Captura_Pantalla.TabIndex = 39;
             this.Chk_Captura_Pantalla.Text = "Captura de Pantalla";
+            this.Chk_Captura_Pantalla.Click += new System.EventHandler(this.Chk_Captura_Pantalla_Click);
             // 
             // Chk_Rnm_Color
             // 
@@ -1892,6 +1893,7 @@ namespace ALDEREX
             this.Chk_Captura_Pantalla2.Size = new System.Drawing.Size(155, 21);
             this.Chk_Captura_Pantalla2.TabIndex = 94;
             this.Chk_Captura_Pantalla2.Text = "Captura de Pantalla";
+            this.Chk_Captura_Pantalla2.Click += new System.EventHandler(this.Chk_Captura_Pantalla2_Click);
             // 
             // Chk_Rnm_Color2
             // 
