@@ -329,6 +329,41 @@ namespace ALDEREX
             }
         }
 
+        /// <summary>
+        /// Borrar (side 1): deletes the selected layer of the current memory and rebuilds the
+        /// layers and tabs. A memory keeps at least one layer, so its last layer is reset instead.
+        /// </summary>
+        private void Btn_Borra_Layer_Click(object sender, EventArgs e)
+        {
+            if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser.Count > 1)
+            {
+                VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser.RemoveAt(VariablesGlobal.No_Layer_Selected);
+                VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Cuantos_Layers = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser.Count;
+                Recupera_Layers();
+            }
+            else
+            {
+                LimpiarMemoria1();
+            }
+        }
+
+        /// <summary>
+        /// Borrar (side 2), the same as Btn_Borra_Layer_Click on pantalla2 and StoreMem2.
+        /// </summary>
+        private void Btn_Borra_Layer2_Click(object sender, EventArgs e)
+        {
+            if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count > 1)
+            {
+                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.RemoveAt(VariablesGlobal.No_Layer_Selected2);
+                VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Cuantos_Layers = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count;
+                Recupera_Layers2();
+            }
+            else
+            {
+                LimpiarMemoria2();
+            }
+        }
+
         public static int No_Btn_OLd = 0;
         public static int No_Btn_OLd2 = 0;
 

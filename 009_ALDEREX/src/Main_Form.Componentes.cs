@@ -1155,6 +1155,7 @@ namespace ALDEREX
             this.Btn_Borra_Layer.TabIndex = 36;
             this.Btn_Borra_Layer.Text = "Borrar";
             this.Btn_Borra_Layer.UseVisualStyleBackColor = false;
+            this.Btn_Borra_Layer.Click += new System.EventHandler(this.Btn_Borra_Layer_Click);
             // 
             // Btn_Load1
             // 
@@ -1856,6 +1857,7 @@ namespace ALDEREX
             this.Btn_Borra_Layer2.TabIndex = 91;
             this.Btn_Borra_Layer2.Text = "Borrar";
             this.Btn_Borra_Layer2.UseVisualStyleBackColor = false;
+            this.Btn_Borra_Layer2.Click += new System.EventHandler(this.Btn_Borra_Layer2_Click);
             // 
             // Btn_Load2
             // 
