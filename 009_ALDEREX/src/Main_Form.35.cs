@@ -57,6 +57,13 @@ namespace ALDEREX
 			OprimirBtnLeftDisplay(5);
 		}//Btn_Left_Display_Click
 		
+		private void Txt_Text_TextChanged(System.Object sender, System.EventArgs e)
+		{
+			// Screen 1 counterpart of Txt_Text2_TextChanged.
+			VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.Texto = Txt_Text.Text;
+			VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerText.PosX_Texto = - VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Size_X;
+		}//Txt_Text_TextChanged
+		
 		private void Txt_Text2_TextChanged(System.Object sender, System.EventArgs e)
 		{
 			// Writes the text of the selected layer of the current button on screen 2. The

@@ -1180,6 +1180,7 @@ namespace ALDEREX
             this.Txt_Text.Size = new System.Drawing.Size(239, 23);
             this.Txt_Text.TabIndex = 38;
             this.Txt_Text.Text = "Valtevia";
+            this.Txt_Text.TextChanged += new System.EventHandler(this.Txt_Text_TextChanged);
             // 
             // Chk_Captura_Pantalla
             // 
