@@ -227,6 +227,8 @@ namespace ALDEREX
                     // The bitmap is resized to screen 1's matrix dimensions before it is assigned
                     // to the layer.
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerImage.miImage = CambiarTamanoImagen(Image.FromStream(new MemoryStream(bufleer)), VariablesGlobal.GetMatrixWidthSelected(), VariablesGlobal.GetMatrixHeightSelected());
+
+                    VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                 }
                 catch
                 {
