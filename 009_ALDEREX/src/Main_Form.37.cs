@@ -257,6 +257,8 @@ namespace ALDEREX
         public void SetFaderMasterBrillo(int val)
         {
             this.Master_Fader.Value = val;
+            // The brightness keys of a keyboard page step from the fader's position.
+            VariablesGlobal.ValBrillomaster = this.Master_Fader.Value;
             // The master fader is inverted. With Maximum 255, a slider value of 55 gives
             // Volumen_Master 200. Convert.ToByte throws if the difference falls outside 0..255.
             VariablesGlobal.Volumen_Master = Convert.ToByte((int)(this.Master_Fader.Maximum - val));
