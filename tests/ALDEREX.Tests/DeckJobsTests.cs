@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LAYERDATOS;
@@ -12,10 +15,69 @@ using Numerador = LAYERDATOS.Numerador;
 namespace ALDEREX.Tests
 {
     // J3: the effect map on deck 1; J6: a GIF layer on a deck; J7: a video layer; J10: a memory of
-    // deck 1 recalled from the main window; J11: the master brightness.
+    // deck 1 recalled from the main window; J11: the master brightness. Then the layer and memory
+    // jobs of the main window's two decks: Borrar, deck 1's text, image and the cue and keys.
     public class DeckJobsTests
     {
         const int W = 16, H = 8;
+        const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // The main window's two decks on a W x H matrix, their memories empty with one layer each.
+        static Main_Form Decks()
+        {
+            Main_Form f = Main_Form.frmMain;
+            VariablesGlobal.No_Pixeles_X = W;
+            VariablesGlobal.No_Pixeles_Y = H;
+            if (VariablesGlobal.Btn_Mem2 == null || VariablesGlobal.Btn_Mem2[0] == null)
+            {
+                f.Posicion_Botones_memoria();
+                f.Posicion_Botones_memoria2();
+            }
+            VariablesGlobal.StoreMem.Clear();
+            VariablesGlobal.StoreMem2.Clear();
+            for (int i = 0; i < VariablesGlobal.Total_Botones; i++)
+            {
+                VariablesGlobal.StoreMem.Add(new MEMS { Cuantos_Layers = 1 });
+                VariablesGlobal.StoreMem2.Add(new MEMS { Cuantos_Layers = 1 });
+            }
+            foreach (FrmDisplay lado in new[] { VariablesGlobal.MtcsTrabajo.pantalla1, VariablesGlobal.MtcsTrabajo.pantalla2 })
+            {
+                lado.lstBtns.Clear();
+                lado.AgregaMtrzBotones(VariablesGlobal.Total_Botones);
+                lado.Npixles(W, H);
+            }
+            return f;
+        }
+
+        // A click as the button's Click event delivers it (the main window is not shown).
+        static void Clic(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", Privado).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static object Llamar(object o, string metodo, params object[] args)
+        {
+            return o.GetType().GetMethod(metodo, Privado).Invoke(o, args);
+        }
+
+        // Answers the next file dialog (Mono's own) with the given path.
+        static void Dialogo(string ruta, Action abrir)
+        {
+            var tm = new System.Windows.Forms.Timer { Interval = 200 };
+            tm.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (f.GetType().Name != "DialogForm") continue;
+                    tm.Stop();
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = ruta;
+                    f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == "Open").PerformClick();
+                }
+            };
+            tm.Start();
+            abrir();
+            tm.Stop();
+        }
 
         static Color Pixel(byte[] b, int x, int y)
         {
@@ -117,6 +179,7 @@ namespace ALDEREX.Tests
             VariablesGlobal.No_Pixeles_Y = H;
             VariablesGlobal.No_Layer_Selected = 0;
             FrmDisplay lado1 = VariablesGlobal.MtcsTrabajo.pantalla1;
+            lado1.No_Boton = 0;
             lado1.lstBtns.Clear();
             lado1.AgregaMtrzBotones(1);
             lado1.Npixles(W, H);
@@ -220,19 +283,8 @@ namespace ALDEREX.Tests
         [Fact]
         public void StoredMemoryIsRecalledWithItsLayers()
         {
-            VariablesGlobal.No_Pixeles_X = W;
-            VariablesGlobal.No_Pixeles_Y = H;
-            if (VariablesGlobal.Btn_Mem == null || VariablesGlobal.Btn_Mem[0] == null)
-                Main_Form.frmMain.Posicion_Botones_memoria();
-            while (VariablesGlobal.StoreMem.Count < VariablesGlobal.Total_Botones)
-            {
-                VariablesGlobal.StoreMem.Add(new MEMS());
-                VariablesGlobal.StoreMem2.Add(new MEMS());
-            }
+            Decks();
             FrmDisplay lado1 = VariablesGlobal.MtcsTrabajo.pantalla1;
-            lado1.lstBtns.Clear();
-            lado1.AgregaMtrzBotones(VariablesGlobal.Total_Botones);
-            lado1.Npixles(W, H);
             lado1.start();
             try
             {
@@ -253,6 +305,123 @@ namespace ALDEREX.Tests
             finally
             {
                 lado1.Dispose();
+            }
+        }
+
+        // Layer "Borrar" of each deck deletes the selected layer; the memory's last layer leaves
+        // one fresh layer.
+        [Fact]
+        public void BorrarDeletesTheSelectedLayerAndTheLastLeavesAFreshOne()
+        {
+            Main_Form f = Decks();
+            f.OprimirBoton1(5);
+            Clic(f.Btn_New_Layer);
+            Clic(f.Btn_New_Layer);
+            var capas = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[5].lyrUser;
+            LayerDatos primera = capas[0], tercera = capas[2];
+            VariablesGlobal.No_Layer_Selected = 1;
+            Clic(f.Btn_Borra_Layer);
+            Assert.Equal(new[] { primera, tercera }, capas);
+            Assert.Equal(2, f.Control_Efectos.TabCount);
+            Assert.Equal(2, VariablesGlobal.StoreMem[5].Cuantos_Layers);
+            Clic(f.Btn_Borra_Layer);                       // the last tab is selected now
+            Assert.Equal(new[] { primera }, capas);
+            VariablesGlobal.StoreMem[5].Hay_Efecto = true;
+            Clic(f.Btn_Borra_Layer);
+            Assert.Single(capas);
+            Assert.NotSame(primera, capas[0]);
+            Assert.Equal(1, f.Control_Efectos.TabCount);
+            Assert.False(VariablesGlobal.StoreMem[5].Hay_Efecto);
+
+            f.OprimirBoton2(5);
+            Clic(f.Btn_New_Layer2);
+            var capas2 = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[5].lyrUser;
+            LayerDatos segunda = capas2[1];
+            VariablesGlobal.No_Layer_Selected2 = 0;
+            Clic(f.Btn_Borra_Layer2);
+            Assert.Equal(new[] { segunda }, capas2);
+            Assert.Equal(1, f.Control_Efectos2.TabCount);
+            Clic(f.Btn_Borra_Layer2);
+            Assert.Single(capas2);
+            Assert.NotSame(segunda, capas2[0]);
+        }
+
+        // Text typed in deck 1's box is the running text of its layer, started off the left edge.
+        [Fact]
+        public void TypedTextRunsOnDeck1()
+        {
+            Main_Form f = Decks();
+            f.OprimirBoton1(6);
+            LayerDatos lyr = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[6].lyrUser[0];
+            lyr.TypeEffect = Numerador.Effect_Type.RunningText;
+            f.Txt_Text.Text = "Hola";
+            Assert.Equal("Hola", lyr.LayerText.Texto);
+            Assert.Equal(-W, lyr.LayerText.PosX_Texto);
+        }
+
+        // An image loaded into a deck-1 memory (Cargar) marks the memory as holding an effect.
+        [Fact]
+        public void ImageLoadedOnDeck1MarksTheMemory()
+        {
+            Main_Form f = Decks();
+            f.OprimirBoton1(7);
+            LayerDatos lyr = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[7].lyrUser[0];
+            lyr.TypeEffect = Numerador.Effect_Type.CargarImagen;
+            string ruta = Path.Combine(Path.GetTempPath(), "deckjobs_imagen.jpg");
+            using (var bmp = new Bitmap(W, H)) bmp.Save(ruta, ImageFormat.Jpeg);
+            try
+            {
+                Dialogo(ruta, () => Clic((Control)f.GetType().GetField("Btn_Load1", Privado).GetValue(f)));
+                Assert.NotNull(lyr.LayerImage.miImage);
+                Assert.True(VariablesGlobal.StoreMem[7].Hay_Efecto);
+            }
+            finally
+            {
+                File.Delete(ruta);
+            }
+        }
+
+        // A deck-2 step of the cue list moves the balance, and the master, to deck 2.
+        [Fact]
+        public void CueStepOfDeck2MovesTheMasterToDeck2()
+        {
+            Main_Form f = Decks();
+            VariablesGlobal.StoreMem2[1].Hay_Efecto = true;
+            Frm_Config_Play cfg = Frm_Config_Play.frmconfigplay;
+            cfg.BorraLista();
+            ((NumericUpDown)cfg.GetType().GetField("Num_Memoria", Privado).GetValue(cfg)).Value = 2;
+            ((RadioButton)cfg.GetType().GetField("Rb_Lado2", Privado).GetValue(cfg)).Checked = true;
+            cfg.AgregarCue();
+            f.SetFaderBalanceMaster(f.Fader_Balance.Minimum);  // deck 1 on the master
+            Llamar(f, "Tmr_Play_Tick", f.Tmr_Play, EventArgs.Empty);
+            Assert.Equal(1, VariablesGlobal.No_Boton2);
+            Assert.Equal(f.Fader_Balance.Maximum, f.Fader_Balance.Value);
+            Assert.Equal(0, EVVAVEL.EventoTimerPropio.FaderMix);
+        }
+
+        // The master-brightness keys of a keyboard page step from where the master fader was put.
+        [Fact]
+        public void BrightnessKeysStepFromTheFader()
+        {
+            Main_Form f = Main_Form.frmMain;
+            VariablesGlobal.GeneraLayerFsTeclado();
+            VariablesGlobal.NumeroFs = 0;
+            VariablesGlobal.lyrkey[0].lyrteclado.Add(new LayerTeclado { Tecla = "U", Funcion = "BrilloMasterUp" });
+            VariablesGlobal.lyrkey[0].lyrteclado.Add(new LayerTeclado { Tecla = "D", Funcion = "BrilloMasterDwn" });
+            VariablesGlobal.banderaActivarTeclado = true;
+            try
+            {
+                f.Master_Fader.Value = 80;
+                f.Master_Fader.OnScroll();
+                Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.U));
+                Assert.Equal(78, f.Master_Fader.Value);
+                Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.D));
+                Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.D));
+                Assert.Equal(82, f.Master_Fader.Value);
+            }
+            finally
+            {
+                VariablesGlobal.banderaActivarTeclado = false;
             }
         }
     }
