@@ -601,9 +601,7 @@ namespace ALDEREX
                     {
                         // Balance is forced to its maximum (side 2) and handed to the master before
                         // the memory is recalled, as the calendar's side-2 cue does.
-                        Fader_Balance.Value = Fader_Balance.Maximum;
-                        VariablesGlobal.Fader_Master = System.Convert.ToByte(Fader_Balance.Maximum - Fader_Balance.Value);
-                        VariablesGlobal.MtcsTrabajo.PantallaMaster.SetFaderBalance(Fader_Balance.Maximum - Fader_Balance.Value);
+                        SetFaderBalanceMaster(Fader_Balance.Maximum);
                         Flag_Cuelist2 = true;
                         // The memory's button is passed as the sender to Btn_Mem2_Click.
                         // Flag_Cuelist2 is set only for the duration of that call.
