@@ -599,8 +599,9 @@ namespace ALDEREX
                     // is left as it was.
                     if (VariablesGlobal.StoreMem2[cont].Hay_Efecto == true)
                     {
-                        // Balance is forced to its minimum before the memory is recalled.
-                        Fader_Balance.Value = Fader_Balance.Minimum;
+                        // Balance is forced to its maximum (side 2) and handed to the master before
+                        // the memory is recalled, as the calendar's side-2 cue does.
+                        SetFaderBalanceMaster(Fader_Balance.Maximum);
                         Flag_Cuelist2 = true;
                         // The memory's button is passed as the sender to Btn_Mem2_Click.
                         // Flag_Cuelist2 is set only for the duration of that call.

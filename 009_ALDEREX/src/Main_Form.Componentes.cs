@@ -1155,6 +1155,7 @@ namespace ALDEREX
             this.Btn_Borra_Layer.TabIndex = 36;
             this.Btn_Borra_Layer.Text = "Borrar";
             this.Btn_Borra_Layer.UseVisualStyleBackColor = false;
+            this.Btn_Borra_Layer.Click += new System.EventHandler(this.Btn_Borra_Layer_Click);
             // 
             // Btn_Load1
             // 
@@ -1179,6 +1180,7 @@ namespace ALDEREX
             this.Txt_Text.Size = new System.Drawing.Size(239, 23);
             this.Txt_Text.TabIndex = 38;
             this.Txt_Text.Text = "Valtevia";
+            this.Txt_Text.TextChanged += new System.EventHandler(this.Txt_Text_TextChanged);
             // 
             // Chk_Captura_Pantalla
             // 
@@ -1857,6 +1859,7 @@ namespace ALDEREX
             this.Btn_Borra_Layer2.TabIndex = 91;
             this.Btn_Borra_Layer2.Text = "Borrar";
             this.Btn_Borra_Layer2.UseVisualStyleBackColor = false;
+            this.Btn_Borra_Layer2.Click += new System.EventHandler(this.Btn_Borra_Layer2_Click);
             // 
             // Btn_Load2
             // 
