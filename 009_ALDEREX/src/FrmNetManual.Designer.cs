@@ -677,7 +677,7 @@ namespace ALDEREX
             "WS2818",
             "TM1803",
             "TM1804",
-            "TM1809 ",
+            "TM1809",
             "TM1812",
             "UCS1903",
             "UCS1904",

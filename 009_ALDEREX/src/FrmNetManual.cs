@@ -383,9 +383,9 @@ namespace ALDEREX
                 SelectPixelDMX2.Value = lyrnetworkmanual.CantidadUniversosDMXOUT[1];
                 SelectPixelDMX3.Value = lyrnetworkmanual.CantidadUniversosDMXOUT[2];
                 SelectPixelDMX4.Value = lyrnetworkmanual.CantidadUniversosDMXOUT[3];
-                // The chip type is used directly as the combo index. The combo item order must
-                // stay the same as the ChipType enum order.
-                Cb_TipoChip.SelectedIndex = (int)lyrnetworkmanual.TypeChip;
+                // The combo lists only some chips, in another order than the ChipType enum, so
+                // the item is found by the chip's name.
+                Cb_TipoChip.SelectedIndex = Cb_TipoChip.Items.IndexOf(lyrnetworkmanual.TypeChip.ToString());
                 // The label is set here as well as in the combo handler, because the handler does
                 // not fire when the index is already at this value.
                 Lbl_Chip.Text = lyrnetworkmanual.TypeChip.ToString();
@@ -437,7 +437,7 @@ namespace ALDEREX
                 SelectPixelDMX2.Value = lyrnetworkmanual.CantidadUniversosDMXOUT[1];
                 SelectPixelDMX3.Value = lyrnetworkmanual.CantidadUniversosDMXOUT[2];                
                 SelectPixelDMX4.Value = lyrnetworkmanual.CantidadUniversosDMXOUT[3];
-                Cb_TipoChip.SelectedIndex = (int)lyrnetworkmanual.TypeChip;
+                Cb_TipoChip.SelectedIndex = Cb_TipoChip.Items.IndexOf(lyrnetworkmanual.TypeChip.ToString());
                 Lbl_Chip.Text = lyrnetworkmanual.TypeChip.ToString();
                 // The IP and mask controls are set a second time with the same values. The result
                 // is the same as the first pass.
@@ -664,8 +664,8 @@ namespace ALDEREX
             // would produce an enum value that is not defined.
             if (Cb_TipoChip.SelectedIndex == -1)
                 return;
-            // This relies on the combo item order matching the ChipType enum order.
-            lyrnetworkmanual.TypeChip = (LAYERDATOS.Numerador.ChipType)Cb_TipoChip.SelectedIndex;
+            // The item's name is the ChipType's name (the orders differ).
+            lyrnetworkmanual.TypeChip = (LAYERDATOS.Numerador.ChipType)Enum.Parse(typeof(LAYERDATOS.Numerador.ChipType), Cb_TipoChip.SelectedItem.ToString());
             Lbl_Chip.Text = lyrnetworkmanual.TypeChip.ToString();
         }
         #endregion

@@ -52,7 +52,7 @@ namespace ALDEREX
 
         private void SelectPixelChip16_ValueChanged(System.Object sender, System.EventArgs e)
         {
-            DatosArtNet.CantidadUniversosSPIOUT[15] = (int)SelectPixelChip1.Value;
+            DatosArtNet.CantidadUniversosSPIOUT[15] = (int)SelectPixelChip16.Value;
         }
 
         private void txtpassword_KeyUp(System.Object sender, System.Windows.Forms.KeyEventArgs e)

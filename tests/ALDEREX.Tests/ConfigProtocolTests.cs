@@ -84,7 +84,8 @@ namespace ALDEREX.Tests
             datos.CantidadUniversosDMXOUT[2] = 4;
             datos.CantidadUniversosSPIOUT[0] = 3;
             datos.CantidadUniversosSPIOUT[1] = 2;
-            datos.CantidadUniversosSPIOUT[15] = 7;
+            // output 16's count as entered in its box (its ValueChanged handler)
+            ((System.Windows.Forms.NumericUpDown)Campo("SelectPixelChip16").GetValue(frm)).Value = 7;
             frm.txtpsw = "1234";
             Campo("typecfg").SetValue(frm, 1);
             Llamar(frm, "Code_WriteXRC");
@@ -113,6 +114,22 @@ namespace ALDEREX.Tests
             Assert.Equal(3, datos.CantidadUniversosSPIOUT[0]);
             Assert.Equal(2, datos.CantidadUniversosSPIOUT[1]);
             Assert.Equal(7, datos.CantidadUniversosSPIOUT[15]);
+        }
+
+        // FrmNetManual's chip list is in another order than Numerador.ChipType: a new interface's
+        // WS2812 is shown as WS2812, and WS2812 picked in the list is stored as WS2812.
+        [Fact]
+        public void ManualInterfaceChipShownAndStoredByName()
+        {
+            VariablesGlobal.flageditarNet = false;
+            var frm = new FrmNetManual();
+            frm.GetType().GetMethod("FrmNetManual_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, System.EventArgs.Empty });
+            Assert.Equal("WS2812", frm.Cb_TipoChip.SelectedItem);
+
+            frm.Cb_TipoChip.SelectedIndex = 0;
+            frm.Cb_TipoChip.SelectedIndex = frm.Cb_TipoChip.Items.IndexOf("WS2812");
+            var red = (LayerXRCNet)typeof(FrmNetManual).GetField("lyrnetworkmanual", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Assert.Equal(LAYERDATOS.Numerador.ChipType.WS2812, red.TypeChip);
         }
     }
 }
