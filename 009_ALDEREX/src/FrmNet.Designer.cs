@@ -37,7 +37,7 @@ namespace ALDEREX
             this.lbl_TiempoFrame.Name = "lbl_TiempoFrame";
             this.lbl_TiempoFrame.Size = new System.Drawing.Size(150, 17);
             this.lbl_TiempoFrame.TabIndex = 0;
-            this.lbl_TiempoFrame.Text = "Tiempo de frame (x100 ms)";
+            this.lbl_TiempoFrame.Text = "Tiempo de frame (ms)";
             // 
             // Select_TiempoFrame
             // 

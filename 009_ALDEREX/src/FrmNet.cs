@@ -32,6 +32,7 @@ namespace ALDEREX
         private void Select_TiempoFrame_ValueChanged(object sender, EventArgs e)
         {
             VariablesGlobal.TiempoFrameValor = (int)Select_TiempoFrame.Value;
+            VariablesGlobal.TimeFrame = VariablesGlobal.TiempoFrameValor * 10000L; // ms a ticks de 100 ns
         }
 
         private void Btn_Manual_Click(object sender, EventArgs e)

@@ -179,6 +179,7 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.PantallaMaster.AjusteZoom();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.CentroDisplay();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.StartEvento();
+            FrmNet.frmnet.refrescartiempoframe();
         }
     }
 }

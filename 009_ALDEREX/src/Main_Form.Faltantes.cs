@@ -526,7 +526,7 @@ namespace ALDEREX
 
         private void interfaseManualToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmNetManual.frmnetmanual.ShowDialog();
+            FrmNet.frmnet.ShowDialog();
         }
 
         #endregion

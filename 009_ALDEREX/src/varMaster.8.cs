@@ -696,6 +696,7 @@ namespace ALDEREX
                 // Both timing globals are set before any interface is parsed, so a failure later
                 // in the data leaves them changed.
                 VariablesGlobal.TiempoFrameValor = reader.ReadInt32();
+                VariablesGlobal.TimeFrame = VariablesGlobal.TiempoFrameValor * 10000L; // ms a ticks de 100 ns
                 VariablesGlobal.timesinc = reader.ReadInt32();
                 int layersXRCNetCount = reader.ReadInt32();
                 for (int i = 0; i < layersXRCNetCount; i++)

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using LAYERDATOS;
 using PANTA_LAYER;
 using Xunit;
@@ -80,6 +83,12 @@ namespace ALDEREX.Tests
             VariablesGlobal.No_Pixeles_Y = 32;
         }
 
+        // FrmNet's frame time box, in ms; the send loop waits TimeFrame ticks of 100 ns.
+        static void TiempoFrame(int ms)
+        {
+            ((NumericUpDown)typeof(FrmNet).GetField("Select_TiempoFrame", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(FrmNet.frmnet)).Value = ms;
+        }
+
         [Fact]
         public void ShowSavedClearedAndLoadedHasTheSameLayersSettingsAndMap()
         {
@@ -87,10 +96,15 @@ namespace ALDEREX.Tests
             try
             {
                 ArmarShow();
+                TiempoFrame(20);
+                Assert.Equal(200000, VariablesGlobal.TimeFrame);
                 Main_Form.Salvar_Archivo(path);
                 BorrarShow();
+                TiempoFrame(70);
 
                 Assert.True(Main_Form.CargarDatosDeArchivoDeserealizado(path));
+                Assert.Equal(20, VariablesGlobal.TiempoFrameValor);
+                Assert.Equal(200000, VariablesGlobal.TimeFrame);
 
                 Assert.Equal(24, VariablesGlobal.No_Pixeles_X);
                 Assert.Equal(12, VariablesGlobal.No_Pixeles_Y);
