@@ -26,9 +26,12 @@ namespace ALDEREX
             abrirArchivo.Filter = "Archivo XRC (*.rcr)|*.rcr";
             if (abrirArchivo.ShowDialog() == DialogResult.OK)
             {
-                Limpiar_Todo();
+                // Se lee antes de limpiar, asi un archivo rechazado deja el show como estaba; se
+                // lee otra vez despues, porque Limpiar_Todo borra lo que la lectura puso.
                 if (CargarDatosDeArchivoDeserealizado(abrirArchivo.FileName))
                 {
+                    Limpiar_Todo();
+                    CargarDatosDeArchivoDeserealizado(abrirArchivo.FileName);
                     RestaurarDatosCargados();
                 }
                 else
