@@ -635,13 +635,12 @@ namespace ALDEREX
             VariablesGlobal.Receptor = new Thread(VariablesGlobal.startReceptor);
             VariablesGlobal.Receptor.Start();
 
-            // Detects a quoted program path followed by a quoted argument. For a command line of
-            // "a.exe" "b.rcr", splitting on quotes gives "", a.exe, " ", b.rcr, and "", so index 3
-            // is the project path. An unquoted argument is not detected.
-            if (Environment.CommandLine.Contains("\" \""))
+            // The first argument after the program is the show to open: "a.exe" "b.rcr" from the
+            // Windows .rcr association, or mono a.exe b.rcr, quoted or not.
+            if (Environment.GetCommandLineArgs().Length > 1)
             {
                 string path;
-                path = Environment.CommandLine.Split('\"')[3];
+                path = Environment.GetCommandLineArgs()[1];
                 CargarDatosDeArchivoDeserealizado(path);
                 RestaurarDatosCargados();
 
