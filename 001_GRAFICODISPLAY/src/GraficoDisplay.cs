@@ -367,6 +367,7 @@ namespace GRAFICODISPLAY
 
                 // create and start new thread
                 thread = new Thread( new ThreadStart( WorkerThread ) );
+                thread.IsBackground = true;
                 // The worker reads stopEvent, so it must exist before the thread starts.
                 thread.Start( );
             }

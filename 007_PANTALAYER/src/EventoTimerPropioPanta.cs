@@ -129,6 +129,7 @@ namespace PANTA_LAYER
 
 
                 thread = new Thread(new ThreadStart(WorkerThread));
+                thread.IsBackground = true;
                 thread.Start();
             }
         }

@@ -116,6 +116,7 @@ public class EventoTimerPropio
 
 				// Run timer in own thread
 				thread = new System.Threading.Thread(new ThreadStart(WorkerThread));
+				thread.IsBackground = true;
 				thread.Start();				
 			}
 		}

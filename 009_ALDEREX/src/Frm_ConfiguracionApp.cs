@@ -1113,6 +1113,7 @@ namespace ALDEREX
             // The receive loop runs on a new thread that uses Main_Form.frmMain's RecepcionXRCApp,
             // which is the only reader of this client.
             VariablesGlobal.ReceptorApp = new Thread(VariablesGlobal.startReceptorApp);
+            VariablesGlobal.ReceptorApp.IsBackground = true;
             VariablesGlobal.ReceptorApp.Start();
         }
 

@@ -633,6 +633,7 @@ namespace ALDEREX
             // per run as the splash starts its own receiver.
             VariablesGlobal.startReceptor = new ThreadStart(RecepcionXRCPSW_CONECTADO);
             VariablesGlobal.Receptor = new Thread(VariablesGlobal.startReceptor);
+            VariablesGlobal.Receptor.IsBackground = true;
             VariablesGlobal.Receptor.Start();
 
             // The first argument after the program is the show to open: "a.exe" "b.rcr" from the

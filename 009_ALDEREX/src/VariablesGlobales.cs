@@ -325,6 +325,7 @@ namespace ALDEREX
             // The receiver is started last, after the new client is bound and connected.
             startReceptorApp = new ThreadStart(Main_Form.frmMain.RecepcionXRCApp);
             ReceptorApp = new Thread(startReceptorApp);
+            ReceptorApp.IsBackground = true;
             ReceptorApp.Start();
         }
         /// <summary>

@@ -95,6 +95,7 @@ namespace EVVAVEL
 
                 // create and start new thread
                 thread     = new Thread(new ThreadStart(WorkerThread));
+                thread.IsBackground = true;
                 thread.Start();
             }
         }
