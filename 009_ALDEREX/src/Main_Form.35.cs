@@ -209,7 +209,12 @@ namespace ALDEREX
 		
 		private void aboutToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
+			// Mono no pasa la direccion al navegador (Win32Exception): ahi no se abre nada.
+			try
+			{
 			System.Diagnostics.Process.Start("http://www.ledconsole.example/");
+			}
+			catch (System.ComponentModel.Win32Exception) { }
 		}//aboutToolStripMenuItem_Click
 
 		/// <summary>
