@@ -26,9 +26,12 @@ namespace ALDEREX
             abrirArchivo.Filter = "Archivo XRC (*.rcr)|*.rcr";
             if (abrirArchivo.ShowDialog() == DialogResult.OK)
             {
-                Limpiar_Todo();
+                // Se lee antes de limpiar, asi un archivo rechazado deja el show como estaba; se
+                // lee otra vez despues, porque Limpiar_Todo borra lo que la lectura puso.
                 if (CargarDatosDeArchivoDeserealizado(abrirArchivo.FileName))
                 {
+                    Limpiar_Todo();
+                    CargarDatosDeArchivoDeserealizado(abrirArchivo.FileName);
                     RestaurarDatosCargados();
                 }
                 else
@@ -179,6 +182,7 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.PantallaMaster.AjusteZoom();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.CentroDisplay();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.StartEvento();
+            FrmNet.frmnet.refrescartiempoframe();
         }
     }
 }

@@ -633,15 +633,15 @@ namespace ALDEREX
             // per run as the splash starts its own receiver.
             VariablesGlobal.startReceptor = new ThreadStart(RecepcionXRCPSW_CONECTADO);
             VariablesGlobal.Receptor = new Thread(VariablesGlobal.startReceptor);
+            VariablesGlobal.Receptor.IsBackground = true;
             VariablesGlobal.Receptor.Start();
 
-            // Detects a quoted program path followed by a quoted argument. For a command line of
-            // "a.exe" "b.rcr", splitting on quotes gives "", a.exe, " ", b.rcr, and "", so index 3
-            // is the project path. An unquoted argument is not detected.
-            if (Environment.CommandLine.Contains("\" \""))
+            // The first argument after the program is the show to open: "a.exe" "b.rcr" from the
+            // Windows .rcr association, or mono a.exe b.rcr, quoted or not.
+            if (Environment.GetCommandLineArgs().Length > 1)
             {
                 string path;
-                path = Environment.CommandLine.Split('\"')[3];
+                path = Environment.GetCommandLineArgs()[1];
                 CargarDatosDeArchivoDeserealizado(path);
                 RestaurarDatosCargados();
 

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using LAYERDATOS;
 using PANTA_LAYER;
 using Xunit;
@@ -80,6 +83,12 @@ namespace ALDEREX.Tests
             VariablesGlobal.No_Pixeles_Y = 32;
         }
 
+        // FrmNet's frame time box, in ms; the send loop waits TimeFrame ticks of 100 ns.
+        static void TiempoFrame(int ms)
+        {
+            ((NumericUpDown)typeof(FrmNet).GetField("Select_TiempoFrame", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(FrmNet.frmnet)).Value = ms;
+        }
+
         [Fact]
         public void ShowSavedClearedAndLoadedHasTheSameLayersSettingsAndMap()
         {
@@ -87,10 +96,15 @@ namespace ALDEREX.Tests
             try
             {
                 ArmarShow();
+                TiempoFrame(20);
+                Assert.Equal(200000, VariablesGlobal.TimeFrame);
                 Main_Form.Salvar_Archivo(path);
                 BorrarShow();
+                TiempoFrame(70);
 
                 Assert.True(Main_Form.CargarDatosDeArchivoDeserealizado(path));
+                Assert.Equal(20, VariablesGlobal.TiempoFrameValor);
+                Assert.Equal(200000, VariablesGlobal.TimeFrame);
 
                 Assert.Equal(24, VariablesGlobal.No_Pixeles_X);
                 Assert.Equal(12, VariablesGlobal.No_Pixeles_Y);
@@ -151,6 +165,43 @@ namespace ALDEREX.Tests
             {
                 File.Delete(good);
                 File.Delete(bad);
+            }
+        }
+
+        // Archivo -> Abrir (Cargar_Archivo) on a text file: Mono's file dialog is answered with it,
+        // the "Archivo dañado" warning closed, and the show in memory stays.
+        [Fact]
+        public void AbrirOnARefusedFileKeepsTheShow()
+        {
+            string texto = Path.Combine(Path.GetTempPath(), "show_" + Guid.NewGuid().ToString("N") + ".rcr");
+            File.WriteAllText(texto, "no es un show");
+            var avisos = new List<string>();
+            var tm = new Timer { Interval = 200 };
+            tm.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm") { avisos.Add(f.Text); f.Close(); }
+                    if (f.GetType().Name != "DialogForm") continue;
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = texto;
+                    f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == "Open").PerformClick();
+                }
+            };
+            try
+            {
+                ArmarShow();
+                tm.Start();
+                typeof(Main_Form).GetMethod("Cargar_Archivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main_Form.frmMain, null);
+
+                Assert.Equal(new[] { "Advertencia" }, avisos);
+                Assert.Equal(2, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[2].lyrUser.Count);
+                Assert.True(VariablesGlobal.StoreMem[2].Hay_Efecto);
+                Assert.Single(VariablesGlobal.MatrizPixeles);
+            }
+            finally
+            {
+                tm.Stop();
+                File.Delete(texto);
             }
         }
 
