@@ -601,7 +601,6 @@ namespace ALDEREX
             // 
             this.Btn_Guardar.BackgroundImage = global::ALDEREX.Properties.Resources.btn1negro;
             this.Btn_Guardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.Btn_Guardar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.Btn_Guardar.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.Btn_Guardar.ForeColor = System.Drawing.Color.White;
             this.Btn_Guardar.Location = new System.Drawing.Point(21, 354);

@@ -514,6 +514,10 @@ namespace ALDEREX
 
                 this.Close();
             }
+            // The button's Cancel result is given here, after the save, and not in the designer:
+            // Mono closes a modal form as soon as a button sets its DialogResult, before Click
+            // runs, and FormClosed then empties the channel list the record points at.
+            this.DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace ALDEREX.Tests
 
         // Answers Mono's own file dialog with the given path and closes any message box, whose
         // captions are returned.
-        static List<string> Dialogos(string ruta, Action abrir)
+        internal static List<string> Dialogos(string ruta, Action abrir)
         {
             var avisos = new List<string>();
             var vistas = new HashSet<Form>();

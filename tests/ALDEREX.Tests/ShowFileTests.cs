@@ -189,5 +189,38 @@ namespace ALDEREX.Tests
             Assert.Equal("ROSOX Ver 8.0 Ejemplo Sistemas",
                 Criptografia.Decrypt(VariablesGlobal.Version, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "MD5", 2, "IV_PLACEHOLDER", 256));
         }
+
+        // Guardar in the fixture editor, opened modally as the matrix editor opens it, writes each
+        // channel defined, with its LED flag, into the .xob.
+        [Fact]
+        public void FixtureEditorGuardarWritesEachChannelFunction()
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), "rob_" + Guid.NewGuid().ToString("N") + ".xob");
+            Frm_Matrix.FlagPixelRob = false;
+            VariablesGlobal.RoboticaEdit.Clear();
+            VariablesGlobal.AgregaConfigMODE(VariablesGlobal.No_Interface);
+            Botones.boton.Add(new Botones());                    // the entry its FormClosed releases
+            Frm_EditRobot editor = Frm_EditRobot.frmEditRobot;
+            EventHandler canales = (s, e) =>
+            {
+                foreach (string b in new[] { "Btn_PanTilt", "Btn_Dimmer", "Btn_RGB", "Btn_Guardar" })
+                    ((System.Windows.Forms.Button)typeof(Frm_EditRobot).GetField(b, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor)).PerformClick();
+            };
+            editor.Shown += canales;
+            try
+            {
+                MatrixLibraryTests.Dialogos(ruta, () => editor.ShowDialog());
+                Roboticas r = VariablesGlobal.LeerArchivo(File.ReadAllBytes(ruta));
+                Assert.Equal(6, r.TotalCanalesDMX);
+                Assert.Equal(new List<Numerador.FuncionesRoboticas> { Numerador.FuncionesRoboticas.Pan, Numerador.FuncionesRoboticas.Tilt, Numerador.FuncionesRoboticas.Dimmer,
+                    Numerador.FuncionesRoboticas.R, Numerador.FuncionesRoboticas.G, Numerador.FuncionesRoboticas.B }, r.CodeCanalDMX);
+                Assert.Equal(new[] { false, false, false, true, true, true }, r.FlagChLED);
+            }
+            finally
+            {
+                editor.Shown -= canales;
+                File.Delete(ruta);
+            }
+        }
     }
 }
