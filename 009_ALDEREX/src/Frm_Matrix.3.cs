@@ -397,17 +397,17 @@ namespace ALDEREX
         private bool VerificaLimitePixeles(int Contador)
         {
             var IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
-            // The default is true, so any chip type that is not MONOCROMATICO and not TM1809 or
-            // higher counts as full and gets no pixels.
+            // Caps per output by chip class: DMXmono PIXELESDMXMONO, DMX512 PIXELESDMX512 (512 in
+            // robotic mode), and every pixel chip after DMX512 (WS2811, WS2812 ...) PIXELESSPI.
             var result = true;
             if (VariablesGlobal.ConfigMODE[IndexInt].TipoChip == Numerador.ChipType.DMXmono)
             {
                 if (VariablesGlobal.ConfigMODE[IndexInt].No_PixelesOUT[No_Out] < PIXELESDMXMONO)
                     result = false;
             }
-            else if (VariablesGlobal.ConfigMODE[IndexInt].TipoChip == Numerador.ChipType.TM1809)
+            else if (VariablesGlobal.ConfigMODE[IndexInt].TipoChip == Numerador.ChipType.DMX512)
             {
-                // For TM1809 in robotic mode the cap is a fixed 512; otherwise it is
+                // For DMX512 in robotic mode the cap is a fixed 512; otherwise it is
                 // PIXELESDMX512.
                 if (varRobotic.flagIsRobotic)
                 {
@@ -420,7 +420,7 @@ namespace ALDEREX
                         result = false;
                 }
             }
-            else if (VariablesGlobal.ConfigMODE[IndexInt].TipoChip > Numerador.ChipType.TM1809)
+            else if (VariablesGlobal.ConfigMODE[IndexInt].TipoChip > Numerador.ChipType.DMX512)
             {
                 if (VariablesGlobal.ConfigMODE[IndexInt].No_PixelesOUT[No_Out] < PIXELESSPI)
                     result = false;
