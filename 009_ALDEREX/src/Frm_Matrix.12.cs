@@ -43,6 +43,116 @@ namespace ALDEREX
             this.rdioBtnB.Enabled = true;
             this.rdioBtnRGB.Enabled = true;
         }
+
+        /// <summary>
+        /// Test starts the quick test, the reverse of the reset on closing: the test controls are
+        /// enabled, the pixel Sel_InitTest is lit in MatrizPrueba, and while Flag_TestRapida is set
+        /// the send loop sends MatrizPrueba (EnviarTest_Rapida). Pressed again, it stops the test
+        /// with that same reset.
+        /// </summary>
+        private void Btn_Test_Click(object sender, EventArgs e)
+        {
+            if (!VariablesGlobal.Flag_TestRapida)
+            {
+                this.Btn_Test.BackgroundImage = this.imageListMatrix.Images[1];
+                this.Sel_EndTest.Enabled = true;
+                this.Sel_InitTest.Enabled = true;
+                this.rdioBtn1_1.Enabled = true;
+                this.rdioBtnR.Enabled = true;
+                this.rdioBtnG.Enabled = true;
+                this.rdioBtnB.Enabled = true;
+                this.rdioBtnRGB.Enabled = true;
+                SelTimeTest.Enabled = true;
+                lbl_rapidez.Enabled = true;
+                InitTest = (int)Sel_InitTest.Value;
+                ContadorTest = CanalPixelTest(InitTest);
+                pixelesTest();
+                VariablesGlobal.Flag_TestRapida = true;
+            }
+            else
+            {
+                Frm_Matrix_FormClosing(sender, null);
+            }
+        }
+
+        /// <summary>
+        /// Auto lets Tmr_Test step the test pixel (Up if no direction is chosen); pressed again
+        /// (Man), the pixel moves only with the arrow keys.
+        /// </summary>
+        private void BtnAuto_Man_Click(object sender, EventArgs e)
+        {
+            FlagAutoManTest = !FlagAutoManTest;
+            if (FlagAutoManTest)
+            {
+                if (!FlagDownTest)
+                    BtnUp_Test_Click(sender, e);
+                BtnAuto_Man.BackgroundImage = imageListMatrix.Images[1];
+                BtnAuto_Man.Text = "Man";
+            }
+            else
+            {
+                BtnAuto_Man.BackgroundImage = imageListMatrix.Images[0];
+                BtnAuto_Man.Text = "Auto";
+            }
+            Tmr_Test.Enabled = FlagAutoManTest;
+        }
+
+        /// <summary>
+        /// Up and Dwn choose the way Tmr_Test steps the test pixel: Up towards Sel_EndTest, Dwn
+        /// towards Sel_InitTest. An arrow key clears both, and the pixel stays where it left it.
+        /// </summary>
+        private void BtnUp_Test_Click(object sender, EventArgs e)
+        {
+            FlagUpTest = true;
+            FlagDownTest = false;
+            BtnUp_Test.BackgroundImage = imageListMatrix.Images[1];
+            BtnDwnTest.BackgroundImage = imageListMatrix.Images[0];
+        }
+
+        private void BtnDwnTest_Click(object sender, EventArgs e)
+        {
+            FlagDownTest = true;
+            FlagUpTest = false;
+            BtnDwnTest.BackgroundImage = imageListMatrix.Images[1];
+            BtnUp_Test.BackgroundImage = imageListMatrix.Images[0];
+        }
+
+        /// <summary>
+        /// One step of the test pixel in the chosen way, from Sel_InitTest to Sel_EndTest (pixels
+        /// from 0) and round again. SelTimeTest is the speed (0 to 10): the next step comes
+        /// 501 - 50 * SelTimeTest ms later, the interval the window sets on load.
+        /// </summary>
+        private void Tmr_Test_Tick(object sender, EventArgs e)
+        {
+            InitTest = (int)Sel_InitTest.Value;
+            EndTest = (int)Sel_EndTest.Value;
+            Tmr_Test.Interval = 501 - (int)SelTimeTest.Value * 50;
+            int pixel = ContadorTest / 3;
+            if (FlagUpTest)
+            {
+                if (pixel < InitTest || pixel >= EndTest)
+                    ContadorTest = CanalPixelTest(InitTest);
+                else
+                    derechaPixel();
+            }
+            else if (FlagDownTest)
+            {
+                if (pixel <= InitTest || pixel > EndTest)
+                    ContadorTest = CanalPixelTest(EndTest);
+                else
+                    izquierdaPixel();
+            }
+            pixelesTest();
+        }
+
+        /// <summary>
+        /// Channel of the test at pixel n: with G the pixel's second channel, with B its third,
+        /// otherwise its first (the offsets the colour buttons give ContadorTest).
+        /// </summary>
+        private int CanalPixelTest(int n)
+        {
+            return n * 3 + (rdioBtnG.Checked ? 1 : rdioBtnB.Checked ? 2 : 0);
+        }
        
         private void btnEncimarPixel_Click(object sender, EventArgs e)
         {

@@ -1152,6 +1152,7 @@ namespace ALDEREX
             this.Btn_Test.Name = "Btn_Test";
             this.Btn_Test.Size = new System.Drawing.Size(70, 28);
             this.Btn_Test.Text = "Test";
+            this.Btn_Test.Click += new System.EventHandler(this.Btn_Test_Click);
             // 
             // BtnAuto_Man
             // 
@@ -1159,6 +1160,7 @@ namespace ALDEREX
             this.BtnAuto_Man.Name = "BtnAuto_Man";
             this.BtnAuto_Man.Size = new System.Drawing.Size(70, 28);
             this.BtnAuto_Man.Text = "Auto";
+            this.BtnAuto_Man.Click += new System.EventHandler(this.BtnAuto_Man_Click);
             // 
             // BtnUp_Test
             // 
@@ -1166,6 +1168,7 @@ namespace ALDEREX
             this.BtnUp_Test.Name = "BtnUp_Test";
             this.BtnUp_Test.Size = new System.Drawing.Size(40, 28);
             this.BtnUp_Test.Text = "Up";
+            this.BtnUp_Test.Click += new System.EventHandler(this.BtnUp_Test_Click);
             // 
             // BtnDwnTest
             // 
@@ -1174,6 +1177,7 @@ namespace ALDEREX
             this.BtnDwnTest.Size = new System.Drawing.Size(40, 28);
             this.BtnDwnTest.Text = "Dwn";
             this.BtnDwnTest.MouseUp += new System.Windows.Forms.MouseEventHandler(this.BtnDwnTest_MouseUp);
+            this.BtnDwnTest.Click += new System.EventHandler(this.BtnDwnTest_Click);
             // 
             // Sel_InitTest
             // 
@@ -1203,6 +1207,10 @@ namespace ALDEREX
             this.SelTimeTest.Location = new System.Drawing.Point(84, 78);
             this.SelTimeTest.Name = "SelTimeTest";
             this.SelTimeTest.Size = new System.Drawing.Size(70, 20);
+            // 
+            // Tmr_Test
+            // 
+            this.Tmr_Test.Tick += new System.EventHandler(this.Tmr_Test_Tick);
             // 
             // groupBox6
             // 

@@ -1,4 +1,9 @@
+using System;
 using System.Drawing;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using LAYERDATOS;
 using Xunit;
@@ -76,6 +81,70 @@ namespace ALDEREX.Tests
                 Assert.Equal(4, VariablesGlobal.MatrizPixeles.Count);
                 Assert.Equal(1024, VariablesGlobal.ConfigMODE[0].No_PixelesOUT[0]);
             }
+        }
+
+        // The quick test group: Test lights pixel Sel_InitTest, Auto lets Tmr_Test step it up to
+        // Sel_EndTest and round, Dwn steps it the other way, the right arrow one pixel on; the send
+        // loop sends it as code-4882 packets. Test again, or closing the window, stops it.
+        [Fact]
+        public void QuickTestStepsTheLitPixelBetweenTheBoundsAndStops()
+        {
+            for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++)
+                VariablesGlobal.AgregaConfigMODE(i);
+            VariablesGlobal.No_Interface = 0;
+            Frm_Matrix editor = Frm_Matrix.frm_matrix;
+            var campos = BindingFlags.NonPublic | BindingFlags.Instance;
+            Func<string, object> campo = n => typeof(Frm_Matrix).GetField(n, campos).GetValue(editor);
+            var tmr = (System.Windows.Forms.Timer)campo("Tmr_Test");
+            Action tick = () => typeof(System.Windows.Forms.Timer).GetMethod("OnTick", campos).Invoke(tmr, new object[] { EventArgs.Empty });
+            Action<string> clic = b => ((Button)campo(b)).PerformClick();
+            Exception fallo = null;
+            using (var controlador = new UdpClient(new IPEndPoint(IPAddress.Loopback, VariablesGlobal.PUERTOUDPXRC)))
+            {
+                controlador.Client.ReceiveTimeout = 5000;
+                Func<int> encendido = () =>                       // the pixel lit in the next test packet
+                {
+                    Thread.Sleep(60);                             // one frame time of the send loop
+                    typeof(Main_Form).GetMethod("Pantallamaster_NewFrame", campos).Invoke(Main_Form.frmMain, new object[] { null, null });
+                    var origen = new IPEndPoint(IPAddress.Any, 0);
+                    byte[] p;
+                    do p = controlador.Receive(ref origen); while (p[15] != 0 || p[16] != Frm_Matrix.No_Out || p[17] != 0);
+                    Assert.Equal(XRC_NET.CODETEST_XRC, p[10] | (p[11] << 8));
+                    return (Array.FindIndex(p, 21, b => b != 0) - 21) / 3;
+                };
+                var paso = new System.Windows.Forms.Timer { Interval = 100 };
+                paso.Tick += (s, e) =>
+                {
+                    paso.Stop();
+                    try
+                    {
+                        editor.Sel_InitTest.Value = 2;
+                        editor.Sel_EndTest.Value = 4;
+                        editor.SelTimeTest.Value = 6;
+                        clic("Btn_Test");
+                        Assert.Equal(2, encendido());
+                        clic("BtnAuto_Man");
+                        Assert.True(tmr.Enabled);
+                        foreach (int n in new[] { 3, 4, 2 }) { tick(); Assert.Equal(n, encendido()); }
+                        Assert.Equal(501 - 6 * 50, tmr.Interval);
+                        clic("BtnDwnTest");
+                        foreach (int n in new[] { 4, 3 }) { tick(); Assert.Equal(n, encendido()); }
+                        typeof(Control).GetMethod("OnKeyDown", campos).Invoke(editor, new object[] { new KeyEventArgs(Keys.Right) });
+                        Assert.Equal(4, encendido());
+                        clic("Btn_Test");
+                        Assert.False(VariablesGlobal.Flag_TestRapida || tmr.Enabled);
+                        clic("Btn_Test");
+                        clic("BtnAuto_Man");
+                    }
+                    catch (Exception x) { fallo = x; }
+                    editor.Close();
+                };
+                paso.Start();
+                editor.ShowDialog();
+            }
+            if (fallo != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fallo).Throw();
+            Assert.False(VariablesGlobal.Flag_TestRapida || tmr.Enabled);
         }
     }
 }
