@@ -2622,6 +2622,7 @@ namespace ALDEREX
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Main_Form_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Main_Form_KeyDown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Main_Form_KeyUp);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Main_Form_KeyPress);
             this.timerrefresh.NewFrame += new EventoTimerPropio.NewTimerEventHandler(this.RefrescarForm);
             this.menuStrip.ResumeLayout(false);

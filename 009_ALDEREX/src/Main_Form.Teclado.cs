@@ -116,18 +116,69 @@ namespace ALDEREX
         }
 
         /// <summary>
+        /// true cuando Main_Form_KeyDown tomo la tecla (de la pagina o la c de copiar).
+        /// </summary>
+        private bool TeclaTomada = false;
+
+        /// <summary>
         /// Sin hot keys las teclas de la pagina llegan aqui (KeyPreview) cuando la ventana principal
         /// tiene el foco: van a WndProc como el WM_HOTKEY que mandaria Windows y, como una hot key,
-        /// no siguen a Main_Form_KeyPress.
+        /// no siguen a Main_Form_KeyPress ni al menu. Las demas: la c despues de oprimir una memoria
+        /// la copia en la siguiente que se oprima (Flag_KeyC lado 1, Flag_KeyC2 lado 2); Control
+        /// pone Flag_KeyControl / Flag_KeyControl2 mientras se tiene oprimida.
         /// </summary>
         private void Main_Form_KeyDown(object sender, KeyEventArgs e)
         {
+            TeclaTomada = false;
             if (!HotKeysActivas && VariablesGlobal.banderaActivarTeclado && e.Modifiers == Keys.None && EsTeclaDePagina(e.KeyCode))
             {
                 Message m = Message.Create(this.Handle, 0x312, IntPtr.Zero, (IntPtr)((int)e.KeyCode << 16));
                 WndProc(ref m);
                 e.SuppressKeyPress = true;
+                TeclaTomada = true;
             }
+            else if (e.KeyCode == Keys.C)
+            {
+                if (Flag_Press_Btn1)
+                {
+                    Flag_KeyC = true;
+                }
+                else if (Flag_Press_Btn2)
+                {
+                    Flag_KeyC2 = true;
+                }
+                TeclaTomada = true;
+            }
+            else if (e.KeyCode == Keys.ControlKey)
+            {
+                if (Flag_Press_Btn1)
+                {
+                    Flag_KeyControl = true;
+                }
+                else if (Flag_Press_Btn2)
+                {
+                    Flag_KeyControl2 = true;
+                }
+            }
+        }
+
+        private void Main_Form_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.ControlKey)
+            {
+                Flag_KeyControl = false;
+                Flag_KeyControl2 = false;
+            }
+        }
+
+        /// <summary>
+        /// Mono toma una letra sola como mnemonico del menu (Windows pide Alt): la A de una pagina
+        /// abria Archivo y la S siguiente ejecutaba Salir. Una tecla que tomo Main_Form_KeyDown no
+        /// llega al menu.
+        /// </summary>
+        protected override bool ProcessDialogChar(char charCode)
+        {
+            return TeclaTomada || base.ProcessDialogChar(charCode);
         }
     }
 }

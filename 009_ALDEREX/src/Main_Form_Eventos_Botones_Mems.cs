@@ -216,8 +216,14 @@ namespace ALDEREX
                  }
             }
              // Recorded even when the press was ignored. The "c" copy from side 2 into side 1 (in
-             // OprimirBoton2) uses it as its source button.
+             // OprimirBoton2) uses it as its source button, and the "c" key reads the side from
+             // Flag_Press_Btn1 (the memory already selected at start is pressed this way).
              No_Btn_OLd = VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton;
+             if (!Flag_Cuelist)
+             {
+                 Flag_Press_Btn1 = true;
+                 Flag_Press_Btn2 = false;
+             }
         }
 
         /// <summary>
@@ -285,6 +291,11 @@ namespace ALDEREX
                  }
              }
              No_Btn_OLd2 = VariablesGlobal.No_Boton2;
+             if (!Flag_Cuelist2)
+             {
+                 Flag_Press_Btn1 = false;
+                 Flag_Press_Btn2 = true;
+             }
         }
 
         /// <summary>
