@@ -36,6 +36,8 @@ namespace ALDEREX
         /// en bufferRGBW el tercer byte es el blanco calido y el cuarto el blanco). Cada pixel de
         /// MatrizPixeles toma el color de su X, Y y lo agrega a su interfase y salida en el orden
         /// CombiRGB de esa salida; los canales de CanalesDMX van en el universo de su salida.
+        /// Cada byte de datos se multiplica por VariablesGlobal.ApagarGral: 1 (normal) envia el
+        /// frame, 0 (Apagar oprimido) envia ceros.
         /// </summary>
         public static void SendXRCData(byte[] buffer, byte[] bufferRGBW)
         {
@@ -109,7 +111,7 @@ namespace ALDEREX
                 {
                     if (salidas[interfase, salida] != null)
                     {
-                        EnviarSalida(interfase, salida, salidas[interfase, salida].ToArray(), XRC_NET.CODE_XRC);
+                        EnviarSalida(interfase, salida, salidas[interfase, salida].ConvertAll(d => (byte)(d * VariablesGlobal.ApagarGral)).ToArray(), XRC_NET.CODE_XRC);
                     }
                 }
             }
