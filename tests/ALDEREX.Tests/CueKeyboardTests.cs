@@ -157,6 +157,49 @@ namespace ALDEREX.Tests
             }
         }
 
+        // J10: C after a memory copies its layers into the next memory pressed, once: deck 1 to 1
+        // (from the memory already selected, deck 2 pressed last as at start), 1 to 2, 2 to 1.
+        [Fact]
+        public void KeyCCopiesTheLastMemoryIntoTheNextOnePressed()
+        {
+            Main_Form f = Main_Form.frmMain;
+            Memorias();
+            VariablesGlobal.No_Pixeles_X = 16;
+            VariablesGlobal.No_Pixeles_Y = 8;
+            var lado1 = VariablesGlobal.MtcsTrabajo.pantalla1;
+            var lado2 = VariablesGlobal.MtcsTrabajo.pantalla2;
+            foreach (var deck in new[] { lado1, lado2 })
+            {
+                deck.lstBtns.Clear();
+                deck.AgregaMtrzBotones(VariablesGlobal.Total_Botones);
+                deck.Npixles(16, 8);
+            }
+            lado1.NuevoLayerDatos(3);
+            lado1.NuevoLayerDatos(3);
+            lado1.lstBtns[3].lyrUser[1].FaderBrillo = 77;
+            VariablesGlobal.StoreMem[3].Cuantos_Layers = 2;
+            VariablesGlobal.StoreMem[3].Hay_Efecto = true;
+            Action c = () => Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.C));
+
+            f.OprimirBoton1(3);
+            f.OprimirBoton2(0);
+            f.OprimirBoton1(3);                           // memory 4, pressed again
+            c(); f.OprimirBoton1(5);
+            c(); f.OprimirBoton2(6);
+            c(); f.OprimirBoton1(8);
+            Pump();
+            foreach (var capas in new[] { lado1.lstBtns[5].lyrUser, lado2.lstBtns[6].lyrUser, lado1.lstBtns[8].lyrUser })
+            {
+                Assert.Equal(2, capas.Count);
+                Assert.Equal(77, capas[1].FaderBrillo);
+            }
+            Assert.False(f.Flag_KeyC || f.Flag_KeyC2);
+            Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
+            Assert.True(f.Flag_KeyControl);
+            Llamar(f, "OnKeyUp", new KeyEventArgs(Keys.ControlKey));
+            Assert.False(f.Flag_KeyControl);
+        }
+
         [Fact]
         public void KeyPageAssignedSavedLoadedAndPressedInTheMainWindow()
         {
@@ -171,7 +214,7 @@ namespace ALDEREX.Tests
             Action<string> clic = n => Campo<Button>(t, n).PerformClick();
 
             clic("BtnF6");                                   // page F6
-            clic("Btn_Guardar"); clic("BtnB"); clic("BtnBlkout");
+            clic("Btn_Guardar"); clic("BtnA"); clic("BtnBlkout");
             clic("Btn_Guardar"); clic("Btn3"); t.Btn_Mem[2].PerformClick();   // memory 3 of deck 1
 
             string ruta = Path.Combine(Path.GetTempPath(), "teclado_" + Guid.NewGuid().ToString("N") + ".tec");
@@ -182,15 +225,17 @@ namespace ALDEREX.Tests
 
             var pagina = VariablesGlobal.lyrkey[0].lyrteclado;
             Assert.Equal(2, pagina.Count);
-            Assert.Equal("B", pagina[0].Tecla); Assert.Equal("Blackout", pagina[0].Funcion);
+            Assert.Equal("A", pagina[0].Tecla); Assert.Equal("Blackout", pagina[0].Funcion);
             Assert.Equal("3", pagina[1].Tecla); Assert.Equal("Lado 1", pagina[1].Funcion); Assert.Equal(2, pagina[1].No_Memoria);
 
             Llamar(f, "BtnActivar_Click", f.BtnActivar, EventArgs.Empty);   // the loaded keys go live
             Assert.True(VariablesGlobal.banderaActivarTeclado);
 
             bool blackout = f.Flag_Blackout;
-            Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.B));
+            Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.A));
             Assert.NotEqual(blackout, f.Flag_Blackout);
+            Message car = Message.Create(f.Handle, 0x102, (IntPtr)'a', IntPtr.Zero);   // its WM_CHAR
+            Assert.True(f.PreProcessMessage(ref car));     // taken here, not passed on to Archivo's mnemonic (Mono)
 
             var tres = new KeyEventArgs(Keys.D3);
             Llamar(f, "OnKeyDown", tres);

@@ -76,6 +76,29 @@ namespace ALDEREX.Tests
             }
         }
 
+        // Apagar (Btn_Apagar) sends frames of zeros; pressed again, the picture.
+        [Fact]
+        public void ApagarZeroesTheFrameAndReleasedSendsItAgain()
+        {
+            using (var controlador = Controlador())
+            {
+                VariablesGlobal.MatrizPixeles.Clear();
+                VariablesGlobal.CanalesDMX.Clear();
+                VariablesGlobal.AgregaConfigMODE(6);
+                VariablesGlobal.MatrizPixeles.Add(new MatrizPixel { X = 0, Y = 0, No_Interfase = 6, No_Out = 1, No_Pixel = 0 });
+                var master = new Bitmap(1, 1);
+                master.SetPixel(0, 0, Color.FromArgb(10, 20, 30));
+                byte[] buffer = Bmp(master);
+                var apagar = typeof(Main_Form).GetMethod("Btn_Apagar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                foreach (var datos in new[] { new byte[3], new byte[] { 10, 20, 30 } })
+                {
+                    apagar.Invoke(Main_Form.frmMain, new object[] { null, null });
+                    FunctionEfect.SendXRCData(buffer, new byte[buffer.Length]);
+                    Assert.Equal(datos, Recibir(controlador, 6, 1).Skip(21).ToArray());
+                }
+            }
+        }
+
         // J21: Frm_Test's pixel test, once started, makes the master's new frame send the test
         // packet (code CODETEST_XRC) in place of the picture: the chosen pixel of the chosen
         // interface and output in the chosen colour, all else dark.
