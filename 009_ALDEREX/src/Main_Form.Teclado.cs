@@ -124,8 +124,9 @@ namespace ALDEREX
         /// Sin hot keys las teclas de la pagina llegan aqui (KeyPreview) cuando la ventana principal
         /// tiene el foco: van a WndProc como el WM_HOTKEY que mandaria Windows y, como una hot key,
         /// no siguen a Main_Form_KeyPress ni al menu. Las demas: la c despues de oprimir una memoria
-        /// la copia en la siguiente que se oprima (Flag_KeyC lado 1, Flag_KeyC2 lado 2); Control
-        /// pone Flag_KeyControl / Flag_KeyControl2 mientras se tiene oprimida.
+        /// la copia en la siguiente que se oprima (Flag_KeyC lado 1, Flag_KeyC2 lado 2), salvo al
+        /// escribir en un cuadro de texto (el texto de un layer); Control pone Flag_KeyControl /
+        /// Flag_KeyControl2 mientras se tiene oprimida.
         /// </summary>
         private void Main_Form_KeyDown(object sender, KeyEventArgs e)
         {
@@ -137,7 +138,7 @@ namespace ALDEREX
                 e.SuppressKeyPress = true;
                 TeclaTomada = true;
             }
-            else if (e.KeyCode == Keys.C)
+            else if (e.KeyCode == Keys.C && !(ActiveControl is TextBoxBase))
             {
                 if (Flag_Press_Btn1)
                 {
