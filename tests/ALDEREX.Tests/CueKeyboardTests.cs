@@ -53,34 +53,6 @@ namespace ALDEREX.Tests
             return tocadas;
         }
 
-        // Answers the next file dialog (Mono's own) with the given path.
-        static void Dialogo(string ruta, Action abrir)
-        {
-            var tm = new System.Windows.Forms.Timer { Interval = 200 };
-            tm.Tick += (s, e) =>
-            {
-                var formas = new List<Form>();
-                foreach (Form x in Application.OpenForms) formas.Add(x);
-                foreach (Form f in formas)
-                {
-                    if (f.GetType().Name != "DialogForm") continue;
-                    ComboBox nombre = null; Button ok = null;
-                    foreach (Control c in f.Controls)
-                    {
-                        if (nombre == null && c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) nombre = (ComboBox)c;
-                        if (c is Button && (c.Text.Replace("&", "") == "Save" || c.Text.Replace("&", "") == "Open")) ok = (Button)c;
-                    }
-                    tm.Stop();
-                    nombre.Text = ruta;
-                    ok.PerformClick();
-                    return;
-                }
-            };
-            tm.Start();
-            abrir();
-            tm.Stop();
-        }
-
         [Fact]
         public void CueListStepsInOrderLoopsAndStops()
         {
@@ -218,10 +190,10 @@ namespace ALDEREX.Tests
             clic("Btn_Guardar"); clic("Btn3"); t.Btn_Mem[2].PerformClick();   // memory 3 of deck 1
 
             string ruta = Path.Combine(Path.GetTempPath(), "teclado_" + Guid.NewGuid().ToString("N") + ".tec");
-            Dialogo(ruta, () => clic("BtnSalvar"));
+            MatrixLibraryTests.Dialogos(ruta, () => clic("BtnSalvar"));
             Assert.True(File.Exists(ruta));
             VariablesGlobal.GeneraLayerFsTeclado();
-            Dialogo(ruta, () => clic("BtnCargar"));
+            MatrixLibraryTests.Dialogos(ruta, () => clic("BtnCargar"));
 
             var pagina = VariablesGlobal.lyrkey[0].lyrteclado;
             Assert.Equal(2, pagina.Count);

@@ -60,25 +60,6 @@ namespace ALDEREX.Tests
             return o.GetType().GetMethod(metodo, Privado).Invoke(o, args);
         }
 
-        // Answers the next file dialog (Mono's own) with the given path.
-        static void Dialogo(string ruta, Action abrir)
-        {
-            var tm = new System.Windows.Forms.Timer { Interval = 200 };
-            tm.Tick += (s, e) =>
-            {
-                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
-                {
-                    if (f.GetType().Name != "DialogForm") continue;
-                    tm.Stop();
-                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = ruta;
-                    f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == "Open").PerformClick();
-                }
-            };
-            tm.Start();
-            abrir();
-            tm.Stop();
-        }
-
         static Color Pixel(byte[] b, int x, int y)
         {
             int i = 54 + ((H - 1 - y) * W + x) * 4;
@@ -371,7 +352,7 @@ namespace ALDEREX.Tests
             using (var bmp = new Bitmap(W, H)) bmp.Save(ruta, ImageFormat.Jpeg);
             try
             {
-                Dialogo(ruta, () => Clic((Control)f.GetType().GetField("Btn_Load1", Privado).GetValue(f)));
+                MatrixLibraryTests.Dialogos(ruta, () => Clic((Control)f.GetType().GetField("Btn_Load1", Privado).GetValue(f)));
                 Assert.NotNull(lyr.LayerImage.miImage);
                 Assert.True(VariablesGlobal.StoreMem[7].Hay_Efecto);
             }

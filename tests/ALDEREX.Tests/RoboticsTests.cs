@@ -143,23 +143,7 @@ namespace ALDEREX.Tests
 
             string ruta = Path.Combine(Path.GetTempPath(), "alderex_sd.rxd");
             File.Delete(ruta);
-            var tm = new System.Windows.Forms.Timer { Interval = 200 };
-            tm.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms)
-                {
-                    if (d.GetType().Name != "DialogForm") continue;
-                    tm.Stop();
-                    foreach (Control c in d.Controls)
-                        if (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) { c.Text = ruta; break; }
-                    foreach (Control c in d.Controls)
-                        if (c is Button && c.Text.Replace("&", "") == "Save") { ((Button)c).PerformClick(); break; }
-                    return;
-                }
-            };
-            tm.Start();
-            Llamar(f, "Btn_guardaSD_Click");
-            tm.Stop();
+            MatrixLibraryTests.Dialogos(ruta, () => Llamar(f, "Btn_guardaSD_Click"));
 
             byte[] b = File.ReadAllBytes(ruta);
             Assert.Equal(512 + 3 * 512, b.Length);                     // header, then one block per frame and used output

@@ -175,32 +175,17 @@ namespace ALDEREX.Tests
         {
             string texto = Path.Combine(Path.GetTempPath(), "show_" + Guid.NewGuid().ToString("N") + ".rcr");
             File.WriteAllText(texto, "no es un show");
-            var avisos = new List<string>();
-            var tm = new Timer { Interval = 200 };
-            tm.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm") { avisos.Add(f.Text); f.Close(); }
-                    if (f.GetType().Name != "DialogForm") continue;
-                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = texto;
-                    f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == "Open").PerformClick();
-                }
-            };
             try
             {
                 ArmarShow();
-                tm.Start();
-                typeof(Main_Form).GetMethod("Cargar_Archivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main_Form.frmMain, null);
-
-                Assert.Equal(new[] { "Advertencia" }, avisos);
+                Assert.Equal(new[] { "Advertencia" }, MatrixLibraryTests.Dialogos(texto, () =>
+                    typeof(Main_Form).GetMethod("Cargar_Archivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main_Form.frmMain, null)));
                 Assert.Equal(2, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[2].lyrUser.Count);
                 Assert.True(VariablesGlobal.StoreMem[2].Hay_Efecto);
                 Assert.Single(VariablesGlobal.MatrizPixeles);
             }
             finally
             {
-                tm.Stop();
                 File.Delete(texto);
             }
         }
