@@ -410,7 +410,8 @@ namespace ALDEREX
                case Numerador.Effect_Type.Rain:RefreshValueFaderRain();CargarDatosRain();break;
                case Numerador.Effect_Type.CapturarPantalla: CargarDatosCapturarPantalla();
                // The same SCREENCAPTURE effect serves both screen capture and camera capture.
-               // Flag_Captura picks which one the checkbox label shows.
+               // Flag_Captura picks which one the checkbox label shows; the tick is the layer's choice.
+               Chk_Captura_Pantalla.Checked = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerCaptura.FlagCaptura;
                if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_Captura == false)
                {
                    Chk_Captura_Pantalla.Text = "Capturar Pantalla";

@@ -381,6 +381,7 @@ namespace ALDEREX
                 case Numerador.Effect_Type.Rain: RefreshValueFaderRain2(); CargarDatosRainB(); break;
                 case Numerador.Effect_Type.CapturarPantalla:
                     CargarDatosCapturarPantalla2();
+                    Chk_Captura_Pantalla2.Checked = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerCaptura.FlagCaptura;
                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_Captura == false)
                     {
                         Chk_Captura_Pantalla2.Text = "Capturar Pantalla";

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using LAYERDATOS;
 using PANTA_LAYER;
 using Xunit;
+using Numerador = LAYERDATOS.Numerador;
 
 namespace ALDEREX.Tests
 {
@@ -42,6 +43,7 @@ namespace ALDEREX.Tests
             var decks = new[] { VariablesGlobal.MtcsTrabajo.pantalla1, VariablesGlobal.MtcsTrabajo.pantalla2 };
             var casillas = new[] { f.Chk_Captura_Pantalla, f.Chk_Captura_Pantalla2 };
             var cargar = new[] { "Btn_Load1_Click", "BtnLoad2_Click" };
+            var mostrar = new[] { "Carga_DatosLayers", "Carga_DatosLayersB" };
             bool camara = false;
             var cierra = new System.Windows.Forms.Timer { Interval = 100 };
             cierra.Tick += (s, e) => { if (Frm_CamaraWeb.frmweb.Visible) { camara = true; Frm_CamaraWeb.frmweb.Close(); } };
@@ -65,6 +67,11 @@ namespace ALDEREX.Tests
                 Assert.False(casillas[d].Checked);
                 Assert.False(lyr.LayerCaptura.FlagCaptura);
                 Assert.True(lyr.Flag_Captura);
+                // the layer shown again (another layer left the box ticked): the tick is its choice
+                casillas[d].Checked = true;
+                typeof(Main_Form).GetMethod(mostrar[d], Privado).Invoke(f, new object[] { Numerador.Effect_Type.CapturarPantalla });
+                Assert.False(casillas[d].Checked);
+                Assert.Equal("Capturar Camara", casillas[d].Text);
                 camara = false;
                 load.Invoke(f, new object[] { null, EventArgs.Empty });
                 Assert.True(camara);
