@@ -17,20 +17,6 @@ namespace ALDEREX.Tests
         const int W = 16, H = 8;
         const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        // Waits (up to 5 s) for a frame of the deck whose pixel (1, 1) has the colour.
-        static bool Muestra(FrmDisplay deck, Color c)
-        {
-            for (int t = 0; t < 100; t++)
-            {
-                Application.DoEvents();
-                byte[] b = deck.buffer;
-                int i = 54 + ((H - 2) * W + 1) * 4;
-                if (b != null && b.Length == 54 + W * H * 4 && Color.FromArgb(b[i + 2], b[i + 1], b[i]).ToArgb() == c.ToArgb()) return true;
-                Thread.Sleep(50);
-            }
-            return false;
-        }
-
         // Unchecked, each deck's load button opens Frm_CamaraWeb (it builds and lists the cameras the
         // AForge stand-in reports: none); checked again, it opens the capture window.
         [Fact]
@@ -111,10 +97,10 @@ namespace ALDEREX.Tests
                 Assert.Equal(new Rectangle(310, 210, 100, 80), new Rectangle(lyr.LayerCaptura.PosX, lyr.LayerCaptura.PosY, lyr.LayerCaptura.Width, lyr.LayerCaptura.Height));
                 ventana.Show();
                 deck.start();
-                Assert.True(Muestra(deck, Color.Red));
+                Assert.True(DeckJobsTests.Muestra(deck, Color.Red));
                 ventana.BackColor = Color.Blue;
                 ventana.Refresh();
-                Assert.True(Muestra(deck, Color.Blue));
+                Assert.True(DeckJobsTests.Muestra(deck, Color.Blue));
             }
             finally
             {

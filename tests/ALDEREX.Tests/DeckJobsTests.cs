@@ -67,7 +67,7 @@ namespace ALDEREX.Tests
         }
 
         // Waits (up to 5 s) for a frame of the deck whose pixel (x, 1) has the colour.
-        static bool Muestra(FrmDisplay deck, Color c, int x = 1)
+        internal static bool Muestra(FrmDisplay deck, Color c, int x = 1)
         {
             for (int t = 0; t < 100; t++)
             {
