@@ -17,6 +17,9 @@ namespace AForge.Video.DirectShow
         private int framesReceived;
         private Thread thread = null;
         private ManualResetEvent stopEvent = null;
+        // The deck's draw thread and the window's thread both start the source: the worker is
+        // started before other threads see it (Mono crashes joining a thread not yet started).
+        private readonly object sync = new object();
 
         public event NewFrameEventHandler NewFrame;
 
@@ -42,28 +45,34 @@ namespace AForge.Video.DirectShow
         {
             get
             {
-                if (thread != null)
+                lock (sync)
                 {
-                    if (thread.Join(0) == false)
-                        return true;
-                    thread = null;
-                    stopEvent.Close();
-                    stopEvent = null;
+                    if (thread != null)
+                    {
+                        if (thread.Join(0) == false)
+                            return true;
+                        thread = null;
+                        stopEvent.Close();
+                        stopEvent = null;
+                    }
+                    return false;
                 }
-                return false;
             }
         }
 
         public void Start()
         {
-            if (!IsRunning)
+            lock (sync)
             {
-                framesReceived = 0;
-                stopEvent = new ManualResetEvent(false);
-                thread = new Thread(new ThreadStart(WorkerThread));
-                thread.Name = fileName;
-                thread.IsBackground = true;
-                thread.Start();
+                if (!IsRunning)
+                {
+                    framesReceived = 0;
+                    stopEvent = new ManualResetEvent(false);
+                    thread = new Thread(new ThreadStart(WorkerThread));
+                    thread.Name = fileName;
+                    thread.IsBackground = true;
+                    thread.Start();
+                }
             }
         }
 
