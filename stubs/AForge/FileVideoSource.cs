@@ -17,8 +17,9 @@ namespace AForge.Video.DirectShow
         private int framesReceived;
         private Thread thread = null;
         private ManualResetEvent stopEvent = null;
-        // The deck's draw thread and the window's thread both start the source: the worker is
-        // started before other threads see it (Mono crashes joining a thread not yet started).
+        // The deck's draw thread starts the source while the window's thread starts or stops it:
+        // the worker and its stop event change under this lock, so a worker is started before
+        // other threads see it (Mono crashes joining a thread not yet started).
         private readonly object sync = new object();
 
         public event NewFrameEventHandler NewFrame;
@@ -78,18 +79,24 @@ namespace AForge.Video.DirectShow
 
         public void SignalToStop()
         {
-            if (thread != null)
-                stopEvent.Set();
+            lock (sync)
+            {
+                if (thread != null)
+                    stopEvent.Set();
+            }
         }
 
         public void WaitForStop()
         {
-            if (thread != null)
+            lock (sync)
             {
-                thread.Join();
-                thread = null;
-                stopEvent.Close();
-                stopEvent = null;
+                if (thread != null)
+                {
+                    thread.Join();
+                    thread = null;
+                    stopEvent.Close();
+                    stopEvent = null;
+                }
             }
         }
 
