@@ -44,13 +44,18 @@ namespace ALDEREX
 
         /// <summary>
         /// F6 a F12 cambian de pagina (WndProc); las demas son las teclas de un solo caracter de la
-        /// pagina activa, cuyo codigo de tecla es ese caracter.
+        /// pagina activa, cuyo codigo de tecla es ese caracter. Una pagina que no existe (un .tec
+        /// rechazado deja lyrkey vacio) no tiene teclas.
         /// </summary>
         private bool EsTeclaDePagina(Keys tecla)
         {
             if (tecla >= Keys.F6 && tecla <= Keys.F12)
             {
-                return true;
+                return tecla - Keys.F6 < VariablesGlobal.lyrkey.Count;
+            }
+            if (VariablesGlobal.NumeroFs >= VariablesGlobal.lyrkey.Count)
+            {
+                return false;
             }
             foreach (LayerTeclado t in VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado)
             {
@@ -121,6 +126,11 @@ namespace ALDEREX
         private bool TeclaTomada = false;
 
         /// <summary>
+        /// true cuando la ultima tecla que llego a Main_Form_KeyDown traia Alt.
+        /// </summary>
+        private bool TeclaConAlt = false;
+
+        /// <summary>
         /// Sin hot keys las teclas de la pagina llegan aqui (KeyPreview) cuando la ventana principal
         /// tiene el foco: van a WndProc como el WM_HOTKEY que mandaria Windows y, como una hot key,
         /// no siguen a Main_Form_KeyPress ni al menu. Las demas: la c despues de oprimir una memoria
@@ -131,6 +141,7 @@ namespace ALDEREX
         private void Main_Form_KeyDown(object sender, KeyEventArgs e)
         {
             TeclaTomada = false;
+            TeclaConAlt = e.Alt;
             if (!HotKeysActivas && VariablesGlobal.banderaActivarTeclado && e.Modifiers == Keys.None && EsTeclaDePagina(e.KeyCode))
             {
                 Message m = Message.Create(this.Handle, 0x312, IntPtr.Zero, (IntPtr)((int)e.KeyCode << 16));
@@ -173,13 +184,13 @@ namespace ALDEREX
         }
 
         /// <summary>
-        /// Mono toma una letra sola como mnemonico del menu (Windows pide Alt): la A de una pagina
-        /// abria Archivo y la S siguiente ejecutaba Salir. Una tecla que tomo Main_Form_KeyDown no
-        /// llega al menu.
+        /// Mono toma una letra sola como mnemonico del menu (Windows pide Alt): la A abria Archivo
+        /// y la S siguiente ejecutaba Salir. Una letra llega al menu solo con Alt, y una tecla que
+        /// tomo Main_Form_KeyDown no llega.
         /// </summary>
         protected override bool ProcessDialogChar(char charCode)
         {
-            return TeclaTomada || base.ProcessDialogChar(charCode);
+            return TeclaTomada || (TeclaConAlt && base.ProcessDialogChar(charCode));
         }
     }
 }

@@ -12,6 +12,17 @@ namespace ALDEREX.Tests
     // saved and loaded as .tec, run from the main window's key events (no user32 under Mono).
     public class CueKeyboardTests
     {
+        // A main window that counts the letters handed on to its menus' letters.
+        class Mnemonicos : Main_Form
+        {
+            public int Letras;
+            protected override bool ProcessMnemonic(char charCode)
+            {
+                Letras++;
+                return base.ProcessMnemonic(charCode);
+            }
+        }
+
         const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
 
         static T Campo<T>(object o, string nombre)
@@ -214,6 +225,34 @@ namespace ALDEREX.Tests
             Pump();
             Assert.Equal(2, VariablesGlobal.No_Boton);
             Assert.True(tres.SuppressKeyPress);             // like a hot key: not also a brightness step
+
+            // A letter reaches the menus' letters (ProcessMnemonic) only with Alt, with a page on
+            // (Shift+A is no page key) or off.
+            var menus = new Mnemonicos();
+            Func<Keys, int, char, bool> letra = (tecla, msg, c) =>
+            {
+                menus.Letras = 0;
+                Llamar(menus, "OnKeyDown", new KeyEventArgs(tecla));
+                Message m = Message.Create(menus.Handle, msg, (IntPtr)c, IntPtr.Zero);
+                menus.PreProcessMessage(ref m);
+                return menus.Letras > 0;
+            };
+            Assert.False(letra(Keys.A | Keys.Shift, 0x102, 'A'));
+            Llamar(f, "BtnActivar_Click", f.BtnActivar, EventArgs.Empty);
+            Assert.False(letra(Keys.S, 0x102, 's'));
+            Assert.True(letra(Keys.A | Keys.Alt, 0x106, 'a'));   // WM_SYSCHAR
+
+            // A refused .tec leaves no page: no key is a page key, until a good one is loaded.
+            string texto = Path.ChangeExtension(ruta, ".txt.tec");
+            File.WriteAllText(texto, "no es un teclado");
+            MatrixLibraryTests.Dialogos(texto, () => Assert.Throws<EndOfStreamException>(() => clic("BtnCargar")));
+            Assert.Empty(VariablesGlobal.lyrkey);
+            Llamar(f, "BtnActivar_Click", f.BtnActivar, EventArgs.Empty);
+            Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.A));
+            Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.F7));
+            MatrixLibraryTests.Dialogos(ruta, () => clic("BtnCargar"));
+            Assert.Equal(2, VariablesGlobal.lyrkey[0].lyrteclado.Count);
+            File.Delete(texto);
             File.Delete(ruta);
         }
     }
