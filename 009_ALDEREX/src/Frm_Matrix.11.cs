@@ -369,11 +369,12 @@ namespace ALDEREX
             }
             else
             {
-                // After removal the list is saved, then selection jumps to index 0. If the list
-                // becomes empty, that SelectedIndex = 0 throws ArgumentOutOfRangeException.
+                // After removal the list is saved, then selection jumps to index 0. A list left
+                // empty keeps no selection, and the label is cleared.
                 Sel_User.Items.RemoveAt(Sel_User.SelectedIndex);
                 SalvaUser(nombre_carpeta, nombre_archivo, ref Sel_User);
-                Sel_User.SelectedIndex = 0;
+                if (Sel_User.Items.Count > 0)
+                    Sel_User.SelectedIndex = 0;
                 lblUser.Text = Sel_User.Text;
             }
         }
