@@ -379,6 +379,75 @@ namespace ALDEREX
             }
         }
 
+        /// <summary>
+        /// Choosing an entry of a user list (or Btn_LoadLibUser) loads it through loadUser, ready
+        /// to paste or place. The lists hold the names Abrir records, without extension, of files
+        /// in the user folders; the list used follows the editor's mode.
+        /// </summary>
+        private void Sel_User_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (!varRobotic.flagIsRobotic)
+                loadUser(carpeta_archivo("UserLibXRC", Sel_LibraryUser.Text + ".xlib"));
+            else
+                loadUser(carpeta_archivo("UserRobXRC", Sel_RoboticUser.Text + ".xob"));
+        }
+
+        /// <summary>
+        /// Choosing an entry of a factory list (or Btn_Load) loads that file of RoboticaXRC beside
+        /// the program. Entry 0 of Sel_LibraryFact, "Ninguna", loads nothing.
+        /// </summary>
+        private void Sel_Fact_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SelectLibraryFactory = Sel_LibraryFact.SelectedIndex;
+            if (varRobotic.flagIsRobotic)
+                loadUser(Path.Combine(Path.GetFullPath(Application.StartupPath), "RoboticaXRC", Sel_RoboticFact.Text));
+            else if (SelectLibraryFactory > 0)
+                loadUser(Path.Combine(Path.GetFullPath(Application.StartupPath), "RoboticaXRC", Sel_LibraryFact.Text));
+        }
+
+        /// <summary>
+        /// Adds the library last opened with Abrir to the user list of the editor's mode. This
+        /// and the two buttons below save the list with SalvaUser, so LeerUser finds it when the
+        /// editor opens again.
+        /// </summary>
+        private void Btn_Guardar_Click(object sender, EventArgs e)
+        {
+            if (FileNameLibraryUser == null)
+                return;
+            if (!varRobotic.flagIsRobotic)
+            {
+                Sel_LibraryUser.Items.Add(FileNameLibraryUser);
+                SalvaUser("UserLibXRC", "RCLib.xcfr", ref Sel_LibraryUser);
+            }
+            else
+            {
+                Sel_RoboticUser.Items.Add(FileNameRoboticUser);
+                SalvaUser("UserRobXRC", "RCRob.xcfb", ref Sel_RoboticUser);
+            }
+        }
+
+        private void Btn_BorraUno_Click(object sender, EventArgs e)
+        {
+            if (!varRobotic.flagIsRobotic)
+                borraUno("UserLibXRC", "RCLib.xcfr", ref Sel_LibraryUser, ref Lbl_LibraryUser);
+            else
+                borraUno("UserRobXRC", "RCRob.xcfb", ref Sel_RoboticUser, ref lblRoboticUser);
+        }
+
+        private void Btn_ClearAll_Click(object sender, EventArgs e)
+        {
+            if (!varRobotic.flagIsRobotic)
+            {
+                ClearListaLibrerias(ref Sel_LibraryUser);
+                SalvaUser("UserLibXRC", "RCLib.xcfr", ref Sel_LibraryUser);
+            }
+            else
+            {
+                ClearListaLibrerias(ref Sel_RoboticUser);
+                SalvaUser("UserRobXRC", "RCRob.xcfb", ref Sel_RoboticUser);
+            }
+        }
+
         private void AdjustZoom(float _amount)
         {
             // Zoom is clamped to the range 0.05 to 100. The view is then recentered on the

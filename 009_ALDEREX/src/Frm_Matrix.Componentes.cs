@@ -127,6 +127,11 @@ namespace ALDEREX
             this.lblOUT = new System.Windows.Forms.Label();
             this.lblNoPix = new System.Windows.Forms.Label();
             this.lblPixTot = new System.Windows.Forms.Label();
+            this.Btn_Guardar = new System.Windows.Forms.Button();
+            this.Btn_BorraUno = new System.Windows.Forms.Button();
+            this.Btn_ClearAll = new System.Windows.Forms.Button();
+            this.Btn_LoadLibUser = new System.Windows.Forms.Button();
+            this.Btn_Load = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.grptest = new System.Windows.Forms.GroupBox();
             this.Btn_Test = new System.Windows.Forms.Button();
@@ -1013,10 +1018,15 @@ namespace ALDEREX
             this.groupBox1.Controls.Add(this.lblOUT);
             this.groupBox1.Controls.Add(this.lblNoPix);
             this.groupBox1.Controls.Add(this.lblPixTot);
+            this.groupBox1.Controls.Add(this.Btn_Guardar);
+            this.groupBox1.Controls.Add(this.Btn_BorraUno);
+            this.groupBox1.Controls.Add(this.Btn_ClearAll);
+            this.groupBox1.Controls.Add(this.Btn_LoadLibUser);
+            this.groupBox1.Controls.Add(this.Btn_Load);
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox1.Location = new System.Drawing.Point(1101, 57);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(260, 250);
+            this.groupBox1.Size = new System.Drawing.Size(260, 312);
             this.groupBox1.Text = "Librerias";
             // 
             // Lbl_FactoryLibrary
@@ -1035,6 +1045,7 @@ namespace ALDEREX
             this.Sel_LibraryFact.Location = new System.Drawing.Point(8, 34);
             this.Sel_LibraryFact.Name = "Sel_LibraryFact";
             this.Sel_LibraryFact.Size = new System.Drawing.Size(240, 21);
+            this.Sel_LibraryFact.SelectionChangeCommitted += new System.EventHandler(this.Sel_Fact_SelectionChangeCommitted);
             // 
             // Lbl_LibraryUser
             // 
@@ -1050,6 +1061,7 @@ namespace ALDEREX
             this.Sel_LibraryUser.Location = new System.Drawing.Point(8, 76);
             this.Sel_LibraryUser.Name = "Sel_LibraryUser";
             this.Sel_LibraryUser.Size = new System.Drawing.Size(240, 21);
+            this.Sel_LibraryUser.SelectionChangeCommitted += new System.EventHandler(this.Sel_User_SelectionChangeCommitted);
             // 
             // lblRoboticFact
             // 
@@ -1065,6 +1077,7 @@ namespace ALDEREX
             this.Sel_RoboticFact.Location = new System.Drawing.Point(8, 118);
             this.Sel_RoboticFact.Name = "Sel_RoboticFact";
             this.Sel_RoboticFact.Size = new System.Drawing.Size(240, 21);
+            this.Sel_RoboticFact.SelectionChangeCommitted += new System.EventHandler(this.Sel_Fact_SelectionChangeCommitted);
             // 
             // lblRoboticUser
             // 
@@ -1080,6 +1093,7 @@ namespace ALDEREX
             this.Sel_RoboticUser.Location = new System.Drawing.Point(8, 160);
             this.Sel_RoboticUser.Name = "Sel_RoboticUser";
             this.Sel_RoboticUser.Size = new System.Drawing.Size(240, 21);
+            this.Sel_RoboticUser.SelectionChangeCommitted += new System.EventHandler(this.Sel_User_SelectionChangeCommitted);
             // 
             // lblQEs
             // 
@@ -1121,11 +1135,51 @@ namespace ALDEREX
             this.lblPixTot.Size = new System.Drawing.Size(230, 15);
             this.lblPixTot.Text = "";
             // 
+            // Btn_Guardar
+            // 
+            this.Btn_Guardar.Location = new System.Drawing.Point(8, 244);
+            this.Btn_Guardar.Name = "Btn_Guardar";
+            this.Btn_Guardar.Size = new System.Drawing.Size(78, 28);
+            this.Btn_Guardar.Text = "Guardar";
+            this.Btn_Guardar.Click += new System.EventHandler(this.Btn_Guardar_Click);
+            // 
+            // Btn_BorraUno
+            // 
+            this.Btn_BorraUno.Location = new System.Drawing.Point(91, 244);
+            this.Btn_BorraUno.Name = "Btn_BorraUno";
+            this.Btn_BorraUno.Size = new System.Drawing.Size(78, 28);
+            this.Btn_BorraUno.Text = "Borrar";
+            this.Btn_BorraUno.Click += new System.EventHandler(this.Btn_BorraUno_Click);
+            // 
+            // Btn_ClearAll
+            // 
+            this.Btn_ClearAll.Location = new System.Drawing.Point(174, 244);
+            this.Btn_ClearAll.Name = "Btn_ClearAll";
+            this.Btn_ClearAll.Size = new System.Drawing.Size(78, 28);
+            this.Btn_ClearAll.Text = "Borrar todo";
+            this.Btn_ClearAll.Click += new System.EventHandler(this.Btn_ClearAll_Click);
+            // 
+            // Btn_LoadLibUser
+            // 
+            this.Btn_LoadLibUser.Location = new System.Drawing.Point(8, 276);
+            this.Btn_LoadLibUser.Name = "Btn_LoadLibUser";
+            this.Btn_LoadLibUser.Size = new System.Drawing.Size(120, 28);
+            this.Btn_LoadLibUser.Text = "Cargar usuario";
+            this.Btn_LoadLibUser.Click += new System.EventHandler(this.Sel_User_SelectionChangeCommitted);
+            // 
+            // Btn_Load
+            // 
+            this.Btn_Load.Location = new System.Drawing.Point(132, 276);
+            this.Btn_Load.Name = "Btn_Load";
+            this.Btn_Load.Size = new System.Drawing.Size(120, 28);
+            this.Btn_Load.Text = "Cargar fábrica";
+            this.Btn_Load.Click += new System.EventHandler(this.Sel_Fact_SelectionChangeCommitted);
+            // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.grptest);
             this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox2.Location = new System.Drawing.Point(1101, 312);
+            this.groupBox2.Location = new System.Drawing.Point(1101, 374);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(260, 232);
             this.groupBox2.Text = "Prueba";
@@ -1269,7 +1323,7 @@ namespace ALDEREX
             this.grpRejilla.Controls.Add(this.SelRejX);
             this.grpRejilla.Controls.Add(this.SelRejY);
             this.grpRejilla.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.grpRejilla.Location = new System.Drawing.Point(1101, 549);
+            this.grpRejilla.Location = new System.Drawing.Point(1101, 611);
             this.grpRejilla.Name = "grpRejilla";
             this.grpRejilla.Size = new System.Drawing.Size(260, 50);
             this.grpRejilla.Text = "Rejilla";
