@@ -110,5 +110,91 @@ namespace ALDEREX.Tests
                 File.Delete(corta);
             }
         }
+
+        // J33: the "Librerias" user list of pixel libraries. Guardar adds the library last opened
+        // with Abrir, choosing an entry loads it for the next click, Borrar and Borrar todo remove
+        // entries; the list lives in UserLibXRC/RCLib.xcfr and comes back when the editor reopens.
+        [Fact]
+        public void OpenedLibrariesKeptInTheUserListLoadDeleteAndClear()
+        {
+            VariablesGlobal.No_Pixeles_X = 16;
+            VariablesGlobal.No_Pixeles_Y = 8;
+            VariablesGlobal.ConfigMODE.Clear();
+            for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++)
+                VariablesGlobal.AgregaConfigMODE(i);
+            Frm_Matrix editor = Frm_Matrix.frm_matrix;
+            var campos = BindingFlags.NonPublic | BindingFlags.Instance;
+            Action<string> clic = b => ((Button)typeof(Frm_Matrix).GetField(b, campos | BindingFlags.Public).GetValue(editor)).PerformClick();
+            Func<string[]> lista = () => { var l = new List<string>(); foreach (object o in editor.Sel_LibraryUser.Items) l.Add((string)o); return l.ToArray(); };
+            Action<int> elegir = n =>                             // the user picks entry n
+            {
+                editor.Sel_LibraryUser.SelectedIndex = n;
+                Assert.Empty(Dialogos("", () => typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", campos).Invoke(editor.Sel_LibraryUser, new object[] { EventArgs.Empty })));
+            };
+            Action<Action> abierto = paso =>                      // one opening of the editor
+            {
+                Exception fallo = null;
+                var tm = new System.Windows.Forms.Timer { Interval = 100 };
+                tm.Tick += (s, e) => { tm.Stop(); try { paso(); } catch (Exception x) { fallo = x; } editor.Close(); };
+                tm.Start();
+                editor.ShowDialog();
+                if (fallo != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fallo).Throw();
+            };
+            string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "UserLibXRC");
+            string archivo = Path.Combine(carpeta, "RCLib.xcfr");
+            byte[] previo = File.Exists(archivo) ? File.ReadAllBytes(archivo) : null;
+            string uno = "lib_" + Guid.NewGuid().ToString("N"), dos = "lib_" + Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory(carpeta);
+            for (int n = 1; n <= 2; n++)                          // n pixels from (0,0) along the first row
+            {
+                var b = new byte[102 + 8 * n];
+                System.Text.Encoding.ASCII.GetBytes("ROSOX Ver 8.00 ").CopyTo(b, 0);
+                b[101] = (byte)n;
+                for (int j = 0; j < n; j++) { b[102 + 8 * j] = 1; b[104 + 8 * j] = (byte)j; }
+                File.WriteAllBytes(Path.Combine(carpeta, (n == 1 ? uno : dos) + ".xlib"), b);
+            }
+            try
+            {
+                File.Delete(archivo);
+                abierto(() =>
+                {
+                    foreach (string nombre in new[] { uno, dos })
+                    {
+                        Assert.Empty(Dialogos(Path.Combine(carpeta, nombre + ".xlib"), () => Clic(editor, "toolAbrir")));
+                        clic("Btn_Guardar");
+                    }
+                });
+                abierto(() =>
+                {
+                    Assert.Equal(new[] { uno, dos }, lista());
+                    elegir(0);                                    // the one-pixel library, opened before the other
+                    VariablesGlobal.MatrizPixeles.Clear();
+                    var izquierdo = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                    editor.mousedown(null, izquierdo, new Point(5, 3));
+                    editor.Mouseup(izquierdo, new Point(5, 3), new Point(5, 3));
+                    Assert.Single(VariablesGlobal.MatrizPixeles);
+                    Assert.Equal(new Point(5, 3), new Point(VariablesGlobal.MatrizPixeles[0].X, VariablesGlobal.MatrizPixeles[0].Y));
+                    clic("Btn_BorraUno");
+                });
+                abierto(() =>
+                {
+                    Assert.Equal(new[] { dos }, lista());
+                    elegir(0);
+                    clic("Btn_BorraUno");                         // the last entry
+                    Assert.Empty(lista());
+                    clic("Btn_Guardar");                          // the last opened library again
+                    Assert.Equal(new[] { dos }, lista());
+                });
+                abierto(() => { Assert.Equal(new[] { dos }, lista()); clic("Btn_ClearAll"); });
+                abierto(() => Assert.Empty(lista()));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(carpeta, uno + ".xlib"));
+                File.Delete(Path.Combine(carpeta, dos + ".xlib"));
+                File.Delete(archivo);
+                if (previo != null) File.WriteAllBytes(archivo, previo);
+            }
+        }
     }
 }
