@@ -369,12 +369,82 @@ namespace ALDEREX
             }
             else
             {
-                // After removal the list is saved, then selection jumps to index 0. If the list
-                // becomes empty, that SelectedIndex = 0 throws ArgumentOutOfRangeException.
+                // After removal the list is saved, then selection jumps to index 0. A list left
+                // empty keeps no selection, and the label is cleared.
                 Sel_User.Items.RemoveAt(Sel_User.SelectedIndex);
                 SalvaUser(nombre_carpeta, nombre_archivo, ref Sel_User);
-                Sel_User.SelectedIndex = 0;
+                if (Sel_User.Items.Count > 0)
+                    Sel_User.SelectedIndex = 0;
                 lblUser.Text = Sel_User.Text;
+            }
+        }
+
+        /// <summary>
+        /// Choosing an entry of a user list (or Btn_LoadLibUser) loads it through loadUser, ready
+        /// to paste or place. The lists hold the names Abrir records, without extension, of files
+        /// in the user folders; the list used follows the editor's mode.
+        /// </summary>
+        private void Sel_User_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (!varRobotic.flagIsRobotic)
+                loadUser(carpeta_archivo("UserLibXRC", Sel_LibraryUser.Text + ".xlib"));
+            else
+                loadUser(carpeta_archivo("UserRobXRC", Sel_RoboticUser.Text + ".xob"));
+        }
+
+        /// <summary>
+        /// Choosing an entry of a factory list (or Btn_Load) loads that file of RoboticaXRC beside
+        /// the program. Entry 0 of Sel_LibraryFact, "Ninguna", loads nothing.
+        /// </summary>
+        private void Sel_Fact_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SelectLibraryFactory = Sel_LibraryFact.SelectedIndex;
+            if (varRobotic.flagIsRobotic)
+                loadUser(Path.Combine(Path.GetFullPath(Application.StartupPath), "RoboticaXRC", Sel_RoboticFact.Text));
+            else if (SelectLibraryFactory > 0)
+                loadUser(Path.Combine(Path.GetFullPath(Application.StartupPath), "RoboticaXRC", Sel_LibraryFact.Text));
+        }
+
+        /// <summary>
+        /// Adds the library last opened with Abrir to the user list of the editor's mode. This
+        /// and the two buttons below save the list with SalvaUser, so LeerUser finds it when the
+        /// editor opens again.
+        /// </summary>
+        private void Btn_Guardar_Click(object sender, EventArgs e)
+        {
+            if (FileNameLibraryUser == null)
+                return;
+            if (!varRobotic.flagIsRobotic)
+            {
+                Sel_LibraryUser.Items.Add(FileNameLibraryUser);
+                SalvaUser("UserLibXRC", "RCLib.xcfr", ref Sel_LibraryUser);
+            }
+            else
+            {
+                Sel_RoboticUser.Items.Add(FileNameRoboticUser);
+                SalvaUser("UserRobXRC", "RCRob.xcfb", ref Sel_RoboticUser);
+            }
+        }
+
+        private void Btn_BorraUno_Click(object sender, EventArgs e)
+        {
+            if (!varRobotic.flagIsRobotic)
+                borraUno("UserLibXRC", "RCLib.xcfr", ref Sel_LibraryUser, ref Lbl_LibraryUser);
+            else
+                borraUno("UserRobXRC", "RCRob.xcfb", ref Sel_RoboticUser, ref lblRoboticUser);
+        }
+
+        private void Btn_ClearAll_Click(object sender, EventArgs e)
+        {
+            if (!varRobotic.flagIsRobotic)
+            {
+                ClearListaLibrerias(ref Sel_LibraryUser);
+                SalvaUser("UserLibXRC", "RCLib.xcfr", ref Sel_LibraryUser);
+            }
+            else
+            {
+                ClearListaLibrerias(ref Sel_RoboticUser);
+                SalvaUser("UserRobXRC", "RCRob.xcfb", ref Sel_RoboticUser);
             }
         }
 
