@@ -364,6 +364,62 @@ namespace ALDEREX
             }
         }
 
+        /// <summary>
+        /// A tab the user picks on deck 1 (a click on the tab strip, or its keys) makes its layer
+        /// the selected one and loads that layer into the panels, as a pass of the Recupera_Layers
+        /// loops does. It runs on the strip's mouse and key events, after the strip has changed
+        /// tab, and not on its selection events: the rebuilds select tabs too (and Mono's
+        /// TabPages.Clear selects one per page it removes), and they keep their own selection.
+        /// </summary>
+        private void Control_Efectos_Elegir(object sender, EventArgs e)
+        {
+            int n = Control_Efectos.SelectedIndex;
+            List<LayerDatos> capas = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser;
+            if (n < 0 || n >= capas.Count || n == VariablesGlobal.No_Layer_Selected) return;
+            VariablesGlobal.No_Layer_Selected = VariablesGlobal.MtcsTrabajo.pantalla1.No_Layer_Selected = n;
+            LayerDatos capa = capas[n];
+            btnEff1.Text = capa.TypeEffect.ToString();
+            for (int i = 0; i < SliderA.Length; i++) EliminaSliders(i);   // as the effect list does
+            Carga_DatosLayers(capa.TypeEffect);
+            Frm_Efecto.FrmEfecto.RefreshValue_EfectRepeat();
+            Frm_Efecto.FrmEfecto.RefreshSlidersEfectosMap();
+            if (capa.Flag_Auto_Manual && capa.Flag_CentrarGiroAnguloMap) Frm_Efecto.FrmEfecto.RefreshAutoEfectosMap();
+            Frm_Efecto.FrmEfecto.moverslidSizeX1Map();
+            Frm_Efecto.FrmEfecto.moverslidSizeY1Map();
+            Fader_Speed.Value = capa.Fader_Speed;
+            Fader_Brillo1.Value = capa.FaderBrillo;
+            Refresh_VerMezcla();
+            Btn_ActiveAudio.BackColor = capa.Flag_AudioLayer ? ColorActive : ColorInActive;
+            Frm_Map.Frm_Mapeo.RefrescaParametrosMapA();
+            PaletaColor1.Invalidate();
+        }
+
+        /// <summary>
+        /// The same for deck 2, with pantalla2, No_Layer_Selected2 and the B forms.
+        /// </summary>
+        private void Control_Efectos2_Elegir(object sender, EventArgs e)
+        {
+            int n = Control_Efectos2.SelectedIndex;
+            List<LayerDatos> capas = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser;
+            if (n < 0 || n >= capas.Count || n == VariablesGlobal.No_Layer_Selected2) return;
+            VariablesGlobal.No_Layer_Selected2 = VariablesGlobal.MtcsTrabajo.pantalla2.No_Layer_Selected = n;
+            LayerDatos capa = capas[n];
+            btnEff2.Text = capa.TypeEffect.ToString();
+            for (int i = 0; i < SliderB.Length; i++) EliminaSlidersB(i);
+            Carga_DatosLayersB(capa.TypeEffect);
+            Frm_EfectoB.FrmEfectoB.RefreshValue_EfectRepeatB();
+            Frm_EfectoB.FrmEfectoB.RefreshSlidersEfectosMapB();
+            if (capa.Flag_Auto_Manual && capa.Flag_CentrarGiroAnguloMap) Frm_EfectoB.FrmEfectoB.RefreshAutoEfectosMapB();
+            Frm_EfectoB.FrmEfectoB.moverslidSizeX2Map();
+            Frm_EfectoB.FrmEfectoB.moverslidSizeY2Map();
+            Fader_Speed2.Value = capa.Fader_Speed;
+            Fader_Brillo2.Value = capa.FaderBrillo;
+            Refresh_VerMezclaB();
+            Btn_ActiveAudioB.BackColor = capa.Flag_AudioLayer ? ColorActive : ColorInActive;
+            Frm_Map2.Frm_Mapeo2.RefrescaParametrosMapB();
+            PaletaColor2.Invalidate();
+        }
+
         public static int No_Btn_OLd = 0;
         public static int No_Btn_OLd2 = 0;
 

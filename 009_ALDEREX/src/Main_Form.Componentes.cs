@@ -915,6 +915,8 @@ namespace ALDEREX
             this.Control_Efectos.Name = "Control_Efectos";
             this.Control_Efectos.Size = new System.Drawing.Size(638, 300);
             this.Control_Efectos.TabIndex = 19;
+            this.Control_Efectos.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Control_Efectos_Elegir);
+            this.Control_Efectos.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_Efectos_Elegir);
             // 
             // Panel_Edit_Efect
             // 
@@ -1619,6 +1621,8 @@ namespace ALDEREX
             this.Control_Efectos2.Name = "Control_Efectos2";
             this.Control_Efectos2.Size = new System.Drawing.Size(638, 300);
             this.Control_Efectos2.TabIndex = 74;
+            this.Control_Efectos2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Control_Efectos2_Elegir);
+            this.Control_Efectos2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_Efectos2_Elegir);
             // 
             // Panel_Edit_Efect2
             // 

@@ -327,6 +327,81 @@ namespace ALDEREX.Tests
             Assert.NotSame(segunda, capas2[0]);
         }
 
+        // A click at the middle of a deck's layer tab, as the tab strip's mouse handler takes it.
+        static void ClicPestana(TabControl t, int i)
+        {
+            Rectangle r = t.GetTabRect(i);
+            typeof(Control).GetMethod("OnMouseDown", Privado).Invoke(t, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
+        }
+
+        // On each deck, a memory of three layers (Rain, then Nuevo: Plasma, then Nuevo: Fuego): the
+        // tab clicked is the layer that the effect list, the blend, the brightness and Borrar act
+        // on; recalling the memory and copying it still show its layers.
+        [Fact]
+        public void ClickedLayerTabIsTheLayerEditedAndDeleted()
+        {
+            Main_Form f = Decks();
+            Func<string, object> campo = n => f.GetType().GetField(n, BindingFlags.Public | Privado).GetValue(f);
+            foreach (int lado in new[] { 1, 2 })
+            {
+                bool uno = lado == 1;
+                FrmDisplay deck = uno ? VariablesGlobal.MtcsTrabajo.pantalla1 : VariablesGlobal.MtcsTrabajo.pantalla2;
+                Action<int> oprimir = uno ? (Action<int>)f.OprimirBoton1 : f.OprimirBoton2;
+                Func<int> seleccionada = () => uno ? VariablesGlobal.No_Layer_Selected : VariablesGlobal.No_Layer_Selected2;
+                TabControl tabs = uno ? f.Control_Efectos : f.Control_Efectos2;
+                ComboBox efecto = (ComboBox)campo("comboEffect" + lado), blend = uno ? f.Cmd_BlendEfect : f.Cmd_BlendEfectB;
+                DeslizableBrillo brillo = (DeslizableBrillo)campo("Fader_Brillo" + lado);
+                Func<string[]> nombres = () => tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+                Assert.NotEqual(IntPtr.Zero, tabs.Handle);     // the shown window's tabs have a handle, so places to click
+
+                oprimir(8);
+                efecto.SelectedIndex = (int)Numerador.Effect_Type.Rain;
+                Clic(uno ? f.Btn_New_Layer : f.Btn_New_Layer2);
+                efecto.SelectedIndex = (int)Numerador.Effect_Type.Plasma;
+                Clic(uno ? f.Btn_New_Layer : f.Btn_New_Layer2);
+                efecto.SelectedIndex = (int)Numerador.Effect_Type.Fuego;
+                List<LayerDatos> capas = deck.lstBtns[8].lyrUser;
+                Assert.Equal(new[] { "Rain", "Plasma", "Fuego" }, nombres());
+                LayerDatos plasma = capas[1], fuego = capas[2];
+                var blends = capas.Select(c => c.TypeBlend).ToArray();
+                var brillos = capas.Select(c => c.FaderBrillo).ToArray();
+
+                ClicPestana(tabs, 0);
+                Assert.Equal(0, seleccionada());
+                Assert.Equal(0, deck.No_Layer_Selected);
+                efecto.SelectedIndex = (int)Numerador.Effect_Type.Lineas;
+                blend.SelectedIndex = (int)Numerador.MixEfectType.Resta;
+                brillo.Value = 77;
+                brillo.OnScroll();
+                Assert.Equal(new[] { Numerador.Effect_Type.Lineas, Numerador.Effect_Type.Plasma, Numerador.Effect_Type.Fuego }, capas.Select(c => c.TypeEffect).ToArray());
+                Assert.Equal(new[] { Numerador.MixEfectType.Resta, blends[1], blends[2] }, capas.Select(c => c.TypeBlend).ToArray());
+                Assert.Equal(new byte[] { 77, brillos[1], brillos[2] }, capas.Select(c => c.FaderBrillo).ToArray());
+                Assert.Equal(new[] { "Lineas", "Plasma", "Fuego" }, nombres());
+                LayerDatos lineas = capas[0];
+                Assert.Same(plasma, capas[1]);
+
+                ClicPestana(tabs, 1);                            // Borrar on the middle tab
+                Assert.Equal(1, seleccionada());
+                Clic(uno ? f.Btn_Borra_Layer : f.Btn_Borra_Layer2);
+                Assert.Equal(new[] { lineas, fuego }, capas);
+                Assert.Equal(new[] { "Lineas", "Fuego" }, nombres());
+
+                oprimir(0);                                      // recalled: the last tab and layer
+                oprimir(8);
+                Assert.Equal(new[] { "Lineas", "Fuego" }, nombres());
+                Assert.Equal(1, tabs.SelectedIndex);
+                Assert.Equal(1, seleccionada());
+                Assert.Equal(new[] { lineas, fuego }, capas);
+
+                if (uno) f.Flag_KeyC = true; else f.Flag_KeyC2 = true;   // "c", then memory 10
+                oprimir(9);
+                Assert.Equal(new[] { "Lineas", "Fuego" }, nombres());
+                Assert.Equal(1, tabs.SelectedIndex);
+                Assert.Equal(new[] { Numerador.Effect_Type.Lineas, Numerador.Effect_Type.Fuego }, deck.lstBtns[9].lyrUser.Select(c => c.TypeEffect).ToArray());
+                Assert.Equal(77, deck.lstBtns[9].lyrUser[0].FaderBrillo);
+            }
+        }
+
         // Text typed in deck 1's box is the running text of its layer, started off the left edge.
         [Fact]
         public void TypedTextRunsOnDeck1()
