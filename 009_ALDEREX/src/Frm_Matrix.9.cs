@@ -540,8 +540,8 @@ namespace ALDEREX
 							// A robotic library is accepted only if the decrypted version text
 							// contains "8.1". Any exception raised while parsing or decrypting
 							// goes to the catch block, which shows the version 8.1 message.
-							string VersionCriptografica = Criptografia.Decrypt(VariablesGlobal.Version, "8.1", "PASSWORD_PLACEHOLDER", "MD5", 2,
-								"SALT_PLACEHOLDER", 256);
+							string VersionCriptografica = Criptografia.Decrypt(VariablesGlobal.Version, "8.1", "SALT_PLACEHOLDER", "MD5", 2,
+								"INIT_VECTOR_PLACEHOLDER", 256);
 
 							if(!VersionCriptografica.Contains("8.1"))
 							{

@@ -97,7 +97,7 @@ namespace ALDEREX
         /// initializer fails and every later access to any member of this class throws
         /// TypeInitializationException.
         /// </summary>
-        public static string versionRobotica = Criptografia.Encrypt("ROSOX Ver 8.0 Ejemplo Sistemas", "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "MD5", 2, "IV_PLACEHOLDER", 256);
+        public static string versionRobotica = Criptografia.Encrypt("ROSOX Ver 8.1 Ejemplo Sistemas", "8.1", "SALT_PLACEHOLDER", "MD5", 2, "INIT_VECTOR_PLACEHOLDER", 256);
         #endregion
         public static string Version = "";
         /// <summary>

@@ -222,8 +222,8 @@ namespace ALDEREX.Tests
             // The version the file starts with is versionRobotica; it decrypts with the parameters
             // it was encrypted with (VariablesGlobal.6.cs).
             Assert.Equal(VariablesGlobal.versionRobotica, VariablesGlobal.Version);
-            Assert.Equal("ROSOX Ver 8.0 Ejemplo Sistemas",
-                Criptografia.Decrypt(VariablesGlobal.Version, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "MD5", 2, "IV_PLACEHOLDER", 256));
+            Assert.Equal("ROSOX Ver 8.1 Ejemplo Sistemas",
+                Criptografia.Decrypt(VariablesGlobal.Version, "8.1", "SALT_PLACEHOLDER", "MD5", 2, "INIT_VECTOR_PLACEHOLDER", 256));
         }
 
         // Guardar in the fixture editor, opened modally as the matrix editor opens it, writes each
