@@ -281,6 +281,8 @@ namespace ALDEREX
                         }
                         Flag_SaveLibrary_Robotica = true;
                         flagButtonRobotic = true;
+                        Flag_RoboticaLoad = true;
+                        drawArea.Flag_RoboticaLoad = true;
                         // The fields are copied out of the single parsed entry before RoboticaEdit
                         // is cleared just below. Reading RoboticaEdit[0] after the Clear would
                         // throw.
