@@ -24,11 +24,12 @@ namespace ALDEREX
 
         /// <summary>
         /// Guarda la direccion elegida (1 a 512) en AsignarDMX de la interfase y salida actuales,
-        /// contada desde 0.
+        /// contada desde 0, y agrega el lugar en Robotica de la robotica que se coloca.
         /// </summary>
         public void SetDireccionDMX()
         {
             VariablesGlobal.AgregaAsignarDMX(VariablesGlobal.No_Interface, Frm_Matrix.No_Out);
+            VariablesGlobal.AgregaRobot(VariablesGlobal.No_Interface, Frm_Matrix.No_Out, VariablesGlobal.No_Robotica);
             int indice = VariablesGlobal.ObtieneIndiceAsignarDMX(VariablesGlobal.No_Interface, Frm_Matrix.No_Out);
             VariablesGlobal.AsignarDMX[indice].DireccionDMX = (int)Sel_AdressDMX_Init.Value - 1;
         }
