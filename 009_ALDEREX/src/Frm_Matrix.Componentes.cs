@@ -535,6 +535,7 @@ namespace ALDEREX
             this.Btn_PixelRobot.Name = "Btn_PixelRobot";
             this.Btn_PixelRobot.Size = new System.Drawing.Size(78, 28);
             this.Btn_PixelRobot.Text = "Pixel Rob.";
+            this.Btn_PixelRobot.Click += new System.EventHandler(this.Btn_PixelRobot_Click);
             // 
             // Grupopixtotal
             // 

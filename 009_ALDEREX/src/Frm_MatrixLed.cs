@@ -332,6 +332,17 @@ namespace ALDEREX
 			} //	Confirmacion == DialogResult.Yes
 		} //	HacerLibRObot
 		
+		// Pixel Rob. switches the LED fixture mode (FlagPixelRob) on and off, with the image
+		// HacerLibRObot gives each state.
+		private void Btn_PixelRobot_Click(object sender, EventArgs e)
+		{
+			FlagPixelRob = !FlagPixelRob;
+			if (FlagPixelRob)
+				Btn_PixelRobot.BackgroundImage = imageListMatrix.Images[1];
+			else
+				Btn_PixelRobot.BackgroundImage = imageListMatrix.Images[0];
+		}
+
 		// ---------------------------------------------------------
 		private void cbEsLed_CheckedChanged(object sender, EventArgs e)
 		{
