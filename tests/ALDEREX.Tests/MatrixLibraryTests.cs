@@ -14,7 +14,7 @@ namespace ALDEREX.Tests
     // buffer after checking its 15-byte header.
     public class MatrixLibraryTests
     {
-        static void Clic(Frm_Matrix editor, string boton)
+        internal static void Clic(Frm_Matrix editor, string boton)
         {
             ((ToolStripButton)typeof(Frm_Matrix).GetField(boton, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).PerformClick();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -154,6 +155,65 @@ namespace ALDEREX.Tests
             // frame 1: pan, tilt, dimmer, R, G, B of head 1, then head 2 (see the circle test)
             Assert.Equal(new byte[] { 254, 127, 255, 255, 0, 0, 127, 0, 255, 255, 0, 0, 0 }, new ArraySegment<byte>(b, 512, 13));
             Assert.Equal(new byte[] { 127, 254, 255, 255, 0, 0, 254, 127, 255, 255, 0, 0 }, new ArraySegment<byte>(b, 1024, 12));
+        }
+
+        static void Pulsar(Form f, string boton)
+        {
+            ((Button)f.GetType().GetField(boton, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+        }
+
+        // J32: a 6-channel fixture saved by the fixture editor's Guardar is accepted by Abrir in
+        // robotic mode; the next click on the grid opens Frm_Address, and Aceptar places the
+        // fixture in Robotica at that cell and DMX address. A cut .xob is refused.
+        [Fact]
+        public void FixtureSavedByTheEditorIsOpenedAndPlacedOnTheGrid()
+        {
+            VariablesGlobal.No_Pixeles_X = 16;
+            VariablesGlobal.No_Pixeles_Y = 8;
+            VariablesGlobal.No_Interface = 0;
+            VariablesGlobal.No_Robotica = 0;
+            VariablesGlobal.ConfigMODE.Clear();
+            for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++)
+                VariablesGlobal.AgregaConfigMODE(i);
+            Frm_Matrix.FlagPixelRob = false;
+            VariablesGlobal.RoboticaEdit.Clear();
+            Botones.boton.Add(new Botones());                    // the entry the editor's FormClosed releases
+            Frm_Matrix editor = Frm_Matrix.frm_matrix;
+            Frm_EditRobot robot = Frm_EditRobot.frmEditRobot;
+            Frm_Address direccion = Frm_Address.frmAddress;
+            EventHandler canales = (s, e) => { foreach (string b in new[] { "Btn_PanTilt", "Btn_Dimmer", "Btn_RGB", "Btn_Guardar" }) Pulsar(robot, b); };
+            EventHandler aceptar = (s, e) => Pulsar(direccion, "Btn_Aceptar");
+            robot.Shown += canales;
+            direccion.Shown += aceptar;
+            string ruta = Path.Combine(Path.GetTempPath(), "rob_" + Guid.NewGuid().ToString("N") + ".xob");
+            string corta = Path.Combine(Path.GetTempPath(), "rob_" + Guid.NewGuid().ToString("N") + ".xob");
+            try
+            {
+                MatrixLibraryTests.Dialogos(ruta, () => robot.ShowDialog());
+                typeof(Frm_Matrix).GetMethod("btnRobotic_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                Assert.Empty(MatrixLibraryTests.Dialogos(ruta, () => MatrixLibraryTests.Clic(editor, "toolAbrir")));
+
+                direccion.Sel_AdressDMX_Init.Value = 10;
+                var izquierdo = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                editor.mousedown(null, izquierdo, new Point(4, 2));
+                editor.Mouseup(izquierdo, new Point(4, 2), new Point(4, 2));
+                Roboticas r = Assert.Single(VariablesGlobal.Robotica);
+                Assert.Equal(new[] { 4, 2, 9, 6 }, new[] { r.X, r.Y, r.DireccionDMX, r.TotalCanalesDMX });
+                Assert.Equal(new List<Numerador.FuncionesRoboticas> { Numerador.FuncionesRoboticas.Pan, Numerador.FuncionesRoboticas.Tilt, Numerador.FuncionesRoboticas.Dimmer,
+                    Numerador.FuncionesRoboticas.R, Numerador.FuncionesRoboticas.G, Numerador.FuncionesRoboticas.B }, r.CodeCanalDMX);
+
+                byte[] bytes = File.ReadAllBytes(ruta);
+                Array.Resize(ref bytes, bytes.Length - 4);       // the last channel flags cut off
+                File.WriteAllBytes(corta, bytes);
+                Assert.Equal(new[] { "Advertencia" }, MatrixLibraryTests.Dialogos(corta, () => MatrixLibraryTests.Clic(editor, "toolAbrir")));
+            }
+            finally
+            {
+                robot.Shown -= canales;
+                direccion.Shown -= aceptar;
+                File.Delete(ruta);
+                File.Delete(corta);
+            }
         }
     }
 }
