@@ -557,23 +557,11 @@ namespace ALDEREX
 
 							Flag_SaveLibrary_Robotica = true;
 							flagButtonRobotic = true;
-							// The accepted fixture is copied out as loadUser does, and the next
-							// click on the grid places it (Frm_Address, MakeRobotica).
-							varRobotic.R_es_led = VariablesGlobal.RoboticaEdit[0].FlagEsLED;
-							varRobotic.R_inicioAddress = VariablesGlobal.RoboticaEdit[0].DireccionDMX;
-							varRobotic.R_totalCanales = VariablesGlobal.RoboticaEdit[0].TotalCanalesDMX;
-							varRobotic.R_marca = VariablesGlobal.RoboticaEdit[0].Marca;
-							varRobotic.R_modelo = VariablesGlobal.RoboticaEdit[0].Modelo;
-							varRobotic.codeDMX = VariablesGlobal.RoboticaEdit[0].CodeCanalDMX;
-							varRobotic.flagChled = VariablesGlobal.RoboticaEdit[0].FlagChLED;
-							varRobotic.R_inicioRGB = VariablesGlobal.RoboticaEdit[0].InitRGB;
-							varRobotic.R_NopixlesRobot = VariablesGlobal.RoboticaEdit[0].No_PixelesRobot;
-							VariablesGlobal.RoboticaEdit.Clear();
-							VariablesGlobal.Flag_CargarRbticaPixel = varRobotic.R_es_led;
-							Flag_RoboticaLoad = true;
-							drawArea.Flag_RoboticaLoad = true;
 							fs.Close();
 							fs.Dispose();
+							// The accepted fixture is loaded as a library list entry is, so the next
+							// click on the grid places it (Frm_Address, MakeRobotica).
+							loadUser(openFileDialog1.FileName);
 
 							Flag_Pegar = true;
 				    	    drawArea.Flag_Pegar = true;
