@@ -53,8 +53,8 @@ namespace ALDEREX.Tests
             return avisos;
         }
 
-        [Fact]
-        public void CopiedPixelsSavedAsXlibLoadBackAndATruncatedOneIsRefused()
+        // An empty 16 x 8 grid on interface 1; every interface has an entry, as at startup.
+        internal static void Rejilla16x8()
         {
             VariablesGlobal.No_Pixeles_X = 16;
             VariablesGlobal.No_Pixeles_Y = 8;
@@ -63,7 +63,13 @@ namespace ALDEREX.Tests
             VariablesGlobal.MatrizPixeles.Clear();
             VariablesGlobal.GenMatrix.Clear();
             for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++)
-                VariablesGlobal.AgregaConfigMODE(i);             // every interface has an entry, as at startup
+                VariablesGlobal.AgregaConfigMODE(i);
+        }
+
+        [Fact]
+        public void CopiedPixelsSavedAsXlibLoadBackAndATruncatedOneIsRefused()
+        {
+            Rejilla16x8();
             Frm_Matrix editor = Frm_Matrix.frm_matrix;
             editor.Cb_Modo_Conexion.SelectedIndex = 1;          // Linea Snake
             var izquierdo = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
@@ -117,11 +123,7 @@ namespace ALDEREX.Tests
         [Fact]
         public void OpenedLibrariesKeptInTheUserListLoadDeleteAndClear()
         {
-            VariablesGlobal.No_Pixeles_X = 16;
-            VariablesGlobal.No_Pixeles_Y = 8;
-            VariablesGlobal.ConfigMODE.Clear();
-            for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++)
-                VariablesGlobal.AgregaConfigMODE(i);
+            Rejilla16x8();
             Frm_Matrix editor = Frm_Matrix.frm_matrix;
             var campos = BindingFlags.NonPublic | BindingFlags.Instance;
             Action<string> clic = b => ((Button)typeof(Frm_Matrix).GetField(b, campos | BindingFlags.Public).GetValue(editor)).PerformClick();

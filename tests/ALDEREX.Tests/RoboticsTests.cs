@@ -168,13 +168,8 @@ namespace ALDEREX.Tests
         [Fact]
         public void FixtureSavedByTheEditorIsOpenedAndPlacedOnTheGrid()
         {
-            VariablesGlobal.No_Pixeles_X = 16;
-            VariablesGlobal.No_Pixeles_Y = 8;
-            VariablesGlobal.No_Interface = 0;
+            MatrixLibraryTests.Rejilla16x8();
             VariablesGlobal.No_Robotica = 0;
-            VariablesGlobal.ConfigMODE.Clear();
-            for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++)
-                VariablesGlobal.AgregaConfigMODE(i);
             Frm_Matrix.FlagPixelRob = false;
             VariablesGlobal.RoboticaEdit.Clear();
             Botones.boton.Add(new Botones());                    // the entry the editor's FormClosed releases
