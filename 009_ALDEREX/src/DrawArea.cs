@@ -799,7 +799,7 @@ namespace ALDEREX
                                 }
                                 else
                                 {
-                                    e.Graphics.FillEllipse(new SolidBrush(Color.FromArgb(112 * 10, 112 * 10, 112 * 10)), VariablesGlobal.MatrizPixRoboticas[asvalue_mtriz].X, VariablesGlobal.MatrizPixRoboticas[asvalue_mtriz].Y, 0.6f, 0.7f);
+                                    e.Graphics.FillEllipse(new SolidBrush(Color.FromArgb(112, 112, 112)), VariablesGlobal.MatrizPixRoboticas[asvalue_mtriz].X, VariablesGlobal.MatrizPixRoboticas[asvalue_mtriz].Y, 0.6f, 0.7f);
                                 }
                             }
 

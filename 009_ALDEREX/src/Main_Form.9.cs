@@ -375,7 +375,7 @@ namespace ALDEREX
         {
             int n = Control_Efectos.SelectedIndex;
             List<LayerDatos> capas = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser;
-            if (n < 0 || n >= capas.Count || n == VariablesGlobal.No_Layer_Selected) return;
+            if (n < 0 || n >= capas.Count) return;
             VariablesGlobal.No_Layer_Selected = VariablesGlobal.MtcsTrabajo.pantalla1.No_Layer_Selected = n;
             LayerDatos capa = capas[n];
             btnEff1.Text = capa.TypeEffect.ToString();
@@ -401,7 +401,7 @@ namespace ALDEREX
         {
             int n = Control_Efectos2.SelectedIndex;
             List<LayerDatos> capas = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser;
-            if (n < 0 || n >= capas.Count || n == VariablesGlobal.No_Layer_Selected2) return;
+            if (n < 0 || n >= capas.Count) return;
             VariablesGlobal.No_Layer_Selected2 = VariablesGlobal.MtcsTrabajo.pantalla2.No_Layer_Selected = n;
             LayerDatos capa = capas[n];
             btnEff2.Text = capa.TypeEffect.ToString();
