@@ -399,6 +399,12 @@ namespace ALDEREX.Tests
                 Assert.Equal(1, tabs.SelectedIndex);
                 Assert.Equal(new[] { Numerador.Effect_Type.Lineas, Numerador.Effect_Type.Fuego }, deck.lstBtns[9].lyrUser.Select(c => c.TypeEffect).ToArray());
                 Assert.Equal(77, deck.lstBtns[9].lyrUser[0].FaderBrillo);
+
+                ClicPestana(tabs, 0);                            // the copy's first tab, while the last one is shown
+                Assert.Equal(new object[] { "Lineas", (int)Numerador.MixEfectType.Resta, 77 }, new object[] { ((Button)campo("btnEff" + lado)).Text, blend.SelectedIndex, brillo.Value });
+                brillo.Value = 50;
+                brillo.OnScroll();
+                Assert.Equal(new byte[] { 50, brillos[2] }, deck.lstBtns[9].lyrUser.Select(c => c.FaderBrillo).ToArray());
             }
         }
 
