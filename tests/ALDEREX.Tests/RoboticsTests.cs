@@ -165,6 +165,7 @@ namespace ALDEREX.Tests
         // J32: a 6-channel fixture saved by the fixture editor's Guardar is accepted by Abrir in
         // robotic mode; the next click on the grid opens Frm_Address, and Aceptar places the
         // fixture in Robotica at that cell and DMX address. A cut .xob is refused.
+        // J37: an LED fixture saved with Pixel Rob. is placed the same way and the grid paints it.
         [Fact]
         public void FixtureSavedByTheEditorIsOpenedAndPlacedOnTheGrid()
         {
@@ -176,23 +177,29 @@ namespace ALDEREX.Tests
             Frm_Matrix editor = Frm_Matrix.frm_matrix;
             Frm_EditRobot robot = Frm_EditRobot.frmEditRobot;
             Frm_Address direccion = Frm_Address.frmAddress;
-            EventHandler canales = (s, e) => { foreach (string b in new[] { "Btn_PanTilt", "Btn_Dimmer", "Btn_RGB", "Btn_Guardar" }) Pulsar(robot, b); };
-            EventHandler aceptar = (s, e) => Pulsar(direccion, "Btn_Aceptar");
+            // posted, not run in Shown: Mono does not raise Shown again for a form closed inside Shown
+            EventHandler canales = (s, e) => robot.BeginInvoke((Action)(() => { foreach (string b in new[] { "Btn_PanTilt", "Btn_Dimmer", "Btn_RGB", "Btn_Guardar" }) Pulsar(robot, b); }));
+            EventHandler aceptar = (s, e) => direccion.BeginInvoke((Action)(() => Pulsar(direccion, "Btn_Aceptar")));
             robot.Shown += canales;
             direccion.Shown += aceptar;
             string ruta = Path.Combine(Path.GetTempPath(), "rob_" + Guid.NewGuid().ToString("N") + ".xob");
             string corta = Path.Combine(Path.GetTempPath(), "rob_" + Guid.NewGuid().ToString("N") + ".xob");
             try
             {
-                MatrixLibraryTests.Dialogos(ruta, () => robot.ShowDialog());
-                typeof(Frm_Matrix).GetMethod("btnRobotic_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
-                Assert.Empty(MatrixLibraryTests.Dialogos(ruta, () => MatrixLibraryTests.Clic(editor, "toolAbrir")));
-
-                direccion.Sel_AdressDMX_Init.Value = 10;
                 var izquierdo = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-                editor.mousedown(null, izquierdo, new Point(4, 2));
-                editor.Mouseup(izquierdo, new Point(4, 2), new Point(4, 2));
-                Roboticas r = Assert.Single(VariablesGlobal.Robotica);
+                // saved by guardar, opened with Abrir in robotic mode, placed at (4, 2) with address 10
+                Func<Action, Roboticas> colocar = guardar =>
+                {
+                    File.Delete(ruta);                           // no overwrite question
+                    MatrixLibraryTests.Dialogos(ruta, guardar);
+                    typeof(Frm_Matrix).GetMethod("btnRobotic_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                    Assert.Empty(MatrixLibraryTests.Dialogos(ruta, () => MatrixLibraryTests.Clic(editor, "toolAbrir")));
+                    direccion.Sel_AdressDMX_Init.Value = 10;
+                    editor.mousedown(null, izquierdo, new Point(4, 2));
+                    editor.Mouseup(izquierdo, new Point(4, 2), new Point(4, 2));
+                    return Assert.Single(VariablesGlobal.Robotica);
+                };
+                Roboticas r = colocar(() => robot.ShowDialog());
                 Assert.Equal(new[] { 4, 2, 9, 6 }, new[] { r.X, r.Y, r.DireccionDMX, r.TotalCanalesDMX });
                 Assert.Equal(new List<Numerador.FuncionesRoboticas> { Numerador.FuncionesRoboticas.Pan, Numerador.FuncionesRoboticas.Tilt, Numerador.FuncionesRoboticas.Dimmer,
                     Numerador.FuncionesRoboticas.R, Numerador.FuncionesRoboticas.G, Numerador.FuncionesRoboticas.B }, r.CodeCanalDMX);
@@ -201,6 +208,17 @@ namespace ALDEREX.Tests
                 Array.Resize(ref bytes, bytes.Length - 4);       // the last channel flags cut off
                 File.WriteAllBytes(corta, bytes);
                 Assert.Equal(new[] { "Advertencia" }, MatrixLibraryTests.Dialogos(corta, () => MatrixLibraryTests.Clic(editor, "toolAbrir")));
+
+                // LED, on an empty grid: with Pixel Rob. on, a drag over 4 cells opens the fixture
+                // editor on them; the placed fixture's points are drawn on the next paint of the grid.
+                MatrixLibraryTests.Rejilla16x8();
+                Frm_Matrix.FlagPixelRob = true;
+                r = colocar(() => { editor.mousedown(null, izquierdo, new Point(0, 0)); editor.Mouseup(izquierdo, new Point(0, 0), new Point(3, 0)); });
+                Assert.True(r.FlagEsLED);
+                Assert.Equal(new[] { 4, 2, 9, 4 }, new[] { r.X, r.Y, r.DireccionDMX, r.No_PixelesRobot });
+                VariablesGlobal.RejXvalor = VariablesGlobal.RejYvalor = 1;   // grid blocks, as Main_Form.Init_Valores sets them
+                var rejilla = (Control)typeof(Frm_Matrix).GetField("drawArea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+                using (var imagen = new Bitmap(320, 160)) rejilla.DrawToBitmap(imagen, new Rectangle(0, 0, 320, 160));
             }
             finally
             {
