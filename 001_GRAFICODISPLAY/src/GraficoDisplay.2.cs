@@ -90,7 +90,7 @@ namespace GRAFICODISPLAY
                 //Creacion de Evento de delegacion
                 //Se crea en el proyecto GraficoDisplayPerimetral, archivo GraficoDisplay.cs donde se llama al evento             
 
-                mx = new Matrix();
+                mx.Reset();
 
                 //Temporizacion del Evento newFrame
                 DateTime dt = DateTime.Now;
@@ -100,8 +100,12 @@ namespace GRAFICODISPLAY
                 recAreadibujo = new Rectangle(0, 0, No_Pixeles_X, No_Pixeles_Y);
 
                 //Pluma y brocha
+                Brush brochaAnterior = BrochaDibujo;
+                Pen lapizAnterior = LapizDibujo;
                 BrochaDibujo = new SolidBrush(Color.FromArgb(50, 50, 50));
                 LapizDibujo = new Pen(Color.FromArgb(200, 200, 200), 6);
+                if (brochaAnterior != null) brochaAnterior.Dispose();
+                if (lapizAnterior != null) lapizAnterior.Dispose();
 
                 //Rectangulo destino
                 recAreadibujo = new Rectangle(0, 0, No_Pixeles_X, No_Pixeles_Y);

@@ -154,6 +154,7 @@ namespace PANTA_LAYER
 
                 LapizDibujo.Dispose();
                 BrochaDibujo.Dispose();
+                mx.Dispose();
             }
             catch { }
         }

@@ -124,12 +124,14 @@ namespace EVVAVEL
                     return;
                 }
                 _dibujando = false;
-                mx = new Matrix();
+                mx.Reset();
                 DateTime DateStart = DateTime.Now;
                 DateTime DateEnd = DateTime.Now;
                 recAreadibujo = new Rectangle(0, 0, No_Pixeles_X, No_Pixeles_Y);
 
+                Brush brochaAnterior = BrochaDibujo;
                 BrochaDibujo = new SolidBrush(Color.FromArgb(50, 50, 50));
+                if (brochaAnterior != null) brochaAnterior.Dispose();
                 LapizDibujo.Color = Color.FromArgb(200, 200, 200);
                 LapizDibujo.Width = 6;
 
@@ -201,6 +203,7 @@ namespace EVVAVEL
                         gDraw.DrawLine(pencuadricula, puntos_recta[2], puntos_recta[3]);
                     }
                 }
+                pencuadricula.Dispose();
 
                 //trans/ configuramos el grafico de la textos en xy de la pantalla para que sea estatico
                 DrawObjet(gDraw);
