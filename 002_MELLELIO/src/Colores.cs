@@ -39,7 +39,10 @@ namespace MELLELIO
         {
             System.Drawing.RectangleF Rectangulo = new System.Drawing.RectangleF(0, 0, W, H);
             Brush brochaTransparente = new SolidBrush(Color.Transparent);
-            g.FillRectangle(BrochaDibujo, Rectangulo);
+            CompositingMode modoAnterior = g.CompositingMode;
+            g.CompositingMode = CompositingMode.SourceCopy;
+            g.FillRectangle(brochaTransparente, Rectangulo);
+            g.CompositingMode = modoAnterior;
         }
     }
 }
