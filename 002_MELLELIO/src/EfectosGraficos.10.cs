@@ -339,13 +339,13 @@ namespace MELLELIO
                         lyr.LayerFuego.Fuerza = lyr.LayerFuego.FaderFuerza;
                         // Sparking is the depth of the seed band, as a percentage of the matrix
                         // along the burn direction. For example, 20% of 32 gives 6.
-                        lyr.LayerFuego.Sparking = (int)(((float)lyr.LayerFuego.FaderSparking / 100) * GetMatrixHeight(lyr));
+                        lyr.LayerFuego.Sparking = Math.Min((int)(((float)lyr.LayerFuego.FaderSparking / 100) * GetMatrixHeight(lyr)), wy);
                         lyr.LayerFuego.Palette = new int[(int)Math.Ceiling((double)(GetMatrixHeight(lyr) / lyr.LayerFuego.Sizey))];
                     }
                     else
                     {
                         lyr.LayerFuego.Fuerza = lyr.LayerFuego.FaderFuerza;
-                        lyr.LayerFuego.Sparking = (int)(((float)lyr.LayerFuego.FaderSparking / 100) * GetMatrixWidth(lyr));
+                        lyr.LayerFuego.Sparking = Math.Min((int)(((float)lyr.LayerFuego.FaderSparking / 100) * GetMatrixWidth(lyr)), wx);
                         lyr.LayerFuego.Palette = new int[(int)Math.Ceiling((double)(GetMatrixWidth(lyr) / lyr.LayerFuego.Sizex))];
                     }
                     // Forced to at least 1 so the random seed range is never empty.
