@@ -80,12 +80,12 @@ namespace MELLELIO
                 case Numerador.BotonDireccion.Derecha:
                     #region FUEGO DERECHA A IZQUIERDA
                     // Cooling only touches the first Relleno columns. Each cell loses a random
-                    // 90..cooling+99, so a higher Cooling fader darkens the base band faster.
+                    // 90..cooling+99, capped at 255, so a higher Cooling fader darkens the base band faster.
                     for (i = 0; i < lyr.LayerFuego.Relleno; i++)
                     {
                         for (j = 0; j < height; j++)
                         {
-                            red = (byte)randonGen.Next(90, cooling + 100);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
+                            red = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
                             if (red > 255)
                             {
                                 red = 255;
@@ -122,6 +122,7 @@ namespace MELLELIO
                                     clrs = Color.FromArgb(lyr.LayerFuego.heat[i, j] & 0, lyr.LayerFuego.heat[i, j] & 0, 0);
                                 }
                             }
+                            using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, i, j, 1, 1);
                         }
                         /////[[[[ MODIFICA POSICIÓN Y TRASLACIÓN DE LAS FLAMAS CON RESPECTO AL ANTERIOR]]]]
                         for (num = width - 1; num > 0; num--)
@@ -160,7 +161,7 @@ namespace MELLELIO
                     {
                         for (j = 0; j < height; j++)
                         {
-                            red = (byte)randonGen.Next(90, cooling + 100);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
+                            red = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
                             if (red > 255)
                             {
                                 red = 255;
@@ -191,6 +192,7 @@ namespace MELLELIO
                                     clrs = Color.FromArgb(lyr.LayerFuego.heat[i, j] & 0, lyr.LayerFuego.heat[i, j] & 0, 0);
                                 }
                             }
+                            using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, i, j, 1, 1);
                         }
                         /////[[[[ MODIFICA POSICIÓN Y TRASLACIÓN DE LAS FLAMAS CON RESPECTO AL ANTERIOR]]]]
                         for (num = 0; num < width - 2; num++)
@@ -226,7 +228,7 @@ namespace MELLELIO
                     {
                         for (i = 0; i < width; i++)
                         {
-                            red = (byte)randonGen.Next(90, cooling + 100);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
+                            red = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
                             if (red > 255)
                             {
                                 red = 255;
@@ -256,6 +258,7 @@ namespace MELLELIO
                                     clrs = Color.FromArgb(lyr.LayerFuego.heat[i, j] & 0, lyr.LayerFuego.heat[i, j] & 0, 0);
                                 }
                             }
+                            using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, i, j, 1, 1);
                         }
                         /////[[[[ MODIFICA POSICIÓN Y TRASLACIÓN DE LAS FLAMAS CON RESPECTO AL ANTERIOR]]]]
                         for (num = height - 1; num > 0; num--)
@@ -290,7 +293,7 @@ namespace MELLELIO
                     {
                         for (i = 0; i < width; i++)
                         {
-                            red = (byte)randonGen.Next(90, cooling + 100);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
+                            red = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);//<---- PARTE QUE CONTROLA EL ENFRIAMIENTO EN PROPORCIÓN AL POSICIONADOR
                             if (red > 255)
                             {
                                 red = 255;
@@ -320,6 +323,7 @@ namespace MELLELIO
                             {
                                 clrs = Color.FromArgb(lyr.LayerFuego.heat[i, j] & lyr.LayerFuego.ColorTable[0].R, lyr.LayerFuego.heat[i, j] & lyr.LayerFuego.ColorTable[0].G, lyr.LayerFuego.heat[i, j] & lyr.LayerFuego.ColorTable[0].B);
                             }
+                            using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, i, j, 1, 1);
                         }
                         /////[[[[ MODIFICA POSICIÓN Y TRASLACIÓN DE LAS FLAMAS CON RESPECTO AL ANTERIOR]]]]
                         for (num = 0; num < height - 1; num++)
