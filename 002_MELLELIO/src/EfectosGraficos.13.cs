@@ -86,6 +86,7 @@ namespace MELLELIO
                 lyr.LayerEspacial.backtamaño = Estaticos.DeepClone<int[]>(lyr.LayerEspacial.tamaño);
                 clrs = Color.White;
             }
+            cantidad = Math.Min(cantidad, lyr.LayerEspacial.posicion.Length);
             // This is the per-frame spin of each shape in degrees. For example, a fader value of
             // 32 gives 10 degrees per frame.
             lyr.GradosFigura = lyr.Fader_GiroFigura / 3.2f;
@@ -469,7 +470,7 @@ namespace MELLELIO
                         // Math.Abs keeps heights non-negative so the palette index from % Factor
                         // is valid. A Zoom below 1 damps the waves each frame, while a Zoom above
                         // 1 amplifies them.
-                        lyr.LayerGotas.Gotas2[p, kk] = (int)Math.Ceiling(Math.Abs(lyr.LayerGotas.Gotas2[p, kk] * lyr.LayerGotas.Zoom));
+                        lyr.LayerGotas.Gotas2[p, kk] = (int)Math.Min(Math.Ceiling(Math.Abs(lyr.LayerGotas.Gotas2[p, kk] * lyr.LayerGotas.Zoom)), int.MaxValue);
                         lyr.LayerGotas.Buffer[p, kk] = lyr.LayerGotas.Palette[(int)(lyr.LayerGotas.Gotas2[p, kk] % lyr.LayerGotas.Factor)];
                         R = (byte)(lyr.LayerGotas.Buffer[p, kk] >> 16);
                         G = (byte)(lyr.LayerGotas.Buffer[p, kk] >> 8);
