@@ -690,6 +690,8 @@ namespace MELLELIO
                     
                     
                     DrawEfecto2(g2, lyr.LayerAjedrez.LyrAj2);
+                    g1.Dispose();
+                    g2.Dispose();
             
 
 
@@ -742,6 +744,8 @@ namespace MELLELIO
 
                 }
             }
+            Capa1.Dispose();
+            Capa2.Dispose();
         }
     }
 }
