@@ -468,8 +468,8 @@ namespace MELLELIO
             // Divides the rotation fader into degrees per frame. A fader of 32 turns the shape 10
             // degrees each call.
             lyr.GradosFigura = lyr.Fader_GiroFigura / 3.2f;
-            // InitExplo sizes the arrays once. new_explosion and the drawing loops index them by
-            // the current fader counts.
+            // InitExplo sizes the arrays to the current fader counts. new_explosion and the drawing
+            // loops index them by those counts.
             EfectosGraficos.InitExplo(lyr);
 
             #region Sale un Explosión de su Interior
@@ -516,22 +516,21 @@ namespace MELLELIO
                                 lyr.LayerExplo.B_Explo = (int)lyr.LayerExplo.ColorTableExplo[lyr.LayerExplo.Counter_Color].B;
                                 #region Reduce color hasta que se haga negro
                                 
-                                // Each channel is reduced by Color_Step. The byte cast keeps the
-                                // result in 0..255 by wrapping.
+                                // Each channel is reduced by Color_Step and held at 0 or above.
                                 if (lyr.LayerExplo.R_Explo <= 0)
                                 { lyr.LayerExplo.R_Explo = 0; }
                                 else
-                                { lyr.LayerExplo.R_Explo = (int)(byte)(lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step); }
+                                { lyr.LayerExplo.R_Explo = Math.Max(0, lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step); }
                 
                                 if (lyr.LayerExplo.G_Explo <= 0)
                                 { lyr.LayerExplo.G_Explo = 0; }
                                 else
-                                { lyr.LayerExplo.G_Explo = (int)(byte)(lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step); }
+                                { lyr.LayerExplo.G_Explo = Math.Max(0, lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step); }
                 
                                 if (lyr.LayerExplo.B_Explo <= 0)
                                 { lyr.LayerExplo.B_Explo = 0; }
                                 else
-                                { lyr.LayerExplo.B_Explo = (int)(byte)(lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step); }
+                                { lyr.LayerExplo.B_Explo = Math.Max(0, lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step); }
                               
                                 #endregion
                                 particle_x = lyr.LayerExplo.particle_speed[i, 0] * Math.Cos(lyr.LayerExplo.particle_angle[i, 0]) * lyr.LayerExplo.Time + (float)(GetMatrixWidth(lyr) / 2.0f) + lyr.LayerExplo.pos_x[0];
@@ -592,17 +591,17 @@ namespace MELLELIO
                         if (lyr.LayerExplo.R_Explo <= 0)
                         { lyr.LayerExplo.R_Explo = 0; }
                         else
-                        { lyr.LayerExplo.R_Explo = (int)(byte)(lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step); }
+                        { lyr.LayerExplo.R_Explo = Math.Max(0, lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step); }
 
                         if (lyr.LayerExplo.G_Explo <= 0)
                         { lyr.LayerExplo.G_Explo = 0; }
                         else
-                        { lyr.LayerExplo.G_Explo = (int)(byte)(lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step); }
+                        { lyr.LayerExplo.G_Explo = Math.Max(0, lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step); }
 
                         if (lyr.LayerExplo.B_Explo <= 0)
                         { lyr.LayerExplo.B_Explo = 0; }
                         else
-                        { lyr.LayerExplo.B_Explo = (int)(byte)(lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step); }
+                        { lyr.LayerExplo.B_Explo = Math.Max(0, lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step); }
 
                         #endregion
                         // particle_angle holds whole numbers that Math.Cos and Math.Sin read as
@@ -648,22 +647,24 @@ namespace MELLELIO
         }
 
         /// <summary>
-        /// Allocates the position, speed and angle arrays from the fader counts at the time of the
-        /// first call. Flag_Init then blocks any later reallocation. If FaderCantidadExplosiones or
-        /// Fader_Particles grow later, the indexes go beyond these arrays.
+        /// Allocates the position, speed and angle arrays from the current fader counts. They are
+        /// allocated again when missing or smaller than FaderCantidadExplosiones or
+        /// Fader_Particles, and a new explosion is then requested.
         /// </summary>
         public static void InitExplo(LayerDatos lyr)
         {
-            if (lyr.Flag_Init == false)
+            if (lyr.Flag_Init == false || lyr.LayerExplo.pos_x == null || lyr.LayerExplo.particle_speed == null
+                || lyr.LayerExplo.pos_x.Length < lyr.LayerExplo.FaderCantidadExplosiones
+                || lyr.LayerExplo.particle_speed.GetLength(0) < lyr.LayerExplo.Fader_Particles)
             {
 
-                // Draw_Grafica also sets this flag. If a layer drew the sine effect first, this
-                // block is skipped for that layer.
+                // Draw_Grafica also sets this flag, so the arrays themselves are checked as well.
                 lyr.Flag_Init = true;
                 lyr.LayerExplo.pos_x = new int[lyr.LayerExplo.FaderCantidadExplosiones];
                 lyr.LayerExplo.pos_y = new int[lyr.LayerExplo.FaderCantidadExplosiones];
                 lyr.LayerExplo.particle_speed = new int[lyr.LayerExplo.Fader_Particles, lyr.LayerExplo.FaderCantidadExplosiones];
                 lyr.LayerExplo.particle_angle = new int[lyr.LayerExplo.Fader_Particles, lyr.LayerExplo.FaderCantidadExplosiones];
+                lyr.LayerExplo.Restart = false;
             }
         }
 
