@@ -115,8 +115,9 @@ namespace MELLELIO
                         // to skew the 2D spiral.
                         if (lyr.LayerHuracan.Distor != 0)
                         {                            
-                            Lines[1].X = Lines[1].X * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180) - Lines[1].Y * (float)(Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180));
-                            Lines[1].Y = Lines[1].X * (float)Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180) + Lines[1].Y * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180);
+                            float rx = Lines[1].X;
+                            Lines[1].X = rx * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180) - Lines[1].Y * (float)(Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180));
+                            Lines[1].Y = rx * (float)Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180) + Lines[1].Y * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180);
                         }
                         //Coordenada 2
                         Lines[2].X = ((0.5f + lyr.LayerHuracan.Radio) * (float)(Fator)) * ((float)(Math.Cos((lyr.LayerHuracan.Cantidad[c2] + Fy + lyr.LayerHuracan.Grosor) * Math.PI / 180)));
@@ -128,10 +129,11 @@ namespace MELLELIO
                         }
                         else
                         {
+                            float rx = Lines[2].X;
+                            Lines[2].X = rx * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180) - Lines[2].Y * (float)(Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180));
+                            Lines[2].Y = rx * (float)Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180) + Lines[2].Y * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180);
                             Lines[2].X += lyr.LayerHuracan.PosX;
                             Lines[2].Y += lyr.LayerHuracan.PosY;
-                            Lines[2].X = Lines[2].X * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180) - Lines[2].Y * (float)(Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180));
-                            Lines[2].Y = Lines[2].X * (float)Math.Sin(lyr.LayerHuracan.Distor * Math.PI / 180) + Lines[2].Y * (float)Math.Cos(lyr.LayerHuracan.Distor * Math.PI / 180);
                         }
                     } // 2D
                     else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)

@@ -118,8 +118,9 @@ namespace MELLELIO
                         pfPoints[1].Y = ((0.5f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0));
                         if (lyr.LayerHuracan.Distor != 0f)
                         {
-                            pfPoints[1].X = (pfPoints[1].X * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) - (pfPoints[1].Y * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
-                            pfPoints[1].Y = (pfPoints[1].X * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) + (pfPoints[1].Y * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
+                            float rx = pfPoints[1].X;
+                            pfPoints[1].X = (rx * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) - (pfPoints[1].Y * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
+                            pfPoints[1].Y = (rx * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) + (pfPoints[1].Y * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
                         }
                         pfPoints[2].X = ((0.5f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) ((lyr.LayerHuracan.Cantidad[num2] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
                         pfPoints[2].Y = ((0.5f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) ((lyr.LayerHuracan.Cantidad[num2] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
@@ -130,10 +131,11 @@ namespace MELLELIO
                         }
                         else
                         {
+                            float rx = pfPoints[2].X;
+                            pfPoints[2].X = (rx * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) - (pfPoints[2].Y * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
+                            pfPoints[2].Y = (rx * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) + (pfPoints[2].Y * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
                             pfPoints[2].X += lyr.LayerHuracan.PosX;
                             pfPoints[2].Y += lyr.LayerHuracan.PosY;
-                            pfPoints[2].X = (pfPoints[2].X * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) - (pfPoints[2].Y * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
-                            pfPoints[2].Y = (pfPoints[2].X * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) + (pfPoints[2].Y * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
                         }
                     }
                     else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)
