@@ -328,6 +328,8 @@ namespace MELLELIO
             // Clearing the transform stops the rotation from stacking onto the next frame or onto
             // later drawing on g.
             g.ResetTransform();
+            gIcon.Dispose();
+            iconMosaico.Dispose();
         }
         #endregion
 
@@ -741,8 +743,8 @@ namespace MELLELIO
                                lyr.LayerRain.PromedioFaderSizeColor_Rain,
                               (lyr.LayerRain.Sel_Figura),
                               1, (float)lyr.GradosGiroFigura,
-                             X + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f,
-                             Y + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f);
+                             Y + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f,
+                             X + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f);
                 lyr.LayerRain.YRain[i]++;
                 IncrementaTablaColoresLLuvia(lyr);
                 if (lyr.LayerRain.YRain[i] >= GetMatrixWidth(lyr) + lyr.LayerRain.PromedioFaderSizeColor_Rain)

@@ -67,7 +67,7 @@ namespace MELLELIO
                 factory = lyr.LayerRain.YRain[j];
                 // Position arguments are passed as (Y, X) to match the swapped axes; the rotation
                 // pivot is the centre of the shape, offset by half its size.
-                SelectObjetoGral(g, colorLluvia, factory, factorx, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.Sel_Figura, 1.0f, lyr.GradosGiroFigura, factorx + (lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f), factory + (lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f));
+                SelectObjetoGral(g, colorLluvia, factory, factorx, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.Sel_Figura, 1.0f, lyr.GradosGiroFigura, factory + (lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f), factorx + (lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f));
                 // Drawing also moves each drop one step, so a frame always advances by at least
                 // one step even when Acelera is 0.
                 lyr.LayerRain.YRain[j] -= 1;
