@@ -465,9 +465,9 @@ namespace MELLELIO
                                 lyr.LayerSnake.X_Snake += snakeox;
                             }
 
-                            // In this copy, the Abajo column wrap compares against the full width,
-                            // while the pre-draw copy compares against width - 1.
-                            if (lyr.LayerSnake.X_Snake > GetMatrixWidth(lyr))
+                            // In this copy, the Abajo column wrap compares against width - 1,
+                            // the same as the pre-draw copy.
+                            if (lyr.LayerSnake.X_Snake > GetMatrixWidth(lyr) - 1)
                             {
                                 lyr.LayerSnake.Y_Snake = GetMatrixHeight(lyr);
                                 lyr.LayerSnake.X_Snake = 0;
@@ -490,9 +490,9 @@ namespace MELLELIO
                             lyr.LayerSnake.Y_Snake = GetMatrixHeight(lyr) - snakey;
                             lyr.LayerSnake.Flag_Direccion = false;
                             lyr.LayerSnake.X_Snake += snakeox;
-                            // This check likewise uses the full width, while the matching pre-draw
-                            // check uses width - 1.
-                            if (lyr.LayerSnake.X_Snake > GetMatrixWidth(lyr))
+                            // This check likewise uses width - 1, the same as the matching pre-draw
+                            // check.
+                            if (lyr.LayerSnake.X_Snake > GetMatrixWidth(lyr) - 1)
                             {
                                 lyr.LayerSnake.Flag_Direccion = false;
                                 lyr.LayerSnake.X_Snake = 0;

@@ -456,10 +456,8 @@ namespace MELLELIO
                                 lyr.LayerSnake.Flag_Direccion = false;
                                 lyr.LayerSnake.X_Snake += OffSetX;
                             }
-                            // Here the wrap test is X > width, while the same test inside the loop
-                            // is X > width - 1, so with X exactly equal to the width the trailing
-                            // step does not start a new pass.
-                            if (lyr.LayerSnake.X_Snake > (EfectosGraficosAj.GetMatrixWidth(lyr)))
+                            // Here the wrap test is X > width - 1, the same as inside the loop.
+                            if (lyr.LayerSnake.X_Snake > (EfectosGraficosAj.GetMatrixWidth(lyr) - 1))
                             {
                                 lyr.LayerSnake.Y_Snake = (EfectosGraficosAj.GetMatrixHeight(lyr));
                                 lyr.LayerSnake.X_Snake = 0;
@@ -482,7 +480,7 @@ namespace MELLELIO
                             lyr.LayerSnake.Flag_Direccion = false;
                             lyr.LayerSnake.X_Snake += OffSetX;
 
-                            if (lyr.LayerSnake.X_Snake > (EfectosGraficosAj.GetMatrixWidth(lyr)))
+                            if (lyr.LayerSnake.X_Snake > (EfectosGraficosAj.GetMatrixWidth(lyr) - 1))
                             {
                                 lyr.LayerSnake.Flag_Direccion = false;
                                 lyr.LayerSnake.X_Snake = 0;
