@@ -133,12 +133,14 @@ namespace MELLELIO
 			SolidBrush entradas = new SolidBrush(lyr.LayerText.ColorFondo);
 			// The background is filled only for colours other than black.
 			if (lyr.LayerText.ColorFondo != Color.Black) {
-				gaux.FillRectangle(entradas, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
+				gaux.FillRectangle(entradas, 0, 0, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 			}
+			entradas.Dispose();
 
 
 			//Ponemos el texto en su lugar
-			gaux.DrawString(textos, fonts, new SolidBrush(Color.FromArgb(lyr.LayerText.DimmerR, lyr.LayerText.DimmerG, lyr.LayerText.DimmerB)), lyr.LayerText.PosX_Texto, lyr.LayerText.PosY_Texto);
+			using (Brush brochaTexto = new SolidBrush(Color.FromArgb(lyr.LayerText.DimmerR, lyr.LayerText.DimmerG, lyr.LayerText.DimmerB)))
+				gaux.DrawString(textos, fonts, brochaTexto, lyr.LayerText.PosX_Texto, lyr.LayerText.PosY_Texto);
 
 			gaux.Flush();
 
@@ -225,6 +227,8 @@ namespace MELLELIO
 			// The rotated bitmap is drawn at the layer position and scaled to the matrix size.
 			GetImagen(g, Color.White, bmpaux, Numerador.Effect_Type.RunningText, Numerador.AngleType.Normal0, false, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 			gNuevaMatriz.Dispose();
+			bmpNuevaMatriz.Dispose();
+			auxbmp.Dispose();
 			bmpaux.Dispose();
 			gaux.Dispose();
 			fonts.Dispose();
@@ -396,6 +400,7 @@ namespace MELLELIO
 
 				g.DrawImage(newMemoryBitmap, 0, 0, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 				canvas.Dispose();
+				newMemoryBitmap.Dispose();
 			}
 		}
 
@@ -481,6 +486,7 @@ namespace MELLELIO
 			g.DrawImage(newMemoryBitmap, 0, 0, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 
 			ggraficos.Dispose();
+			newMemoryBitmap.Dispose();
 
 		}
 
