@@ -45,6 +45,9 @@ namespace MELLELIO
                get { return BMP; }
                set { BMP = value; }
           }
+          // One work image per drawing thread: each screen draws on its own thread, and the
+          // previous image is disposed on the next call of the same thread.
+          [ThreadStatic]
           private static Bitmap BMP;
 
           public static Color ColorUser
@@ -195,8 +198,10 @@ namespace MELLELIO
                          var xr = ColorPixel.R / 255.0f;
                          var yg = ColorPixel.G / 255.0f;
                          var zb = ColorPixel.B / 255.0f;
-                         // BmpWork is a static field, so every call replaces the bitmap left by
-                         // the previous call, and all callers share this one work image.
+                         // BmpWork is kept per thread, so every call replaces and disposes the
+                         // bitmap left by the previous call on the same thread.
+                         if (BmpWork != null)
+                              BmpWork.Dispose();
                          BmpWork = new Bitmap(imagen.Width, imagen.Height);
                          // matriz de color para cada imagen. deben manejarse rgb.
                          Graphics g2 = Graphics.FromImage(BmpWork);
@@ -211,6 +216,8 @@ namespace MELLELIO
                          g2.DrawImage(imagen, new Rectangle(0, 0, BmpWork.Width,
                              BmpWork.Height), 0, 0, BmpWork.Width, BmpWork.Height, GraphicsUnit.Pixel,
                              imgAttribute);
+                         g2.Dispose();
+                         imgAttribute.Dispose();
                          // The same angle-to-RotateFlip table is repeated for all four image
                          // effect types. Any other effect type draws the tinted image with no
                          // rotation or flip, and any angle value not listed leaves the image as it
@@ -580,6 +587,7 @@ namespace MELLELIO
                {
                     g.DrawImage(Bmp, 0, 0, W, H);
                }
+               Bmp.Dispose();
                return bmp;
           }
 
