@@ -329,12 +329,12 @@ namespace MELLELIO
                 if ((lyr.LayerFuego.Direction == global::LAYERDATOS.Numerador.BotonDireccion.Arriba) || (lyr.LayerFuego.Direction == global::LAYERDATOS.Numerador.BotonDireccion.Abajo))
                 {
                     lyr.LayerFuego.Fuerza = lyr.LayerFuego.FaderFuerza;
-                    lyr.LayerFuego.Sparking = (int)((lyr.LayerFuego.FaderSparking / 100f) * GetMatrixHeight(lyr));
+                    lyr.LayerFuego.Sparking = Math.Min(rows, (int)((lyr.LayerFuego.FaderSparking / 100f) * GetMatrixHeight(lyr)));
                 }
                 else
                 {
                     lyr.LayerFuego.Fuerza = lyr.LayerFuego.FaderFuerza;
-                    lyr.LayerFuego.Sparking = (int)((lyr.LayerFuego.FaderSparking / 100f) * GetMatrixWidth(lyr));
+                    lyr.LayerFuego.Sparking = Math.Min(cols, (int)((lyr.LayerFuego.FaderSparking / 100f) * GetMatrixWidth(lyr)));
                 }
 
                 // Sparking is the upper bound of Random.Next(0, Sparking) in the up and right
@@ -607,7 +607,7 @@ namespace MELLELIO
 
                     for (row = 0; row < rows; row++)
                     {
-                        for (index = 0; index < (cols - 1); index++)
+                        for (index = 0; index < cols; index++)
                         {
                             lyr.LayerFuego.Buffer[index, row] = lyr.LayerFuego.Palette[lyr.LayerFuego.Fuego[index, row] % lyr.LayerFuego.Resolucion];
                             R = (byte)(lyr.LayerFuego.Buffer[index, row] >> 0x10);
