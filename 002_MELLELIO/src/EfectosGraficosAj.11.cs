@@ -80,8 +80,8 @@ namespace MELLELIO
                             {
                                 // The cooling amount falls in 90..cooling+99 because the upper
                                 // bound of Next is exclusive. Higher Cooling removes more heat per
-                                // frame from the band next to the source edge.
-                                pik = (byte)randonGen.Next(90, cooling + 100);
+                                // frame from the band next to the source edge, capped at 255.
+                                pik = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);
                                 if (pik > 255) pik = 255;
                                 lyr.LayerFuego.heat[a, b] = qsub8(lyr.LayerFuego.heat[a, b], pik);
 
@@ -125,6 +125,7 @@ namespace MELLELIO
 
                                 }
 
+                                using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, a, b, 1, 1);
                             }
 
                             // This runs from the far end backwards so that each cell reads its
@@ -164,7 +165,7 @@ namespace MELLELIO
                             for (b = 0; b < height; b++)
                             {
 
-                                pik = (byte)randonGen.Next(90, cooling + 100);
+                                pik = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);
                                 if (pik > 255) pik = 255;
                                 lyr.LayerFuego.heat[a, b] = qsub8(lyr.LayerFuego.heat[a, b], pik);
 
@@ -204,6 +205,7 @@ namespace MELLELIO
                                     }
                                 }
 
+                                using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, a, b, 1, 1);
                             }
 
                             // The heat drifts leftwards, and the loop stops before the last two
@@ -234,7 +236,7 @@ namespace MELLELIO
                         {
                             for (a = 0; a < width; a++)
                             {
-                                pik = (byte)randonGen.Next(90, cooling + 100);
+                                pik = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);
                                 if (pik > 255) pik = 255;
                                 lyr.LayerFuego.heat[a, b] = qsub8(lyr.LayerFuego.heat[a, b], pik);
 
@@ -272,6 +274,7 @@ namespace MELLELIO
                                     }
                                 }
 
+                                using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, a, b, 1, 1);
                             }
 
                             // The heat shifts one row towards larger y, reading bottom-up so that
@@ -307,7 +310,7 @@ namespace MELLELIO
 
                             for (a = 0; a < width; a++)
                             {
-                                pik = (byte)randonGen.Next(90, cooling + 100);
+                                pik = (byte)Math.Min(randonGen.Next(90, cooling + 100), 255);
                                 if (pik > 255) pik = 255;
                                 lyr.LayerFuego.heat[a, b] = qsub8(lyr.LayerFuego.heat[a, b], pik);
                             }
@@ -349,6 +352,7 @@ namespace MELLELIO
                                 }
 
 
+                                using (SolidBrush brocha = new SolidBrush(clrs)) g.FillRectangle(brocha, a, b, 1, 1);
                             }
 
                             // The heat drifts towards row 0, with each row taking its lower
