@@ -124,6 +124,8 @@ namespace MELLELIO
 
             }
 
+            cantidad = Math.Min(cantidad, lyr.LayerEspacial.posicion.Length);
+
             // The fader is scaled to degrees of spin per frame. For example, 32 gives 10 degrees.
             lyr.GradosFigura = lyr.Fader_GiroFigura / 3.2f;
 
@@ -592,7 +594,7 @@ namespace MELLELIO
 
                     // Taking the absolute value keeps the height at 0 or above, so the modulo
                     // below never gives a negative palette index.
-                    lyr.LayerGotas.Gotas2[x, y] = (int)Math.Ceiling(Math.Abs(lyr.LayerGotas.Gotas2[x, y] * lyr.LayerGotas.Zoom));
+                    lyr.LayerGotas.Gotas2[x, y] = (int)Math.Min(Math.Ceiling(Math.Abs(lyr.LayerGotas.Gotas2[x, y] * lyr.LayerGotas.Zoom)), int.MaxValue);
 
                     // Heights above the palette length wrap around the palette instead of stopping
                     // at its last colour.
