@@ -427,14 +427,17 @@ namespace MELLELIO
             }
         }
         /// <summary>
-        /// Allocates the per-explosion arrays only once per layer. A later change to
-        /// FaderCantidadExplosiones or Fader_Particles does not resize them.
+        /// Allocates the per-explosion arrays once per layer, and again whenever
+        /// FaderCantidadExplosiones or Fader_Particles no longer match their sizes.
         /// </summary>
         public static void InitExplo(LayerDatosAj lyr)
         {
-            if (lyr.Flag_Init != true)
+            if (lyr.Flag_Init != true || lyr.LayerExplo.pos_x == null || lyr.LayerExplo.particle_speed == null
+                || lyr.LayerExplo.pos_x.Length != lyr.LayerExplo.FaderCantidadExplosiones
+                || lyr.LayerExplo.particle_speed.GetLength(0) != lyr.LayerExplo.Fader_Particles)
             {
                 lyr.Flag_Init = true;
+                lyr.LayerExplo.Restart = false;
                 lyr.LayerExplo.pos_x = new int[lyr.LayerExplo.FaderCantidadExplosiones];
                 lyr.LayerExplo.pos_y = new int[lyr.LayerExplo.FaderCantidadExplosiones];
                 // The particle arrays are indexed [particle, explosion].
@@ -506,19 +509,19 @@ namespace MELLELIO
                                 /// Degrades the color by the color step. ///
                                 if (lyr.LayerExplo.R_Explo > 0)
                                 {
-                                    lyr.LayerExplo.R_Explo = (int)(byte)(lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step);
+                                    lyr.LayerExplo.R_Explo = Math.Max(0, lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step);
 
                                 }
                                 else { lyr.LayerExplo.R_Explo = 0; }
                                 if (lyr.LayerExplo.G_Explo > 0)
                                 {
-                                    lyr.LayerExplo.G_Explo = (int)(byte)(lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step);
+                                    lyr.LayerExplo.G_Explo = Math.Max(0, lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step);
 
                                 }
                                 else { lyr.LayerExplo.G_Explo = 0; }
                                 if (lyr.LayerExplo.B_Explo > 0)
                                 {
-                                    lyr.LayerExplo.B_Explo = (int)(byte)(lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step);
+                                    lyr.LayerExplo.B_Explo = Math.Max(0, lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step);
 
                                 }
                                 else { lyr.LayerExplo.B_Explo = 0; }
@@ -588,19 +591,19 @@ namespace MELLELIO
                               /// Degrades the color by the color step. ///
                               if (lyr.LayerExplo.R_Explo > 0)
                               {
-                                  lyr.LayerExplo.R_Explo = (int)(byte)(lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step);
+                                  lyr.LayerExplo.R_Explo = Math.Max(0, lyr.LayerExplo.R_Explo - lyr.LayerExplo.Color_Step);
 
                               }
                               else { lyr.LayerExplo.R_Explo = 0; }
                               if (lyr.LayerExplo.G_Explo > 0)
                               {
-                                  lyr.LayerExplo.G_Explo = (int)(byte)(lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step);
+                                  lyr.LayerExplo.G_Explo = Math.Max(0, lyr.LayerExplo.G_Explo - lyr.LayerExplo.Color_Step);
 
                               }
                               else { lyr.LayerExplo.G_Explo = 0; }
                               if (lyr.LayerExplo.B_Explo > 0)
                               {
-                                  lyr.LayerExplo.B_Explo = (int)(byte)(lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step);
+                                  lyr.LayerExplo.B_Explo = Math.Max(0, lyr.LayerExplo.B_Explo - lyr.LayerExplo.Color_Step);
 
                               }
                               else { lyr.LayerExplo.B_Explo = 0; }
