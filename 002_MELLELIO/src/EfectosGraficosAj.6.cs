@@ -849,7 +849,7 @@ namespace MELLELIO
 
                 // Y and X are passed in swapped order so that the travel coordinate becomes the
                 // horizontal drawing position.
-                SelectObjetoGral(g, colorLluvia, Y, X, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.Sel_Figura, (float)1, lyr.GradosGiroFigura, X + ((float)lyr.LayerRain.PromedioFaderSizeColor_Rain / (float)2), Y + ((float)lyr.LayerRain.PromedioFaderSizeColor_Rain / (float)2));
+                SelectObjetoGral(g, colorLluvia, Y, X, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.Sel_Figura, (float)1, lyr.GradosGiroFigura, Y + ((float)lyr.LayerRain.PromedioFaderSizeColor_Rain / (float)2), X + ((float)lyr.LayerRain.PromedioFaderSizeColor_Rain / (float)2));
 
                 //     **************** INCREMENTO COORDENADA Y DE LA GENERACION DE FIGURAS   *******************
                 lyr.LayerRain.YRain[j]++;

@@ -62,7 +62,7 @@ namespace MELLELIO
                 colorLluvia = lyr.LayerRain.ColorTableRain[lyr.LayerRain.ContarColorLluvia];
                 xr = lyr.LayerRain.XRain[i];
                 yr = lyr.LayerRain.YRain[i];
-                EfectosGraficosAj.SelectObjetoGral(g, colorLluvia, yr, xr, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.Sel_Figura, 1, lyr.GradosGiroFigura, xr + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f, yr + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f);
+                EfectosGraficosAj.SelectObjetoGral(g, colorLluvia, yr, xr, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.PromedioFaderSizeColor_Rain, lyr.LayerRain.Sel_Figura, 1, lyr.GradosGiroFigura, yr + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f, xr + lyr.LayerRain.PromedioFaderSizeColor_Rain / 2f);
                 lyr.LayerRain.YRain[i]--;
                 IncrementaTablaColoresLLuvia(lyr);
                 if (lyr.LayerRain.YRain[i] <= -lyr.LayerRain.PromedioFaderSizeColor_Rain)
