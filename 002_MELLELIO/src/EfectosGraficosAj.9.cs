@@ -93,6 +93,7 @@ namespace MELLELIO
             int Ancho_Text = (int)h.MeasureString(textoAux, font).Width;
             int Alto_Text = (int)h.MeasureString(textoAux, font).Height;
 
+            font.Dispose();
             font = new Font(lyr.LayerText.Fuente, SizeFont, Font_Style, GraphicsUnit.Pixel);
             Ancho = GetMatrixWidth(lyr);
             Alto = GetMatrixHeight(lyr);
@@ -105,7 +106,10 @@ namespace MELLELIO
                 return;
 
             // The new bitmap is the matrix size. Its Graphics replaces the one used for measuring.
+            h.Dispose();
+            Bitmap fuenteMedida = fuente;
             fuente = new Bitmap(fuente, new Size((int)Ancho, (int)Alto));
+            fuenteMedida.Dispose();
             h = Graphics.FromImage(fuente);
 
 
@@ -194,15 +198,17 @@ namespace MELLELIO
             // left as it is.
             if (lyr.LayerText.ColorFondo != Color.Black)
             {
-                h.FillRectangle(brush_fondo, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
+                h.FillRectangle(brush_fondo, 0, 0, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
             }
+            brush_fondo.Dispose();
 
 
 
 
             // The text is drawn at the position stored by the previous frame. The switch at the
             // end computes the next position.
-            h.DrawString(textoAux, font, new SolidBrush(Color.FromArgb(lyr.LayerText.DimmerR, lyr.LayerText.DimmerG, lyr.LayerText.DimmerB)), lyr.LayerText.PosX_Texto, lyr.LayerText.PosY_Texto);
+            using (Brush brush_texto = new SolidBrush(Color.FromArgb(lyr.LayerText.DimmerR, lyr.LayerText.DimmerG, lyr.LayerText.DimmerB)))
+                h.DrawString(textoAux, font, brush_texto, lyr.LayerText.PosX_Texto, lyr.LayerText.PosY_Texto);
 
 
             // Flush makes GDI+ finish drawing before the bitmap is copied and rotated.
@@ -321,6 +327,8 @@ namespace MELLELIO
             GetImagen(g, Color.White, fuente, LAYERDATOS.Numerador.Effect_Type.RunningText, LAYERDATOS.Numerador.AngleType.Normal0, false, lyr.Posicion_X, lyr.Posicion_Y, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 
             gdd.Dispose();
+            tempx.Dispose();
+            capturaaux.Dispose();
             fuente.Dispose();
             h.Dispose();
             font.Dispose();
@@ -504,6 +512,7 @@ namespace MELLELIO
                 g.DrawImage(imagenvideo, 0, 0, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
 
                 h.Dispose();
+                imagenvideo.Dispose();
             }
         }
 
@@ -622,6 +631,7 @@ namespace MELLELIO
 
                 g.DrawImage(capturaaux, 0, 0, GetMatrixWidth(lyr), GetMatrixHeight(lyr));
                 gdd.Dispose();
+                capturaaux.Dispose();
             }
         }
 
