@@ -42,6 +42,9 @@ namespace MELLELIO
         private static int m_lifespan;
         private static double m_vx;
         private static double m_vy;
+        // One work image per drawing thread: each screen draws on its own thread, and the
+        // previous image is disposed on the next call of the same thread.
+        [ThreadStatic]
         private static Bitmap f;
         private static Color h;
 
@@ -159,8 +162,9 @@ namespace MELLELIO
                     float Red = ColorPixel.R / 255f;
                     float Green = ColorPixel.G / 255f;
                     float Blue = ColorPixel.B / 255f;
-                    // The work bitmap is a static shared by every call and replaced each time, so
-                    // concurrent calls from different layers overwrite each other's image.
+                    // The work bitmap is kept per thread, so every call replaces and disposes the
+                    // image left by the previous call on the same thread.
+                    if (BmpWork != null) { BmpWork.Dispose(); }
                     BmpWork = new Bitmap(imagen.Width, imagen.Height);
                     Graphics grph = Graphics.FromImage(BmpWork);
                     ColorMatrix ColorMatrixObj = new ColorMatrix();
@@ -174,6 +178,7 @@ namespace MELLELIO
                     // The tint is applied before the rotation, so the rotate cases below act on
                     // the tinted copy and never on the caller's image.
                     grph.DrawImage(imagen, new Rectangle(0, 0, BmpWork.Width, BmpWork.Height), 0, 0, BmpWork.Width, BmpWork.Height, GraphicsUnit.Pixel, ImgAttribute);
+                    grph.Dispose();
                     //Ajustamos los efectos
                     switch (TypeEffect)
                     {
@@ -563,8 +568,8 @@ namespace MELLELIO
             {
                 cgr.DrawImage(BmpCold, 0, 0, W, H);
             }
-            // This returns the caller's own bitmap, changed in place, not a new one; the
-            // intermediate bitmap from brillo is not disposed here.
+            BmpCold.Dispose();
+            // This returns the caller's own bitmap, changed in place, not a new one.
             return bmp; 
         }
         #endregion EfectosGenericos
