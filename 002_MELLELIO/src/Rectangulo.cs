@@ -49,7 +49,7 @@ namespace MELLELIO
             }
             
             // Casting to int truncates toward zero, so posx 10.9 becomes 10 and -2.5 becomes -2.
-            Rectangle rectangulo = new System.Drawing.Rectangle((int)(posx), (int)(posy), (int)(dx), (int)(dy));
+            Rectangle rectangulo = new System.Drawing.Rectangle((int)(posx), (int)(posy), (int)(SizeX), (int)(SizeY));
             LapizDibujo.Color = ColorPixel;
             LapizDibujo.Width = grosor;
             // Inset keeps the pen stroke inside the rectangle's bounds instead of centred on its
