@@ -68,6 +68,8 @@ namespace PRIVILIN
 		public byte[] bufferfade;
 		public byte[] bufferfade2;
 		public TextureBrush BrochaTexture;
+		// video_NewFrame replaces and disposes miImage while Draw may be drawing it.
+		private static readonly object bloqueoVideo = new object();
 		/// <summary>
 		/// Layer index used by video_NewFrame; Draw writes it for Video layers.
 		/// </summary>
@@ -466,11 +468,11 @@ namespace PRIVILIN
 											bufferRGBW[i + 3] = (byte)((bufferRGBW[i + 3] | (bufferRGBW[i + 3] < Metdslyr[nlyr].Lyrd.Bufferwc[i + 3] ? bufferRGBW[i + 3] : Metdslyr[nlyr].Lyrd.Bufferwc[i + 3])));
 											break;
 										case LAYERDATOS.Numerador.MixEfectType.Mixmax:
-											buffermaster[i] = (byte)((buffermaster[i] | (Metdslyr[nlyr].Lyrd.Buffer[i] > buffermaster[i] ? buffermaster[i] : Metdslyr[nlyr].Lyrd.Buffer[i])));
-											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (Metdslyr[nlyr].Lyrd.Buffer[i + 1] > buffermaster[i + 1] ? buffermaster[i + 1] : Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
-											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (Metdslyr[nlyr].Lyrd.Buffer[i + 2] > buffermaster[i + 2] ? buffermaster[i + 2] : Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
-											buffermaster[i + 3] = (byte)((buffermaster[i + 3] |(Metdslyr[nlyr].Lyrd.Buffer[i + 3] > buffermaster[i + 3] ? buffermaster[i + 3] : Metdslyr[nlyr].Lyrd.Buffer[i + 3])));
-											bufferRGBW[i + 3] = (byte)((bufferRGBW[i + 3] |(Metdslyr[nlyr].Lyrd.Bufferwc[i + 3]  > bufferRGBW[i + 3] ? bufferRGBW[i + 3] : Metdslyr[nlyr].Lyrd.Bufferwc[i + 3] )));
+											buffermaster[i] = (byte)((buffermaster[i] | (Metdslyr[nlyr].Lyrd.Buffer[i] > buffermaster[i] ? Metdslyr[nlyr].Lyrd.Buffer[i] : buffermaster[i])));
+											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (Metdslyr[nlyr].Lyrd.Buffer[i + 1] > buffermaster[i + 1] ? Metdslyr[nlyr].Lyrd.Buffer[i + 1] : buffermaster[i + 1])));
+											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (Metdslyr[nlyr].Lyrd.Buffer[i + 2] > buffermaster[i + 2] ? Metdslyr[nlyr].Lyrd.Buffer[i + 2] : buffermaster[i + 2])));
+											buffermaster[i + 3] = (byte)((buffermaster[i + 3] |(Metdslyr[nlyr].Lyrd.Buffer[i + 3] > buffermaster[i + 3] ? Metdslyr[nlyr].Lyrd.Buffer[i + 3] : buffermaster[i + 3])));
+											bufferRGBW[i + 3] = (byte)((bufferRGBW[i + 3] |(Metdslyr[nlyr].Lyrd.Bufferwc[i + 3]  > bufferRGBW[i + 3] ? Metdslyr[nlyr].Lyrd.Bufferwc[i + 3] : bufferRGBW[i + 3] )));
 											break;
 										// sqrt(a*a + b*b) / sqrt(2) is the root mean square of the
 										// two bytes and stays within 0 to 255. Example: master 0
@@ -513,10 +515,10 @@ namespace PRIVILIN
 											break;
 										case LAYERDATOS.Numerador.MixEfectType.Or:
 											buffermaster[i] = (byte)((buffermaster[i] | (buffermaster[i] | Metdslyr[nlyr].Lyrd.Buffer[i])));
-											buffermaster[i + 1] = (byte)((buffermaster[i] | (buffermaster[i + 1] | Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
-											buffermaster[i + 2] = (byte)((buffermaster[i] | (buffermaster[i + 2] | Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
-											buffermaster[i + 3] = (byte)((buffermaster[i] | (buffermaster[i + 3] | Metdslyr[nlyr].Lyrd.Buffer[i + 3])));
-											bufferRGBW[i + 3] = (byte)((bufferRGBW[i] | (bufferRGBW[i + 3] | Metdslyr[nlyr].Lyrd.Bufferwc[i + 3])));
+											buffermaster[i + 1] = (byte)((buffermaster[i + 1] | (buffermaster[i + 1] | Metdslyr[nlyr].Lyrd.Buffer[i + 1])));
+											buffermaster[i + 2] = (byte)((buffermaster[i + 2] | (buffermaster[i + 2] | Metdslyr[nlyr].Lyrd.Buffer[i + 2])));
+											buffermaster[i + 3] = (byte)((buffermaster[i + 3] | (buffermaster[i + 3] | Metdslyr[nlyr].Lyrd.Buffer[i + 3])));
+											bufferRGBW[i + 3] = (byte)((bufferRGBW[i + 3] | (bufferRGBW[i + 3] | Metdslyr[nlyr].Lyrd.Bufferwc[i + 3])));
 											break;
 										// 255 minus the OR marks the bits clear in both bytes;
 										// ORing with the master adds them back. Master 0 and layer
@@ -625,11 +627,13 @@ namespace PRIVILIN
 			{
 				banderaunaveziniciaefecto = true;
 
+				if (Metdslyr[nlyr].BMPEfecto != null) Metdslyr[nlyr].BMPEfecto.Dispose();
 				Metdslyr[nlyr].BMPEfecto = new Bitmap(No_Pixeles_X, No_Pixeles_Y);
 			}
 
 			// TextureBrush transform calls prepend by default, so the last call made on the brush
 			// acts first on texture coordinates. Reordering the calls below changes the result.
+			if (BrochaTexture != null) BrochaTexture.Dispose();
 			BrochaTexture = new TextureBrush(Metdslyr[nlyr].bitmap);
 			Graphics g2 = Graphics.FromImage(Metdslyr[nlyr].BMPEfecto);
 
@@ -702,7 +706,8 @@ namespace PRIVILIN
 			}
 		
 			// The clip keeps the fill inside the display size of BMPEfecto.
-			g2.Clip = new Region(new Rectangle(0, 0, No_Pixeles_X,No_Pixeles_Y));
+			Region regionclip = new Region(new Rectangle(0, 0, No_Pixeles_X,No_Pixeles_Y));
+			g2.Clip = regionclip;
 
 			// Append order: move the layer centre to the origin, rotate, then move back and add
 			// Posicion_X and Posicion_Y.
@@ -739,6 +744,9 @@ namespace PRIVILIN
 			// The fill covers the layer matrix size in layer coordinates; the transform places it
 			// on the display.
 			g2.FillRectangle(BrochaTexture, 0, 0, Myw, Myh);
+			g2.Dispose();
+			pintarmapamatrix2.Dispose();
+			regionclip.Dispose();
 
 		}
 		#endregion
@@ -791,10 +799,16 @@ namespace PRIVILIN
 					{
 						// The event's frame belongs to the source, which disposes it after
 						// notifying its handlers, so DrawVideo gets a copy.
+						lock (bloqueoVideo)
+						{
+						var anterior = Metdslyr[NLYR].Lyrd.LayerVideo.miImage;
 						Metdslyr[NLYR].Lyrd.LayerVideo.miImage = new Bitmap(eventArgs.Frame);
 
 						Graphics g = Graphics.FromImage(Metdslyr[NLYR].Lyrd.LayerVideo.miImage);
 						g.DrawImage(eventArgs.Frame, 0, 0);
+						g.Dispose();
+						if (anterior != null) anterior.Dispose();
+						}
 
 					}
 				}
@@ -824,6 +838,7 @@ namespace PRIVILIN
 				Metdslyr[nlyr].Lyrd.LayerVideo.RutaVideo = openFileDialog1.FileName;
 
 				Metdslyr[nlyr].Lyrd.LayerVideo.CuentaFrame = 0;
+				DetenerVideo(nlyr);
 				IniciarVideo(nlyr);
 
 			}
@@ -1299,7 +1314,7 @@ namespace PRIVILIN
 									// Nothing is drawn until the first frame has arrived.
 									if(Metdslyr[nlyr].Lyrd.LayerVideo.miImage != null)
 									{
-										EfectosGraficos.DrawVideo(gDraw, Metdslyr[nlyr].Lyrd);
+										lock (bloqueoVideo) EfectosGraficos.DrawVideo(gDraw, Metdslyr[nlyr].Lyrd);
 										}
 									}
 									}
@@ -1314,7 +1329,7 @@ namespace PRIVILIN
 									}
 									if(Metdslyr[nlyr].Lyrd.LayerVideo.miImage != null)
 									{
-										EfectosGraficos.DrawVideo(gDraw, Metdslyr[nlyr].Lyrd);
+										lock (bloqueoVideo) EfectosGraficos.DrawVideo(gDraw, Metdslyr[nlyr].Lyrd);
 										}
 									}
 								}
