@@ -105,6 +105,7 @@ namespace PRIVILIN//espacio de lanonbresxd
                     if (num >= 10000L)
                     {
                         centuryBegin = DateTime.Now;
+                        Interlocked.Increment(ref framesReceived);
 
                         if (NewFrame != null)
                         {

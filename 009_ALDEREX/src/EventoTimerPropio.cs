@@ -179,6 +179,7 @@ public class EventoTimerPropio
 					if (elapsed >= 10000)
 					{
 						centuryBegin = DateTime.Now;
+						framesReceived++;
 
 						// generacion del evento (notificando con el frame)
 						if (this.NewFrame != null)
