@@ -163,10 +163,14 @@ namespace PANTA_LAYER
         {
             int PictureWidth_1 = sourceBitmap.Width;
             int PictureHeight = sourceBitmap.Height;
-            // Both bitmaps are disposed by ImageToByte, so the caller's source and blend images
-            // become unusable.
-            Byte[] b = BlendAritmeticPanta.ImageToByte(sourceBitmap);
-            Byte[] c = BlendAritmeticPanta.ImageToByte(blendBitmap);
+            // Both bitmaps are copied to 32bpp ARGB and then disposed, so the caller's source and
+            // blend images become unusable.
+            Bitmap source32 = new Bitmap(sourceBitmap);
+            Bitmap blend32 = new Bitmap(blendBitmap);
+            sourceBitmap.Dispose();
+            blendBitmap.Dispose();
+            Byte[] b = BlendAritmeticPanta.ImageToByte(source32);
+            Byte[] c = BlendAritmeticPanta.ImageToByte(blend32);
             Byte r = 0, g = 0, bb = 0, rb = 0, gb = 0, bbb = 0;
             // Starts at the last byte of the BMP data and walks backwards four bytes per pixel,
             // treating k as alpha and k-1..k-3 as the colour bytes; both images must have the same
