@@ -30,6 +30,7 @@ namespace PANTA_LAYER
         {
             // Each call replaces Video with a new FileVideoSource built from RutaVideo, so
             // RutaVideo must be set first.
+            DetenerVideo(nlyr);
             EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.Video = new FileVideoSource(EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.RutaVideo);
             // The handler is attached before Start so the first decoded frame is not missed.
             EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.Video.NewFrame += new NewFrameEventHandler(video_NewFrame); EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.Video.Start();
@@ -66,7 +67,9 @@ namespace PANTA_LAYER
                         {
                             // The frame is copied into a new Bitmap so the layer keeps an image it
                             // owns after the event returns.
+                            Image imagenAnterior = EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.miImage;
                             EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.miImage = new Bitmap(eventArgs.Frame);
+                            if (imagenAnterior != null) imagenAnterior.Dispose();
                             Graphics g = Graphics.FromImage(EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.miImage);
                             g.DrawImage(eventArgs.Frame, 0, 0);
                             g.Dispose();
