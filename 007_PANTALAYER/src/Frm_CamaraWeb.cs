@@ -87,18 +87,26 @@ namespace PANTA_LAYER
         /// </summary>
         private void MostrarImagen(object sender, NewFrameEventArgs eventArgs)
         {
-            EventoTimerPropioPanta.pantalla.Metdslyr[No_Layer].Lyrd.LayerCaptura.miImage = new Bitmap(eventArgs.Frame.Width, eventArgs.Frame.Height);
-            Graphics g = Graphics.FromImage(EventoTimerPropioPanta.pantalla.Metdslyr[No_Layer].Lyrd.LayerCaptura.miImage);
-            g.DrawImage(eventArgs.Frame, 0, 0);
+            Image anterior = EventoTimerPropioPanta.pantalla.Metdslyr[No_Layer].Lyrd.LayerCaptura.miImage;
+            Bitmap nueva = new Bitmap(eventArgs.Frame.Width, eventArgs.Frame.Height);
+            using (Graphics g = Graphics.FromImage(nueva))
+            {
+                g.DrawImage(eventArgs.Frame, 0, 0);
+            }
+            EventoTimerPropioPanta.pantalla.Metdslyr[No_Layer].Lyrd.LayerCaptura.miImage = nueva;
+            if (anterior != null)
+                anterior.Dispose();
         }
 
         private void Btn_aplicar_Click(object sender, EventArgs e)
         {
             if (existenDispositivos)
             {
-                // Always opens the first enumerated device; the combo box selection is not read
-                // here.
-                MiWebCam = new VideoCaptureDevice(dispositivosDeVideo[0].MonikerString);
+                // Opens the device selected in the combo box, or the first one when none is selected.
+                int indice = cb_dispositivos.SelectedIndex;
+                if (indice < 0 || indice >= dispositivosDeVideo.Count)
+                    indice = 0;
+                MiWebCam = new VideoCaptureDevice(dispositivosDeVideo[indice].MonikerString);
                 MiWebCam.NewFrame += new NewFrameEventHandler(MostrarImagen);
                 MiWebCam.Start();
             }
