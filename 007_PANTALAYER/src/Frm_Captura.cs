@@ -83,12 +83,13 @@ namespace PANTA_LAYER
             // stays.
             EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.RecCaptura = new Rectangle(0, 0, System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Width, System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Height);
 
-            this.Height = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.Height;
-            this.Width = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.Width;
-            this.Location = new Point(EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.PosX, EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.PosY);
-            // No_Layer is set last, so resize events raised by the Height and Width changes above
-            // write to the previously selected layer.
+            int h = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.Height;
+            int w = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.Width;
+            int x = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.PosX;
+            int y = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerCaptura.PosY;
+            // No_Layer is set before the bounds change, so resize events write to this layer.
             No_Layer = nlyr;
+            this.Bounds = new Rectangle(x, y, w, h);
         }
 
         /// <summary>
