@@ -31,30 +31,30 @@ namespace PANTA_LAYER
                 case MixEfectType.MagicoIzq:
                     // Shifts of 8 or more push any nonzero channel past 255, so the clamp turns it
                     // to 255; a zero channel stays 0.
-                    R = AjustaResultado(color1.R << color2.R);
-                    G = AjustaResultado(color1.G << color2.G);
-                    B = AjustaResultado(color1.B << color2.B);
+                    R = AjustaResultado(color1.R << Math.Min((int)color2.R, 8));
+                    G = AjustaResultado(color1.G << Math.Min((int)color2.G, 8));
+                    B = AjustaResultado(color1.B << Math.Min((int)color2.B, 8));
                     color = Color.FromArgb(R, G, B);
                     break;
                 case MixEfectType.MagicoDer:
                     // Right shift by 8 or more gives 0, so a bright color2 darkens the channel to
                     // black.
-                    R = AjustaResultado(color1.R >> color2.R);
-                    G = AjustaResultado(color1.G >> color2.G);
-                    B = AjustaResultado(color1.B >> color2.B);
+                    R = AjustaResultado(color1.R >> Math.Min((int)color2.R, 8));
+                    G = AjustaResultado(color1.G >> Math.Min((int)color2.G, 8));
+                    B = AjustaResultado(color1.B >> Math.Min((int)color2.B, 8));
                     color = Color.FromArgb(R, G, B);
                     break;
                 case MixEfectType.MagicoInvIzq:
-                    R = AjustaResultado(color2.R << color1.R);
-                    G = AjustaResultado(color2.G << color1.G);
-                    B = AjustaResultado(color2.B << color1.B);
+                    R = AjustaResultado(color2.R << Math.Min((int)color1.R, 8));
+                    G = AjustaResultado(color2.G << Math.Min((int)color1.G, 8));
+                    B = AjustaResultado(color2.B << Math.Min((int)color1.B, 8));
                     color = Color.FromArgb(R, G, B);
                     break;
 
                 case MixEfectType.MagicoInvDer:
-                    R = AjustaResultado(color2.R >> color1.R);
-                    G = AjustaResultado(color2.G >> color1.G);
-                    B = AjustaResultado(color2.B >> color1.B);
+                    R = AjustaResultado(color2.R >> Math.Min((int)color1.R, 8));
+                    G = AjustaResultado(color2.G >> Math.Min((int)color1.G, 8));
+                    B = AjustaResultado(color2.B >> Math.Min((int)color1.B, 8));
                     color = Color.FromArgb(R, G, B);
                     break;
                 case MixEfectType.Especial:
@@ -189,10 +189,10 @@ namespace PANTA_LAYER
                     }
                     else
                     {
-                        // Complement of each input ORed together; values stay within 0..255.
-                        R = AjustaResultado((255 - color1.R) | (255 - color2.R));
-                        G = AjustaResultado((255 - color1.G) | (255 - color2.G));
-                        B = AjustaResultado((255 - color1.B) | (255 - color2.B));
+                        // Complement of the two inputs ORed together; values stay within 0..255.
+                        R = AjustaResultado(255 - (color1.R | color2.R));
+                        G = AjustaResultado(255 - (color1.G | color2.G));
+                        B = AjustaResultado(255 - (color1.B | color2.B));
                         color = Color.FromArgb(R, G, B);
                     }
                     break;

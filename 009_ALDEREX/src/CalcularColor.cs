@@ -42,33 +42,32 @@ namespace ALDEREX
                             resultado = color2;
                         }
                     break;
-                // Channels are promoted to int before shifting, and C# masks an int shift count to
-                // its low 5 bits. For example, 1 << 32 gives 1, not 0. The clamp then caps large
-                // results, such as 200 << 1 = 400 becoming 255.
+                // Shift counts above 8 are cut to 8, since C# masks an int shift count to its low
+                // 5 bits. The clamp then caps large results, such as 200 << 1 = 400 becoming 255.
                 case Numerador.MixEfectType.MagicoIzq:
-                    r = AjustaResultado(color1.R << color2.R );
-                    g = AjustaResultado(color1.G << color2.G );
-                    b = AjustaResultado(color1.B << color2.B );
+                    r = AjustaResultado(color1.R << Math.Min((int)color2.R, 8) );
+                    g = AjustaResultado(color1.G << Math.Min((int)color2.G, 8) );
+                    b = AjustaResultado(color1.B << Math.Min((int)color2.B, 8) );
                     resultado = Color.FromArgb(r, g, b);
                     break;
                 case Numerador.MixEfectType.MagicoDer:
-                    r = AjustaResultado(color1.R >> color2.R );
-                    g = AjustaResultado(color1.G >> color2.G );
-                    b = AjustaResultado(color1.B >> color2.B );
+                    r = AjustaResultado(color1.R >> Math.Min((int)color2.R, 8) );
+                    g = AjustaResultado(color1.G >> Math.Min((int)color2.G, 8) );
+                    b = AjustaResultado(color1.B >> Math.Min((int)color2.B, 8) );
                     resultado = Color.FromArgb(r, g, b);
                     break;
                 // Same as the left shift, but color1 supplies the shift count and color2 is the
                 // value shifted.
                 case Numerador.MixEfectType.MagicoInvIzq:
-                    r = AjustaResultado((color2.R << color1.R));
-                    g = AjustaResultado((color2.G << color1.G));
-                    b = AjustaResultado((color2.B << color1.B));
+                    r = AjustaResultado((color2.R << Math.Min((int)color1.R, 8)));
+                    g = AjustaResultado((color2.G << Math.Min((int)color1.G, 8)));
+                    b = AjustaResultado((color2.B << Math.Min((int)color1.B, 8)));
                     resultado = Color.FromArgb(r, g, b);
                     break;
                 case Numerador.MixEfectType.MagicoInvDer:
-                    r = AjustaResultado((color2.R >> color1.R));
-                    g = AjustaResultado((color2.G >> color1.G));
-                    b = AjustaResultado((color2.B >> color1.B));
+                    r = AjustaResultado((color2.R >> Math.Min((int)color1.R, 8)));
+                    g = AjustaResultado((color2.G >> Math.Min((int)color1.G, 8)));
+                    b = AjustaResultado((color2.B >> Math.Min((int)color1.B, 8)));
                     resultado = Color.FromArgb(r, g, b);
                     break;
                 // A black color1 is replaced by color2 wholesale. Otherwise each non-zero channel
@@ -216,8 +215,8 @@ namespace ALDEREX
                     b = AjustaResultado(color1.B | color2.B );
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                // A black color1 passes color2 through. Otherwise each channel is the OR of the
-                // two inverted channels.
+                // A black color1 passes color2 through. Otherwise each channel is the inverted OR
+                // of the two channels.
                 case Numerador.MixEfectType.Nor:
                     if (color1.R == 0 && color1.G == 0 && color1.B == 0)
                     {
@@ -228,9 +227,9 @@ namespace ALDEREX
                     }
                     else
                     {
-                        r = AjustaResultado((255 - color1.R | 255 - color2.R ));
-                        g = AjustaResultado((255 - color1.G | 255 - color2.G ));
-                        b = AjustaResultado((255 - color1.B | 255 - color2.B ));
+                        r = AjustaResultado(255 - (color1.R | color2.R));
+                        g = AjustaResultado(255 - (color1.G | color2.G));
+                        b = AjustaResultado(255 - (color1.B | color2.B));
                         resultado = Color.FromArgb(r, g, b);
                     }
                     break;
