@@ -80,6 +80,7 @@ namespace RCLightningWifiLib
                 Thread.Sleep(v_tiemporespuesta);
                 o_serial.Write("&5");
                 string vl_direccion_ip = f_prepara_direccion(v_ip_fija);
+                Thread.Sleep(v_tiemporespuesta);
                 o_serial.Write(vl_direccion_ip.Trim());
                 Thread.Sleep(v_tiemporespuesta);
                 o_serial.Write("&6");
