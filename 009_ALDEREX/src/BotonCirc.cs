@@ -118,12 +118,12 @@ namespace ALDEREX
                 // The hit rectangles are rebuilt on every paint from the current size, and the
                 // mouse handlers test against them. Until the first paint they are Empty, so
                 // presses before then are ignored. For a 100x100 control: Der=(55,40,100,20),
-                // Izq=(0,40,100,20), Up=(40,0,60,40), Dwn=(40,60,40,100).
+                // Izq=(0,40,45,20), Up=(40,0,60,40), Dwn=(40,60,40,100).
                 _BtnRect = new RectangleF(0, 0, this.Width, this.Height);
                 // Integer division is used here, so odd sizes round down. With a width of 101,
                 // Width/2 is 50, and the right rectangle starts at x=55.
                 _BtnSizeDer = new RectangleF(this.Width/2 + 5, this.Height/2 - 10, this.Width, 20);
-                _BtnSizeIzq = new RectangleF(0, this.Height/2 - 10,  this.Width, 20);
+                _BtnSizeIzq = new RectangleF(0, this.Height/2 - 10,  this.Width/2 - 5, 20);
                 _BtnSizeUp = new RectangleF(this.Width/2- 10, 0, this.Width / 2 + 10, this.Height / 2 - 10 );
                 _BtnSizeDwn = new RectangleF(this.Width / 2 - 10, this.Height / 2 + 10, this.Width/2 - 10, this.Height);
 
@@ -454,9 +454,9 @@ namespace ALDEREX
                 {
                     Flag_MouseDwn = true;
 
-                    // Order matters here because the rectangles overlap. Izq spans the full width
-                    // from x=0, so it also covers the right half. Der is tested first, so it wins
-                    // there. At 100x100, the point (70,50) lies in both and selects Der.
+                    // Der is tested first, then Izq, Up and Dwn. Izq ends 5 px left of the centre,
+                    // so a press on the centre knob selects no direction. At 100x100, the point
+                    // (70,50) selects Der.
                     if (_BtnSizeDer.Contains(point))
                     {
                         Flag_MouseDwnDer = true;
