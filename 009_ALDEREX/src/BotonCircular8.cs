@@ -168,11 +168,11 @@ namespace ALDEREX
                 // centre is 50. For a 100×100 control this box spans x 67–112 and y 42–57.
                 _BtnSizeDer = new RectangleF(Width / 2 + 17, (Height / 2) - 8, Width / 2 - 5, 15);
                 _BtnSizeIzq = new RectangleF(0, (Height / 2) - 8, Width / 2 - 15, 15);
-                // For 100×100, Up covers x 42–70, y 0–35, and up-right covers x 62–74, y 28–40.
-                // They share x 62–70, y 28–35. The handlers test Up first, so a press at (65, 30)
-                // counts as Up. Down and down-right overlap the same way at x 62–70, y 67–74.
-                _BtnSizeUp = new RectangleF((Width / 2) - 8, (0), Width / 2 - 22, Height / 2 - 15);
-                _BtnSizeDwn = new RectangleF((Width / 2) - 8, (Height / 2) + 17, Width / 2 - 22, Height / 2 - 8);
+                // For 100×100, Up covers x 42–57, y 0–35, and up-right covers x 62–74, y 28–40.
+                // They do not overlap, so a press at (65, 30) counts as up-right. Down and
+                // down-right are kept apart the same way.
+                _BtnSizeUp = new RectangleF((Width / 2) - 8, (0), 15, Height / 2 - 15);
+                _BtnSizeDwn = new RectangleF((Width / 2) - 8, (Height / 2) + 17, 15, Height / 2 - 8);
                 // Each diagonal box is a 12-pixel square placed over the matching diagonal arrow.
                 // For 100×100 the up-right square starts at (62, 28).
                 _BtnSizeUpDer = new RectangleF((Width / 2) + 12, (Height / 2) - 22, 12, 12);
