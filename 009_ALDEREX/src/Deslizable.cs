@@ -907,7 +907,7 @@ namespace ALDEREX
                         else if ((currentpoint.X - _BtnSize.Width / 2f) <= Pading)
                             pos = 0;
                         else
-                            pos = (int)(((currentpoint.X - Pading - _BtnSize.Width / 2f) * (_MaxValue - _MinValue) / (Width - 2 * Pading - _BtnSize.Width)) + 0.5);
+                            pos = (int)(((currentpoint.X - Pading - _BtnSize.Width / 2f) * (_MaxValue - _MinValue) / (_FaderRect.Width - 2 * Pading - _BtnSize.Width)) + 0.5);
                         break;
                     case Orientation.Vertical:          //Vertical
                         if (currentpoint.Y + _BtnSize.Height / 4 >= _FaderRect.Height - Pading)
@@ -920,8 +920,9 @@ namespace ALDEREX
                         }
                         else
                         {
-                            // This uses MouseStartPosition left over from the last knob grab.
-                            pos = (int)(((currentpoint.Y - MouseStartPosition - Pading) * (_MaxValue - _MinValue) / (this.Height - 2 * Pading - _BtnSize.Height)) + 0.5f);
+                            // This centres the knob on the click, using the same vertical track
+                            // start and travel as drawing.
+                            pos = (int)(((currentpoint.Y - Pading - 32f - _BtnSize.Height / 2f) * (_MaxValue - _MinValue) / (_FaderRect.Height - _BtnSize.Height - 35)) + 0.5f);
                         }
                         break;
                 }
@@ -1059,7 +1060,7 @@ namespace ALDEREX
             // Convert.ToInt16 throws if the text exceeds 32767; the box's 4-character limit keeps
             // typed text below that.
             _value = Convert.ToInt16(Valor.Text);
-            Value = _value;
+            Value = (_orientation == Orientation.Vertical) ? _MaxValue - _value : _value;
             OnScroll();
             OnValueChanged(_value);
             this.Invalidate();
