@@ -169,8 +169,8 @@ namespace ALDEREX
             if (_autoSize)
             {
 
-                // Layout is only rebuilt for horizontal orientation, and only while _autoSize is
-                // on.
+                // Layout is fully rebuilt only for horizontal orientation; vertical orientation
+                // rebuilds the fader rectangle only. Both happen only while _autoSize is on.
                 if (_orientation == Orientation.Horizontal)
                 {
                     // Si el alto es menor que el alto de la figura, se cambia el alto de la figura
@@ -197,6 +197,10 @@ namespace ALDEREX
                     _BtnRect = new RectangleF(Location_X, Location_Y, SizeWithBtn, SizeHeightBtn);
 
                     Valor.Location = new Point((int)_FaderRect.Width + 4, (this.Height / 2) - (Valor.Height / 2));
+                }
+                else
+                {
+                    _FaderRect = new RectangleF(0, 0, this.Width, this.Height);
                 }
 
                 this.Invalidate();
@@ -893,7 +897,7 @@ namespace ALDEREX
                         else if (Point.X - _BtnSize.Width / 2f <= _pixel_extra)
                             _pos = 0;
                         else
-                            _pos = (int)(((Point.X - _pixel_extra) - _BtnSize.Width / 2f) * (_MaxValue - _MinValue) / (this.Width - 2 * _pixel_extra - _BtnSize.Width) + .5);
+                            _pos = (int)(((Point.X - _pixel_extra) - _BtnSize.Width / 2f) * (_MaxValue - _MinValue) / (_FaderRect.Width - 2 * _pixel_extra - _BtnSize.Width) + .5);
                         break;
                     case Orientation.Vertical:
                         if (Point.Y + _BtnSize.Height / 4 >= _FaderRect.Height - _pixel_extra)
@@ -906,7 +910,7 @@ namespace ALDEREX
                         }
                         else
                         {
-                            _pos = (int)(((Point.Y - MouseStartPosition) - _pixel_extra) * (_MaxValue - _MinValue) / (this.Height - 2 * _pixel_extra - _BtnSize.Height) + .5);
+                            _pos = (int)(((Point.Y - _pixel_extra) - _BtnSize.Height / 2f) * (_MaxValue - _MinValue) / (this.Height - 2 * _pixel_extra - _BtnSize.Height) + .5);
                         }
 
                         break;
