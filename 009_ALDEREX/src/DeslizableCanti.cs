@@ -937,7 +937,7 @@ namespace ALDEREX
                         else if (pt.X - _BtnSize.Width / 2.0 <= borde)
                             val = 0;
                         else
-                            val = (int)(((pt.X - borde - _BtnSize.Width / 2.0) * (_MaxValue - _MinValue) / (this.Width - 2.0 * borde - _BtnSize.Width)) + 0.5);
+                            val = (int)(((pt.X - borde - _BtnSize.Width / 2.0) * (_MaxValue - _MinValue) / (_FaderRect.Width - 2.0 * borde - _BtnSize.Width)) + 0.5);
                         break;
                     case Orientation.Vertical:
                         if (pt.Y + _BtnSize.Height / 4 >= _FaderRect.Height - borde)
@@ -950,9 +950,9 @@ namespace ALDEREX
                         }
                         else
                         {
-                            // Uses MouseStartPosition from the last drag, so a stale offset shifts
-                            // where a vertical click lands.
-                            val = (int)(((pt.Y - MouseStartPosition - borde) * (_MaxValue - _MinValue) / (this.Height - 2.0 * borde - _BtnSize.Height)) + 0.5);
+                            // Centres the knob on the clicked point, using the same vertical track
+                            // start and travel as drawing.
+                            val = (int)(((pt.Y - _BtnSize.Height / 2.0 - borde - 32.0) * (_MaxValue - _MinValue) / (_FaderRect.Height - _BtnSize.Height - 35.0)) + 0.5);
                         }
                         break;
                 }
@@ -1083,6 +1083,9 @@ namespace ALDEREX
             // Convert.ToInt16 limits the typed value to short range; MaxLength 4 keeps input
             // within it.
             _value = Convert.ToInt16(Valor.Text);
+            // In vertical mode the box shows Maximum - Value, so the typed number is converted back.
+            if (_orientation == Orientation.Vertical)
+                _value = Math.Max(_MinValue, _MaxValue - _value);
             // Value repeats the assignment to raise ValueChanged, then Scroll and ValueChanged
             // fire again.
             Value = _value;
