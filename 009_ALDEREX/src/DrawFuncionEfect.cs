@@ -59,6 +59,7 @@ namespace ALDEREX
             // 361-pixel-wide display gives (361-1)/360 = 1 pixel per degree.
             Single escalax = ((Single)(VariablesGlobal.frmefectorobotica.Display.Width - 1)) / (Single)(360);//esta en funcion al tamaño del pibox medida del mapa robotico
             Single escalay = ((Single)(VariablesGlobal.frmefectorobotica.Display.Height - 1)) / (Single)(255);//esta en funcion al tamaño del pibox medida del mapa robotico
+            VariablesGlobal.gRob.ResetTransform();
             VariablesGlobal.gRob.ScaleTransform(escalax, escalay);
 
             Pen pen = new Pen(Color.FromArgb(R, G, B), lapiz);
@@ -73,6 +74,7 @@ namespace ALDEREX
             {
                 Single escalax = ((Single)(VariablesGlobal.frmefectorobotica.Display.Width - 1)) / (Single)(255);//esta en funcion al tamaño del pibox medida del mapa robotico
                 Single escalay = ((Single)(VariablesGlobal.frmefectorobotica.Display.Height - 1)) / (Single)(255);//esta en funcion al tamaño del pibox medida del mapa robotico
+                VariablesGlobal.gRob.ResetTransform();
                 VariablesGlobal.gRob.ScaleTransform(escalax, escalay);
 
                 Pen pen = new Pen(color);
@@ -94,6 +96,7 @@ namespace ALDEREX
                 // lands one pixel past the last column the other methods reach.
                 Single escalax = ((Single)(VariablesGlobal.frmefectorobotica.Display.Width )) / (Single)(360);//esta en funcion al tamaño del pibox de 360 grados
                 Single escalay = ((Single)(VariablesGlobal.frmefectorobotica.Display.Height - 1)) / (Single)(255);//esta en funcion al tamaño del pibox medida del mapa robotico
+                VariablesGlobal.gRob.ResetTransform();
                 VariablesGlobal.gRob.ScaleTransform(escalax, escalay);
 
                 Pen pen = new Pen(color);
@@ -114,6 +117,7 @@ namespace ALDEREX
 
                 Single escalax = ((Single)(VariablesGlobal.frmefectorobotica.Display.Width - 1)) / (Single)360;
                 Single escalay = ((Single)(VariablesGlobal.frmefectorobotica.Display.Height - 1)) / 255f;
+                VariablesGlobal.gRob.ResetTransform();
                 VariablesGlobal.gRob.ScaleTransform(escalax, escalay);
 
                 Brush pen = new SolidBrush(Color.FromArgb(R, G, B));
