@@ -217,7 +217,7 @@ namespace ALDEREX
         // set the selected orientation and inforce zoom settings
         [Description("Obtiene o fija un valor indicando la orientacion horizontal o vertical.")]
         [Category("Orientacion")]
-        [DefaultValue(Orientation.Horizontal)]
+        [DefaultValue(Orientation.Vertical)]
         public Orientation Orientation
         {
             get { return _orientation; }
@@ -884,8 +884,8 @@ namespace ALDEREX
         #endregion
 
         /// <summary>
-        /// Typed text is clamped to [Minimum, Maximum] and then mirrored like the vertical display.
-        /// With Maximum 100 and a typed 30, Value becomes 70, in either orientation.
+        /// Typed text is clamped to [Minimum, Maximum]. In vertical mode it is then mirrored like the
+        /// vertical display: with Maximum 100 and a typed 30, Value becomes 70.
         /// </summary>
         private void Valor_KeyUp(object sender, KeyEventArgs e)
         {
@@ -906,7 +906,7 @@ namespace ALDEREX
                 }
 
                 // _value is written directly, so the Value setter's clamp does not apply.
-                _value = Estaticos.DeepClone(_MaxValue - Value_Temp);
+                _value = Estaticos.DeepClone(_orientation == Orientation.Horizontal ? Value_Temp : Math.Max(_MinValue, _MaxValue - Value_Temp));
 
 
                 //report the change value event
@@ -955,7 +955,7 @@ namespace ALDEREX
                          else if (Punto.X - (_BtnSize.Width / 2f) <= Inicio_Slider)
                              MauseMove = 0;
                          else
-                             MauseMove = (int)((Punto.X - Inicio_Slider - _BtnSize.Width/2f) * (_MaxValue - _MinValue) / (this.Width - 2 * Inicio_Slider  - _BtnSize.Width) + 0.5);
+                             MauseMove = (int)((Punto.X - Inicio_Slider - _BtnSize.Width/2f) * (_MaxValue - _MinValue) / (_FaderRect.Width - 2 * Inicio_Slider  - _BtnSize.Width) + 0.5);
                          break;
                     case Orientation.Vertical:
                          if (Punto.Y + _BtnSize.Height / 4 >= _FaderRect.Height - Inicio_Slider)
@@ -968,7 +968,7 @@ namespace ALDEREX
                          }
                          else
                          {
-                             MauseMove = (int)((Punto.Y - MouseStartPosition - Inicio_Slider) * (_MaxValue - _MinValue) / (this.Height - 2 * Inicio_Slider - _BtnSize.Height) + 0.5f);
+                             MauseMove = (int)((Punto.Y - _BtnSize.Height / 2f - 35 - Inicio_Slider) * (_MaxValue - _MinValue) / (_FaderRect.Height - _BtnSize.Height - 40) + 0.5f);
                          }
                         break;
                 }
@@ -1002,9 +1002,9 @@ namespace ALDEREX
             int _ValueFader=0;
             Punto = new PointF(e.X, e.Y);
             float Inicio_Slider = 0;
-            // The value box is disabled for the length of this handler and always re-enabled at
-            // the end, because exceptions inside are swallowed.
-            Valor.Enabled = false;
+            // While dragging, the value box is disabled for the length of this handler and always
+            // re-enabled at the end, because exceptions inside are swallowed.
+            if (Flag_MouseDwn) { Valor.Enabled = false; }
 
             if (Flag_MouseDwn)
             {
