@@ -865,7 +865,7 @@ namespace ALDEREX
 							
 							valor =
 								(int)
-								(((currentpoint.Y - MouseStartPosition  - bError) * (_MaxValue - _MinValue)) / (this.Height - 2 * bError - _BtnSize.Height) + 0.5f);
+								(((currentpoint.Y - bError - _BtnSize.Height/2f) * (_MaxValue - _MinValue)) / (this.Height - 2 * bError - _BtnSize.Height) + 0.5f);
 						}
 						break;
 				} //Fin de switch(_orientation)
