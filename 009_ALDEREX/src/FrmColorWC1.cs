@@ -191,7 +191,9 @@ namespace ALDEREX
         private void paletacolorrgbwc()
         {
             System.Drawing.Bitmap bitmap1 = new System.Drawing.Bitmap(Pic_ChangeColor.Width, Pic_ChangeColor.Height);
+            Image oldPalette = Pic_ChangeColor.Image;
             Pic_ChangeColor.Image = bitmap1;
+            oldPalette?.Dispose();
             System.Drawing.Graphics graphics1 = System.Drawing.Graphics.FromImage(bitmap1);
 
             // Configuración para antialias y calidad
@@ -203,7 +205,9 @@ namespace ALDEREX
             Bitmap imgPreviewBitmap = new Bitmap(picMuestra.Width, picMuestra.Height);
 
             // Set preview image
+            Image oldPreview = picMuestra.Image;
             picMuestra.Image = imgPreviewBitmap;
+            oldPreview?.Dispose();
 
             // Parámetros iniciales - centrado en la mitad superior
             float width = Pic_ChangeColor.Width;
@@ -221,7 +225,7 @@ namespace ALDEREX
             Rectangle originalRect = new Rectangle(0, 0, picMuestra.Width, picMuestra.Height);
 
             // Salir si el área no tiene tamaño
-            if (width <= 0 || height <= 0) return;
+            if (width <= 0 || height <= 0) { graphics1.Dispose(); return; }
 
             // Tamaño del círculo
             float diameter = Math.Min(width, height) * 0.38f; // Reducir el tamaño
@@ -326,6 +330,7 @@ namespace ALDEREX
             {
                 graphics1.FillEllipse(brush, width - blockWidth - 10, startY, blockWidth, blockWidth);
             }
+            graphics1.Dispose();
 
         }
 
@@ -494,6 +499,7 @@ namespace ALDEREX
             // bottom to 102 at the top. A pixel the palette never painted stays transparent black,
             // so B is 0, which gives white 0 and warm white 255.
             ColorShow = bitmap.GetPixel(e.X, e.Y);
+            bitmap.Dispose();
 
             // ColorShow is set before the redraw so that the preview strip repainted there shows
             // the colour just picked.
@@ -533,6 +539,7 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].
                     lyrUser[VariablesGlobal.No_Layer_Selected].whitecalido = (byte)(255 - ColorShow.B);
                 }
+                bitmap.Dispose();
             }
         }
     }
