@@ -134,7 +134,7 @@ namespace ALDEREX
         {
             // The layer is cleared only when the selected index is below the count of user layers
             // on the current button.
-            if (VariablesGlobal.No_Layer_Selected < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count)
+            if (VariablesGlobal.No_Layer_Selected2 < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count)
             {
                 // A GIF effect drops only its GIF and an Image effect drops only its image.
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarGif)
