@@ -146,7 +146,7 @@ namespace ALDEREX
         {
             // Nothing is cleared when the index is not below the number of user layers of the
             // current button.
-            if (VariablesGlobal.No_Layer_Selected < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count)
+            if (VariablesGlobal.No_Layer_Selected2 < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser.Count)
             {
                 if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect == LAYERDATOS.Numerador.Effect_Type.CargarGif)
                 {
