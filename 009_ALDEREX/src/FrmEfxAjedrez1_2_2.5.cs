@@ -353,6 +353,9 @@ namespace ALDEREX
 			
 			//BtnTipoFade---------------------------------------------------------
 			BtnTipoFade.Location= new Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));
+			Btn_vaiven.Location=new Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));
+			lbl_grados.Location=new Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));
+			btnefx.Location=new Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));
 			
 
 			#endregion

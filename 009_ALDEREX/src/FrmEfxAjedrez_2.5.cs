@@ -309,6 +309,10 @@ namespace ALDEREX
 
             CbTipoFade.Location = new Point((System.Int16)(Convert.ToInt16(1000 * porcentajeX)), (System.Int16)(Convert.ToInt16(1000 * porcentajeY)));
             BtnTipoFade.Location = new Point((System.Int16)(Convert.ToInt16(1000 * porcentajeX)), (System.Int16)(Convert.ToInt16(1000 * porcentajeY)));
+
+            Btn_vaiven.Location = new Point((System.Int16)(Convert.ToInt16(1000 * porcentajeX)), (System.Int16)(Convert.ToInt16(1000 * porcentajeY)));
+            lbl_grados.Location = new Point((System.Int16)(Convert.ToInt16(1000 * porcentajeX)), (System.Int16)(Convert.ToInt16(1000 * porcentajeY)));
+            btnefx.Location = new Point((System.Int16)(Convert.ToInt16(1000 * porcentajeX)), (System.Int16)(Convert.ToInt16(1000 * porcentajeY)));
             // The colour-text button panel is also moved off-screen here, as in Rain. Running text
             // leaves it where it is.
             panelBtnsColortext.Location = new Point((System.Int16)(Convert.ToInt16(1000 * porcentajeX)), (System.Int16)(Convert.ToInt16(1000 * porcentajeY)));
