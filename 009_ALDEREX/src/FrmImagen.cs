@@ -55,10 +55,7 @@ namespace ALDEREX
 			numericSizeW.Value = VariablesGlobal.No_Pixeles_X;
 			numericSizeH.Value = VariablesGlobal.No_Pixeles_Y;
 			// Load sets the control values first and their ValueChanged handlers already write
-			// into the lists; the back buffer is only created here when this dialog has none yet.
-			if (gDraw == null) {
-				InizializarGraficos(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y);
-			}
+			// into the lists; the back buffer is only created on Apply.
 		}
 		
 		public void InizializarGraficos(int npx, int npy)
@@ -171,8 +168,11 @@ namespace ALDEREX
 		
 		private void btnAplicar_Click(object sender, EventArgs e)
 		{
+			if (gDraw == null) {
+				InizializarGraficos(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y);
+			}
 			aplicariamgen();
-			// Clearing gDraw makes the next Load of a dialog holding this field create a fresh
+			// Clearing gDraw makes the next Apply of a dialog holding this field create a fresh
 			// back buffer.
 			gDraw = null;
 			Close();
@@ -180,8 +180,11 @@ namespace ALDEREX
 		
 		private void BtnSalir_Click(object sender, EventArgs e)
 		{
-			// Cancel drops the last entry of each of the four lists, keeping them the same length
-			// as one another so the loop in aplicariamgen can index them together.
+			// Cancel drops the picture loaded for this entry, if there is one, and the last entry of
+			// each of the four lists, so the loop in aplicariamgen can index them together.
+			if (VariablesGlobal.ImagenCargaBMP.Count >= VariablesGlobal.wbackimage.Count) {
+				VariablesGlobal.ImagenCargaBMP.RemoveAt(VariablesGlobal.ImagenCargaBMP.Count - 1);
+			}
 			VariablesGlobal.wbackimage.RemoveAt(VariablesGlobal.wbackimage.Count - 1);
 			VariablesGlobal.hbackimage.RemoveAt(VariablesGlobal.hbackimage.Count - 1);
 			VariablesGlobal.posxbackimage.RemoveAt(VariablesGlobal.posxbackimage.Count - 1);
