@@ -72,10 +72,11 @@ namespace ALDEREX
             ///////
             for (int w = 0; w < VariablesGlobal.lyrXRCNet.Count; w++)
             {
-                // Any stored entry with the same interface number stops the apply with a warning,
-                // before anything is added or any total is touched. This check runs in edit mode
-                // too.
-                if (VariablesGlobal.lyrXRCNet[w].NoInterfase == lyrnet2.NoInterfase)
+                // Any other stored entry with the same interface number stops the apply with a
+                // warning, before anything is added or any total is touched. In edit mode the
+                // entry being edited is skipped.
+                if (VariablesGlobal.lyrXRCNet[w].NoInterfase == lyrnet2.NoInterfase
+                    && !(VariablesGlobal.flageditarNet && w == VariablesGlobal.pointereditarNet))
                 {
                     DialogResult r1;
                     r1 = MessageBox.Show("Número de interfaz ya existe ", "Precaución",
