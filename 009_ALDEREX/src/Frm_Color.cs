@@ -52,7 +52,12 @@ namespace ALDEREX
 			RectColor = new Rectangle(0, 0, Size_WidthColor, Size_HeightColor);
 
 			Bitmap Image_Palet = new Bitmap(Pic_ChangeColor.Width, Pic_ChangeColor.Height);
+			Image Image_Old = Pic_ChangeColor.Image;
 			Pic_ChangeColor.Image = (Image)Image_Palet;
+			if(Image_Old != null)
+			{
+				Image_Old.Dispose();
+			}
 
 			Graphics Graphics_Image_Palet = Graphics.FromImage(Image_Palet);
 
@@ -126,6 +131,7 @@ namespace ALDEREX
 			// The colour is read from the rendered image, so swatches and the preview strip can be
 			// picked like the gradient.
 			ColorShow = Img_ColorChange.GetPixel(e.X, e.Y);
+			Img_ColorChange.Dispose();
 			// The colour is passed on at once, not on close.
 			VariablesGlobal.QueEfectoEs(ColorShow);
 			PaletaColores();
@@ -146,6 +152,7 @@ namespace ALDEREX
 				// This is still sent when the position was out of range, which repeats the
 				// previous colour.
 				VariablesGlobal.QueEfectoEs(ColorShow);
+				Img_ColorChange.Dispose();
 			}
 			// Runs on every move, pressed or not.
 			PaletaColores();
