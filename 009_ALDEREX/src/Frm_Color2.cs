@@ -46,7 +46,12 @@ namespace ALDEREX
 			RectColor = new Rectangle(0, 0, Size_WidthColor, Size_HeightColor);
 
 			Bitmap Image_Palet = new Bitmap(Pic_ChangeColor2.Width, Pic_ChangeColor2.Height);
+			Image Old_Image = Pic_ChangeColor2.Image;
 			Pic_ChangeColor2.Image = (Image)Image_Palet;
+			if(Old_Image != null)
+			{
+				Old_Image.Dispose();
+			}
 
 			Graphics Graphics_Image_Palet = Graphics.FromImage(Image_Palet);
 
@@ -120,6 +125,7 @@ namespace ALDEREX
 			// The colour is read from the rendered image, so swatches and the strip are pickable
 			// too.
 			ColorShow = Img_ColorChange.GetPixel(e.X, e.Y);
+			Img_ColorChange.Dispose();
 			// Uses QueEfectoEsB and, on close, PaletaColor2. Otherwise this form matches
 			// Frm_Color.
 			VariablesGlobal.QueEfectoEsB(ColorShow);
@@ -138,6 +144,7 @@ namespace ALDEREX
 				{
 				ColorShow = Img_ColorChange.GetPixel(e.X, e.Y); 
 				}	
+				Img_ColorChange.Dispose();
 				VariablesGlobal.QueEfectoEsB(ColorShow);
 			}	
 			// Runs on every move, pressed or not.
