@@ -58,6 +58,8 @@ namespace ALDEREX
 
         private int Init_RGBDMX;
         private string TextoBtn;
+        private Icon iconBtns;
+        private Cursor cursorBtns;
 
         /// <summary>
         /// Test output 0 to 3, chosen by the radio buttons.
@@ -136,6 +138,10 @@ namespace ALDEREX
                 {
                     // Deleting leaves test mode's fader selection pointing at a shifted channel,
                     // so the fader is hidden and test clicks are switched off.
+                    if (Flag_Prueba)
+                    {
+                        Btn_TestDMX_Click(Btn_TestDMX, EventArgs.Empty);
+                    }
                     Flag_Prueba = false;
                     Fader_Canal.Visible = false;
                     // Shifts every later function one place left. With [A,B,C,D] and index 1
@@ -401,6 +407,10 @@ namespace ALDEREX
             {
                 if (DialogResult.Yes == MessageBox.Show("Deseas eliminar todo", "LIMPIAR", MessageBoxButtons.YesNo))
                 {
+                    if (Flag_Prueba)
+                    {
+                        Btn_TestDMX_Click(Btn_TestDMX, EventArgs.Empty);
+                    }
                     CopiaCanalesDMX.Clear();
 
                     Sel_AdressDMX_Init.Enabled = true;
@@ -890,11 +900,24 @@ namespace ALDEREX
                 {
                     graph.DrawPolygon(LapizRel, Punto);
                 }
-                Font fontRel = new Font("Arial", 14.5f, FontStyle.Bold, GraphicsUnit.Pixel);
-                graph.DrawString(TextoBtn, fontRel, Brushes.White, w/2-12, h/2-40);
+                using (Font fontRel = new Font("Arial", 14.5f, FontStyle.Bold, GraphicsUnit.Pixel))
+                {
+                    graph.DrawString(TextoBtn, fontRel, Brushes.White, w/2-12, h/2-40);
+                }
 
                 Icon icon = FunctionEfect.ConvertoToIcon(bmp);
-                this.Cursor = new Cursor(icon.Handle);
+                Cursor cursorNuevo = new Cursor(icon.Handle);
+                this.Cursor = cursorNuevo;
+                if (cursorBtns != null)
+                {
+                    cursorBtns.Dispose();
+                }
+                if (iconBtns != null)
+                {
+                    iconBtns.Dispose();
+                }
+                cursorBtns = cursorNuevo;
+                iconBtns = icon;
             }
             bmp.Dispose();
         }
@@ -1191,7 +1214,7 @@ namespace ALDEREX
 
         /// <summary>
         /// Performs the same cleanup as FormClosed, except that it does not click the matrix
-        /// buttons. FormClosed still runs after Close below.
+        /// buttons or release the Botones.boton entry. FormClosed still runs after Close below.
         /// </summary>
         private void Btn_Cerrar_Click(object sender, EventArgs e)
         {
@@ -1218,7 +1241,6 @@ namespace ALDEREX
             VariablesGlobal.Flag_IsRobot[VariablesGlobal.No_Interface] = false;
             VariablesGlobal.Btn_ModeloRobot.Clear();
 
-            Botones.boton.RemoveAt(Botones.boton.Count - 1);
             Close();
         }
 
