@@ -251,14 +251,14 @@ namespace ALDEREX
                 int I = 0;
 
 
-                for (I = 0; I < VariablesGlobal.Robotica.Count; I++)
+                for (I = 0; I < VariablesGlobal.RectRobot.Count; I++)
                 {
                     using (var GFX = Graphics.FromImage(this.BmpDiplayMatriz))
                     {
                         System.Drawing.Pen BlackPen = new System.Drawing.Pen(Color.FromArgb(200, 200, 200));
                         System.Drawing.Brush BlackBrush = new SolidBrush(Color.FromArgb(10, 10, 10));
-                        // RectRobot is indexed by position in Robotica here. It holds one entry
-                        // per drawn fixture, so the two counts must match or this throws.
+                        // RectRobot holds one entry per drawn fixture, and each of those cells
+                        // is cleared here.
                         GFX.FillRectangle(BlackBrush, VariablesGlobal.RectRobot[I]);
                         GFX.DrawRectangle(BlackPen, VariablesGlobal.RectRobotMarco[I]);
                     }
@@ -279,7 +279,7 @@ namespace ALDEREX
                                 {
                                     if ((VariablesGlobal.GrupoEscenas[VariablesGlobal.IndiceEscena].GrpSelected[g].Robots[I].UniversoRobot == VariablesGlobal.UniversoDMX512))
                                     {
-                                        if (VariablesGlobal.GrupoEscenas[VariablesGlobal.IndiceEscena].GrpSelected[No_Grupo].Robots[I].FlagClickRobot)
+                                        if (VariablesGlobal.GrupoEscenas[VariablesGlobal.IndiceEscena].GrpSelected[g].Robots[I].FlagClickRobot)
                                         {
                                             using (var GFX = Graphics.FromImage(this.BmpDiplayMatriz))
                                             {
