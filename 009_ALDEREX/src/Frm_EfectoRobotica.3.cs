@@ -350,10 +350,11 @@ namespace ALDEREX
 								// covered only by the whole-rectangle test.
 								if (VariablesGlobal.RectRobotSeleccion.Contains(VariablesGlobal.RectRobot[num3]) || VariablesGlobal.RectRobotSeleccion.Contains(loc) || VariablesGlobal.RectRobotSeleccion.Contains(loc2) || VariablesGlobal.RectRobotSeleccion.Contains(loc3))
 								{
-									// When a boxed fixture already belongs to a group, the box is
-									// painted and the drag stops there. Fixtures later in the
-									// order are then not selected during this move.
-									if (this.ExisteRooticaEnGrupo(num3))
+									// When a boxed fixture already belongs to a group other than
+									// the current one, the box is painted and the drag stops there.
+									// Fixtures later in the order are then not selected during
+									// this move.
+									if (this.ExisteRooticaEnGrupo(num3) && !VariablesGlobal.GrupoEscenas[VariablesGlobal.IndiceEscena].GrpSelected[VariablesGlobal.GrupoEscenas[VariablesGlobal.IndiceEscena].No_Grupo].Robots[num3].FlagClickRobot)
 									{
 										Graphics graphics = Graphics.FromImage(this.BmpDiplayMatriz);
 										try
