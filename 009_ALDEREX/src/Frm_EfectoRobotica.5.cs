@@ -326,7 +326,7 @@ namespace ALDEREX
                                                 VariablesGlobal.CanalesDMXFade[indexDmxfade].Valor = value;
 
                                                 //actualizacion de slider
-                                                FaderDMX[m].Value = 255 - VariablesGlobal.CanalesDMX[c2].Valor;
+                                                FaderDMX[m].Value = 255 - value;
                                             }
                                         }
                                     }
