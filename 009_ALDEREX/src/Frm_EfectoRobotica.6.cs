@@ -334,11 +334,10 @@ namespace ALDEREX
                         if (VariablesGlobal.Robotica[IndexRbt].Modelo == modeloEje)
                         {
 
-                            // The lookup indexes Robotica by val directly, while the model check
-                            // above uses IndexRbt.
-                            for (int indCH = 0; indCH < VariablesGlobal.Robotica[val].CodeCanalDMX.Count; indCH++)
+                            // The lookup uses the same IndexRbt as the model check above.
+                            for (int indCH = 0; indCH < VariablesGlobal.Robotica[IndexRbt].CodeCanalDMX.Count; indCH++)
                             {
-                                if (canal == VariablesGlobal.Robotica[val].CodeCanalDMX[indCH])
+                                if (canal == VariablesGlobal.Robotica[IndexRbt].CodeCanalDMX[indCH])
                                 {
                                     return n = indCH;
 
