@@ -63,6 +63,10 @@ namespace ALDEREX
        private void BtnUpSecuencia_Click(object sender, EventArgs e)
         {
 
+            if (VariablesGlobal.PointerSecu[VariablesGlobal.IndiceEscena].TotalSecuencia < 1)
+            {
+                return;
+            }
             // Stepping forward wraps to the first sequence after the last; with TotalSecuencia = 3
             // the pointer goes 0, 1, 2, then back to 0.
             VariablesGlobal.PointerSecuPlay[VariablesGlobal.IndiceEscena].PointerSecuencia += 1;
@@ -87,12 +91,15 @@ namespace ALDEREX
 
        private void BtnDownSecuencia_Click(object sender, EventArgs e)
         {
-            // Stepping back below the first sequence takes the recording pointer of this scene
-            // minus one as the new position.
+            if (VariablesGlobal.PointerSecu[VariablesGlobal.IndiceEscena].TotalSecuencia < 1)
+            {
+                return;
+            }
+            // Stepping back below the first sequence wraps to the last sequence of this scene.
             VariablesGlobal.PointerSecuPlay[VariablesGlobal.IndiceEscena].PointerSecuencia -= 1;
             if (VariablesGlobal.PointerSecuPlay[VariablesGlobal.IndiceEscena].PointerSecuencia < 0)
             {
-                VariablesGlobal.PointerSecuPlay[VariablesGlobal.IndiceEscena].PointerSecuencia = VariablesGlobal.PointerSecu[VariablesGlobal.IndiceEscena].PointerSecuencia - 1;
+                VariablesGlobal.PointerSecuPlay[VariablesGlobal.IndiceEscena].PointerSecuencia = VariablesGlobal.PointerSecu[VariablesGlobal.IndiceEscena].TotalSecuencia - 1;
             }
 
             // The label is 1-based while the pointer is 0-based.
@@ -337,8 +344,8 @@ namespace ALDEREX
                     {
                         case Numerador.FuncionMoverRobotica.Manual:
                             index = VariablesGlobal.obtieneIndexFxmanual(VariablesGlobal.LayerRbtica[id].EfxManualRobot,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
-                            // Unlike asignaBtnGralOcupado, index is used here without checking it
-                            // for -1.
+                            // As in asignaBtnGralOcupado, -1 leaves the channel untouched.
+                            if (index == -1) break;
                             if (!VariablesGlobal.LayerRbtica[id].EfxManualRobot[index].FlagAsigancion[No_CanalActivado])
                             {
                                 // Turning auto on also marks the channel as generally assigned and
@@ -365,6 +372,7 @@ namespace ALDEREX
                             break;
                         case Numerador.FuncionMoverRobotica.Seno:
                             index = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[id].EfxSenRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
+                            if (index == -1) break;
                             if (!VariablesGlobal.LayerRbtica[id].EfxSenRbt[index].FlagAsigancion[No_CanalActivado])
                             {
                                 VariablesGlobal.LayerRbtica[id].EfxSenRbt[index].FlagAsigancion[No_CanalActivado] = true;
@@ -387,6 +395,7 @@ namespace ALDEREX
                             break;
                         case Numerador.FuncionMoverRobotica.Pulso:
                             index = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[id].EfxCuadroRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
+                            if (index == -1) break;
                             if (!VariablesGlobal.LayerRbtica[id].EfxCuadroRbt[index].FlagAsigancion[No_CanalActivado])
                             {
                                 VariablesGlobal.LayerRbtica[id].EfxCuadroRbt[index].FlagAsigancion[No_CanalActivado] = true;
@@ -409,6 +418,7 @@ namespace ALDEREX
                             break;
                         case Numerador.FuncionMoverRobotica.Circulo:
                             index = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[id].EfxCircRbt,VariablesGlobal.LayerRbtica[id].No_LayerEfect);
+                            if (index == -1) break;
                             if (!VariablesGlobal.LayerRbtica[id].EfxCircRbt[index].FlagAsigancion[No_CanalActivado])
                             {
                                 VariablesGlobal.LayerRbtica[id].EfxCircRbt[index].FlagAsigancion[No_CanalActivado] = true;
