@@ -337,12 +337,15 @@ namespace ALDEREX
                     {                        
                         PosX = Padding;
                         PosY += Height + Padding;
+                        VariablesGlobal.RectBtnSecuencia.Add(new System.Drawing.Rectangle(PosX, PosY + Padding, Width, Height));
+
+                        PosX += Width + Padding;
                     }                    
                 }
 
                 //Ajustando el ancho y largo del panel para btns secuencias
                 panelBtnsSecuencias.Width = ((Width + Padding) * VariablesGlobal.TotalSecuencias) + (Padding * 2);
-                panelBtnsSecuencias.Height = (Height + Padding + Padding + Padding);
+                panelBtnsSecuencias.Height = PosY + (Height + Padding + Padding + Padding);
 
                 using (Graphics g = panelBtnsSecuencias.CreateGraphics())
                 {
