@@ -426,7 +426,7 @@ public partial class Main_Form : Form
 		void Btn_New_Layer_Click(object sender, EventArgs e) {
 			VariablesGlobal.No_Layer_Selected = VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Cuantos_Layers;
 				
-			if(VariablesGlobal.No_Layer_Selected > 20) VariablesGlobal.No_Layer_Selected--;
+			if(VariablesGlobal.No_Layer_Selected >= 20) VariablesGlobal.No_Layer_Selected--;
 			// A button holds at most 20 layers, counted by the tab pages. At 20 or more the click
 			// adds nothing, but No_Layer_Selected has already been set from Cuantos_Layers above.
 			if(Control_Efectos.TabPages.Count < 20 ) {
@@ -486,7 +486,7 @@ public partial class Main_Form : Form
 		/// </summary>
 		void Btn_New_Layer2_Click(object sender, EventArgs e) {
 			VariablesGlobal.No_Layer_Selected2 = VariablesGlobal.StoreMem2[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].Cuantos_Layers;
-			if(VariablesGlobal.No_Layer_Selected2 > 20) VariablesGlobal.No_Layer_Selected2--;
+			if(VariablesGlobal.No_Layer_Selected2 >= 20) VariablesGlobal.No_Layer_Selected2--;
 			if(Control_Efectos2.TabPages.Count < 20 ) {
 			// As on screen one, the index is the tab count before the add. NuevoLayerDatos must
 			// run before line 459 reads NombreLayer.
