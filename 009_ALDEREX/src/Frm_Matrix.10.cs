@@ -285,7 +285,7 @@ namespace ALDEREX
                 
                 if (VariablesGlobal.Robotica.Count > 0)
                 {
-                    VariablesGlobal.No_Robotica = VariablesGlobal.Robotica[VariablesGlobal.PointerUndo - 1].No_Robotica;
+                    VariablesGlobal.No_Robotica = VariablesGlobal.Robotica[VariablesGlobal.Robotica.Count - 1].No_Robotica + 1;
                 }
             }
             else
@@ -357,7 +357,7 @@ namespace ALDEREX
                 
                 if (VariablesGlobal.Robotica.Count > 0)
                 {
-                    VariablesGlobal.No_Robotica = VariablesGlobal.Robotica[VariablesGlobal.PointerUndo].No_Robotica;
+                    VariablesGlobal.No_Robotica = VariablesGlobal.Robotica[VariablesGlobal.Robotica.Count - 1].No_Robotica + 1;
                 }
                 ShowValoresText();
                 drawArea.Invalidate();
@@ -763,6 +763,7 @@ namespace ALDEREX
         //----------------------
         private void ColumX_KeyUp(object sender, KeyEventArgs e)
         {
+            bool eventoDetenido = false;
             try
             {
                 grupoBox3.Enabled = true;
@@ -779,6 +780,7 @@ namespace ALDEREX
                 // Master screen events are stopped while sizes change and restarted only at the
                 // end. This keeps the master screen from running against a half-resized matrix.
                 VariablesGlobal.MtcsTrabajo.PantallaMaster.StopEvento();
+                eventoDetenido = true;
                 VariablesGlobal.MtcsTrabajo.PantallaMaster.AjustarTamañoNopixels(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y);
 
                 // Text layers lay their text out for a given size. Clearing Flag_Init makes them
@@ -831,7 +833,13 @@ namespace ALDEREX
 
                 VariablesGlobal.MtcsTrabajo.PantallaMaster.StartEvento();
             }
-            catch { }
+            catch
+            {
+                if (eventoDetenido)
+                {
+                    VariablesGlobal.MtcsTrabajo.PantallaMaster.StartEvento();
+                }
+            }
         }
         #endregion
     }

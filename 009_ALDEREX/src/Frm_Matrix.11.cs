@@ -11,6 +11,7 @@ namespace ALDEREX
     {
         private void FilaY_KeyUp(object sender, KeyEventArgs e)
         {
+            bool eventoDetenido = false;
             try
             {
                 grupoBox3.Enabled = true;
@@ -24,10 +25,10 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla1.AsignarNopixeles(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Size_X, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Size_Y);
                     VariablesGlobal.MtcsTrabajo.pantalla2.AsignarNopixeles(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Size_X, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Size_Y);
                     // The master screen's event is stopped around the resize and restarted at the
-                    // end, so it does not run against a grid that is only partly resized. An
-                    // exception in between is swallowed by the empty catch, leaving the event
-                    // stopped.
+                    // end, so it does not run against a grid that is only partly resized. After
+                    // an exception in between, the catch restarts it.
                     VariablesGlobal.MtcsTrabajo.PantallaMaster.StopEvento();
+                    eventoDetenido = true;
                     VariablesGlobal.MtcsTrabajo.PantallaMaster.AjustarTamañoNopixels(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y);
                     drawArea.PixelY = Convert.ToInt16(FilaY.Value);
                     // Layers with the robotic effect get Flag_Init cleared and their adjustment
@@ -69,7 +70,13 @@ namespace ALDEREX
 
                 }
             }
-            catch { }
+            catch
+            {
+                if (eventoDetenido)
+                {
+                    VariablesGlobal.MtcsTrabajo.PantallaMaster.StartEvento();
+                }
+            }
         }
 
         public void ClearListaLibrerias(ref ComboBox Sel_User)
