@@ -71,6 +71,7 @@ namespace ALDEREX
 
         private void ColumX_ValueChanged(object sender, EventArgs e)
         {
+            bool eventoDetenido = false;
             try
             {
                 // While banderaAbrirMatriz is set, changes to the column count are ignored.
@@ -85,6 +86,7 @@ namespace ALDEREX
                         // Master screen events stay stopped while both screens and the master are
                         // resized, and restart at the end of the block.
                         VariablesGlobal.MtcsTrabajo.PantallaMaster.StopEvento();
+                        eventoDetenido = true;
                         VariablesGlobal.No_Pixeles_X = Convert.ToInt16(ColumX.Value);
                         VariablesGlobal.MtcsTrabajo.pantalla1.AsignarNopixeles(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Size_X, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Size_Y);
                         VariablesGlobal.MtcsTrabajo.pantalla2.AsignarNopixeles(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Size_X, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Size_Y);
@@ -135,7 +137,7 @@ namespace ALDEREX
                     }
                 }
             }
-            catch { };
+            catch { if (eventoDetenido) VariablesGlobal.MtcsTrabajo.PantallaMaster.StartEvento(); };
         }
         /// <summary>
         /// Sets every chessboard sublayer of every layer in every button of screen 1 to the given
@@ -189,6 +191,7 @@ namespace ALDEREX
         /// </summary>
         private void FilaY_ValueChanged(object sender, EventArgs e)
         {
+            bool eventoDetenido = false;
             try
             {
                 if (banderaAbrirMatriz == false)
@@ -199,6 +202,7 @@ namespace ALDEREX
 
                         SelRejY.Maximum = VariablesGlobal.No_Pixeles_Y;
                         VariablesGlobal.MtcsTrabajo.PantallaMaster.StopEvento();
+                        eventoDetenido = true;
                         VariablesGlobal.No_Pixeles_Y = Convert.ToInt16(FilaY.Value);
                         VariablesGlobal.MtcsTrabajo.pantalla1.AsignarNopixeles(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Size_X, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Size_Y);
                         VariablesGlobal.MtcsTrabajo.pantalla2.AsignarNopixeles(VariablesGlobal.No_Pixeles_X, VariablesGlobal.No_Pixeles_Y, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Size_X, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Size_Y);
@@ -245,7 +249,7 @@ namespace ALDEREX
                     }
                 }
             }
-            catch { };
+            catch { if (eventoDetenido) VariablesGlobal.MtcsTrabajo.PantallaMaster.StartEvento(); };
         }
         #endregion
         #region Funciones Varias
@@ -263,22 +267,22 @@ namespace ALDEREX
                 Frm_Map.Frm_Mapeo.Fader_Size_Y.Value = VariablesGlobal.GetMatrixHeight();
                 for (int i = 0; i < VariablesGlobal.Total_Botones; i++)
                 {
-                    for (int j = 0; j < VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser.Count; j++)
+                    for (int j = 0; j < VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[i].lyrUser.Count; j++)
                     {
                         // Only buttons with no stored effect get their layers reset to the full
                         // matrix size, and layers that carry an effect keep their own size.
                         if (VariablesGlobal.StoreMem[i].Hay_Efecto == false)
                         {
-                            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[j].Size_X = VariablesGlobal.No_Pixeles_X;
-                            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[j].Size_Y = VariablesGlobal.No_Pixeles_Y;
+                            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[i].lyrUser[j].Size_X = VariablesGlobal.No_Pixeles_X;
+                            VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[i].lyrUser[j].Size_Y = VariablesGlobal.No_Pixeles_Y;
                         }
                     }
                     for (int j = 0; j < VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[i].lyrUser.Count; j++)
                     {
                         if (VariablesGlobal.StoreMem2[i].Hay_Efecto == false)
                         {
-                            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[j].Size_X = VariablesGlobal.No_Pixeles_X;
-                            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[j].Size_Y = VariablesGlobal.No_Pixeles_Y;
+                            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[i].lyrUser[j].Size_X = VariablesGlobal.No_Pixeles_X;
+                            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[i].lyrUser[j].Size_Y = VariablesGlobal.No_Pixeles_Y;
                         }
                     }
                 }
