@@ -74,8 +74,8 @@ namespace ALDEREX
                                     if (
                                         !VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndexInt].No_PixelesOUT[No_Out]))
                                     {
-                                        // AgregarPixel reads Total_Pix as the index of the entry
-                                        // it has just appended. Total_Pix must therefore be
+                                        // AgregarPixel stores Total_Pix as the pixel number of
+                                        // the entry it appends. Total_Pix must therefore be
                                         // incremented after the call, never before.
                                         AgregarPixel(i, j, Contar_Pixel, VariablesGlobal.CombiRGB);
                                         Contar_Pixel++;
@@ -102,6 +102,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface++;
+                                IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 i--;
                                 // The guard above keeps No_Interface at or below TOTAL_INTERFACE -
                                 // 1, so this clamp only matters if that guard changes.
@@ -250,14 +251,12 @@ namespace ALDEREX
             SetGroup(VariablesGlobal.No_Interface);
             if (!FlagPixelRob)
             {
-                // The entry just added is expected at index Total_Pix. This holds only while the
-                // list length equals Total_Pix before the Add; if it does not, the wrong entry is
-                // updated or the index is out of range.
-                VariablesGlobal.MatrizPixeles[VariablesGlobal.ConfigMODE[indexint].Total_Pix].No_Pixeles_Interfase++;
-                VariablesGlobal.GenMatrix[VariablesGlobal.ConfigMODE[indexint].Total_Pix].No_Pixeles_Interfase++;
+                // The entry just added is the last one in each list.
+                VariablesGlobal.MatrizPixeles[VariablesGlobal.MatrizPixeles.Count - 1].No_Pixeles_Interfase++;
+                VariablesGlobal.GenMatrix[VariablesGlobal.GenMatrix.Count - 1].No_Pixeles_Interfase++;
             }
             else
-                VariablesGlobal.MatrizPixRoboticas[VariablesGlobal.ConfigMODE[indexint].Total_Pix]
+                VariablesGlobal.MatrizPixRoboticas[VariablesGlobal.MatrizPixRoboticas.Count - 1]
                     .No_Pixeles_Interfase++;
 
             // TotalPixeles counts pixels across all interfaces, while Total_Pix counts only those
@@ -344,13 +343,12 @@ namespace ALDEREX
             SetGroup(VariablesGlobal.No_Interface, nout);
             if (!FlagPixelRob)
             {
-                // This relies on the same rule as the other overload: the entry just appended must
-                // sit at index Total_Pix.
-                VariablesGlobal.MatrizPixeles[VariablesGlobal.ConfigMODE[indexint].Total_Pix].No_Pixeles_Interfase++;
-                VariablesGlobal.GenMatrix[VariablesGlobal.ConfigMODE[indexint].Total_Pix].No_Pixeles_Interfase++;
+                // As in the other overload, the entry just appended is the last one in each list.
+                VariablesGlobal.MatrizPixeles[VariablesGlobal.MatrizPixeles.Count - 1].No_Pixeles_Interfase++;
+                VariablesGlobal.GenMatrix[VariablesGlobal.GenMatrix.Count - 1].No_Pixeles_Interfase++;
             }
             else
-                VariablesGlobal.MatrizPixRoboticas[VariablesGlobal.ConfigMODE[indexint].Total_Pix]
+                VariablesGlobal.MatrizPixRoboticas[VariablesGlobal.MatrizPixRoboticas.Count - 1]
                     .No_Pixeles_Interfase++;
 
             VariablesGlobal.TotalPixeles++;
@@ -443,6 +441,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j <= PosicionMouse[1].Y; j++)
                     for (var i = PosicionMouse[0].X; i <= PosicionMouse[1].X; i++)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         // With Flag_InterfaseCorrecta set, the limit of this interface replaces
                         // Limite_Pixeles. It is read again for every cell.
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
@@ -481,6 +480,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j >= PosicionMouse[1].Y; j--)
                     for (var i = PosicionMouse[0].X; i >= PosicionMouse[1].X; i--)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                             Limite_Pixeles = VariablesGlobal.ConfigMODE[IndexInt].Limite_PixelesConInter;
                         if (VariablesGlobal.ConfigMODE[IndexInt].Total_Pix < Limite_Pixeles)
@@ -519,6 +519,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j >= PosicionMouse[1].Y; j--)
                     for (var i = PosicionMouse[0].X; i <= PosicionMouse[1].X; i++)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                             Limite_Pixeles = VariablesGlobal.ConfigMODE[IndexInt].Limite_PixelesConInter;
                         if (VariablesGlobal.ConfigMODE[IndexInt].Total_Pix < Limite_Pixeles)
@@ -555,6 +556,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j <= PosicionMouse[1].Y; j++)
                     for (var i = PosicionMouse[0].X; i >= PosicionMouse[1].X; i--)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                             Limite_Pixeles = VariablesGlobal.ConfigMODE[IndexInt].Limite_PixelesConInter;
                         if (VariablesGlobal.ConfigMODE[IndexInt].Total_Pix < Limite_Pixeles)
@@ -600,6 +602,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j <= PosicionMouse[1].Y; j++)
                     for (var i = PosicionMouse[0].X; i <= PosicionMouse[1].X; i++)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                             Limite_Pixeles = VariablesGlobal.ConfigMODE[IndexInt].Limite_PixelesConInter;
                         if (VariablesGlobal.ConfigMODE[IndexInt].Total_Pix < Limite_Pixeles)
@@ -685,6 +688,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j >= PosicionMouse[1].Y; j--)
                     for (var i = PosicionMouse[0].X; i >= PosicionMouse[1].X; i--)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                             Limite_Pixeles = VariablesGlobal.ConfigMODE[IndexInt].Limite_PixelesConInter;
                         if (VariablesGlobal.ConfigMODE[IndexInt].Total_Pix < Limite_Pixeles)
@@ -761,6 +765,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j >= PosicionMouse[1].Y; j--)
                     for (var i = PosicionMouse[0].X; i <= PosicionMouse[1].X; i++)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                             Limite_Pixeles = VariablesGlobal.ConfigMODE[IndexInt].Limite_PixelesConInter;
                         if (VariablesGlobal.ConfigMODE[IndexInt].Total_Pix < Limite_Pixeles)
@@ -835,6 +840,7 @@ namespace ALDEREX
                 for (var j = PosicionMouse[0].Y; j <= PosicionMouse[1].Y; j++)
                     for (var i = PosicionMouse[0].X; i >= PosicionMouse[1].X; i--)
                     {
+                        IndexInt = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                             Limite_Pixeles = VariablesGlobal.ConfigMODE[IndexInt].Limite_PixelesConInter;
                         if (VariablesGlobal.ConfigMODE[IndexInt].Total_Pix < Limite_Pixeles)
