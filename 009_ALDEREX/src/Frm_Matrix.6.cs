@@ -391,9 +391,8 @@ namespace ALDEREX
 				{
 					num6 = Frm_Matrix.Limite_Pixeles / 16;
 				}
-				// This assignment replaces the capped value computed just above, so the loop bound
-				// comes from Total_Pix, plus the current interface's total when the interfaces
-				// differ.
+				// This assignment replaces the capped value computed just above with Total_Pix,
+				// plus the current interface's total when the interfaces differ.
 				num6 = VariablesGlobal.ConfigMODE[num4].Total_Pix;
 				num4 = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 				int total_Pix = VariablesGlobal.ConfigMODE[num4].Total_Pix;
@@ -401,9 +400,8 @@ namespace ALDEREX
 				{
 					num6 += total_Pix;
 				}
-				// The index j walks MatrizPixeles from the found pixel, so num6 must not exceed
-				// MatrizPixeles.Count.
-				for (int j = num; j < num6; j++)
+				// The index j walks MatrizPixeles from the found pixel to the end of the list.
+				for (int j = num; j < VariablesGlobal.MatrizPixeles.Count; j++)
 				{
 					if (VariablesGlobal.MatrizPixeles[j].No_Interfase == num2 && num3 == VariablesGlobal.MatrizPixeles[j].No_Out)
 					{
@@ -429,14 +427,13 @@ namespace ALDEREX
 					}
 				}
 				num4 = VariablesGlobal.ObtieneIndiceConfigMODE(num2);
-				// Total_Pix is rebuilt from outputs 0 to 3 only; counts on outputs 4 to 15 are not
-				// included.
-				VariablesGlobal.ConfigMODE[num4].Total_Pix = VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[0] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[1] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[2] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[3];
+				// Total_Pix is rebuilt from all 16 outputs.
+				VariablesGlobal.ConfigMODE[num4].Total_Pix = VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[0] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[1] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[2] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[3] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[4] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[5] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[6] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[7] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[8] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[9] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[10] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[11] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[12] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[13] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[14] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[15];
 				num4 = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 				VariablesGlobal.ConfigMODE[num4].No_Interfase = VariablesGlobal.No_Interface;
 				VariablesGlobal.ConfigMODE[num4].ModoSalida = Frm_Matrix.Modo_Salida;
 				VariablesGlobal.ConfigMODE[num4].TipoChip = Frm_Matrix.Tipo_Chip;
-				VariablesGlobal.ConfigMODE[num4].Total_Pix = VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[0] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[1] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[2] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[3];
+				VariablesGlobal.ConfigMODE[num4].Total_Pix = VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[0] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[1] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[2] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[3] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[4] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[5] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[6] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[7] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[8] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[9] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[10] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[11] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[12] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[13] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[14] + VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[15];
 				this.Lbl_No_Pixeles.Text = Convert.ToString(VariablesGlobal.ConfigMODE[num4].Total_Pix);
 				this.Color_Inter.BackColor = this.drawArea.Color_Interfase[VariablesGlobal.No_Interface];
 				this.Lbl_SizeG1.Text = VariablesGlobal.ConfigMODE[num4].No_PixelesOUT[0].ToString();
