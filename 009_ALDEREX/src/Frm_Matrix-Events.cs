@@ -217,6 +217,7 @@ namespace ALDEREX
                                 if (global::ALDEREX.VariablesGlobal.No_Interface < (global::ALDEREX.VariablesGlobal.TOTAL_INTERFACE - 1))
                                 {
                                     global::ALDEREX.VariablesGlobal.No_Interface++;
+                                    index = global::ALDEREX.VariablesGlobal.ObtieneIndiceConfigMODE(global::ALDEREX.VariablesGlobal.No_Interface);
                                     indexPixel = 0;
                                     No_Out = 0;
                                     this.RdioBtnGrupo1.Checked = true;

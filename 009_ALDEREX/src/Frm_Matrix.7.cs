@@ -344,8 +344,8 @@ namespace ALDEREX
         //**************************************************Metodos para conectar
         private void ConexionMUL_LineSimple(int AbsW, int AbsH, int BackTotalPixeles)
         {
-            // The config index is read once at the start. The capacity checks and Total_Pix
-            // updates all go through this index for the whole placement.
+            // The config index is read at the start and again whenever the placement moves to the
+            // next interface. The capacity checks and Total_Pix updates all go through this index.
             int IndiceConfigMode = 0;
             IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
             // Rows outer, tiles inner: the pattern is copied CuantosH by CuantosW times. Each copy
@@ -396,6 +396,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface += 1;
+                                IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 // Pixel numbering passed to AgregarPixel restarts at zero on each
                                 // interface, so the first pixel placed on the new interface gets
                                 // index 0.
@@ -411,9 +412,6 @@ namespace ALDEREX
                             }
                         }
                     }
-                    // The index is reset after every copy of the pattern, so each tile in a row
-                    // numbers its pixels from 0 again.
-                    BackTotalPixeles = 0;
                 }
             }
         }//fin conexion
@@ -474,6 +472,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface += 1;
+                                    IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0;
                                     // The explicit increment at the end of this while loop cancels
                                     // the step back. That way the same pattern pixel is retried
@@ -529,6 +528,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface += 1;
+                                    IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0;
                                     // This steps back so the increment below retries this pattern
                                     // pixel on the next interface.
@@ -601,6 +601,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface += 1;
+                                IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 BackTotalPixeles = 0;
                                 mazatrix = mazatrix - 1;
                                 if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
@@ -672,6 +673,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface += 1;
+                                    IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0;
                                     // This steps back so the closing increment retries the same
                                     // pattern pixel after the interface change.
@@ -727,6 +729,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface += 1;
+                                    IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0;
                                     // This steps back so the closing increment retries the same
                                     // pattern pixel after the interface change.
@@ -781,7 +784,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
                                             VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
                                                BackTotalPixeles,
                                                VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
@@ -796,6 +799,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface += 1;
+                                IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 BackTotalPixeles = 0;
                                 // This steps back so the for increment retries the same pattern
                                 // pixel on the new interface.
@@ -849,7 +853,7 @@ namespace ALDEREX
                                     {
                                         if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
+                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
                                                 VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
                                                       BackTotalPixeles,
                                                       VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
@@ -866,6 +870,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface += 1;
+                                    IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0;
                                     // This steps back so the increment below retries this pattern
                                     // pixel on the next interface.
@@ -907,7 +912,7 @@ namespace ALDEREX
                                     {
                                         if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
+                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
                                                 VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
                                                       BackTotalPixeles,
                                                       VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
@@ -923,6 +928,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface += 1;
+                                    IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0;
                                     // This steps back so the increment below retries this pattern
                                     // pixel on the next interface.
@@ -977,7 +983,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
                                             VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
                                                   BackTotalPixeles,
                                                   VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
@@ -993,6 +999,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface += 1;
+                                IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 BackTotalPixeles = 0;
                                 // This steps back so the for increment retries the same pattern
                                 // pixel on the new interface.
