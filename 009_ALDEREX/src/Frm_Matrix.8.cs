@@ -22,8 +22,8 @@ namespace ALDEREX
             int i = 0;
             int j = 0;
 
-            // The ConfigMODE slot is looked up once from the interface selected on entry, and all
-            // counts and limits below are read through it.
+            // The ConfigMODE slot is looked up from the interface selected on entry, and again each
+            // time the tiling moves to the next interface; all counts and limits below are read through it.
             int index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 
             // i counts repeats across (by width) and j counts repeats down (by height). With zero
@@ -53,10 +53,10 @@ namespace ALDEREX
                                     // the grid, and the current output still has room.
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        // Each pattern pixel is offset by whole tiles. Pixel (2,3)
-                                        // with AbsW = 4, AbsH = 2 at i = 1, j = 2 lands on (2 + 4,
-                                        // 3 + 4) = (6,7).
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        // Each pattern pixel is offset by whole tiles, leftward. Pixel
+                                        // (6,3) with AbsW = 4, AbsH = 2 at i = 1, j = 2 lands on (6 - 4,
+                                        // 3 + 4) = (2,7), the cell checked above.
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         // Total_Pix is the count checked against Limite_Pixeles
                                         // above, and VerificaArreglo scans that many entries, so
                                         // it must grow with every pixel added.
@@ -75,6 +75,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     // Stepping AlmacenaTP back one means the loop's increment
                                     // returns to the same pattern pixel, so it is retried on the
                                     // next interface instead of skipped. BackTotalPixeles restarts
@@ -105,7 +106,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -116,6 +117,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -155,9 +157,9 @@ namespace ALDEREX
                             {
                                 if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                 {
-                                    // Pixel (1,1) with AbsW = 5, AbsH = 3 at row i = 2, column j =
-                                    // 1 lands on (6,7).
-                                    AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                    // Pixel (1,7) with AbsW = 5, AbsH = 3 at row i = 2, column j =
+                                    // 1 lands on (6,1), the cell checked above.
+                                    AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                     VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                     BackTotalPixeles++;
                                 }
@@ -168,6 +170,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface++;
+                                index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 // Same retry as the other shapes: the same pattern pixel is tried
                                 // again on the new interface, and numbering restarts at 0.
                                 BackTotalPixeles = 0; AlmacenaTP -= 1;
@@ -212,7 +215,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -223,6 +226,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -247,7 +251,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -258,6 +262,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -297,7 +302,7 @@ namespace ALDEREX
                             {
                                 if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                 {
-                                    AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                    AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                     VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                     BackTotalPixeles++;
                                 }
@@ -308,6 +313,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface++;
+                                index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 BackTotalPixeles = 0; AlmacenaTP -= 1;
                                 if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                 {
@@ -348,7 +354,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -359,6 +365,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -382,7 +389,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -393,6 +400,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -432,7 +440,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -443,6 +451,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE-1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -484,7 +493,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -495,6 +504,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -518,7 +528,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -529,6 +539,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
 
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
@@ -569,7 +580,7 @@ namespace ALDEREX
                             {
                                 if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                 {
-                                    AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                    AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - j * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - i * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                     VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                     BackTotalPixeles++;
                                 }
@@ -580,6 +591,7 @@ namespace ALDEREX
                             if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                             {
                                 VariablesGlobal.No_Interface++;
+                                index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 BackTotalPixeles = 0; AlmacenaTP -= 1;
                                 if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                 {
@@ -620,7 +632,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -631,6 +643,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
@@ -654,7 +667,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X + i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y + j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[AlmacenaTP].X - i * AbsW, VariablesGlobal.CopiarMatriz[AlmacenaTP].Y - j * AbsH, BackTotalPixeles, VariablesGlobal.CopiarMatriz[AlmacenaTP].Select_Mode);
                                         VariablesGlobal.ConfigMODE[index].Total_Pix += 1; 
                                         BackTotalPixeles++;
                                     }
@@ -665,6 +678,7 @@ namespace ALDEREX
                                 if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                                 {
                                     VariablesGlobal.No_Interface++;
+                                    index = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                     BackTotalPixeles = 0; AlmacenaTP -= 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
