@@ -22,8 +22,9 @@ namespace ALDEREX
 			// so the first row always starts at the drag's start X.
 			bool flagside = true;
 			int wx;
-			// Indice is taken once, from the interface that is current on entry. Every ConfigMODE
-			// read and write below goes through it.
+			// Indice is taken from the interface that is current on entry, and again whenever the
+			// fill moves on to the next interface. Every ConfigMODE read and write below goes
+			// through it.
 			int Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 			int y;
 			int x;
@@ -168,6 +169,7 @@ namespace ALDEREX
 								{
 									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}
@@ -300,6 +302,7 @@ namespace ALDEREX
 								{
 									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}
@@ -426,6 +429,7 @@ namespace ALDEREX
 								{
 									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}
@@ -552,6 +556,7 @@ namespace ALDEREX
 								{
 									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}
@@ -575,7 +580,7 @@ namespace ALDEREX
 		/// </summary>
 		private void Make_Columna_Simple()
 		{
-			// Indice is fixed here for the whole fill, as in Make_Linea_Snake.
+			// Indice follows the current interface, as in Make_Linea_Snake.
 			int Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 			int x;
 			int y;
@@ -668,11 +673,12 @@ namespace ALDEREX
 								// On the last one the cell is skipped, and with the counters
 								// unchanged, so is every later cell of the drag.
 								VariablesGlobal.No_Interface = (VariablesGlobal.No_Interface + 1);
-								x = (x - 1);
+								y = (y - 1);
 								if ((VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE))
 								{
 									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}
@@ -762,13 +768,14 @@ namespace ALDEREX
 							if ((VariablesGlobal.No_Interface < (VariablesGlobal.TOTAL_INTERFACE - 1)))
 							{
 								VariablesGlobal.No_Interface = (VariablesGlobal.No_Interface + 1);
-								// x counts downward in this branch, so the step on an interface
+								// y counts downward in this branch, so the step on an interface
 								// change is + 1 instead of - 1.
-								x = (x + 1);
-								if ((VariablesGlobal.No_Interface == 4))
+								y = (y + 1);
+								if ((VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE))
 								{
-									VariablesGlobal.No_Interface = 3;
+									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}
@@ -857,11 +864,12 @@ namespace ALDEREX
 							if ((VariablesGlobal.No_Interface < (VariablesGlobal.TOTAL_INTERFACE - 1)))
 							{
 								VariablesGlobal.No_Interface = (VariablesGlobal.No_Interface + 1);
-								x = (x - 1);
+								y = (y + 1);
 								if ((VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE))
 								{
 									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}
@@ -950,11 +958,12 @@ namespace ALDEREX
 							if ((VariablesGlobal.No_Interface < (VariablesGlobal.TOTAL_INTERFACE - 1)))
 							{
 								VariablesGlobal.No_Interface = (VariablesGlobal.No_Interface + 1);
-								x = (x + 1);
+								y = (y - 1);
 								if ((VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE))
 								{
 									VariablesGlobal.No_Interface = (VariablesGlobal.TOTAL_INTERFACE - 1);
 								}
+								Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
 							}
 						}
 					}

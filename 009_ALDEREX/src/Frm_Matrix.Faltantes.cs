@@ -224,6 +224,7 @@ namespace ALDEREX
                     else if (VariablesGlobal.No_Interface < (VariablesGlobal.TOTAL_INTERFACE - 1))
                     {
                         VariablesGlobal.No_Interface = VariablesGlobal.No_Interface + 1;
+                        Indice = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                         y = y - pasoY;
                     }
                 }
