@@ -114,10 +114,11 @@ namespace ALDEREX
                         // When the interface is full, placement moves to the next interface and
                         // the loop restarts at i = 0, because i = -1 is incremented. On the last
                         // interface nothing changes, so the remaining pixels are skipped.
-                        // indexMatrixConfigMODE is not refreshed after the switch.
+                        // indexMatrixConfigMODE is refreshed after the switch.
                         if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                         {
                             VariablesGlobal.No_Interface += 1;
+                            indexMatrixConfigMODE = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                             cont = 0;
                             i = -1;
                             // This can never be true after the guarded increment, so No_Interface
@@ -159,9 +160,9 @@ namespace ALDEREX
                 VariablesGlobal.GenMatrix[indexMatrix].Select_Mode = VariablesGlobal.CombiRGB;
                 VariablesGlobal.GenMatrix[indexMatrix].No_Pixeles_Interfase++;
 
-                // Here X receives PY and Y receives PX, the reverse of the Test variant.
-                VariablesGlobal.GenMatrix[indexMatrix].X = PY;
-                VariablesGlobal.GenMatrix[indexMatrix].Y = PX;
+                // Here X receives PX and Y receives PY, as in the Test variant.
+                VariablesGlobal.GenMatrix[indexMatrix].X = PX;
+                VariablesGlobal.GenMatrix[indexMatrix].Y = PY;
                 VariablesGlobal.GenMatrix[indexMatrix].Flag_Pixel = false;
                 VariablesGlobal.GenMatrix[indexMatrix].No_Out = No_Out;
             }
@@ -236,7 +237,7 @@ namespace ALDEREX
 
         /// <summary>
         /// Same placement as AplicarLibreriaRoboticaLoad with these differences: the pixel count
-        /// comes from R_NopixlesRobot, matrix X and Y are not swapped, output pixels are counted
+        /// comes from R_NopixlesRobot, output pixels are counted
         /// only in DMX mode, and the next address is set without the 512 check.
         /// </summary>
         public void AplicarLibreriaRoboticaTest(int PX, int PY)
@@ -329,6 +330,7 @@ namespace ALDEREX
                         if (VariablesGlobal.No_Interface < VariablesGlobal.TOTAL_INTERFACE - 1)
                         {
                             VariablesGlobal.No_Interface += 1;
+                            indexMatrixConfigMODE = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                             cont = 0;
                             i = -1;
                             if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
