@@ -62,10 +62,11 @@ namespace ALDEREX
                     DialogResult resul = MessageBox.Show("Esta acción eliminará el elemento seleccionado ", "Nuevo", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (resul == DialogResult.Yes)
                     {
-                        if (nindex + 1 < _tabla.Count)
+                        if (nindex + 1 < _tabla.Count && nindex < VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado.Count && _tabla[nindex + 1][0] == VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[nindex].Tecla)
                         {
                             // Row 0 of _tabla is always the header, so mapping nindex sits in
-                            // table row nindex + 1. The guard above checks only the table side.
+                            // table row nindex + 1. The guard above checks the table side, the
+                            // current layer's size, and that the row's key matches that mapping.
                             // Removing from lyrteclado relies on the table rows and the list
                             // entries lining up.
                             _tabla.RemoveAt(nindex + 1);
@@ -474,7 +475,8 @@ namespace ALDEREX
                 f.Close();
                 // Every layer is discarded before the file is parsed. If the file is shorter than
                 // this layout expects, a BinaryReader read throws EndOfStreamException. In that
-                // case lyrkey and _tabla keep only what was read up to then.
+                // case lyrkey and _tabla keep what was read up to then, and missing layers are
+                // added empty.
                 VariablesGlobal.lyrkey.Clear();
                 _tabla.Clear();
                 _tabla.Add(new List<string>());
@@ -487,6 +489,8 @@ namespace ALDEREX
                 // Each block is an Int32 count followed by that many records: Funcion string,
                 // No_Memoria Int32, Tecla string, Tipo string. The reads must stay in this order
                 // and match whatever writes the file, or every later field is misread.
+                try
+                {
                 using (BinaryReader dr = new BinaryReader(ms))
                 {
                     VariablesGlobal.Version = dr.ReadString();
@@ -527,6 +531,12 @@ namespace ALDEREX
                         }
                     }
                 }
+                }
+                catch (EndOfStreamException)
+                {
+                }
+                while (VariablesGlobal.lyrkey.Count < 12)
+                    VariablesGlobal.lyrkey.Add(new LayerKey());
                 // lyrkey was rebuilt from index 0, so the selected layer goes back to the first
                 // one before the buttons are repainted from it.
                 VariablesGlobal.NumeroFs = 0;

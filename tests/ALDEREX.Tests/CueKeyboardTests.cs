@@ -245,8 +245,9 @@ namespace ALDEREX.Tests
             // A refused .tec leaves no page: no key is a page key, until a good one is loaded.
             string texto = Path.ChangeExtension(ruta, ".txt.tec");
             File.WriteAllText(texto, "no es un teclado");
-            MatrixLibraryTests.Dialogos(texto, () => Assert.Throws<EndOfStreamException>(() => clic("BtnCargar")));
-            Assert.Empty(VariablesGlobal.lyrkey);
+            MatrixLibraryTests.Dialogos(texto, () => clic("BtnCargar"));
+            Assert.Equal(12, VariablesGlobal.lyrkey.Count);
+            Assert.All(VariablesGlobal.lyrkey, capa => Assert.Empty(capa.lyrteclado));
             Llamar(f, "BtnActivar_Click", f.BtnActivar, EventArgs.Empty);
             Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.A));
             Llamar(f, "OnKeyDown", new KeyEventArgs(Keys.F7));
