@@ -17,7 +17,7 @@ namespace ALDEREX
             // Saving needs at least one assignment on the layer now shown. If that layer is empty
             // nothing is written, even when other layers hold assignments. Past this check every
             // layer is saved, not only the current one.
-            if (VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado.Count > 0)
+            if (!Flag_Yaesta && VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado.Count > 0)
             {
                 FileStream file;
                 string path = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -38,8 +38,6 @@ namespace ALDEREX
                     wholepath = folderBrowserDialog1.FileName;
                     string[] split1 = wholepath.Split(new Char[] { '.' });
                     string filename = split1[0].ToString() + "." + split1[1];
-                    // FileMode.Create truncates a file that already exists under the chosen name.
-                    file = new FileStream(folderBrowserDialog1.FileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                     lblName.Text = wholepath;
                     using (MemoryStream memory = new MemoryStream())
                     {
@@ -69,6 +67,8 @@ namespace ALDEREX
                         // Disposing the BinaryWriter has already closed the MemoryStream, but
                         // ToArray still returns its contents after closing, so the whole file goes
                         // out in this single write.
+                        // FileMode.Create truncates a file that already exists under the chosen name.
+                        file = new FileStream(folderBrowserDialog1.FileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                         file.Write(memory.ToArray(), 0, memory.ToArray().Length);
                     }
                     file.Close();
