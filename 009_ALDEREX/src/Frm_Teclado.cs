@@ -128,6 +128,9 @@ namespace ALDEREX
         #region M e t o d o s   P u b l i c o s
         public void Colocar_Botones()
         {
+            if (Btn_Mem != null)
+                foreach (Button b in Btn_Mem)
+                    if (b != null) b.Dispose();
             Btn_Mem = new Button[VariablesGlobal.Total_Botones];
 
             int width = 30;
@@ -195,9 +198,9 @@ namespace ALDEREX
                     for (int i = 0; i < VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado.Count; i++)
                     {
                         // Button j is marked in use when some binding stores memory index j, with
-                        // the side read from the last binding's Funcion. Images[0] is the reset
+                        // the side read from that binding's Funcion. Images[0] is the reset
                         // look and Images[2] the in-use look.
-                        if (VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].No_Memoria == j && VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado.Count - 1].Funcion == "Lado 1")
+                        if (VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].No_Memoria == j && VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].Funcion == "Lado 1")
                         {
                             Btn_Mem[j].BackgroundImage = Btn_Image_List.Images[2];
                         }
@@ -222,7 +225,7 @@ namespace ALDEREX
 
                     for (int i = 0; i < VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado.Count; i++)
                     {
-                        if (VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].No_Memoria == j && VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado.Count - 1].Funcion == "Lado 2")
+                        if (VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].No_Memoria == j && VariablesGlobal.lyrkey[VariablesGlobal.NumeroFs].lyrteclado[i].Funcion == "Lado 2")
                         {
                             Btn_Mem2[j].BackgroundImage = Btn_Image_List.Images[2];
                         }
@@ -236,6 +239,9 @@ namespace ALDEREX
         public void Colocar_Botones2()
         {
           
+            if (Btn_Mem2 != null)
+                foreach (Button b in Btn_Mem2)
+                    if (b != null) b.Dispose();
             Btn_Mem2 = new Button[VariablesGlobal.Total_Botones];
 
             int width = 30;
