@@ -105,7 +105,8 @@ namespace ALDEREX
 
                         // The whole file is read into memory, and the Image is built from a
                         // MemoryStream rather than from the file path.
-                        FileStream fs = new FileStream(openFileDlg.FileName, FileMode.Open, FileAccess.Read);
+                        using (FileStream fs = new FileStream(openFileDlg.FileName, FileMode.Open, FileAccess.Read))
+                        {
 
                         // The length is cast to int, so the buffer is sized to the whole file in a
                         // single array.
@@ -125,6 +126,7 @@ namespace ALDEREX
                         // stored on the layer, so later drawing can assume it matches the matrix
                         // size.
                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerImage.miImage = CambiarTamanoImagen(Image.FromStream(new MemoryStream(bufleer)), VariablesGlobal.GetMatrixWidthSelected2(), VariablesGlobal.GetMatrixHeightSelected2());
+                        }
 
                         VariablesGlobal.StoreMem2[VariablesGlobal.No_Boton2].Hay_Efecto = true;
                     }
@@ -211,7 +213,8 @@ namespace ALDEREX
                 {
                     VariablesGlobal.No_Layer = Control_Efectos.SelectedIndex;
 
-                    FileStream fs = new FileStream(openFileDlg.FileName, FileMode.Open, FileAccess.Read);
+                    using (FileStream fs = new FileStream(openFileDlg.FileName, FileMode.Open, FileAccess.Read))
+                    {
 
                     int nBytes = (int)fs.Length;
                     Byte[] bufleer = new Byte[nBytes];
@@ -227,6 +230,7 @@ namespace ALDEREX
                     // The bitmap is resized to screen 1's matrix dimensions before it is assigned
                     // to the layer.
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerImage.miImage = CambiarTamanoImagen(Image.FromStream(new MemoryStream(bufleer)), VariablesGlobal.GetMatrixWidthSelected(), VariablesGlobal.GetMatrixHeightSelected());
+                    }
 
                     VariablesGlobal.StoreMem[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].Hay_Efecto = true;
                 }
