@@ -57,7 +57,7 @@ namespace ALDEREX
             // Flag_PlayFuntion still reflects the running state.
             if (VariablesGlobal.Flag_PlayFuntion)
             {
-                VariablesGlobal.frmefectorobotica.Btn_PlayTestFunction.PerformClick();
+                InvokeOnClick(VariablesGlobal.frmefectorobotica.Btn_PlayTestFunction, EventArgs.Empty);
             }
             if (VariablesGlobal.frmefectorobotica.Visible)
             {
