@@ -324,6 +324,7 @@ namespace ALDEREX
                                         }
                                         VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.Counter_Color = 0;
                                         PaletaColor2.Invalidate();
+                                        break;
                                     }
                                     
                                     if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerHuracan.Total_Color_Huracan >= 1)
