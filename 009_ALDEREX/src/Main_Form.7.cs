@@ -201,16 +201,15 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Particle_Length = 1;
             }
             // When the matrix is wider than it is tall, the explosion size follows its height, so
-            // it is sized against the shorter side. Otherwise this takes the height from
-            // GetMatrixHeightSelected, not the Selected2 getter used everywhere else in this
-            // method.
+            // it is sized against the shorter side. Otherwise it also follows the height, taken
+            // from the same Selected2 getter used everywhere else in this method.
             if (VariablesGlobal.GetMatrixWidthSelected2() > VariablesGlobal.GetMatrixHeightSelected2())
             {
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Size_Explo = (int) ((VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Fader_Size_Explo / 100f) * VariablesGlobal.GetMatrixHeightSelected2());
             }
             else
             {
-                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Size_Explo = (int) ((VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Fader_Size_Explo / 100f) * VariablesGlobal.GetMatrixHeightSelected());
+                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Size_Explo = (int) ((VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerExplo.Fader_Size_Explo / 100f) * VariablesGlobal.GetMatrixHeightSelected2());
             }
             // A fader near zero or a very thin matrix truncates the size to 0, so it is raised to
             // 1.
