@@ -103,6 +103,8 @@ namespace ALDEREX
                         if (VariablesGlobal.LayerCueCal[VariablesGlobal.No_EventoCue].Bandera == false)
                         {
                             VariablesGlobal.LayerCueCal[VariablesGlobal.No_EventoCue].Bandera = true;
+                            MethodInvoker inicio = delegate
+                            {
 
                             // On start, Blackout 1 goes with Flag_Blackout false and image 0. On
                             // end, Blackout 0 goes with Flag_Blackout true and image 1. Keep these
@@ -157,6 +159,8 @@ namespace ALDEREX
                                 VariablesGlobal.MtcsTrabajo.PantallaMaster.SetFaderBalance(Fader_Balance.Maximum - Fader_Balance.Value);
                                 new Thread(new ThreadStart(EventoBotonLado2)).Start();
                             }
+                            };
+                            if (this.InvokeRequired) { this.Invoke(inicio); } else { inicio(); }
                         }
                     }
                     // This runs in the same pass as the start check. If both the start and end
@@ -165,6 +169,8 @@ namespace ALDEREX
                     {
                         if (VariablesGlobal.LayerCueCal[VariablesGlobal.No_EventoCue].Bandera == true)
                         {
+                            MethodInvoker fin = delegate
+                            {
                             Flag_Blackout = true;
                             VariablesGlobal.LayerCueCal[VariablesGlobal.No_EventoCue].Bandera = false;
                             VariablesGlobal.Blackout = 0;
@@ -185,6 +191,8 @@ namespace ALDEREX
 
                                 StopCue();
                             }
+                            };
+                            if (this.InvokeRequired) { this.Invoke(fin); } else { fin(); }
                         }
                     }
 
