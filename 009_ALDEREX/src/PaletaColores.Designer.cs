@@ -44,7 +44,7 @@ namespace ALDEREX
                 {
                     anchoColor = recAreaColor.Width / VariablesGlobal.TotalColores();
                     VariablesGlobal.Pointer_No_Color = 0;
-                    for (posicion = 0; posicion < recAreaColor.Width; posicion += anchoColor)
+                    for (posicion = 0; VariablesGlobal.Pointer_No_Color < VariablesGlobal.TotalColores() - 1; posicion += anchoColor)
                     {
                         if (e.X >= posicion && e.X < (VariablesGlobal.Pointer_No_Color + 1) * anchoColor)
                         {
