@@ -67,6 +67,9 @@ namespace ALDEREX {
                         }
                         VariablesGlobal.Pointer_No_Color++;
                     }
+                    if (VariablesGlobal.Pointer_No_Color >= VariablesGlobal.TotalColoresB()) {
+                        VariablesGlobal.Pointer_No_Color = VariablesGlobal.TotalColoresB() - 1;
+                    }
 
                     Frm_Color2.frmcolor2.Location = new Point(Control.MousePosition.X - Frm_Color2.frmcolor2.Width, Control.MousePosition.Y - Frm_Color2.frmcolor2.Height);
                     Frm_Color2.frmcolor2.ShowDialog();
