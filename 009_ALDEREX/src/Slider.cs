@@ -982,7 +982,7 @@ namespace ALDEREX
                         }
                         else
                         {
-                            Var_ValueTemp = (int)((((currentpoint.Y - MouseStartPosition - Distancia) * (_MaxValue - _MinValue))
+                            Var_ValueTemp = (int)((((currentpoint.Y - Distancia - _BtnSize.Height / 2f) * (_MaxValue - _MinValue))
                            / (this.Height - 2 * Distancia - _BtnSize.Height) + 0.5f));
                         }
                         break;

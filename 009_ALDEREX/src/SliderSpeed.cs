@@ -821,7 +821,7 @@ namespace ALDEREX
                             }
                             else
                             {
-                                MinBk = (int)(((p.Y - MouseStartPosition - MargenSlider) * (_MaxValue - _MinValue)) / ((this.Height - 2f * MargenSlider) - _BtnSize.Height) + 0.5f);
+                                MinBk = (int)(((p.Y - MargenSlider - _BtnSize.Height / 2f) * (_MaxValue - _MinValue)) / ((this.Height - 2f * MargenSlider) - _BtnSize.Height) + 0.5f);
                             }
                             break;
                         }
