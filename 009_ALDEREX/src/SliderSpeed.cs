@@ -806,7 +806,7 @@ namespace ALDEREX
                             else if (p.X - _BtnSize.Width / 2f <= MargenSlider)
                                 MinBk = 0;
                             else
-                                MinBk = (int)(((p.X - MargenSlider - _BtnSize.Width / 2f) * (_MaxValue - _MinValue)) / ((this.Width - 2f * MargenSlider) - _BtnSize.Width) + 0.5);
+                                MinBk = (int)(((p.X - MargenSlider - _BtnSize.Width / 2f) * (_MaxValue - _MinValue)) / ((_FaderRect.Width - 2f * MargenSlider) - _BtnSize.Width) + 0.5);
                             break;
                         }
                     case Orientation.Vertical:
