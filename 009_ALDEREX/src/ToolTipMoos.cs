@@ -46,7 +46,7 @@ namespace ALDEREX
             // Width and Height still hold the control defaults here, so the default size and the
             // placeholder bitmap both come from those values.
             Size_Area = new Size(this.Width, this.Height);
-            Bmp_Draw = new Bitmap (this.Width, this.Height);
+            if (Bmp_Draw == null) { Bmp_Draw = new Bitmap (this.Width, this.Height); }
             RectArea = new RectangleF(0, 0, this.Width, this.Height);
             Invalidate();
         }
