@@ -31,10 +31,11 @@ namespace ALDEREX
         float MaxPeak = 0.8f;
         float MidLevel = 0.55f;
         /// <summary>
-        /// Static, so the smoothed level is shared by every VUmeter instance, and each paint of any
-        /// meter updates it.
+        /// Static; each paint of any meter writes its own smoothed level here, which it keeps in
+        /// levelSound.
         /// </summary>
         public static int LevelSound;
+        private int levelSound;
         int MaxLevelSound =  120;
         Size Size_LED = new Size(15, 3);
         Size Size_Area = new Size(20, 120);
@@ -199,6 +200,7 @@ namespace ALDEREX
         
         protected override void OnResize(EventArgs e)
 		{
+			Size_Area = new Size(Width, Height);
 			base.OnResize (e);
 		}
         private int vu_level_top = 0;
@@ -208,6 +210,7 @@ namespace ALDEREX
         {
             // The scale follows the current drawing height on every paint.
             MaxLevelSound = (int)RectArea.Height;
+            LevelSound = levelSound;
             // The level rises at once to a higher value but falls only a third of the way per
             // paint. For example, a level of 90 with a value of 30 becomes (180 + 30) / 3 = 70.
             if ((LevelSound < _value))
@@ -294,6 +297,7 @@ namespace ALDEREX
             Pen pen = new Pen(colorPeakHold, 2);
             // The marker's position is measured from the top as MaxLevelSound - vu_level_top.
             g.DrawLine(pen, 3, MaxLevelSound - vu_level_top, Size_LED.Width + 3, MaxLevelSound - vu_level_top);
+            levelSound = LevelSound;
         }
         private Brush Brochacolor(Color color){
             Brush brush_on = new SolidBrush(color);
