@@ -573,8 +573,8 @@ namespace ALDEREX
                     if (Y[rbtc] >= (YOFFSET))
                     {
                         Y[rbtc] = (255 - YOFFSET) + (AMPLITUD);
-                        // Only the high level is capped at 255; the low level is not checked
-                        // against zero before the byte cast.
+                        // The high level is capped at 255; the low level is floored at zero
+                        // before the byte cast.
                         if (Y[rbtc] > 255)
                         {
                             Y[rbtc] = 255;
@@ -583,6 +583,10 @@ namespace ALDEREX
                     else
                     {
                             Y[rbtc] = (255 - AMPLITUD) - (YOFFSET);
+                            if (Y[rbtc] < 0)
+                            {
+                                Y[rbtc] = 0;
+                            }
                     }
 
                     if (LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].TypeEfect[LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].No_LayerEfect] == LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso)
