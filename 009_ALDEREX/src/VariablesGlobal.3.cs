@@ -50,14 +50,14 @@ namespace ALDEREX
                             
                             
                             // Each slider block writes the shared static fields and then starts
-                            // EventoAgregaSlider on its own thread. Apuntarfuncion picks the
-                            // slider slot, from 0 to 5.
+                            // a thread that builds the slider with those values. Apuntarfuncion
+                            // picks the slider slot, from 0 to 5.
                             Apuntarfuncion = 0;
                             LblFunction = "Posicion";
                             Datofunction = YOffSet;
                             MinFunction = 0;
                             MaxFunction = 255;
-                            Thread th = new Thread(EventoAgregaSlider);
+                            Thread th = new Thread(SliderConValores());
                             th.Start();
 
                             // Amplitude is a float that is cut to an int for the slider. The graph
@@ -67,7 +67,7 @@ namespace ALDEREX
                             Datofunction = (int)Amplitud;
                             MinFunction = 0;
                             MaxFunction = 255;
-                            Thread th1 = new Thread(EventoAgregaSlider);
+                            Thread th1 = new Thread(SliderConValores());
                             th1.Start();
 
                             Apuntarfuncion = 2;
@@ -75,7 +75,7 @@ namespace ALDEREX
                             Datofunction = (int)Frecuencia;
                             MinFunction = 1;
                             MaxFunction = TOTAL_LAYERS;
-                            Thread th2 = new Thread(EventoAgregaSlider);
+                            Thread th2 = new Thread(SliderConValores());
                             th2.Start();
 
                             // "Pasos" is shown as twice the frequency, not the stored
@@ -86,7 +86,7 @@ namespace ALDEREX
                             Datofunction = (int)(Frecuencia * 2);
                             MinFunction = 1;
                             MaxFunction = 50;
-                            Thread th3 = new Thread(EventoAgregaSlider);
+                            Thread th3 = new Thread(SliderConValores());
                             th3.Start();
 
                             Apuntarfuncion = 4;
@@ -94,7 +94,7 @@ namespace ALDEREX
                             Datofunction = fase;
                             MinFunction = 0;
                             MaxFunction = 360;
-                            Thread th4 = new Thread(EventoAgregaSlider);
+                            Thread th4 = new Thread(SliderConValores());
                             th4.Start();
 
                             // Phase covers a full turn (0–360), while the phase offset slider is
@@ -104,7 +104,7 @@ namespace ALDEREX
                             Datofunction = desfase;
                             MinFunction = 0;
                             MaxFunction = 180;
-                            Thread th5 = new Thread(EventoAgregaSlider);
+                            Thread th5 = new Thread(SliderConValores());
                             th5.Start();
 
                             // The graph's type is set before its values so that it draws them as a
@@ -127,7 +127,7 @@ namespace ALDEREX
                            Datofunction=OffsetY_Cuadro;
                            MinFunction=0;
                            MaxFunction=255;
-                           Thread th6= new Thread(EventoAgregaSlider);
+                           Thread th6= new Thread(SliderConValores());
                            th6.Start();
 
                            Apuntarfuncion=1;
@@ -135,7 +135,7 @@ namespace ALDEREX
                            Datofunction=AmplitudCuadro;
                            MinFunction=0;
                            MaxFunction=255;
-                           Thread th7= new Thread(EventoAgregaSlider);
+                           Thread th7= new Thread(SliderConValores());
                            th7.Start();
 
                            // Frequency is derived from the pulse length as 360 / XLong_Cuadro,
@@ -146,7 +146,7 @@ namespace ALDEREX
                            Datofunction=(int)(360f/XLong_Cuadro);
                            MinFunction=1;
                            MaxFunction=TOTAL_LAYERS;
-                           Thread th8= new Thread(EventoAgregaSlider);
+                           Thread th8= new Thread(SliderConValores());
                            th8.Start();
 
                            Apuntarfuncion=3;
@@ -154,7 +154,7 @@ namespace ALDEREX
                            Datofunction=StepCuadro;
                            MinFunction=1;
                            MaxFunction=50;
-                           Thread th9= new Thread(EventoAgregaSlider);
+                           Thread th9= new Thread(SliderConValores());
                            th9.Start();
 
                            Apuntarfuncion=4;
@@ -162,7 +162,7 @@ namespace ALDEREX
                            Datofunction=Fasecuadro;
                            MinFunction=0;
                            MaxFunction=360;
-                           Thread th10= new Thread(EventoAgregaSlider);
+                           Thread th10= new Thread(SliderConValores());
                            th10.Start();
 
                            Apuntarfuncion=5;
@@ -170,7 +170,7 @@ namespace ALDEREX
                            Datofunction=Desfasecuadro;
                            MinFunction=0;
                            MaxFunction=180;
-                           Thread th11= new Thread(EventoAgregaSlider);
+                           Thread th11= new Thread(SliderConValores());
                            th11.Start();
 
     
@@ -197,7 +197,7 @@ namespace ALDEREX
                             Datofunction = Radio;
                             MinFunction = 0;
                             MaxFunction = 128;
-                            Thread th12 = new Thread(EventoAgregaSlider);
+                            Thread th12 = new Thread(SliderConValores());
                             th12.Start();
 
                             Apuntarfuncion = 1;
@@ -205,7 +205,7 @@ namespace ALDEREX
                             Datofunction = OffsetX_Circ;
                             MinFunction = 0;
                             MaxFunction = 255;
-                            Thread th13 = new Thread(EventoAgregaSlider);
+                            Thread th13 = new Thread(SliderConValores());
                             th13.Start();
 
                             Apuntarfuncion = 2;
@@ -213,7 +213,7 @@ namespace ALDEREX
                             Datofunction = OffsetY_Circ;
                             MinFunction = 0;
                             MaxFunction = 255;
-                            Thread th14 = new Thread(EventoAgregaSlider);
+                            Thread th14 = new Thread(SliderConValores());
                             th14.Start();
 
                             Apuntarfuncion = 3;
@@ -221,7 +221,7 @@ namespace ALDEREX
                             Datofunction = (int)StepGrados;
                             MinFunction = 1;
                             MaxFunction = 50;
-                            Thread th15 = new Thread(EventoAgregaSlider);
+                            Thread th15 = new Thread(SliderConValores());
                             th15.Start();
 
                             // Slot 4 (phase) is not set for circles. The phase offset goes to slot
@@ -231,7 +231,7 @@ namespace ALDEREX
                             Datofunction = DesfaseCirculo;
                             MinFunction = 0;
                             MaxFunction = 180;
-                            Thread th16= new Thread(EventoAgregaSlider);
+                            Thread th16= new Thread(SliderConValores());
                             th16.Start();
 
 
@@ -249,6 +249,17 @@ namespace ALDEREX
                 }
             }
         }
+        // Takes the slider fields as they are now, so the thread builds the slider with them.
+        private static ThreadStart SliderConValores()
+        {
+            int apuntar = Apuntarfuncion;
+            string lbl = LblFunction;
+            int dato = Datofunction;
+            int min = MinFunction;
+            int max = MaxFunction;
+            return () => _eventoAgregaSlider(apuntar, lbl, dato, min, max);
+        }
+
         /// <summary>
         /// Saves a channel value from a slider. The value always goes into the effect of the master
         /// layer's current effect layer. It goes into the live DMX channel array only when that
