@@ -419,9 +419,9 @@ namespace ALDEREX
                 K++;
             }
 
-            // The pixel matrix is read only for LED fixtures, using the flag stored at the start
-            // of the file.
-            if (FlgLED == true)
+            // The pixel matrix is read only when data remains after the channel lists, since
+            // EscribirBytes writes it last and only for pixel fixtures.
+            if (br.BaseStream.Position < br.BaseStream.Length)
             {
                 NoCounter = br.ReadInt32();
                 for (int i = 0; i < NoCounter; i++)
