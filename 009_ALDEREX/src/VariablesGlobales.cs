@@ -464,11 +464,14 @@ namespace ALDEREX
                             {
                                 if (VariablesGlobal.BanderaAsignarDatoOk == true)
                                 {
-                                    VariablesGlobal.BanderaTrabajo = true;
-                                    VariablesGlobal.BanderaAsignarDatoMidi = false;
-                                    VariablesGlobal.BanderaAsignarDatoOk = false;
                                     VariablesGlobal.frmmidi.BtnAsignar.BackgroundImage = Main_Form.frmMain.Btn_Image_List.Images[0];
                                     VariablesGlobal.CAPASMIDI[nAnim].LAYERDATOMIDI[VariablesGlobal.ApuntarAsignarMidi].No_BotonGral = nbtn;
+                                    if (nAnim == VariablesGlobal.CAPASMIDI.Count - 1)
+                                    {
+                                        VariablesGlobal.BanderaTrabajo = true;
+                                        VariablesGlobal.BanderaAsignarDatoMidi = false;
+                                        VariablesGlobal.BanderaAsignarDatoOk = false;
+                                    }
                                 }
                             }
                         }
@@ -588,8 +591,8 @@ namespace ALDEREX
                         for (int a = 0; a < CopiarMatrizOriginal.Count; a++)
                         {
                             VariablesGlobal.CopiarMatrizRotar[a].X = CopiarMatrizOriginal[a].Y + VariablesGlobal.menorx;
-                            // Y mixes wr and hr. It reduces to mayory − X' only when wr equals hr.
-                            VariablesGlobal.CopiarMatrizRotar[a].Y = VariablesGlobal.wr - CopiarMatrizOriginal[a].X - (VariablesGlobal.hr - VariablesGlobal.mayory);
+                            // The hr terms cancel, so Y = mayory − X'.
+                            VariablesGlobal.CopiarMatrizRotar[a].Y = VariablesGlobal.hr - CopiarMatrizOriginal[a].X - (VariablesGlobal.hr - VariablesGlobal.mayory);
                             VariablesGlobal.CopiarMatrizRotar[a].Flag_IsRobot = CopiarMatrizOriginal[a].Flag_IsRobot;
                             VariablesGlobal.CopiarMatrizRotar[a].Flag_Pixel = CopiarMatrizOriginal[a].Flag_Pixel;
                             VariablesGlobal.CopiarMatrizRotar[a].Flag_IsRobot = CopiarMatrizOriginal[a].Flag_IsRobot;
