@@ -289,15 +289,18 @@ namespace ALDEREX
 										// sequence.
 										MostrarTypeEfecto(0, VariablesGlobal.IndiceEscena, VariablesGlobal.UniversoDMX512,VariablesGlobal.GrupoEscenas[VariablesGlobal.IndiceEscena].No_Grupo, VariablesGlobal.PointerSecuPlay[VariablesGlobal.IndiceEscena].PointerSecuencia);
 									}
-                                    // If the lookup above returned -1, this indexing fails. The
-                                    // labels are only updated at a loop boundary, not on every
-                                    // tick.
+                                    // If the lookup above returned -1, the labels are left as
+                                    // they are. The labels are only updated at a loop boundary,
+                                    // not on every tick.
+                                    if (l != -1)
+                                    {
                                     VariablesGlobal.TextLabelmmonitoLoops = checked((VariablesGlobal.LayerRbticaSecuencia[l].Ciclo)).ToString();
                                     new Thread(new ThreadStart(RefrescaLblloops)).Start();
 									// Cuenta_Ciclo counts from 0, so it is shown plus 1. After a
 									// sequence change it shows 1.
 									VariablesGlobal.TextLabelmonitorciclos = checked((VariablesGlobal.LayerRbticaSecuencia[l].Cuenta_Ciclo + 1)).ToString();
 									new Thread(new ThreadStart(RefrescaLblmonitorciclos)).Start();
+                                    }
 								}
 							}
 							// The pause between loops is measured from the start of the pause,
