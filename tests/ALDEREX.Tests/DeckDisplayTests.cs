@@ -104,6 +104,22 @@ namespace ALDEREX.Tests
             }
         }
 
+        // Fire on a matrix taller than its 100-row grid, with a large sparking fader (60% of
+        // 200 rows): the frame is drawn without an exception.
+        [Fact]
+        public void FireDrawsOnAMatrixTallerThanItsGrid()
+        {
+            var lyr = new LayerDatos();
+            lyr.Size_X = W;
+            lyr.Size_Y = 200;
+            MetodosAgregarEfectos.AgregaEfxFuego(lyr);
+            lyr.LayerFuego.FaderSparking = 60;
+            using (var bmp = new Bitmap(W, 200))
+            using (var g = Graphics.FromImage(bmp))
+                for (int i = 0; i < 3; i++)
+                    MELLELIO.EfectosGraficos.DrawFuego(g, lyr);
+        }
+
         // Each deck has its own layers: deck 1 red and deck 2 blue at the same time, and the
         // master mixes the two by its crossfader, brightness and blackout.
         [Fact]
