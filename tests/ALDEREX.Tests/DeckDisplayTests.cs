@@ -166,5 +166,33 @@ namespace ALDEREX.Tests
             master.SetBuffers(lado1, lado2, lado1, lado2);
             Assert.Equal(Color.Black.ToArgb(), Pixel(master.GetBuferMaster(), 3, 2).ToArgb());
         }
+
+        // A second layer blended by Maximum over a darker first layer shows the brighter colour.
+        [Fact]
+        public void MaximumBlendKeepsTheBrighterLayer()
+        {
+            LayerDatos lyr;
+            FrmDisplay deck = Deck(out lyr);
+            try
+            {
+                deck.NuevoLayerDatos(deck.No_Boton);
+                deck.AgregaLayerGrafico(W, H);
+                LayerDatos arriba = deck.lstBtns[deck.No_Boton].lyrUser[1];
+                arriba.TypeEffect = Numerador.Effect_Type.Color;
+                arriba.LayerColor.Color = Color.FromArgb(192, 0, 0);
+                arriba.TypeBlend = Numerador.MixEfectType.Mixmax;
+                deck.CopiarLayer(arriba, 1);
+                lyr.TypeEffect = Numerador.Effect_Type.Color;
+                lyr.LayerColor.Color = Color.FromArgb(64, 0, 0);
+                deck.CopiarLayer(lyr, 0);
+                Color brillante = Color.FromArgb(192, 0, 0);
+                byte[] b = Frame(deck, f => Pixel(f, 0, 0).ToArgb() == brillante.ToArgb());
+                Assert.Equal(brillante.ToArgb(), Pixel(b, 3, 2).ToArgb());
+            }
+            finally
+            {
+                Fin(deck);
+            }
+        }
     }
 }
