@@ -408,6 +408,21 @@ namespace ALDEREX.Tests
             }
         }
 
+        // A click half way along deck 1's brightness track, beside the knob, sets the middle value.
+        [Fact]
+        public void ClickOnBrightnessTrackSetsTheValueUnderIt()
+        {
+            Main_Form f = Decks();
+            DeslizableBrillo brillo = (DeslizableBrillo)f.GetType().GetField("Fader_Brillo1", BindingFlags.Public | Privado).GetValue(f);
+            int antes = brillo.Value;
+            brillo.Value = brillo.Minimum;
+            brillo.Refresh();
+            typeof(DeslizableBrillo).GetMethod("MouseDownDeslizableBrillo", Privado).Invoke(brillo, new object[] { brillo, new MouseEventArgs(MouseButtons.Left, 1, (int)(brillo._FaderRect.Width / 2), brillo.Height / 2, 0) });
+            int medio = (brillo.Minimum + brillo.Maximum) / 2;
+            Assert.InRange(brillo.Value, medio - 1, medio + 1);
+            brillo.Value = antes;
+        }
+
         // Text typed in deck 1's box is the running text of its layer, started off the left edge.
         [Fact]
         public void TypedTextRunsOnDeck1()
