@@ -157,6 +157,39 @@ namespace ALDEREX.Tests
             Assert.Equal(new byte[] { 127, 254, 255, 255, 0, 0, 254, 127, 255, 255, 0, 0 }, new ArraySegment<byte>(b, 1024, 12));
         }
 
+        // The sequence step buttons with no sequence stored (as after clearing all) leave the
+        // play pointer at 0; the sequence strip has a button for each of 11 sequences.
+        [Fact]
+        public void SequenceButtonsWorkWithNoneAndWithMoreThanTenSequences()
+        {
+            VariablesGlobal.PointerSecu.Clear();
+            VariablesGlobal.PointerSecuPlay.Clear();
+            VariablesGlobal.LayerRbticaSecuencia.Clear();
+            VariablesGlobal.IndiceEscena = 0;
+            VariablesGlobal.AgregarSecuencia();
+            VariablesGlobal.AgregarSecuenciaPlay();
+            Frm_EfectoRobotica f = VariablesGlobal.frmefectorobotica;
+            Llamar(f, "BtnUpSecuencia_Click");
+            Llamar(f, "BtnDownSecuencia_Click");
+            Assert.Equal(0, VariablesGlobal.PointerSecuPlay[0].PointerSecuencia);
+
+            int total = VariablesGlobal.TotalSecuencias;
+            FieldInfo bandera = typeof(Frm_EfectoRobotica).GetField("BanderaBtnSecuencia", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                VariablesGlobal.TotalSecuencias = 11;
+                bandera.SetValue(f, true);
+                f.RefrescaBtnsSecuencias();
+                Assert.Equal(11, VariablesGlobal.RectBtnSecuencia.Count);
+                Assert.True(VariablesGlobal.RectBtnSecuencia[10].Bottom <= f.panelBtnsSecuencias.ClientSize.Height);
+            }
+            finally
+            {
+                bandera.SetValue(f, false);
+                VariablesGlobal.TotalSecuencias = total;
+            }
+        }
+
         static void Pulsar(Form f, string boton)
         {
             ((Button)f.GetType().GetField(boton, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
