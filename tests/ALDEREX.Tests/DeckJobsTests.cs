@@ -327,6 +327,24 @@ namespace ALDEREX.Tests
             Assert.NotSame(segunda, capas2[0]);
         }
 
+        // With 20 layers on a memory, Nuevo adds none and the selected layer stays a valid one.
+        [Fact]
+        public void NewLayerAtTwentyLayersKeepsAValidSelection()
+        {
+            Main_Form f = Decks();
+            f.OprimirBoton1(6);
+            f.OprimirBoton2(6);
+            for (int i = 0; i < 20; i++)
+            {
+                Clic(f.Btn_New_Layer);
+                Clic(f.Btn_New_Layer2);
+            }
+            Assert.Equal(20, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[6].lyrUser.Count);
+            Assert.Equal(20, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[6].lyrUser.Count);
+            Assert.Equal(19, VariablesGlobal.No_Layer_Selected);
+            Assert.Equal(19, VariablesGlobal.No_Layer_Selected2);
+        }
+
         // A click at the middle of a deck's layer tab, as the tab strip's mouse handler takes it.
         static void ClicPestana(TabControl t, int i)
         {
