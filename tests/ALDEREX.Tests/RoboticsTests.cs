@@ -242,6 +242,12 @@ namespace ALDEREX.Tests
                 File.WriteAllBytes(corta, bytes);
                 Assert.Equal(new[] { "Advertencia" }, MatrixLibraryTests.Dialogos(corta, () => MatrixLibraryTests.Clic(editor, "toolAbrir")));
 
+                // A Pixel Rob. drag beside that placed fixture opens the fixture editor as well.
+                Frm_Matrix.FlagPixelRob = true;
+                File.Delete(ruta);
+                MatrixLibraryTests.Dialogos(ruta, () => { editor.mousedown(null, izquierdo, new Point(0, 0)); editor.Mouseup(izquierdo, new Point(0, 0), new Point(3, 0)); });
+                Assert.True(File.Exists(ruta));
+
                 // LED, on an empty grid: with Pixel Rob. on, a drag over 4 cells opens the fixture
                 // editor on them; the placed fixture's points are drawn on the next paint of the grid.
                 MatrixLibraryTests.Rejilla16x8();
