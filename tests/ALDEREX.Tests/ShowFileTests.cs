@@ -224,6 +224,21 @@ namespace ALDEREX.Tests
             Assert.Equal(VariablesGlobal.versionRobotica, VariablesGlobal.Version);
             Assert.Equal("ROSOX Ver 8.1 Ejemplo Sistemas",
                 Criptografia.Decrypt(VariablesGlobal.Version, "8.1", "SALT_PLACEHOLDER", "MD5", 2, "INIT_VECTOR_PLACEHOLDER", 256));
+
+            // An LED fixture saved outside the pixel editor has no matrix, and loads back too.
+            VariablesGlobal.RoboticaEdit.Add(new Roboticas
+            {
+                Marca = "Marca L",
+                Modelo = "Par",
+                FlagEsLED = true,
+                CodeCanalDMX = new List<Numerador.FuncionesRoboticas> { Numerador.FuncionesRoboticas.R },
+                FlagChLED = new List<bool> { true },
+            });
+            archivo = VariablesGlobal.EscribirBytes();
+            VariablesGlobal.RoboticaEdit.Clear();
+            r = VariablesGlobal.LeerArchivo(archivo);
+            Assert.True(r.FlagEsLED);
+            Assert.Equal("Par", r.Modelo);
         }
 
         // Guardar in the fixture editor, opened modally as the matrix editor opens it, writes each
