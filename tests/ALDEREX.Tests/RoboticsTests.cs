@@ -195,6 +195,30 @@ namespace ALDEREX.Tests
             ((Button)f.GetType().GetField(boton, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
         }
 
+        // The fixture editor's own close button releases only the Botones.boton entry its opener
+        // added, as any other way of closing it does.
+        [Fact]
+        public void FixtureEditorCerrarReleasesOnlyItsEntry()
+        {
+            VariablesGlobal.AgregaConfigMODE(VariablesGlobal.No_Interface);
+            Botones.boton.Add(new Botones());                    // an entry of another fixture
+            int antes = Botones.boton.Count;
+            Botones.boton.Add(new Botones());                    // the entry the editor releases
+            Frm_EditRobot robot = Frm_EditRobot.frmEditRobot;
+            EventHandler cerrar = (s, e) => robot.BeginInvoke((Action)(() => Pulsar(robot, "Btn_Cerrar")));
+            robot.Shown += cerrar;
+            try
+            {
+                robot.ShowDialog();
+                Assert.Equal(antes, Botones.boton.Count);
+            }
+            finally
+            {
+                robot.Shown -= cerrar;
+                Botones.boton.RemoveAt(Botones.boton.Count - 1);
+            }
+        }
+
         // J32: a 6-channel fixture saved by the fixture editor's Guardar is accepted by Abrir in
         // robotic mode; the next click on the grid opens Frm_Address, and Aceptar places the
         // fixture in Robotica at that cell and DMX address. A cut .xob is refused.
