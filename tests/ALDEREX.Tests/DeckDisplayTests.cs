@@ -104,6 +104,22 @@ namespace ALDEREX.Tests
             }
         }
 
+        // Fire on a matrix taller than its 100-row grid, with a large sparking fader (60% of
+        // 200 rows): the frame is drawn without an exception.
+        [Fact]
+        public void FireDrawsOnAMatrixTallerThanItsGrid()
+        {
+            var lyr = new LayerDatos();
+            lyr.Size_X = W;
+            lyr.Size_Y = 200;
+            MetodosAgregarEfectos.AgregaEfxFuego(lyr);
+            lyr.LayerFuego.FaderSparking = 60;
+            using (var bmp = new Bitmap(W, 200))
+            using (var g = Graphics.FromImage(bmp))
+                for (int i = 0; i < 3; i++)
+                    MELLELIO.EfectosGraficos.DrawFuego(g, lyr);
+        }
+
         // Each deck has its own layers: deck 1 red and deck 2 blue at the same time, and the
         // master mixes the two by its crossfader, brightness and blackout.
         [Fact]
@@ -149,6 +165,34 @@ namespace ALDEREX.Tests
             master.SetBtnBlackout(0);
             master.SetBuffers(lado1, lado2, lado1, lado2);
             Assert.Equal(Color.Black.ToArgb(), Pixel(master.GetBuferMaster(), 3, 2).ToArgb());
+        }
+
+        // A second layer blended by Maximum over a darker first layer shows the brighter colour.
+        [Fact]
+        public void MaximumBlendKeepsTheBrighterLayer()
+        {
+            LayerDatos lyr;
+            FrmDisplay deck = Deck(out lyr);
+            try
+            {
+                deck.NuevoLayerDatos(deck.No_Boton);
+                deck.AgregaLayerGrafico(W, H);
+                LayerDatos arriba = deck.lstBtns[deck.No_Boton].lyrUser[1];
+                arriba.TypeEffect = Numerador.Effect_Type.Color;
+                arriba.LayerColor.Color = Color.FromArgb(192, 0, 0);
+                arriba.TypeBlend = Numerador.MixEfectType.Mixmax;
+                deck.CopiarLayer(arriba, 1);
+                lyr.TypeEffect = Numerador.Effect_Type.Color;
+                lyr.LayerColor.Color = Color.FromArgb(64, 0, 0);
+                deck.CopiarLayer(lyr, 0);
+                Color brillante = Color.FromArgb(192, 0, 0);
+                byte[] b = Frame(deck, f => Pixel(f, 0, 0).ToArgb() == brillante.ToArgb());
+                Assert.Equal(brillante.ToArgb(), Pixel(b, 3, 2).ToArgb());
+            }
+            finally
+            {
+                Fin(deck);
+            }
         }
     }
 }

@@ -327,6 +327,24 @@ namespace ALDEREX.Tests
             Assert.NotSame(segunda, capas2[0]);
         }
 
+        // With 20 layers on a memory, Nuevo adds none and the selected layer stays a valid one.
+        [Fact]
+        public void NewLayerAtTwentyLayersKeepsAValidSelection()
+        {
+            Main_Form f = Decks();
+            f.OprimirBoton1(6);
+            f.OprimirBoton2(6);
+            for (int i = 0; i < 20; i++)
+            {
+                Clic(f.Btn_New_Layer);
+                Clic(f.Btn_New_Layer2);
+            }
+            Assert.Equal(20, VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[6].lyrUser.Count);
+            Assert.Equal(20, VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[6].lyrUser.Count);
+            Assert.Equal(19, VariablesGlobal.No_Layer_Selected);
+            Assert.Equal(19, VariablesGlobal.No_Layer_Selected2);
+        }
+
         // A click at the middle of a deck's layer tab, as the tab strip's mouse handler takes it.
         static void ClicPestana(TabControl t, int i)
         {
@@ -406,6 +424,21 @@ namespace ALDEREX.Tests
                 brillo.OnScroll();
                 Assert.Equal(new byte[] { 50, brillos[2] }, deck.lstBtns[9].lyrUser.Select(c => c.FaderBrillo).ToArray());
             }
+        }
+
+        // A click half way along deck 1's brightness track, beside the knob, sets the middle value.
+        [Fact]
+        public void ClickOnBrightnessTrackSetsTheValueUnderIt()
+        {
+            Main_Form f = Decks();
+            DeslizableBrillo brillo = (DeslizableBrillo)f.GetType().GetField("Fader_Brillo1", BindingFlags.Public | Privado).GetValue(f);
+            int antes = brillo.Value;
+            brillo.Value = brillo.Minimum;
+            brillo.Refresh();
+            typeof(DeslizableBrillo).GetMethod("MouseDownDeslizableBrillo", Privado).Invoke(brillo, new object[] { brillo, new MouseEventArgs(MouseButtons.Left, 1, (int)(brillo._FaderRect.Width / 2), brillo.Height / 2, 0) });
+            int medio = (brillo.Minimum + brillo.Maximum) / 2;
+            Assert.InRange(brillo.Value, medio - 1, medio + 1);
+            brillo.Value = antes;
         }
 
         // Text typed in deck 1's box is the running text of its layer, started off the left edge.

@@ -157,9 +157,66 @@ namespace ALDEREX.Tests
             Assert.Equal(new byte[] { 127, 254, 255, 255, 0, 0, 254, 127, 255, 255, 0, 0 }, new ArraySegment<byte>(b, 1024, 12));
         }
 
+        // The sequence step buttons with no sequence stored (as after clearing all) leave the
+        // play pointer at 0; the sequence strip has a button for each of 11 sequences.
+        [Fact]
+        public void SequenceButtonsWorkWithNoneAndWithMoreThanTenSequences()
+        {
+            VariablesGlobal.PointerSecu.Clear();
+            VariablesGlobal.PointerSecuPlay.Clear();
+            VariablesGlobal.LayerRbticaSecuencia.Clear();
+            VariablesGlobal.IndiceEscena = 0;
+            VariablesGlobal.AgregarSecuencia();
+            VariablesGlobal.AgregarSecuenciaPlay();
+            Frm_EfectoRobotica f = VariablesGlobal.frmefectorobotica;
+            Llamar(f, "BtnUpSecuencia_Click");
+            Llamar(f, "BtnDownSecuencia_Click");
+            Assert.Equal(0, VariablesGlobal.PointerSecuPlay[0].PointerSecuencia);
+
+            int total = VariablesGlobal.TotalSecuencias;
+            FieldInfo bandera = typeof(Frm_EfectoRobotica).GetField("BanderaBtnSecuencia", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                VariablesGlobal.TotalSecuencias = 11;
+                bandera.SetValue(f, true);
+                f.RefrescaBtnsSecuencias();
+                Assert.Equal(11, VariablesGlobal.RectBtnSecuencia.Count);
+                Assert.True(VariablesGlobal.RectBtnSecuencia[10].Bottom <= f.panelBtnsSecuencias.ClientSize.Height);
+            }
+            finally
+            {
+                bandera.SetValue(f, false);
+                VariablesGlobal.TotalSecuencias = total;
+            }
+        }
+
         static void Pulsar(Form f, string boton)
         {
             ((Button)f.GetType().GetField(boton, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+        }
+
+        // The fixture editor's own close button releases only the Botones.boton entry its opener
+        // added, as any other way of closing it does.
+        [Fact]
+        public void FixtureEditorCerrarReleasesOnlyItsEntry()
+        {
+            VariablesGlobal.AgregaConfigMODE(VariablesGlobal.No_Interface);
+            Botones.boton.Add(new Botones());                    // an entry of another fixture
+            int antes = Botones.boton.Count;
+            Botones.boton.Add(new Botones());                    // the entry the editor releases
+            Frm_EditRobot robot = Frm_EditRobot.frmEditRobot;
+            EventHandler cerrar = (s, e) => robot.BeginInvoke((Action)(() => Pulsar(robot, "Btn_Cerrar")));
+            robot.Shown += cerrar;
+            try
+            {
+                robot.ShowDialog();
+                Assert.Equal(antes, Botones.boton.Count);
+            }
+            finally
+            {
+                robot.Shown -= cerrar;
+                Botones.boton.RemoveAt(Botones.boton.Count - 1);
+            }
         }
 
         // J32: a 6-channel fixture saved by the fixture editor's Guardar is accepted by Abrir in
@@ -208,6 +265,12 @@ namespace ALDEREX.Tests
                 Array.Resize(ref bytes, bytes.Length - 4);       // the last channel flags cut off
                 File.WriteAllBytes(corta, bytes);
                 Assert.Equal(new[] { "Advertencia" }, MatrixLibraryTests.Dialogos(corta, () => MatrixLibraryTests.Clic(editor, "toolAbrir")));
+
+                // A Pixel Rob. drag beside that placed fixture opens the fixture editor as well.
+                Frm_Matrix.FlagPixelRob = true;
+                File.Delete(ruta);
+                MatrixLibraryTests.Dialogos(ruta, () => { editor.mousedown(null, izquierdo, new Point(0, 0)); editor.Mouseup(izquierdo, new Point(0, 0), new Point(3, 0)); });
+                Assert.True(File.Exists(ruta));
 
                 // LED, on an empty grid: with Pixel Rob. on, a drag over 4 cells opens the fixture
                 // editor on them; the placed fixture's points are drawn on the next paint of the grid.
