@@ -3,7 +3,7 @@ namespace XRCtool
     /// <summary>
     /// The matrix editor's document manager. Frm_Matrix declares one and hands it to
     /// DrawArea.Initialize, and DrawArea keeps it in its DocManager property; nothing calls a member
-    /// of it, since the editor opens and saves its files with its own dialogs (Frm_Matrix.9.cs).
+    /// of it, since the editor opens and saves its files with its own dialogs (Frm_Matrix.ArchivoLibreria.cs).
     /// </summary>
     public class DocManager
     {

@@ -15,7 +15,7 @@ namespace ALDEREX
         public static Frm_Config_Play frmconfigplay = new Frm_Config_Play();
 
         /// <summary>
-        /// Cuantos elementos del cue list trae el show que se carga (varMaster.5.cs).
+        /// Cuantos elementos del cue list trae el show que se carga (varMaster.DesserializeHeader.cs).
         /// </summary>
         public static int Lista_DeNo_Elem = 0;
 

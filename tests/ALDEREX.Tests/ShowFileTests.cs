@@ -220,7 +220,7 @@ namespace ALDEREX.Tests
             Assert.Equal(new List<Numerador.FuncionesRoboticas> { Numerador.FuncionesRoboticas.Pan, Numerador.FuncionesRoboticas.Tilt, Numerador.FuncionesRoboticas.Dimmer }, r.CodeCanalDMX);
             Assert.Equal(new[] { false, false, true }, r.FlagChLED);
             // The version the file starts with is versionRobotica; it decrypts with the parameters
-            // it was encrypted with (VariablesGlobal.6.cs).
+            // it was encrypted with (VariablesGlobal.Campos.cs).
             Assert.Equal(VariablesGlobal.versionRobotica, VariablesGlobal.Version);
             Assert.Equal("ROSOX Ver 8.1 Ejemplo Sistemas",
                 Criptografia.Decrypt(VariablesGlobal.Version, "8.1", "SALT_PLACEHOLDER", "MD5", 2, "INIT_VECTOR_PLACEHOLDER", 256));
