@@ -10,7 +10,7 @@ namespace RCLightingReaderStandIn
     //   RCLightingReader.exe [A|B] [N ...] [play]
     // N is a deck-1 memory as its button shows it (from 1); "play" presses Play. It puts one
     // "$$RCL" message on the clipboard, in the form Main_Form.Tmr_BaseDatos_Tick reads
-    // (009_ALDEREX/src/Main_Form.BaseDatos.cs), and waits until the console has taken it:
+    // (ALDEREX/src/Main_Form.BaseDatos.cs), and waits until the console has taken it:
     //   "$$RCL", a channel letter, then fields separated by '&'. The letter is removed wherever it
     //   appears. Field i is memory i of deck 1: "1" presses it, "0" marks it as holding an effect,
     //   "2" leaves it alone. The console reads as many fields as it has memories (60,

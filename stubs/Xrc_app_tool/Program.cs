@@ -10,7 +10,7 @@ namespace XrcAppToolStandIn
     // (Main_Form.RecepcionXRCApp). Type a command; the whole datagram goes to 127.0.0.1:9002:
     //   strobe 0|1   blackout 0|1   play 0|1   master 0-255   mic N   lado 1|2   mem LADO N
     //   quit
-    // The datagram is 100 bytes, as RecepcionXRCApp (009_ALDEREX/src/Main_Form.RecepcionXRC.cs) decodes it:
+    // The datagram is 100 bytes, as RecepcionXRCApp (ALDEREX/src/Main_Form.RecepcionXRC.cs) decodes it:
     //   [0] strobe: 0 off (EventoStroboinActivo), 1 on (EventoStroboActivo)
     //   [1] output: 0 blackout (EventoBK), 1 lights on (EventoinBK)
     //   [2] play: 0 stop (EventoPlayinActivo), 1 play (EventoPlayActivo)

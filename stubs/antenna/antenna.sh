@@ -1,5 +1,5 @@
 #!/bin/bash
-# Stand-in for the Wi-Fi antenna module that RCLightningWifiLib (008_RCLightningWifiLib/src/RCLib.cs)
+# Stand-in for the Wi-Fi antenna module that RCLightningWifiLib (RCLightningWifiLib/src/RCLib.cs)
 # talks to over a serial port. socat makes a pseudo-terminal pair: the program opens
 # /tmp/antenna-app as its serial port, and responder.py answers on /tmp/antenna-dev.
 # Under Mono, run the program with LD_PRELOAD=/tmp/antenna-ptyfix.so (built here from ptyfix.c):

@@ -1,7 +1,7 @@
 /*
  * libwinmm.so - stand-in for Windows' winmm.dll (multimedia: MIDI, MCI, mixer, wave) so that
  * ALDEREX runs under Mono on Linux, where [DllImport("winmm.dll")] loads libwinmm.so from the
- * program's folder. Only the entry points ALDEREX imports are here (009_ALDEREX/src/Midi.cs,
+ * program's folder. Only the entry points ALDEREX imports are here (ALDEREX/src/Midi.cs,
  * AudioMixerHelper.cs, VariablesGlobales.cs), with the argument types the C# side declares
  * (int where it says int, pointers where it says IntPtr/ref/out; x86-64 Linux, Mono marshals
  * CharSet.Ansi and CharSet.Auto strings as 8-bit text).
