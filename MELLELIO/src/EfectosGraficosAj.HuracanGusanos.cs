@@ -19,16 +19,16 @@ namespace MELLELIO
             float d;
             // Diagonal of the matrix. It scales how far the arms reach, so they cover the whole
             // matrix from any centre. A 32x24 matrix gives 40.
-            float num1 = (float) Math.Sqrt(Math.Pow((double) EfectosGraficosAj.GetMatrixWidth(lyr), 2.0) + Math.Pow((double) EfectosGraficosAj.GetMatrixHeight(lyr), 2.0));
-            int num2 = 0;
-            float num3 = 15f;
+            float Hipot = (float) Math.Sqrt(Math.Pow((double) EfectosGraficosAj.GetMatrixWidth(lyr), 2.0) + Math.Pow((double) EfectosGraficosAj.GetMatrixHeight(lyr), 2.0));
+            int brazo = 0;
+            float factor = 15f;
             // Angular gap between arms. Integer division, so 7 arms give 51 degrees, and the arms
             // do not close exactly on 360.
-            int num4 = 360 / lyr.LayerHuracan.TotalElem;
+            int desfase = 360 / lyr.LayerHuracan.TotalElem;
             // Holds each arm's reset angle. It is rebuilt on every call, but only element 0 is
             // always set. The rest are filled only when Flag_Init is false.
-            int[] numArray1 = new int[lyr.LayerHuracan.TotalElem];
-            numArray1[0] = 360;
+            int[] angulosInicio = new int[lyr.LayerHuracan.TotalElem];
+            angulosInicio[0] = 360;
             // Rebuilds the start angles when Flag_Init is false. With 4 arms Cantidad becomes 360,
             // 450, 540, 630. Clear() runs first so the list never holds more than TotalElem
             // entries.
@@ -36,17 +36,17 @@ namespace MELLELIO
             {
                 lyr.Flag_Init = true;
                 lyr.LayerHuracan.Cantidad.Clear();
-                lyr.LayerHuracan.Cantidad.Add((float) numArray1[0]);
-                num2 = 0;
-                while (num2 < lyr.LayerHuracan.TotalElem)
+                lyr.LayerHuracan.Cantidad.Add((float) angulosInicio[0]);
+                brazo = 0;
+                while (brazo < lyr.LayerHuracan.TotalElem)
                 {
-                    if (num2 != 0)
+                    if (brazo != 0)
                     {
-                        numArray1[num2] = 360 + num4;
-                        lyr.LayerHuracan.Cantidad.Add((float) numArray1[num2]);
-                        num4 += 360 / lyr.LayerHuracan.TotalElem;
+                        angulosInicio[brazo] = 360 + desfase;
+                        lyr.LayerHuracan.Cantidad.Add((float) angulosInicio[brazo]);
+                        desfase += 360 / lyr.LayerHuracan.TotalElem;
                     }
-                    num2 += 1;
+                    brazo += 1;
                 }
             }
             // The colour index restarts each call, so the colours start in the same order whatever
@@ -57,8 +57,8 @@ namespace MELLELIO
             // spins the spiral faster for each drawn frame.
             for (int i = 0; i < lyr.LayerHuracan.Pasos; i++)
             {
-                num2 = 0;
-                while (num2 < lyr.LayerHuracan.TotalElem)
+                brazo = 0;
+                while (brazo < lyr.LayerHuracan.TotalElem)
                 {
                     lyr.LayerHuracan.Counter_Color += 1;
                     // Wraps at whichever is smaller, the colour table size or the arm count. A
@@ -68,34 +68,34 @@ namespace MELLELIO
                         lyr.LayerHuracan.Counter_Color = 0;
                     }
                     List<float> list1 = lyr.LayerHuracan.Cantidad;
-                    int index = num2;
+                    int index = brazo;
                     list1[index] += lyr.LayerHuracan.DireccionHuracan;
-                    int num6 = lyr.LayerHuracan.Cantidad.Count - 1;
+                    int ultimo = lyr.LayerHuracan.Cantidad.Count - 1;
                     // For a negative direction, falling one gap below the last arm's reset angle
                     // clears Flag_Init. For a positive direction, falling below 360 clears it.
                     // Either way, the next call rebuilds the angles.
                     if (lyr.LayerHuracan.DireccionHuracan < 0)
                     {
-                        if (lyr.LayerHuracan.Cantidad[num6] < (numArray1[num6] - (360 / lyr.LayerHuracan.TotalElem)))
+                        if (lyr.LayerHuracan.Cantidad[ultimo] < (angulosInicio[ultimo] - (360 / lyr.LayerHuracan.TotalElem)))
                         {
                             lyr.Flag_Init = false;
                         }
                     }
-                    else if (lyr.LayerHuracan.Cantidad[0] < numArray1[0])
+                    else if (lyr.LayerHuracan.Cantidad[0] < angulosInicio[0])
                     {
                         lyr.Flag_Init = false;
                     }
-                    num2 += 1;
+                    brazo += 1;
                 }
             }
             lyr.LayerHuracan.Counter_Color = 0;
-            float num7 = 0.0f;
+            float crecimiento = 0.0f;
             // Together with the tan growth below, this sets the outer radius near the diagonal.
-            // The last step has num7 ≈ 89 × 0.007576 ≈ 0.674 and tan ≈ 0.798, and 0.798 / 0.8 ≈ 1.
-            // So the radius is about num1 times the Radio factor.
-            float num8 = num1 / 0.8f;
-            num2 = 0;
-            while (num2 < lyr.LayerHuracan.TotalElem)
+            // The last step has crecimiento ≈ 89 × 0.007576 ≈ 0.674 and tan ≈ 0.798, and 0.798 / 0.8 ≈ 1.
+            // So the radius is about Hipot times the Radio factor.
+            float escala = Hipot / 0.8f;
+            brazo = 0;
+            while (brazo < lyr.LayerHuracan.TotalElem)
             {
                 // Points 0 and 3 start at the centre, so the first quad of each arm grows out of
                 // PosX/PosY.
@@ -103,27 +103,27 @@ namespace MELLELIO
                 pfPoints[0].Y = (float) lyr.LayerHuracan.PosY;
                 pfPoints[3].X = (float) lyr.LayerHuracan.PosX;
                 pfPoints[3].Y = (float) lyr.LayerHuracan.PosY;
-                num7 = 0.0f;
+                crecimiento = 0.0f;
                 // Two turns in 8-degree steps give 90 segments per arm. The radius grows with
-                // tan(num7), so the segments widen toward the outside.
+                // tan(crecimiento), so the segments widen toward the outside.
                 for (a = 0f; a < 720f; a += 8f)
                 {
-                    // num7 stays below π/2 over the 90 steps, so tan never reaches its pole here.
-                    num3 = ((float) Math.Tan((double) num7)) * num8;
+                    // crecimiento stays below π/2 over the 90 steps, so tan never reaches its pole here.
+                    factor = ((float) Math.Tan((double) crecimiento)) * escala;
                     if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
                     {
                         // The second edge of the quad is offset by Grosor degrees, so Grosor sets
                         // the angular width of the arm.
-                        pfPoints[1].X = ((0.5f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0));
-                        pfPoints[1].Y = ((0.5f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].X = ((0.5f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) (lyr.LayerHuracan.Cantidad[brazo] + a)) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].Y = ((0.5f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin((((double) (lyr.LayerHuracan.Cantidad[brazo] + a)) * 3.1415926535897931) / 180.0));
                         if (lyr.LayerHuracan.Distor != 0f)
                         {
                             float rx = pfPoints[1].X;
                             pfPoints[1].X = (rx * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) - (pfPoints[1].Y * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
                             pfPoints[1].Y = (rx * ((float) Math.Sin((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0))) + (pfPoints[1].Y * ((float) Math.Cos((((double) lyr.LayerHuracan.Distor) * 3.1415926535897931) / 180.0)));
                         }
-                        pfPoints[2].X = ((0.5f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) ((lyr.LayerHuracan.Cantidad[num2] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
-                        pfPoints[2].Y = ((0.5f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) ((lyr.LayerHuracan.Cantidad[num2] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].X = ((0.5f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) ((lyr.LayerHuracan.Cantidad[brazo] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].Y = ((0.5f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin((((double) ((lyr.LayerHuracan.Cantidad[brazo] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
                         if (lyr.LayerHuracan.Distor == 0f)
                         {
                             pfPoints[2].X += lyr.LayerHuracan.PosX;
@@ -140,19 +140,19 @@ namespace MELLELIO
                     }
                     else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx)
                     {
-                        pfPoints[1].X = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) a) * 3.1415926535897931) / 180.0));
-                        pfPoints[1].Y = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0));
-                        pfPoints[2].X = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) (a + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
-                        pfPoints[2].Y = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) ((lyr.LayerHuracan.Cantidad[num2] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].X = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) a) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].Y = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin((((double) (lyr.LayerHuracan.Cantidad[brazo] + a)) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].X = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) (a + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].Y = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin((((double) ((lyr.LayerHuracan.Cantidad[brazo] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
                         pfPoints[2].X += lyr.LayerHuracan.PosX;
                         pfPoints[2].Y += lyr.LayerHuracan.PosY;
                     }
                     else if (lyr.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdy)
                     {
-                        pfPoints[1].X = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0));
-                        pfPoints[1].Y = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) a) * 3.1415926535897931) / 180.0));
-                        pfPoints[2].X = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) ((lyr.LayerHuracan.Cantidad[num2] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
-                        pfPoints[2].Y = ((1f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) (a + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].X = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) (lyr.LayerHuracan.Cantidad[brazo] + a)) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].Y = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin((((double) a) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].X = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) ((lyr.LayerHuracan.Cantidad[brazo] + a) + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].Y = ((1f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin((((double) (a + lyr.LayerHuracan.Grosor)) * 3.1415926535897931) / 180.0));
                         pfPoints[2].X += lyr.LayerHuracan.PosX;
                         pfPoints[2].Y += lyr.LayerHuracan.PosY;
                     }
@@ -161,10 +161,10 @@ namespace MELLELIO
                         // The default view flattens the spiral: X is also scaled by cos(a) and Y
                         // follows only a. The second edge is offset by a fixed 1 degree rather
                         // than by Grosor.
-                        pfPoints[1].X = (((2f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) (lyr.LayerHuracan.Cantidad[num2] + a)) * 3.1415926535897931) / 180.0))) * ((float) Math.Cos((((double) a) * 3.1415926535897931) / 180.0));
-                        pfPoints[1].Y = ((2f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin((((double) a) * 3.1415926535897931) / 180.0));
-                        pfPoints[2].X = ((2f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Cos((((double) ((lyr.LayerHuracan.Cantidad[num2] + a) + 1f)) * 3.1415926535897931) / 180.0));
-                        pfPoints[2].Y = (((2f + lyr.LayerHuracan.Radio) * num3) * ((float) Math.Sin(0.017453292519943295))) * ((float) Math.Sin((((double) a) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].X = (((2f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) (lyr.LayerHuracan.Cantidad[brazo] + a)) * 3.1415926535897931) / 180.0))) * ((float) Math.Cos((((double) a) * 3.1415926535897931) / 180.0));
+                        pfPoints[1].Y = ((2f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin((((double) a) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].X = ((2f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Cos((((double) ((lyr.LayerHuracan.Cantidad[brazo] + a) + 1f)) * 3.1415926535897931) / 180.0));
+                        pfPoints[2].Y = (((2f + lyr.LayerHuracan.Radio) * factor) * ((float) Math.Sin(0.017453292519943295))) * ((float) Math.Sin((((double) a) * 3.1415926535897931) / 180.0));
                         pfPoints[2].X += lyr.LayerHuracan.PosX;
                         pfPoints[2].Y += lyr.LayerHuracan.PosY;
                     }
@@ -200,7 +200,7 @@ namespace MELLELIO
                     pfPoints[0].Y = pfPoints[1].Y;
                     pfPoints[3].X = pfPoints[2].X;
                     pfPoints[3].Y = pfPoints[2].Y;
-                    num7 += 0.007575758f;
+                    crecimiento += 0.007575758f;
                 }
                 // After each arm, the arm's angle and colour step once more, with the same reset
                 // rules as the Pasos loop.
@@ -210,21 +210,21 @@ namespace MELLELIO
                     lyr.LayerHuracan.Counter_Color = 0;
                 }
                 List<float> list2 = lyr.LayerHuracan.Cantidad;
-                int num11 = num2;
+                int num11 = brazo;
                 list2[num11] += lyr.LayerHuracan.DireccionHuracan;
-                int num12 = lyr.LayerHuracan.Cantidad.Count - 1;
+                int ultimo = lyr.LayerHuracan.Cantidad.Count - 1;
                 if (lyr.LayerHuracan.DireccionHuracan < 0)
                 {
-                    if (lyr.LayerHuracan.Cantidad[num12] < (numArray1[num12] - (360 / lyr.LayerHuracan.TotalElem)))
+                    if (lyr.LayerHuracan.Cantidad[ultimo] < (angulosInicio[ultimo] - (360 / lyr.LayerHuracan.TotalElem)))
                     {
                         lyr.Flag_Init = false;
                     }
                 }
-                else if (lyr.LayerHuracan.Cantidad[0] < numArray1[0])
+                else if (lyr.LayerHuracan.Cantidad[0] < angulosInicio[0])
                 {
                     lyr.Flag_Init = false;
                 }
-                num2 += 1;
+                brazo += 1;
             }
         }
 
@@ -234,17 +234,17 @@ namespace MELLELIO
         /// </summary>
         public static void Draw_Objetos(Graphics g, LayerDatosAj lyr)
         {
-            int num1 = 0;
-            int num2 = 0;
+            int XC = 0;
+            int YC = 0;
             for (int i = 0; i < lyr.LayerShapes.FaderCantidadShapes; i++)
             {
                 // Next(n) returns 0..n-1, so a shape's corner always starts inside the matrix. The
                 // shape itself can run past the right or bottom edge.
                 lyr.LayerShapes.X_Shapes = EfectosGraficosAj.randonGen.Next(EfectosGraficosAj.GetMatrixWidth(lyr));
-                num1 = lyr.LayerShapes.X_Shapes;
+                XC = lyr.LayerShapes.X_Shapes;
                 lyr.LayerShapes.Y_Shapes = EfectosGraficosAj.randonGen.Next(EfectosGraficosAj.GetMatrixHeight(lyr));
-                num2 = lyr.LayerShapes.Y_Shapes;
-                EfectosGraficosAj.SelectObjetoGral(g, lyr.LayerShapes.ColorTableShapes[lyr.LayerShapes.ContarColor], num1, num2, lyr.LayerShapes.XSize_Shapes, lyr.LayerShapes.YSize_Shapes, lyr.LayerShapes.Sel_Figura_Shapes, 1f, lyr.GradosGiroFigura, num1 + lyr.LayerShapes.XSize_Shapes, num2 + lyr.LayerShapes.YSize_Shapes);
+                YC = lyr.LayerShapes.Y_Shapes;
+                EfectosGraficosAj.SelectObjetoGral(g, lyr.LayerShapes.ColorTableShapes[lyr.LayerShapes.ContarColor], XC, YC, lyr.LayerShapes.XSize_Shapes, lyr.LayerShapes.YSize_Shapes, lyr.LayerShapes.Sel_Figura_Shapes, 1f, lyr.GradosGiroFigura, XC + lyr.LayerShapes.XSize_Shapes, YC + lyr.LayerShapes.YSize_Shapes);
                 lyr.LayerShapes.ContarColor += 1;
                 // The colour index carries over between frames, so successive frames continue the
                 // colour sequence.
@@ -347,41 +347,41 @@ namespace MELLELIO
         /// </summary>
         public static void Draw_SizeObjetos(Graphics g, LayerDatosAj lyr)
         {
-            int num = 1;
-            float num3 = 0f;
-            float num4 = 0f;
-            float num5 = 1f;
-            float num6 = 1f;
+            int radioMax = 1;
+            float PadAncho = 0f;
+            float PadAlto = 0f;
+            float PadX = 1f;
+            float PadY = 1f;
             // Thick outlines shift the shape by 2 px on even sizes and 3 px on odd ones, and
             // reduce the maximum radius by 1, to keep the stroke centred.
             if (lyr.LayerObjetosInOut.PromedioGrueso > 1f)
             {
-                num3 = 1f;
-                num5 = 3f;
+                PadAncho = 1f;
+                PadX = 3f;
                 if ((EfectosGraficosAj.GetMatrixWidth(lyr) % 2) == 0)
                 {
-                    num5 = 2f;
+                    PadX = 2f;
                 }
-                num4 = 1f;
-                num6 = 3f;
+                PadAlto = 1f;
+                PadY = 3f;
                 if ((EfectosGraficosAj.GetMatrixHeight(lyr) % 2) == 0)
                 {
-                    num6 = 2f;
+                    PadY = 2f;
                 }
             }
             // The largest radius is the larger dimension, less the thickness adjustment, and never
             // less than 1.
             if (EfectosGraficosAj.GetMatrixWidth(lyr) < EfectosGraficosAj.GetMatrixHeight(lyr))
             {
-                num = (int) (EfectosGraficosAj.GetMatrixHeight(lyr) - num4);
+                radioMax = (int) (EfectosGraficosAj.GetMatrixHeight(lyr) - PadAlto);
             }
             else
             {
-                num = (int) (EfectosGraficosAj.GetMatrixWidth(lyr) - num3);
+                radioMax = (int) (EfectosGraficosAj.GetMatrixWidth(lyr) - PadAncho);
             }
-            if (num < 1)
+            if (radioMax < 1)
             {
-                num = 1;
+                radioMax = 1;
             }
             lyr.GradosFigura = lyr.Fader_GiroFigura / 3.2f;
             if (lyr.LayerObjetosInOut.FaderStop == 0)
@@ -393,9 +393,9 @@ namespace MELLELIO
                     lyr.LayerObjetosInOut.RadioObjetos += lyr.LayerObjetosInOut.StepObjetos;
                     // At the peak the direction reverses and the colour advances. So each
                     // grow-and-shrink cycle shows one colour.
-                    if (lyr.LayerObjetosInOut.RadioObjetos >= num)
+                    if (lyr.LayerObjetosInOut.RadioObjetos >= radioMax)
                     {
-                        lyr.LayerObjetosInOut.RadioObjetos = num;
+                        lyr.LayerObjetosInOut.RadioObjetos = radioMax;
                         lyr.LayerObjetosInOut.StepObjetos = -lyr.LayerObjetosInOut.Step_Promedio;
                         lyr.LayerObjetosInOut.ContarColorObjetos_InOut += 1;
                         if (lyr.LayerObjetosInOut.ContarColorObjetos_InOut >= lyr.LayerObjetosInOut.Total_ColorInOut)
@@ -411,11 +411,11 @@ namespace MELLELIO
                 }
                 // The centre is W/2 and H/2, minus radius/2, minus the thickness offset. Rotation
                 // is about the matrix centre.
-                EfectosGraficosAj.SelectObjetoGral(g, lyr.LayerObjetosInOut.ColorTableObjetosInOut[lyr.LayerObjetosInOut.ContarColorObjetos_InOut], -num5 + ((EfectosGraficosAj.GetMatrixWidth(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - num3), -num6 + ((EfectosGraficosAj.GetMatrixHeight(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - num4), lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.Sel_Figura_InOut, lyr.LayerObjetosInOut.PromedioGrueso, lyr.GradosGiroFigura, EfectosGraficosAj.GetMatrixWidth(lyr) / 2f, EfectosGraficosAj.GetMatrixHeight(lyr) / 2f);
+                EfectosGraficosAj.SelectObjetoGral(g, lyr.LayerObjetosInOut.ColorTableObjetosInOut[lyr.LayerObjetosInOut.ContarColorObjetos_InOut], -PadX + ((EfectosGraficosAj.GetMatrixWidth(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - PadAncho), -PadY + ((EfectosGraficosAj.GetMatrixHeight(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - PadAlto), lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.Sel_Figura_InOut, lyr.LayerObjetosInOut.PromedioGrueso, lyr.GradosGiroFigura, EfectosGraficosAj.GetMatrixWidth(lyr) / 2f, EfectosGraficosAj.GetMatrixHeight(lyr) / 2f);
                 lyr.LayerObjetosInOut.RadioObjetos += lyr.LayerObjetosInOut.StepObjetos;
-                if (lyr.LayerObjetosInOut.RadioObjetos >= num)
+                if (lyr.LayerObjetosInOut.RadioObjetos >= radioMax)
                 {
-                    lyr.LayerObjetosInOut.RadioObjetos = num;
+                    lyr.LayerObjetosInOut.RadioObjetos = radioMax;
                     lyr.LayerObjetosInOut.StepObjetos = -lyr.LayerObjetosInOut.Step_Promedio;
                     lyr.LayerObjetosInOut.ContarColorObjetos_InOut += 1;
                     if (lyr.LayerObjetosInOut.ContarColorObjetos_InOut >= lyr.LayerObjetosInOut.Total_ColorInOut)
@@ -434,7 +434,7 @@ namespace MELLELIO
                 // A nonzero FaderStop holds the radius at that value, and the colour changes only
                 // once per full rotation.
                 lyr.LayerObjetosInOut.RadioObjetos = lyr.LayerObjetosInOut.FaderStop;
-                EfectosGraficosAj.SelectObjetoGral(g, lyr.LayerObjetosInOut.ColorTableObjetosInOut[lyr.LayerObjetosInOut.ContarColorObjetos_InOut], -num5 + ((EfectosGraficosAj.GetMatrixWidth(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - num3), -num6 + ((EfectosGraficosAj.GetMatrixHeight(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - num4), lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.Sel_Figura_InOut, lyr.LayerObjetosInOut.PromedioGrueso, lyr.GradosGiroFigura, EfectosGraficosAj.GetMatrixWidth(lyr) / 2f, EfectosGraficosAj.GetMatrixHeight(lyr) / 2f);
+                EfectosGraficosAj.SelectObjetoGral(g, lyr.LayerObjetosInOut.ColorTableObjetosInOut[lyr.LayerObjetosInOut.ContarColorObjetos_InOut], -PadX + ((EfectosGraficosAj.GetMatrixWidth(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - PadAncho), -PadY + ((EfectosGraficosAj.GetMatrixHeight(lyr) / 2f) + (lyr.LayerObjetosInOut.RadioObjetos / 2f)) - (lyr.LayerObjetosInOut.RadioObjetos - PadAlto), lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.RadioObjetos, lyr.LayerObjetosInOut.Sel_Figura_InOut, lyr.LayerObjetosInOut.PromedioGrueso, lyr.GradosGiroFigura, EfectosGraficosAj.GetMatrixWidth(lyr) / 2f, EfectosGraficosAj.GetMatrixHeight(lyr) / 2f);
             }
             lyr.GradosGiroFigura += lyr.GradosFigura;
             if (lyr.GradosGiroFigura >= 360f)
@@ -532,21 +532,21 @@ namespace MELLELIO
             {
                 lyr.LayerObjetosInOut.PromedioGrueso = 1f;
             }
-            int num = 1;
+            int radioInicio = 1;
             // The start radius is (larger dimension − 1) / 2. For a width of 32 that is 15.
             if (EfectosGraficosAj.GetMatrixWidth(lyr) > EfectosGraficosAj.GetMatrixHeight(lyr))
             {
-                num = (int) ((EfectosGraficosAj.GetMatrixWidth(lyr) - 1) / 2f);
+                radioInicio = (int) ((EfectosGraficosAj.GetMatrixWidth(lyr) - 1) / 2f);
             }
             else
             {
-                num = (int) ((EfectosGraficosAj.GetMatrixHeight(lyr) - 1) / 2f);
+                radioInicio = (int) ((EfectosGraficosAj.GetMatrixHeight(lyr) - 1) / 2f);
             }
-            if (num < 1)
+            if (radioInicio < 1)
             {
-                num = 1;
+                radioInicio = 1;
             }
-            lyr.LayerObjetosInOut.RadioObjetos = num;
+            lyr.LayerObjetosInOut.RadioObjetos = radioInicio;
         }
 
         /// <summary>
