@@ -67,9 +67,7 @@ namespace MELLELIO
                     {
                         lyr.LayerHuracan.Counter_Color = 0;
                     }
-                    List<float> list1 = lyr.LayerHuracan.Cantidad;
-                    int index = brazo;
-                    list1[index] += lyr.LayerHuracan.DireccionHuracan;
+                    lyr.LayerHuracan.Cantidad[brazo] += lyr.LayerHuracan.DireccionHuracan;
                     int ultimo = lyr.LayerHuracan.Cantidad.Count - 1;
                     // For a negative direction, falling one gap below the last arm's reset angle
                     // clears Flag_Init. For a positive direction, falling below 360 clears it.
@@ -209,9 +207,7 @@ namespace MELLELIO
                 {
                     lyr.LayerHuracan.Counter_Color = 0;
                 }
-                List<float> list2 = lyr.LayerHuracan.Cantidad;
-                int num11 = brazo;
-                list2[num11] += lyr.LayerHuracan.DireccionHuracan;
+                lyr.LayerHuracan.Cantidad[brazo] += lyr.LayerHuracan.DireccionHuracan;
                 int ultimo = lyr.LayerHuracan.Cantidad.Count - 1;
                 if (lyr.LayerHuracan.DireccionHuracan < 0)
                 {
