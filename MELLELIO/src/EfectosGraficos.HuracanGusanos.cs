@@ -28,7 +28,7 @@ namespace MELLELIO
             // Angular spacing between arms in whole degrees. The division is integer division, so
             // TotalElem 3 gives 120 and TotalElem 7 gives 51. TotalElem must be at least 1, or
             // this line throws and PasosOk[0] has no slot.
-            int pp1 = (int)(360 / lyr.LayerHuracan.TotalElem);
+            int pp1 = 360 / lyr.LayerHuracan.TotalElem;
             int[] PasosOk = new int[lyr.LayerHuracan.TotalElem];
             PasosOk[0] = 360;
             // On the first call, or after a wrap below resets Flag_Init, Cantidad is reseeded with
@@ -48,7 +48,7 @@ namespace MELLELIO
                         // compare against a value that only moves away from it.
                         PasosOk[i] = 360 + pp1;
                         lyr.LayerHuracan.Cantidad.Add((float)PasosOk[i]);
-                        pp1 += (int)360 / lyr.LayerHuracan.TotalElem;                       
+                        pp1 += 360 / lyr.LayerHuracan.TotalElem;                       
                     }
                 }
             }
@@ -243,8 +243,8 @@ namespace MELLELIO
             int XC = 0, YC = 0;
             for (int xx = 0; xx < lyr.LayerShapes.FaderCantidadShapes; xx++)
             {
-                XC = lyr.LayerShapes.X_Shapes = randonGen.Next((int)GetMatrixWidth(lyr));
-                YC = lyr.LayerShapes.Y_Shapes = randonGen.Next((int)GetMatrixHeight(lyr));
+                XC = lyr.LayerShapes.X_Shapes = randonGen.Next(GetMatrixWidth(lyr));
+                YC = lyr.LayerShapes.Y_Shapes = randonGen.Next(GetMatrixHeight(lyr));
                 // The last two arguments are the shape's far corner, the position plus its size.
                 SelectObjetoGral(g, lyr.LayerShapes.ColorTableShapes[lyr.LayerShapes.ContarColor],
                     XC, YC, lyr.LayerShapes.XSize_Shapes, lyr.LayerShapes.YSize_Shapes,
@@ -274,8 +274,8 @@ namespace MELLELIO
             }
             for (int i = 0; i < lyr.LayerGusanos.FaderCantidadGusanos; i++)
             {
-                lyr.LayerGusanos.DX_Gusanos[i] = (randonGen.Next(0, (int)GetMatrixWidth(lyr)));
-                lyr.LayerGusanos.DY_Gusanos[i] = (randonGen.Next(0, (int)GetMatrixHeight(lyr)));
+                lyr.LayerGusanos.DX_Gusanos[i] = (randonGen.Next(0, GetMatrixWidth(lyr)));
+                lyr.LayerGusanos.DY_Gusanos[i] = (randonGen.Next(0, GetMatrixHeight(lyr)));
             }
         }
 

@@ -26,7 +26,7 @@ namespace MELLELIO
             float SWD = 15;
             // Integer step between elements. For example, TotalElem 4 gives 90 and TotalElem 7
             // gives 51, so 7 elements do not divide the circle exactly.
-            int divGrados = (int)(360 / lyr.LayerOrbita.TotalElem);
+            int divGrados = 360 / lyr.LayerOrbita.TotalElem;
             int[] grados = new int[lyr.LayerOrbita.TotalElem];
             // Element 0 always starts at 360 rather than 0. The "below start" tests further down
             // compare against this value.
@@ -58,7 +58,7 @@ namespace MELLELIO
                     {
                         grados[i] = 360 + divGrados;
                         lyr.LayerOrbita.Cantidad.Add(grados[i]);
-                        divGrados += (int)(360 / lyr.LayerOrbita.TotalElem);
+                        divGrados += 360 / lyr.LayerOrbita.TotalElem;
                     }
                 }
             }
@@ -128,7 +128,7 @@ namespace MELLELIO
                         {
                             // When moving backwards, only the last element is checked, against its
                             // start minus one division.
-                            if (lyr.LayerOrbita.Cantidad[last] < grados[last] - (int)(360 / lyr.LayerOrbita.TotalElem))
+                            if (lyr.LayerOrbita.Cantidad[last] < grados[last] - 360 / lyr.LayerOrbita.TotalElem)
                             {
                                 lyr.Flag_Init = false;
                             }
@@ -223,7 +223,7 @@ namespace MELLELIO
                 {
                     if (lyr.LayerOrbita.Direccion < 0)
                     {
-                        if (lyr.LayerOrbita.Cantidad[last] < grados[last] - (int)(360 / lyr.LayerOrbita.TotalElem))
+                        if (lyr.LayerOrbita.Cantidad[last] < grados[last] - 360 / lyr.LayerOrbita.TotalElem)
                         {
                             lyr.Flag_Init = false;
                         }

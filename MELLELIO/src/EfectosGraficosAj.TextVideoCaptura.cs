@@ -349,7 +349,7 @@ namespace MELLELIO
                     lyr.LayerText.PosY_Texto += off;
                     // Once the text passes the bottom edge, it restarts above the top, far enough
                     // up (matrix height plus font size) to slide back in from outside.
-                    if (lyr.LayerText.PosY_Texto >= (int)GetMatrixHeight(lyr))
+                    if (lyr.LayerText.PosY_Texto >= GetMatrixHeight(lyr))
                         lyr.LayerText.PosY_Texto = -(int)Alto + -(int)SizeFont;
                     break;
 
@@ -362,7 +362,7 @@ namespace MELLELIO
                     lyr.LayerText.PosY_Texto -= off;
                     // Moving up wraps once the text is a full matrix height plus a font size above
                     // the top. It re-enters from the bottom row.
-                    if (lyr.LayerText.PosY_Texto <= -(int)GetMatrixHeight(lyr) + -(int)SizeFont)
+                    if (lyr.LayerText.PosY_Texto <= -GetMatrixHeight(lyr) + -(int)SizeFont)
                         lyr.LayerText.PosY_Texto = (int)Alto - 1;
                     break;
 
@@ -374,7 +374,7 @@ namespace MELLELIO
                     lyr.LayerText.PosX_Texto += off;
                     // Moving right wraps at the right edge. It restarts with all but one pixel of
                     // the string hidden on the left.
-                    if (lyr.LayerText.PosX_Texto >= (int)GetMatrixWidth(lyr) - 1)
+                    if (lyr.LayerText.PosX_Texto >= GetMatrixWidth(lyr) - 1)
                         lyr.LayerText.PosX_Texto = -(int)Ancho_Text + 1;
                     break;
 
