@@ -216,7 +216,7 @@ namespace PANTA_LAYER
 
                                     // Layer 0 is written straight into the master and RGBW
                                     // buffers. Higher layers are converted into scratch buffers
-                                    // and then merged by Layer2.
+                                    // and then merged by MezclarLayer.
                                     if (r == 0)
                                     {
 
@@ -244,7 +244,7 @@ namespace PANTA_LAYER
                                             pantalla.Metdslyr[r].Lyrd.Buffer = bufferl1;
                                             pantalla.Metdslyr[r].Lyrd.Bufferwc = bufferlw1;
                                         }
-                                        pantalla.Layer2(r);
+                                        pantalla.MezclarLayer(r);
                                     }
                                     // A frame is announced only after the last layer has been
                                     // merged, and only when the master buffer holds more than one

@@ -28,7 +28,7 @@ namespace PRIVILIN
 		VideoSourceError
 		}
 		/// <summary>
-		/// Layers by index. Every nlyr argument indexes this list, and only Layer2 checks the
+		/// Layers by index. Every nlyr argument indexes this list, and only MezclarLayer checks the
 		/// bounds.
 		/// </summary>
 		public List<Metodos> Metdslyr = new List<Metodos>();
@@ -48,11 +48,11 @@ namespace PRIVILIN
 		#region Constructors
 
 		/// <summary>
-		/// Layer2 blends each layer into this array; its length sets how many bytes are processed.
+		/// MezclarLayer blends each layer into this array; its length sets how many bytes are processed.
 		/// </summary>
 		public byte [] buffermaster = new byte[1000];
 		/// <summary>
-		/// Layer2 uses only the fourth byte of each four-byte pixel here.
+		/// MezclarLayer uses only the fourth byte of each four-byte pixel here.
 		/// </summary>
 		public byte[] bufferRGBW = new byte[1000];
 
@@ -293,7 +293,7 @@ namespace PRIVILIN
 		/// swallowed, and pixels already processed keep their new values. Nothing happens if nlyr
 		/// is past the list, or if the layer has no BMPEfecto or no Buffer.
 		/// </summary>
-		public void Layer2(int nlyr)
+		public void MezclarLayer(int nlyr)
 		{
 			try
 			{
