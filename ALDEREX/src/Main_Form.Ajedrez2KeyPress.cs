@@ -121,7 +121,7 @@ namespace ALDEREX
                 // This value is set before the modal dialog opens, so it reads 1 for as long as
                 // the first-half dialog is shown.
                 VariablesGlobal.QueEfxEs2 = 1;
-                FrmEfxAjedrez_2.frmexafaj1_2.ShowDialog();
+                FrmEfxAjedrez_2.frmexafaj_2.ShowDialog();
             }
         }
 

@@ -428,7 +428,7 @@ namespace ALDEREX
                 case Numerador.Effect_Type.Relleno: CargarDatosRelleno2(); break;
                 case Numerador.Effect_Type.Ajedrez:
                     CargarDatosAjedrez2();
-                    ALDEREX.FrmEfxAjedrez_2.frmexafaj1_2.Carga_DatosLayers(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect);
+                    ALDEREX.FrmEfxAjedrez_2.frmexafaj_2.Carga_DatosLayers(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.TypeEffect);
                     ALDEREX.FrmEfxAjedrez1_2_2.frmexafaj1_2_2.Carga_DatosLayers(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.TypeEffect);
                     break;
             }
