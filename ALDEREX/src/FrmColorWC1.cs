@@ -231,8 +231,8 @@ namespace ALDEREX
             float diameter = Math.Min(width, height) * 0.38f; // Reducir el tamaño
 
             // Colores elegidos
-            Color warmColor = Color.FromArgb(90, 140, 255);    // Azul cálido
-            Color coolColor = Color.FromArgb(255, 210, 102);   // Amarillo fresco
+            Color coolColor = Color.FromArgb(90, 140, 255);    // Azul frío
+            Color warmColor = Color.FromArgb(255, 210, 102);   // Amarillo cálido
 
             // Este método usa puntos individuales para dibujar en lugar de FillPie
 
@@ -269,9 +269,9 @@ namespace ALDEREX
                     vertDist = Math.Max(0, Math.Min(1, vertDist));
 
                     // Interpolamos entre azul (abajo) y amarillo (arriba) según posición Y
-                    r = (int)(warmColor.R + vertDist * (coolColor.R - warmColor.R));
-                    g = (int)(warmColor.G + vertDist * (coolColor.G - warmColor.G));
-                    b = (int)(warmColor.B + vertDist * (coolColor.B - warmColor.B));
+                    r = (int)(coolColor.R + vertDist * (warmColor.R - coolColor.R));
+                    g = (int)(coolColor.G + vertDist * (warmColor.G - coolColor.G));
+                    b = (int)(coolColor.B + vertDist * (warmColor.B - coolColor.B));
 
                     Color pixelColor = Color.FromArgb(r, g, b);
 
@@ -307,7 +307,7 @@ namespace ALDEREX
             int blockWidth = 20;
 
             // Añadir indicadores WW (Calido) y CW (Frio)
-            using (Brush brush = new SolidBrush(warmColor))
+            using (Brush brush = new SolidBrush(coolColor))
             {
                 graphics1.FillEllipse(brush, startX, startY, blockWidth, blockWidth);
             }
@@ -326,7 +326,7 @@ namespace ALDEREX
                 graphics1.FillEllipse(brush, startX += 45, startY, blockWidth, blockWidth);
             }
 
-            using (Brush brush = new SolidBrush(coolColor))
+            using (Brush brush = new SolidBrush(warmColor))
             {
                 graphics1.FillEllipse(brush, width - blockWidth - 10, startY, blockWidth, blockWidth);
             }
