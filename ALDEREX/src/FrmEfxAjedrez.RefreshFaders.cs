@@ -144,20 +144,20 @@ namespace ALDEREX
 			SliderA[No_Slider].Maximum = MaximoValor;
 			SliderA[No_Slider].NumSlider = No_Slider;
 			int x = 10;
-			int num = 4;
+			int pixEntreSliders = 4;
 			// Slider 0 always starts at y = 24. Each later slider stacks 4 pixels below the
 			// previous one, so slot No_Slider - 1 must already exist.
 			if (No_Slider == 0)
 			{
-				SliderA[No_Slider].Location = new Point(x, 20 + num);
+				SliderA[No_Slider].Location = new Point(x, 20 + pixEntreSliders);
 				return;
 			}
-			int num2 = SliderA[No_Slider - 1].Location.Y + SliderA[No_Slider - 1].Height + num;
+			int y = SliderA[No_Slider - 1].Location.Y + SliderA[No_Slider - 1].Height + pixEntreSliders;
 			// If the slider would reach the last 20 pixels of the panel, its location is not set,
 			// and it keeps whatever location it already had.
-			if (num2 - num < Panel_Edit_Efect.Height - 20)
+			if (y - pixEntreSliders < Panel_Edit_Efect.Height - 20)
 			{
-				SliderA[No_Slider].Location = new Point(x, num2);
+				SliderA[No_Slider].Location = new Point(x, y);
 			}
 		}
 	}

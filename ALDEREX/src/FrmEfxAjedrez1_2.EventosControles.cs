@@ -142,7 +142,7 @@ namespace ALDEREX
         /// </summary>
         private void whitergbw_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            var num = 255;
+            var canalW = 255;
             // Resets the palette-open flag on both branches.
             banderaabrepaletargbwc1 = false;
             if (!banderaW1)
@@ -159,9 +159,9 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[
                     VariablesGlobal.No_Layer_Selected].blue = 0;
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[
-                    VariablesGlobal.No_Layer_Selected].white = (byte) num;
+                    VariablesGlobal.No_Layer_Selected].white = (byte) canalW;
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[
-                    VariablesGlobal.No_Layer_Selected].whitecalido = (byte) num;
+                    VariablesGlobal.No_Layer_Selected].whitecalido = (byte) canalW;
                 // The colour dialog opens only when switching into white mode, after the layer
                 // values are already written. It is modal, so this handler waits until the dialog
                 // closes.
@@ -172,7 +172,7 @@ namespace ALDEREX
                 banderaW1 = false;
                 // whitecalido is reset along with white, so neither white channel keeps its old
                 // value in RGB mode.
-                num = 0;
+                canalW = 0;
                 whitergbw.Text = "0 ,  0";
                 redrgbw.Text = "255";
                 greenrgbw.Text = "255";
@@ -184,9 +184,9 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[
                     VariablesGlobal.No_Layer_Selected].blue = 255;
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[
-                    VariablesGlobal.No_Layer_Selected].white = (byte) num;
+                    VariablesGlobal.No_Layer_Selected].white = (byte) canalW;
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[
-                    VariablesGlobal.No_Layer_Selected].whitecalido = (byte) num;
+                    VariablesGlobal.No_Layer_Selected].whitecalido = (byte) canalW;
             }
         }
 
@@ -207,11 +207,11 @@ namespace ALDEREX
                     panelrgbw.Location.Y + whitergbw.Location.Y + whitergbw.Height/2);
                 FaderColor.TextValor = "Blanco";
                 FaderColor.Visible = true;
-                var num = 0;
+                var canalW = 0;
                 // The cast to byte below assumes the text holds a number from 0 to 255.
-                num = Convert.ToInt32(whitergbw.Text);
+                canalW = Convert.ToInt32(whitergbw.Text);
                 VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[
-                    VariablesGlobal.No_Layer_Selected].white = (byte) num;
+                    VariablesGlobal.No_Layer_Selected].white = (byte) canalW;
                 // Marks white as the channel the shared fader now controls.
                 EsRGB = 3;
             }

@@ -31,7 +31,7 @@ namespace ALDEREX
             // Flag_Init is cleared before the switch, so every effect type is re-initialised with
             // its new shape or direction. This holds even for types the switch does not handle.
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.Flag_Init = false;
-            object sender2 = Cb_Figura.SelectedItem;
+            object selectedItem = Cb_Figura.SelectedItem;
             // The combo index is cast straight to BotonDireccion or FiguraType. The order of the
             // items in Cb_Figura must therefore match the order of those enums. If an item is
             // inserted, reordered or removed, a different shape or direction is stored than the
@@ -109,10 +109,10 @@ namespace ALDEREX
                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetoZoom.Sel_Figura = (LAYERDATOS.Numerador.FiguraType)Cb_Figura.SelectedIndex;
                     break;
             }
-            // The item is captured as sender2 before the switch, so the button shows the chosen
+            // The item is captured as selectedItem before the switch, so the button shows the chosen
             // text. Effect types with no case still get the new caption and a refresh, but nothing
             // is stored for them.
-            this.Btn_Figura.Text = sender2.ToString();
+            this.Btn_Figura.Text = selectedItem.ToString();
             this.RefrescarDisplay1();
             // Flag_Init1Aj is cleared only after RefrescarDisplay1 has run. The display refresh
             // above does not see this reset; it takes effect on the next pass.
@@ -127,7 +127,7 @@ namespace ALDEREX
         /// </summary>
         private void whitergbw_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            int i = 255;
+            int canalW = 255;
             // The palette flag is cleared in both branches, so a double-click always closes the
             // palette state, whichever way it toggles.
             this.banderaabrepaletargbwc1 = false;
@@ -143,15 +143,15 @@ namespace ALDEREX
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].blue = 0;
                 // white and whitecalido are always set together to the same value: 255 here and 0
                 // in the other branch. The two channels move as a pair in this handler.
-                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].white = (byte)i;
-                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].whitecalido = (byte)i;
+                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].white = (byte)canalW;
+                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].whitecalido = (byte)canalW;
                 // The dialog is modal, so the return runs only after the user closes it. The layer
                 // values written above are already in place while the dialog is open.
                 FrmColorWC1.frmcolorrgbwc.ShowDialog();
                 return;
             }
             this.banderaW1 = false;
-            i = 0;
+            canalW = 0;
             this.whitergbw.Text = "0 ,  0";
             this.redrgbw.Text = "255";
             this.greenrgbw.Text = "255";
@@ -159,8 +159,8 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].red = 255;
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].green = 255;
             VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].blue = 255;
-            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].white = (byte)i;
-            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].whitecalido = (byte)i;
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].white = (byte)canalW;
+            VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].whitecalido = (byte)canalW;
         }
 
         /// <summary>
@@ -180,11 +180,11 @@ namespace ALDEREX
                 this.FaderColor.Location = new System.Drawing.Point((this.panelrgbw.Location.X + this.whitergbw.Location.X)+3, (this.panelrgbw.Location.Y + this.whitergbw.Location.Y) + (this.whitergbw.Height / 2));
                 this.FaderColor.TextValor = "Blanco";
                 this.FaderColor.Visible = true;
-                int num = 0;
+                int canalW = 0;
                 // The white channel is written back from the text box when the fader opens. The
                 // layer then holds the value shown, truncated to a byte.
-                num = Convert.ToInt32(this.whitergbw.Text);
-                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].white = (byte)num;
+                canalW = Convert.ToInt32(this.whitergbw.Text);
+                VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].white = (byte)canalW;
                 // EsRGB = 3 marks the white channel as the one the fader is editing.
                 this.EsRGB = 3;
                 return;

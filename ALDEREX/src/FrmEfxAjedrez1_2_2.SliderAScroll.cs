@@ -577,31 +577,31 @@ namespace ALDEREX
 					}
 					else if(slider.NumSlider == 3)
 					{
-						// MayorSide ends up as the smaller matrix side minus one: width - 1 when
+						// limite ends up as the smaller matrix side minus one: width - 1 when
 						// width is less than height, otherwise height - 1. For a 30 x 40 matrix it
 						// is 29, so FaderStop runs 0..29.
-						int MayorSide = 1;
+						int limite = 1;
 						
 						if(VariablesGlobal.GetMatrixWidth() <VariablesGlobal.GetMatrixHeight())
 						{
-							MayorSide = VariablesGlobal.GetMatrixWidth()-1;
+							limite = VariablesGlobal.GetMatrixWidth()-1;
 						}
 						else
 						{
-							MayorSide = VariablesGlobal.GetMatrixHeight()-1;
+							limite = VariablesGlobal.GetMatrixHeight()-1;
 						}
 						
 						// A matrix one pixel wide or tall gives 0 here, and a zero-sized one gives
 						// -1. Raising it to 1 keeps Maximum above Minimum (0), so the slider
 						// always has at least two positions.
-						if(MayorSide < 1)
+						if(limite < 1)
 						{
-							MayorSide = 1;
+							limite = 1;
 						}
 						
 						// Maximum is derived from the matrix size on each move, so a resized
 						// matrix changes this slider's range the next time it is scrolled.
-						slider.Maximum = MayorSide;
+						slider.Maximum = limite;
 						slider.Minimum = 0;
 						
 						VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerObjetosInOut.FaderStop = 
