@@ -69,7 +69,7 @@ namespace ALDEREX
             lyr.Flag_AudioActive = false;
             lyr.Flag_timeSpeed = false;
             lyr.Flag_Auto_Manual = false;
-            lyr.FaderBrillo = (byte)255;
+            lyr.FaderBrillo = 255;
             lyr.FaderVelocidad = 133333;
             lyr.AnguloGirarDisplay = 0;
             lyr.Flag_GiroDisplay = false;
