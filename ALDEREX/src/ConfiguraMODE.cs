@@ -45,14 +45,6 @@ namespace ALDEREX
             get { return _nointerfase; }
             set { if (_nointerfase != value) _nointerfase = value; }
         }
-        /// <summary>
-        /// The same value as No_Interfase, under the spelling VariablesGlobal.ObtieneIndiceConfigMODE
-        /// reads.
-        /// </summary>
-        public int No_interfase
-        {
-            get { return _nointerfase; }
-        }
         private int _pointerroboticas;
         public int Pointer_Roboticas
         {

@@ -522,7 +522,7 @@ namespace ALDEREX
 
         public static int ObtieneIndiceConfigMODE(int noint)
         {
-            return ConfigMODE.FindIndex(var => var.No_interfase == noint);
+            return ConfigMODE.FindIndex(var => var.No_Interfase == noint);
         }
 
         public static int ObtieneIndicePointerSecu(int indiceescena)
