@@ -258,7 +258,7 @@ namespace ALDEREX
         public static void AgregaEfxShapes(LayerDatosAj lyr)
         {
             lyr.Flag_Init = false;            
-            // The shapes effect is stored under the EfxTrebol type value.
+            // The shapes effect is stored under the Objetos type value.
             lyr.TypeEffect = Numerador.Effect_Type.Objetos;
             lyr.LayerShapes.Total_Color_Shapes = 6;
             lyr.LayerShapes.Sel_Figura_Shapes = Numerador.FiguraType.Rectangulo;
@@ -826,7 +826,7 @@ namespace ALDEREX
             float diagonal = (float)Math.Sqrt(Math.Pow(VariablesGlobal.No_Pixeles_X, 2) + Math.Pow(VariablesGlobal.No_Pixeles_Y, 2)) / 2.0f;
 
             lyr.FaderVelocidad = 133333;
-            // The fill effect is stored under the EfxRectangulo type value.
+            // The fill effect is stored under the Relleno type value.
             lyr.TypeEffect = Numerador.Effect_Type.Relleno;
             lyr.FadeValor = 0;
             lyr.GradosFigura = 2;

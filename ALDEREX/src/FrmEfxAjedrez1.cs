@@ -214,7 +214,7 @@ namespace ALDEREX
             {
 
                 case Effect_Type.CargarGif:
-                    // For Mascara2 the mapping is reversed from the other effects: a counter of -1
+                    // For CargarGif the mapping is reversed from the other effects: a counter of -1
                     // shows ColorActive, and 1 shows ColorInActive. A counter of 0 or below is
                     // treated as inactive, so the next click sets it to 1.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerGif.ContadorUpDwn > 0)
@@ -235,7 +235,7 @@ namespace ALDEREX
                     break;
 
                 case Effect_Type.Huracan:
-                    // For FireWork, Radar and Orbita, a negative value flips to 1 and shows
+                    // For Huracan, Radar and Orbitando, a negative value flips to 1 and shows
                     // ColorActive. Any other value, including 0, flips to -1 and shows
                     // ColorInActive. The stored value is always ±1 after a click.
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.DireccionHuracan < 0)
@@ -283,7 +283,7 @@ namespace ALDEREX
                     break;
 
 
-                // ImagenFan keeps its direction as a bool. true maps to ColorActive.
+                // Ventilador keeps its direction as a bool. true maps to ColorActive.
                 case Effect_Type.Ventilador:
                     if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerFan.Direction == false)
                     {
@@ -315,8 +315,8 @@ namespace ALDEREX
         }
         private void Btn_vaiven_Click(object sender, EventArgs e)
         {
-            // Every effect except ImagenFan toggles the back-and-forth flag held in LayerOrbita.
-            // ImagenFan uses LayerFan.Sentido2 instead.
+            // Every effect except Ventilador toggles the back-and-forth flag held in LayerOrbita.
+            // Ventilador uses LayerFan.Sentido2 instead.
             if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.TypeEffect != Effect_Type.Ventilador)
             {
 
