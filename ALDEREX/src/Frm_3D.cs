@@ -106,7 +106,7 @@ namespace ALDEREX
             AreaDibujo3D.Image = BmpImgn3D;
             // All drawing goes to this bitmap, and the PictureBox shows it; Invalidate makes the
             // change visible on screen.
-            gDraw3D = Graphics.FromImage((Image)BmpImgn3D);
+            gDraw3D = Graphics.FromImage(BmpImgn3D);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace ALDEREX
 
 			Bitmap Image_Palet = new Bitmap(Pic_ChangeColor.Width, Pic_ChangeColor.Height);
 			Image Image_Old = Pic_ChangeColor.Image;
-			Pic_ChangeColor.Image = (Image)Image_Palet;
+			Pic_ChangeColor.Image = Image_Palet;
 			if(Image_Old != null)
 			{
 				Image_Old.Dispose();

@@ -47,7 +47,7 @@ namespace ALDEREX
 
 			Bitmap Image_Palet = new Bitmap(Pic_ChangeColor2.Width, Pic_ChangeColor2.Height);
 			Image Old_Image = Pic_ChangeColor2.Image;
-			Pic_ChangeColor2.Image = (Image)Image_Palet;
+			Pic_ChangeColor2.Image = Image_Palet;
 			if(Old_Image != null)
 			{
 				Old_Image.Dispose();

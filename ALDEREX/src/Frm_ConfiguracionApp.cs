@@ -296,7 +296,7 @@ namespace ALDEREX
 
                     byte[] data = new byte[1024];
                     IPEndPoint ipEnd = new IPEndPoint(IPAddress.Any, 0);
-                    EndPoint endp = (EndPoint)ipEnd;
+                    EndPoint endp = ipEnd;
                     // Each datagram is written into the shared Matriz_Recibir on this thread. It
                     // is parsed later on the UI thread, so a following datagram can overwrite it
                     // before it is read.

@@ -384,7 +384,7 @@ namespace ALDEREX
 										{
 											if (graphics != null)
 											{
-												((IDisposable)graphics).Dispose();
+												graphics.Dispose();
 											}
 										}
 										this.DibujaRobotsSelected();
@@ -432,7 +432,7 @@ namespace ALDEREX
 				{
 					if (graphics2 != null)
 					{
-						((IDisposable)graphics2).Dispose();
+						graphics2.Dispose();
 					}
 				}
 			}
@@ -513,7 +513,7 @@ namespace ALDEREX
 				{
 					if (graphics3 != null)
 					{
-						((IDisposable)graphics3).Dispose();
+						graphics3.Dispose();
 					}
 				}
 			}

@@ -34,7 +34,7 @@ namespace ALDEREX
                     {
                         // Counting must happen before the match test below, so the selected entry
                         // is included in its own type's count.
-                        switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[NoLayerRobot].TypeEfect[i])
+                        switch (VariablesGlobal.LayerRbtica[NoLayerRobot].TypeEfect[i])
                         {
                             case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                                 Indexefecto += 1; break;
@@ -317,7 +317,7 @@ namespace ALDEREX
                     // A layer with no types has nothing to show, so every channel is skipped.
                     if (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect.Count > 0)
                     {
-                        switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
+                        switch (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                             VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                         {
                             case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
@@ -412,7 +412,7 @@ namespace ALDEREX
                 int NoRobotica = QueRobotEs(text);
                 if (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect.Count > 0)
                 {
-                    switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
+                    switch (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                         VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                     {
                         case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
@@ -510,7 +510,7 @@ namespace ALDEREX
 
                     if (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect.Count > 0)
                     {
-                        switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
+                        switch (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                             VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                         {
                             case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
@@ -642,7 +642,7 @@ namespace ALDEREX
                     // Layers with no type are skipped.
                     if (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect.Count > 0)
                     {
-                        switch ((LAYERDATOS.Numerador.FuncionMoverRobotica)VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
+                        switch (VariablesGlobal.LayerRbtica[indexLayer].TypeEfect[
                             VariablesGlobal.LayerRbtica[indexLayer].No_LayerEfect])
                         {
                             case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:

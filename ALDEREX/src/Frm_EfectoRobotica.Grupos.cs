@@ -298,15 +298,15 @@ namespace ALDEREX
                         }
                         else if (Slider.NumSlider == 3)
                         {
-                            VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Step_Grados_Seno = (int)Slider.Value;
+                            VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Step_Grados_Seno = Slider.Value;
                         }
                         else if (Slider.NumSlider == 4)
                         {
-                            VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Fase = (int)Slider.Value;
+                            VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].Fase = Slider.Value;
                         }
                         else if (Slider.NumSlider == 5)
                         {
-                            VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].DesFase = (int)Slider.Value;
+                            VariablesGlobal.LayerRbtica[LayerActivo].EfxSenRbt[indexTipo].DesFase = Slider.Value;
                         }
 
                         // After any change the preview is redrawn, and the effect's running angle

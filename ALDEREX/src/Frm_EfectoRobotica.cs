@@ -236,7 +236,7 @@ namespace ALDEREX
                 LapizDibujo.Color = Color.AliceBlue;
                 // The frame is drawn into the off-screen buffer and drawn to the screen by Render,
                 // which avoids flicker while the frame is built.
-                g_graficarobotica.DrawImage((Image)eventArgs.Frame, 0, 0);
+                g_graficarobotica.DrawImage(eventArgs.Frame, 0, 0);
                 // Width - 1 and Height - 1 keep the right and bottom border edges inside the
                 // control; at full size they would be clipped.
                 g_graficarobotica.DrawRectangle(LapizDibujo, 0, 0, Display.Width - 1, Display.Height - 1);

@@ -84,7 +84,7 @@ namespace ALDEREX
                                     // the pixel is dropped rather than placed on another output.
                                     if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
+                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                         // Total_Pix and indexPixel go up together, so pixel
                                         // numbers stay contiguous within the interface.
                                         global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
@@ -99,7 +99,7 @@ namespace ALDEREX
                                 // land on occupied cells or outside the grid.
                                 if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                 {
-                                    AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
+                                    AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                     global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
                                     indexPixel++;
                                     no_pixln++;
@@ -191,7 +191,7 @@ namespace ALDEREX
                                     {
                                         if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
+                                            AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                             global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
                                             indexPixel++;
                                             no_pixln++;
@@ -202,7 +202,7 @@ namespace ALDEREX
                                 {
                                     if (!VerificaLimitePixeles(global::ALDEREX.VariablesGlobal.ConfigMODE[index].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, (int)global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
+                                        AgregarPixel(global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].X + (this.PosicionMouse[0].X - menorX), global::ALDEREX.VariablesGlobal.CopiarMatriz[zIndex].Y + (this.PosicionMouse[0].Y - menorY), indexPixel, global::ALDEREX.VariablesGlobal.CombiRGB, No_Out);
                                         global::ALDEREX.VariablesGlobal.ConfigMODE[index].Total_Pix++;
                                         indexPixel++;
                                         no_pixln++;
@@ -334,7 +334,7 @@ namespace ALDEREX
                 int num3 = 0;
                 // This is the cell count of the selection, both ends included. For example, a drag
                 // from (2,3) to (5,4) gives (3+1)*(1+1) = 8.
-                num3 = (Math.Abs((int)(this.PosicionMouse[0].X - this.PosicionMouse[1].X)) + 1) * (Math.Abs((int)(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y)) + 1);
+                num3 = (Math.Abs(this.PosicionMouse[0].X - this.PosicionMouse[1].X) + 1) * (Math.Abs(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y) + 1);
                 int num5 = global::ALDEREX.VariablesGlobal.ObtieneIndiceConfigMODE(global::ALDEREX.VariablesGlobal.No_Interface);
                 global::ALDEREX.VariablesGlobal.CopiarMatriz.Clear();
                 this.CuentaPixelesCopiar = 0;
@@ -626,7 +626,7 @@ namespace ALDEREX
                 int num11 = 0;
                 global::ALDEREX.VariablesGlobal.CopiarMatriz.Clear();
                 // The selection cell count is computed here but is not read later in this branch.
-                num8 = (Math.Abs((int)(this.PosicionMouse[0].X - this.PosicionMouse[1].X)) + 1) * (Math.Abs((int)(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y)) + 1);
+                num8 = (Math.Abs(this.PosicionMouse[0].X - this.PosicionMouse[1].X) + 1) * (Math.Abs(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y) + 1);
                 int no_layer = global::ALDEREX.VariablesGlobal.ObtieneIndiceConfigMODE(global::ALDEREX.VariablesGlobal.No_Interface);
                 
                 for (int j = 0; j < global::ALDEREX.VariablesGlobal.MatrizPixeles.Count; j++)
@@ -685,7 +685,7 @@ namespace ALDEREX
                 int num13 = 0;
                 int num14 = global::ALDEREX.VariablesGlobal.ObtieneIndiceConfigMODE(global::ALDEREX.VariablesGlobal.No_Interface);
                 this.CuentaPixelesCopiar = 0;
-                num11 = (Math.Abs((int)(this.PosicionMouse[0].X - this.PosicionMouse[1].X)) + 1) * (Math.Abs((int)(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y)) + 1);
+                num11 = (Math.Abs(this.PosicionMouse[0].X - this.PosicionMouse[1].X) + 1) * (Math.Abs(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y) + 1);
                 global::ALDEREX.VariablesGlobal.CopiarMatriz.Clear();
                 for (int j = 0; j < global::ALDEREX.VariablesGlobal.MatrizPixeles.Count; j++)
                 {

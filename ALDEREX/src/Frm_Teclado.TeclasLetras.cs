@@ -457,7 +457,7 @@ namespace ALDEREX
                 filename = pantnombre[0];
                 int size = (int)f.Length;
                 byte[] data = new byte[size];
-                int numBytesToRead = (int)size;
+                int numBytesToRead = size;
                 int numBytesRead = 0;
                 // If the file ends early, the loop stops and the unread tail of data stays zero.
                 while (numBytesToRead > 0)
