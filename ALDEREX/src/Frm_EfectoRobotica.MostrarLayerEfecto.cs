@@ -369,7 +369,7 @@ namespace ALDEREX
         {
             //Busca Variables globales
             int IndexMaster = VariablesGlobal.INDICEMASTER();
-            int RftgLyr = 0;
+            int indexFx = 0;
             
             panelFadersFunciones.Controls.Clear();//*****
 
@@ -386,16 +386,16 @@ namespace ALDEREX
 
                                 //Funcion seno
                     case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
-                        RftgLyr = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt, PointerLayer); //Busca en variables globales
+                        indexFx = VariablesGlobal.obtieneIndexFxSenoRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt, PointerLayer); //Busca en variables globales
 
-                        if (RftgLyr != -1)
+                        if (indexFx != -1)
                         {
-                            int offsY = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[RftgLyr].YOffSet;
-                            float ampt = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[RftgLyr].Amplitud;
-                            float frec = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[RftgLyr].Frecuencia;
-                            int step = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[RftgLyr].Step_Grados_Seno;
-                            int fase = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[RftgLyr].Fase;
-                            int Desfase = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[RftgLyr].DesFase;
+                            int offsY = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[indexFx].YOffSet;
+                            float ampt = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[indexFx].Amplitud;
+                            float frec = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[indexFx].Frecuencia;
+                            int step = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[indexFx].Step_Grados_Seno;
+                            int fase = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[indexFx].Fase;
+                            int Desfase = VariablesGlobal.LayerRbtica[IndexMaster].EfxSenRbt[indexFx].DesFase;
                             
                             DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Seno;
                             DisplayGraf.MeTimer.SetValorSenoGrafica(offsY, ampt,frec, step, fase, Desfase);
@@ -415,16 +415,16 @@ namespace ALDEREX
        
                             //Funcion pulso cuadrado
                     case LAYERDATOS.Numerador.FuncionMoverRobotica.Pulso:
-                        RftgLyr = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt, PointerLayer);
+                        indexFx = VariablesGlobal.obtieneIndexFxCuadroRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt, PointerLayer);
 
-                        if (RftgLyr != -1)
+                        if (indexFx != -1)
                         {
-                            int OffSetY = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].OffsetY_Cuadro;
-                            int Amplitud = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].AmplitudCuadro;
-                            int Xlongt = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].XLong_Cuadro;
-                            int Step = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].StepCuadro;
-                            int fase = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].Fase;
-                            int Des= VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[RftgLyr].DesFase;
+                            int OffSetY = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[indexFx].OffsetY_Cuadro;
+                            int Amplitud = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[indexFx].AmplitudCuadro;
+                            int Xlongt = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[indexFx].XLong_Cuadro;
+                            int Step = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[indexFx].StepCuadro;
+                            int fase = VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[indexFx].Fase;
+                            int Des= VariablesGlobal.LayerRbtica[IndexMaster].EfxCuadroRbt[indexFx].DesFase;
                             
                             DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Pulso;
                             // The square pulse stores half its period: the graph and the "Frec"
@@ -445,18 +445,18 @@ namespace ALDEREX
 
                              //Funcion circulo
                     case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
-                        RftgLyr = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt, PointerLayer);
+                        indexFx = VariablesGlobal.obtieneIndexFxCircRobot(VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt, PointerLayer);
 
-                        if (RftgLyr != -1)
+                        if (indexFx != -1)
                         {
-                            int offsY = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].OffsetY_Circ;
-                            int radio = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].Radio;
-                            int OffSetX = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].OffsetX_Circ;
-                            int Step = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].StepGrados;
+                            int offsY = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].OffsetY_Circ;
+                            int radio = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].Radio;
+                            int OffSetX = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].OffsetX_Circ;
+                            int Step = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].StepGrados;
 
-                            int SentidoC = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].SentidoCirculo;
-                            int desfase = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].DesFase;
-                            int Sent = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].SentidoCirculo;
+                            int SentidoC = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].SentidoCirculo;
+                            int desfase = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].DesFase;
+                            int Sent = VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].SentidoCirculo;
                             
                             DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Circulo;
                             DisplayGraf.MeTimer.SetValorCirculoGrafica(radio, OffSetX, offsY, Step, Sent);
@@ -471,9 +471,9 @@ namespace ALDEREX
                             // Selecting a circle layer always assigns pan and tilt to it, in this
                             // layer and in the general assignment. It also refreshes the PAN and
                             // TILT offsets that CirculoRobot compares channels against.
-                            VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].
+                            VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].
                                 FlagAsigancion[GetCanal(LAYERDATOS.Numerador.FuncionesRoboticas.Pan)] = true;
-                            VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[RftgLyr].
+                            VariablesGlobal.LayerRbtica[IndexMaster].EfxCircRbt[indexFx].
                                 FlagAsigancion[GetCanal(LAYERDATOS.Numerador.FuncionesRoboticas.Tilt)] = true;
                             VariablesGlobal.LayerRbtica[IndexMaster].FlagAsignacionGral[GetCanal(LAYERDATOS.Numerador.FuncionesRoboticas.Pan)] = true;
                             VariablesGlobal.LayerRbtica[IndexMaster].FlagAsignacionGral[GetCanal(LAYERDATOS.Numerador.FuncionesRoboticas.Tilt)] = true;

@@ -450,86 +450,86 @@ namespace ALDEREX
         /// </summary>
         private void DrawBtnOnAsignManual(int nbtn)
         {
-            // olf is the left edge of button nbtn; with a width of 30 and a separation of 5,
+            // bordeIzq is the left edge of button nbtn; with a width of 30 and a separation of 5,
             // button 2 starts at 70 and its number is drawn at 80.
-            int olf = (nbtn * (SizeWBtnAsignar + SeparacionFader));
+            int bordeIzq = (nbtn * (SizeWBtnAsignar + SeparacionFader));
 
             Pen mypen = new Pen(Color.FromArgb(0x00, 0x00, 0x00), 2);
             Brush miBrochtexto = new SolidBrush(Color.FromArgb(200, 200, 0));
            DibujoArea.gDrawBtns.DrawImage(imgn[4].Image,VariablesGlobal.RectBtnManual[nbtn]);
             Font miFuentehex = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Pixel);
             // Buttons are labelled 1-based, so channel 0 shows "1".
-            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.Black, olf + 10, VariablesGlobal.RectBtnManual[nbtn].Location.Y + 5);
+            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.Black, bordeIzq + 10, VariablesGlobal.RectBtnManual[nbtn].Location.Y + 5);
             DibujoArea.gDrawBtns.DrawRectangle(mypen, VariablesGlobal.RectRobotMarcoManual[nbtn]);
             Grp_Faders.Invalidate();
         }
 
         private void DrawBtnOffAsignManual(int nbtn)
         {
-            int olf = (nbtn * (SizeWBtnAsignar + SeparacionFader));
+            int bordeIzq = (nbtn * (SizeWBtnAsignar + SeparacionFader));
 
             Pen mypen = new Pen(Color.FromArgb(0x00, 0x00, 0x00), 2);
             Brush miBrochtexto = new SolidBrush(Color.FromArgb(200, 200, 0));
             DibujoArea.gDrawBtns.DrawImage(imgn[Btn_off].Image, VariablesGlobal.RectBtnManual[nbtn]);
             Font miFuentehex = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Pixel);
             // The off state draws its number in white, while the on state uses black.
-            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.White, olf + 10, VariablesGlobal.RectBtnManual[nbtn].Location.Y + 5);
+            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.White, bordeIzq + 10, VariablesGlobal.RectBtnManual[nbtn].Location.Y + 5);
             DibujoArea.gDrawBtns.DrawRectangle(mypen, VariablesGlobal.RectRobotMarcoManual[nbtn]);
             Grp_Faders.Invalidate();
         }
 
         private void DrawBtnOnAsignGral(int nbtn)
         {
-            int olf = (nbtn * (SizeWBtnAsignar + SeparacionFader));
+            int bordeIzq = (nbtn * (SizeWBtnAsignar + SeparacionFader));
 
             Pen mypen = new Pen(Color.FromArgb(0x00, 0x00, 0x00), 2);
             Brush miBrochtexto = new SolidBrush(Color.FromArgb(200, 200, 0));
 
             DibujoArea.gDrawBtns.DrawImage(imgn[Btn_On].Image, VariablesGlobal.RectBtnGral[nbtn]);
             Font miFuentehex = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Pixel);
-            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.Black, olf + 10, VariablesGlobal.RectBtnGral[nbtn].Location.Y + 5);
+            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.Black, bordeIzq + 10, VariablesGlobal.RectBtnGral[nbtn].Location.Y + 5);
             DibujoArea.gDrawBtns.DrawRectangle(mypen, VariablesGlobal.RectRobotMarcoGral[nbtn]);
             Grp_Faders.Invalidate();
         }
 
         private void DrawBtnOffAsignGral(int nbtn)
         {
-            int olf = (nbtn * (SizeWBtnAsignar + SeparacionFader));
+            int bordeIzq = (nbtn * (SizeWBtnAsignar + SeparacionFader));
 
             Pen mypen = new Pen(Color.FromArgb(0x00, 0x00, 0x00), 2);
             Brush miBrochtexto = new SolidBrush(Color.FromArgb(200, 200, 0));
 
             DibujoArea.gDrawBtns.DrawImage(imgn[Btn_off].Image, VariablesGlobal.RectBtnGral[nbtn]);
             Font miFuentehex = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Pixel);
-            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.White, olf + 10, VariablesGlobal.RectBtnGral[nbtn].Location.Y + 5);
+            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.White, bordeIzq + 10, VariablesGlobal.RectBtnGral[nbtn].Location.Y + 5);
             DibujoArea.gDrawBtns.DrawRectangle(mypen, VariablesGlobal.RectRobotMarcoGral[nbtn]);
             Grp_Faders.Invalidate();
         }
 
         private void DrawBtnOnAsignAuto(int nbtn)
         {
-            int olf = (nbtn * (SizeWBtnAsignar + SeparacionFader));
+            int bordeIzq = (nbtn * (SizeWBtnAsignar + SeparacionFader));
 
             Pen mypen = new Pen(Color.FromArgb(0x00, 0x00, 0x00), 2);
             Brush miBrochtexto = new SolidBrush(Color.FromArgb(200, 200, 0));
 
             DibujoArea.gDrawBtns.DrawImage(imgn[Btn_On].Image, VariablesGlobal.RectBtnAuto[nbtn]);
             Font miFuentehex = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Pixel);
-            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.Black, olf + 10, VariablesGlobal.RectBtnAuto[nbtn].Location.Y + 5);
+            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.Black, bordeIzq + 10, VariablesGlobal.RectBtnAuto[nbtn].Location.Y + 5);
             DibujoArea.gDrawBtns.DrawRectangle(mypen, VariablesGlobal.RectRobotMarcoAuto[nbtn]);
             Grp_Faders.Invalidate();
         }
 
         private void DrawBtnOffAsignAuto(int nbtn)
         {
-            int olf = (nbtn * (SizeWBtnAsignar + SeparacionFader));
+            int bordeIzq = (nbtn * (SizeWBtnAsignar + SeparacionFader));
 
             Pen mypen = new Pen(Color.FromArgb(0x00, 0x00, 0x00), 2);
             Brush miBrochtexto = new SolidBrush(Color.FromArgb(200, 200, 0));
 
             DibujoArea.gDrawBtns.DrawImage(imgn[Btn_off].Image, VariablesGlobal.RectBtnAuto[nbtn]);
             Font miFuentehex = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Pixel);
-            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.White, olf + 10, VariablesGlobal.RectBtnAuto[nbtn].Location.Y + 5);
+            DibujoArea.gDrawBtns.DrawString((nbtn + 1).ToString(), miFuentehex, Brushes.White, bordeIzq + 10, VariablesGlobal.RectBtnAuto[nbtn].Location.Y + 5);
             DibujoArea.gDrawBtns.DrawRectangle(mypen, VariablesGlobal.RectRobotMarcoAuto[nbtn]);
             Grp_Faders.Invalidate();
         }
@@ -543,7 +543,7 @@ namespace ALDEREX
             // ValorBarraHoriz is added so the click point is in the scrolled content coordinates
             // the button rectangles use.
             PointF miPX = new PointF((e.X + ValorBarraHoriz), e.Y);
-            int olf = 0;
+            int bordeIzq = 0;
             for (int i = 0; i < Total_Slider; i++)
             {
                 // The auto row runs the toggle in asignaBtnManualOcupado.
@@ -558,7 +558,7 @@ namespace ALDEREX
                     asignaBtnGralOcupado(i);
                 }
 
-                olf = olf + SizeWBtnAsignar + SeparacionFader;
+                bordeIzq = bordeIzq + SizeWBtnAsignar + SeparacionFader;
             }
         }
 

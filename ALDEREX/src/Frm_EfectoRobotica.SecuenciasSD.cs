@@ -459,9 +459,9 @@ namespace ALDEREX
                                     int CursorReal = 17;
 
                                     byte sysasigna = 0x00;
-                                    byte inverzz = 0x01;
-                                    byte orderrr = 0x00;
-                                    byte activee_intntrfazd = 0x01;
+                                    byte invertir = 0x01;
+                                    byte orden = 0x00;
+                                    byte interfazActiva = 0x01;
 
                                     int index = 0;
 
@@ -486,7 +486,7 @@ namespace ALDEREX
 
                                     tipochip = FunctionEfect.AsignaTipoDeChipEnviar1(contInterfase);
                                     
-                                    outString[CursorReal] = activee_intntrfazd;
+                                    outString[CursorReal] = interfazActiva;
                                     CursorReal += 1;
 
                                     // The chip type is packed into both nibbles of the byte. For

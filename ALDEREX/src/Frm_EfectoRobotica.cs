@@ -654,14 +654,14 @@ namespace ALDEREX
             {
 
                 // Obtengo No Interface de Robot
-                for (int ibntra = 0; ibntra < VariablesGlobal.TOTAL_INTERFACE; ibntra++)
+                for (int noInterfase = 0; noInterfase < VariablesGlobal.TOTAL_INTERFACE; noInterfase++)
                 {
                     // The first interface marked as a robot wins; if none is marked,
                     // No_InterfaseRobotica keeps its earlier value, which is 0 on first use.
-                    if (VariablesGlobal.Flag_IsRobot[ibntra] == true)
+                    if (VariablesGlobal.Flag_IsRobot[noInterfase] == true)
                     {
                         
-                        No_InterfaseRobotica = ibntra;
+                        No_InterfaseRobotica = noInterfase;
                         break;
                     }
                 }
