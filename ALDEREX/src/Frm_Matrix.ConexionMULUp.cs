@@ -355,7 +355,7 @@ namespace ALDEREX
             {
                 for (int w = 0; w < CuantosW; w++)
                 {
-                    for (int mazatrix = 0; mazatrix < CuentaPixelesCopiar; mazatrix++)
+                    for (int indicePixel = 0; indicePixel < CuentaPixelesCopiar; indicePixel++)
                     {
                         // When the interface flag is set, the limit is refreshed from the
                         // configured per-interface capacity before every pixel. Otherwise the
@@ -370,17 +370,17 @@ namespace ALDEREX
 
                             // A cell already holding a pixel is skipped before the bounds check.
                             // Skipped cells do not advance Total_Pix or the pixel index.
-                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                             {
 
-                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
-                                    AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                        VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                    AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                        VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                BackTotalPixeles,
-                                               VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                               VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                     // Total_Pix and the local index move together, so the capacity
                                     // check and the numbering stay in step for this interface.
                                     VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
@@ -404,7 +404,7 @@ namespace ALDEREX
                                 // This steps the pattern index back so the loop's increment lands
                                 // on the same pattern pixel again, and the pixel that hit the
                                 // limit is retried on the new interface instead of being lost.
-                                mazatrix = mazatrix - 1;
+                                indicePixel = indicePixel - 1;
                                 if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                 {
                                     VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
@@ -424,7 +424,7 @@ namespace ALDEREX
         private void ConexionMUL_LineSnake(int AbsW, int AbsH, int BackTotalPixeles)
         {
             bool Serpentin = false;
-            int mazatrix = 0;
+            int indicePixel = 0;
             int w = 0;
             int IndiceConfigMode = 0;
             IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
@@ -438,8 +438,8 @@ namespace ALDEREX
                     w = 0;
                     while (w < CuantosW)
                     {
-                        mazatrix = 0;
-                        while (mazatrix < CuentaPixelesCopiar)
+                        indicePixel = 0;
+                        while (indicePixel < CuentaPixelesCopiar)
                         {
                             if (VariablesGlobal.Flag_InterfaseCorrecta)
                             {
@@ -449,17 +449,17 @@ namespace ALDEREX
                             if (VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix < Limite_Pixeles)
                             {
 
-                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
 
-                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                        VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                        VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                            VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                            VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                   BackTotalPixeles,
-                                                  VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                  VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                         VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                         BackTotalPixeles += 1;
                                     }
@@ -477,7 +477,7 @@ namespace ALDEREX
                                     // The explicit increment at the end of this while loop cancels
                                     // the step back. That way the same pattern pixel is retried
                                     // after changing interface.
-                                    mazatrix = mazatrix - 1;
+                                    indicePixel = indicePixel - 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
                                         VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
@@ -485,7 +485,7 @@ namespace ALDEREX
                                 }
                             }
 
-                            mazatrix += 1;
+                            indicePixel += 1;
                         }
 
                         w += 1;
@@ -498,25 +498,25 @@ namespace ALDEREX
                     w = CuantosW - 1;
                     while (w >= 0)
                     {
-                        mazatrix = 0;
-                        while (mazatrix < CuentaPixelesCopiar)
+                        indicePixel = 0;
+                        while (indicePixel < CuentaPixelesCopiar)
                         {
                             // The reversed rows compare against whatever Limite_Pixeles was last
                             // set, without refreshing it from the configuration first.
                             if (VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix < Limite_Pixeles)
                             {
 
-                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
 
-                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                        VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                        VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                            VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                            VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                   BackTotalPixeles,
-                                                  VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                  VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                         VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                         BackTotalPixeles += 1;
                                     }
@@ -532,14 +532,14 @@ namespace ALDEREX
                                     BackTotalPixeles = 0;
                                     // This steps back so the increment below retries this pattern
                                     // pixel on the next interface.
-                                    mazatrix = mazatrix - 1;
+                                    indicePixel = indicePixel - 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
                                         VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
                                     }
                                 }
                             }
-                            mazatrix += 1;
+                            indicePixel += 1;
                         }
 
                         w -= 1;
@@ -562,7 +562,7 @@ namespace ALDEREX
             {
                 for (int h = 0; h < CuantosH; h++)
                 {
-                    for (int mazatrix = 0; mazatrix < CuentaPixelesCopiar; mazatrix++)
+                    for (int indicePixel = 0; indicePixel < CuentaPixelesCopiar; indicePixel++)
                     {
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                         {
@@ -572,22 +572,22 @@ namespace ALDEREX
                         if (VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix < Limite_Pixeles)
                         {
 
-                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                             {
 
-                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
 
                                     // The output is chosen by the form's No_Out, not by the
                                     // pattern pixel.
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                            VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                            VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                   BackTotalPixeles,
-                                                  VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                  VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                         VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                         BackTotalPixeles += 1;
                                     }
@@ -603,7 +603,7 @@ namespace ALDEREX
                                 VariablesGlobal.No_Interface += 1;
                                 IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
                                 BackTotalPixeles = 0;
-                                mazatrix = mazatrix - 1;
+                                indicePixel = indicePixel - 1;
                                 if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                 {
                                     VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
@@ -622,7 +622,7 @@ namespace ALDEREX
         private void ConexionMUL_ColSnake(int AbsW, int AbsH, int BackTotalPixeles)
         {
             bool Serpentin = false;
-            int mazatrix = 0;
+            int indicePixel = 0;
             int h = 0;
             int w = 0;
             int IndiceConfigMode = 0;
@@ -635,8 +635,8 @@ namespace ALDEREX
                 {
                     for (h = 0; h < CuantosH; h++)
                     {
-                        mazatrix = 0;
-                        while (mazatrix < CuentaPixelesCopiar)
+                        indicePixel = 0;
+                        while (indicePixel < CuentaPixelesCopiar)
                         {
                             if (VariablesGlobal.Flag_InterfaseCorrecta)
                             {
@@ -646,19 +646,19 @@ namespace ALDEREX
                             if (VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix < Limite_Pixeles)
                             {
 
-                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
 
-                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                        VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                        VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                     {
                                         if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                            AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                        BackTotalPixeles,
-                                                       VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                       VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                             VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                             BackTotalPixeles += 1;
                                         }
@@ -677,14 +677,14 @@ namespace ALDEREX
                                     BackTotalPixeles = 0;
                                     // This steps back so the closing increment retries the same
                                     // pattern pixel after the interface change.
-                                    mazatrix = mazatrix - 1;
+                                    indicePixel = indicePixel - 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
                                         VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
                                     }
                                 }
                             }
-                            mazatrix += 1;
+                            indicePixel += 1;
                         }
                     }
 
@@ -697,25 +697,25 @@ namespace ALDEREX
                     h = CuantosH - 1;
                     while (h >= 0)
                     {
-                        mazatrix = 0;
-                        while (mazatrix < CuentaPixelesCopiar)
+                        indicePixel = 0;
+                        while (indicePixel < CuentaPixelesCopiar)
                         {
                             if (VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix < Limite_Pixeles)
                             {
 
-                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
 
-                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                        VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                        VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                     {
                                         if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X + w * AbsW,
-                                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                            AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X + w * AbsW,
+                                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                        BackTotalPixeles,
-                                                       VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                       VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                             VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                             BackTotalPixeles += 1;
                                         }
@@ -733,7 +733,7 @@ namespace ALDEREX
                                     BackTotalPixeles = 0;
                                     // This steps back so the closing increment retries the same
                                     // pattern pixel after the interface change.
-                                    mazatrix = mazatrix - 1;
+                                    indicePixel = indicePixel - 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
                                         VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
@@ -741,7 +741,7 @@ namespace ALDEREX
                                 }
                             }
 
-                            mazatrix += 1;
+                            indicePixel += 1;
                         }
 
                         h -= 1;
@@ -763,7 +763,7 @@ namespace ALDEREX
             {
                 for (int w = 0; w < CuantosW; w++)
                 {
-                    for (int mazatrix = 0; mazatrix < CuentaPixelesCopiar; mazatrix++)
+                    for (int indicePixel = 0; indicePixel < CuentaPixelesCopiar; indicePixel++)
                     {
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                         {
@@ -775,19 +775,19 @@ namespace ALDEREX
 
                             // The checks use X minus the tile offset. For example, with AbsW 4 and
                             // w=1, a pattern pixel at X=10 is checked at X=6.
-                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                             {
 
-                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                            VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                            VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                BackTotalPixeles,
-                                               VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                               VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                         VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                         BackTotalPixeles += 1;
                                     }
@@ -803,7 +803,7 @@ namespace ALDEREX
                                 BackTotalPixeles = 0;
                                 // This steps back so the for increment retries the same pattern
                                 // pixel on the new interface.
-                                mazatrix = mazatrix - 1;
+                                indicePixel = indicePixel - 1;
                                 if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                 {
                                     VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
@@ -821,7 +821,7 @@ namespace ALDEREX
         private void ConexionMUL_LineSnakeDerUp(int AbsW, int AbsH, int BackTotalPixeles)
         {
             bool Serpentin = false;
-            int mazatrix = 0;
+            int indicePixel = 0;
             int w = 0;
             int IndiceConfigMode = 0;
             IndiceConfigMode = VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface);
@@ -833,8 +833,8 @@ namespace ALDEREX
                     w = 0;
                     while (w < CuantosW)
                     {
-                        mazatrix = 0;
-                        while (mazatrix < CuentaPixelesCopiar)
+                        indicePixel = 0;
+                        while (indicePixel < CuentaPixelesCopiar)
                         {
                             if (VariablesGlobal.Flag_InterfaseCorrecta)
                             {
@@ -844,19 +844,19 @@ namespace ALDEREX
                             if (VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix < Limite_Pixeles)
                             {
 
-                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
 
-                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                        VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                        VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                     {
                                         if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                            AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                       BackTotalPixeles,
-                                                      VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                      VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                             VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                             BackTotalPixeles += 1;
                                         }
@@ -874,7 +874,7 @@ namespace ALDEREX
                                     BackTotalPixeles = 0;
                                     // This steps back so the increment below retries this pattern
                                     // pixel on the next interface.
-                                    mazatrix = mazatrix - 1;
+                                    indicePixel = indicePixel - 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
                                         VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
@@ -882,7 +882,7 @@ namespace ALDEREX
                                 }
                             }
 
-                            mazatrix += 1;
+                            indicePixel += 1;
                         }
 
                         w += 1;
@@ -897,25 +897,25 @@ namespace ALDEREX
                     w = CuantosW - 1;
                     while (w >= 0)
                     {
-                        mazatrix = 0;
-                        while (mazatrix < CuentaPixelesCopiar)
+                        indicePixel = 0;
+                        while (indicePixel < CuentaPixelesCopiar)
                         {
                             if (VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix < Limite_Pixeles)
                             {
 
-                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
 
-                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                        VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                    if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                        VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                     {
                                         if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                         {
-                                            AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                            AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                       BackTotalPixeles,
-                                                      VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                      VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                             VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                             BackTotalPixeles += 1;
                                         }
@@ -932,14 +932,14 @@ namespace ALDEREX
                                     BackTotalPixeles = 0;
                                     // This steps back so the increment below retries this pattern
                                     // pixel on the next interface.
-                                    mazatrix = mazatrix - 1;
+                                    indicePixel = indicePixel - 1;
                                     if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                     {
                                         VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
                                     }
                                 }
                             }
-                            mazatrix += 1;
+                            indicePixel += 1;
                         }
 
                         w -= 1;
@@ -962,7 +962,7 @@ namespace ALDEREX
             {
                 for (int h = 0; h < CuantosH; h++)
                 {
-                    for (int mazatrix = 0; mazatrix < CuentaPixelesCopiar; mazatrix++)
+                    for (int indicePixel = 0; indicePixel < CuentaPixelesCopiar; indicePixel++)
                     {
                         if (VariablesGlobal.Flag_InterfaseCorrecta)
                         {
@@ -974,19 +974,19 @@ namespace ALDEREX
 
                             // The checks use X minus the tile offset, the same as in the row DerUp
                             // variant.
-                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                            if (!VerificaArreglo(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                             {
 
-                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                    VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH))
+                                if (!VerificaLimites(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                    VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH))
                                 {
                                     if (!VerificaLimitePixeles(VariablesGlobal.ConfigMODE[IndiceConfigMode].No_PixelesOUT[No_Out]))
                                     {
-                                        AgregarPixel(VariablesGlobal.CopiarMatriz[mazatrix].X - w * AbsW,
-                                            VariablesGlobal.CopiarMatriz[mazatrix].Y + h * AbsH,
+                                        AgregarPixel(VariablesGlobal.CopiarMatriz[indicePixel].X - w * AbsW,
+                                            VariablesGlobal.CopiarMatriz[indicePixel].Y + h * AbsH,
                                                   BackTotalPixeles,
-                                                  VariablesGlobal.CopiarMatriz[mazatrix].Select_Mode);
+                                                  VariablesGlobal.CopiarMatriz[indicePixel].Select_Mode);
                                         VariablesGlobal.ConfigMODE[IndiceConfigMode].Total_Pix += 1;
                                         BackTotalPixeles += 1;
                                     }
@@ -1003,7 +1003,7 @@ namespace ALDEREX
                                 BackTotalPixeles = 0;
                                 // This steps back so the for increment retries the same pattern
                                 // pixel on the new interface.
-                                mazatrix = mazatrix - 1;
+                                indicePixel = indicePixel - 1;
                                 if (VariablesGlobal.No_Interface == VariablesGlobal.TOTAL_INTERFACE)
                                 {
                                     VariablesGlobal.No_Interface = VariablesGlobal.TOTAL_INTERFACE - 1;
