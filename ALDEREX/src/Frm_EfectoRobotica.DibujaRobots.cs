@@ -38,8 +38,7 @@ namespace ALDEREX
                     this.panelModelos.Controls.Add(VariablesGlobal.Btn_ModeloRobot[indexbtn]);
                     // Buttons sit side by side in one row. Each is offset by its index times the
                     // default width, so button 2 with width 75 starts at x = 2 + 150.
-                    int Locationxx = VariablesGlobal.Btn_ModeloRobot[indexbtn].Width * indexbtn;
-                    VariablesGlobal.Btn_ModeloRobot[indexbtn].Location = new Point(2 + Locationxx, 2);
+                    VariablesGlobal.Btn_ModeloRobot[indexbtn].Location = new Point(2 + VariablesGlobal.Btn_ModeloRobot[indexbtn].Width * indexbtn, 2);
                     VariablesGlobal.Btn_ModeloRobot[indexbtn].FlatStyle = FlatStyle.Popup;
                     VariablesGlobal.Btn_ModeloRobot[indexbtn].BackgroundImage = this.imgn[Btn_off].Image;
                     VariablesGlobal.Btn_ModeloRobot[indexbtn].BackgroundImageLayout = ImageLayout.Stretch;

@@ -186,8 +186,7 @@ namespace ALDEREX
         private void Tmr__Splash_Tick(object sender, EventArgs e)
         {
             string strPath = Path.GetFullPath(Application.StartupPath);
-            string HEre = System.IO.Path.Combine(strPath, "imagenPNG");
-            string imageName = HEre;
+            string imageName = System.IO.Path.Combine(strPath, "imagenPNG");
             contadorImage = contadorImage + 1;
             if (contadorImage < 61)
             {
