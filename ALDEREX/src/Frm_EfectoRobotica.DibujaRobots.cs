@@ -454,7 +454,7 @@ namespace ALDEREX
                 }
                 // imgn[9] is the "on" image, and it is applied after ResetImageBtn_ModeloRobot set
                 // every button to off.
-                VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].BackgroundImage = imgn[9].Image;
+                VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].BackgroundImage = imgn[Btn_On].Image;
                 VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].ForeColor = Color.Black;
             }
         }
@@ -502,7 +502,7 @@ namespace ALDEREX
         {
             for (int I = 0; I < VariablesGlobal.Btn_Escena.Count; I++)
             {
-                VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[8].Image;
+                VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[Btn_off].Image;
                 VariablesGlobal.Btn_Escena[I].ForeColor = Color.FromArgb(200, 200, 200);
             }
         }
@@ -521,7 +521,7 @@ namespace ALDEREX
             ResetImageBtn_Escena();
             int I = Convert.ToInt16(BtnEscena.Name);//index grupo secuencia
                    VariablesGlobal.IndiceEscena = I;
-                    VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[9].Image;
+                    VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[Btn_On].Image;
                     VariablesGlobal.Btn_Escena[I].ForeColor = Color.Black;
                     // Switching scenes rewinds its playback to the first sequence. The label shows
                     // it 1-based.

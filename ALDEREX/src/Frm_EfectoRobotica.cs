@@ -712,7 +712,7 @@ namespace ALDEREX
 
                         VariablesGlobal.Btn_Universo[i].FlatStyle = System.Windows.Forms.FlatStyle.Popup;
                         //Btn_NormalOff
-                        VariablesGlobal.Btn_Universo[i].BackgroundImage = imgn[8].Image;
+                        VariablesGlobal.Btn_Universo[i].BackgroundImage = imgn[Btn_off].Image;
                         VariablesGlobal.Btn_Universo[i].BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
                         VariablesGlobal.Btn_Universo[i].Name = i.ToString();
                         VariablesGlobal.Btn_Universo[i].ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
