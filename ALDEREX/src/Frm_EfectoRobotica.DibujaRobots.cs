@@ -38,8 +38,7 @@ namespace ALDEREX
                     this.panelModelos.Controls.Add(VariablesGlobal.Btn_ModeloRobot[indexbtn]);
                     // Buttons sit side by side in one row. Each is offset by its index times the
                     // default width, so button 2 with width 75 starts at x = 2 + 150.
-                    int Locationxx = VariablesGlobal.Btn_ModeloRobot[indexbtn].Width * indexbtn;
-                    VariablesGlobal.Btn_ModeloRobot[indexbtn].Location = new Point(2 + Locationxx, 2);
+                    VariablesGlobal.Btn_ModeloRobot[indexbtn].Location = new Point(2 + VariablesGlobal.Btn_ModeloRobot[indexbtn].Width * indexbtn, 2);
                     VariablesGlobal.Btn_ModeloRobot[indexbtn].FlatStyle = FlatStyle.Popup;
                     VariablesGlobal.Btn_ModeloRobot[indexbtn].BackgroundImage = this.imgn[Btn_off].Image;
                     VariablesGlobal.Btn_ModeloRobot[indexbtn].BackgroundImageLayout = ImageLayout.Stretch;
@@ -455,7 +454,7 @@ namespace ALDEREX
                 }
                 // imgn[9] is the "on" image, and it is applied after ResetImageBtn_ModeloRobot set
                 // every button to off.
-                VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].BackgroundImage = imgn[9].Image;
+                VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].BackgroundImage = imgn[Btn_On].Image;
                 VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].ForeColor = Color.Black;
             }
         }
@@ -503,7 +502,7 @@ namespace ALDEREX
         {
             for (int I = 0; I < VariablesGlobal.Btn_Escena.Count; I++)
             {
-                VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[8].Image;
+                VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[Btn_off].Image;
                 VariablesGlobal.Btn_Escena[I].ForeColor = Color.FromArgb(200, 200, 200);
             }
         }
@@ -522,7 +521,7 @@ namespace ALDEREX
             ResetImageBtn_Escena();
             int I = Convert.ToInt16(BtnEscena.Name);//index grupo secuencia
                    VariablesGlobal.IndiceEscena = I;
-                    VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[9].Image;
+                    VariablesGlobal.Btn_Escena[I].BackgroundImage = imgn[Btn_On].Image;
                     VariablesGlobal.Btn_Escena[I].ForeColor = Color.Black;
                     // Switching scenes rewinds its playback to the first sequence. The label shows
                     // it 1-based.

@@ -236,7 +236,7 @@ namespace ALDEREX
                 LapizDibujo.Color = Color.AliceBlue;
                 // The frame is drawn into the off-screen buffer and drawn to the screen by Render,
                 // which avoids flicker while the frame is built.
-                g_graficarobotica.DrawImage((Image)eventArgs.Frame, 0, 0);
+                g_graficarobotica.DrawImage(eventArgs.Frame, 0, 0);
                 // Width - 1 and Height - 1 keep the right and bottom border edges inside the
                 // control; at full size they would be clipped.
                 g_graficarobotica.DrawRectangle(LapizDibujo, 0, 0, Display.Width - 1, Display.Height - 1);
@@ -654,14 +654,14 @@ namespace ALDEREX
             {
 
                 // Obtengo No Interface de Robot
-                for (int ibntra = 0; ibntra < VariablesGlobal.TOTAL_INTERFACE; ibntra++)
+                for (int noInterfase = 0; noInterfase < VariablesGlobal.TOTAL_INTERFACE; noInterfase++)
                 {
                     // The first interface marked as a robot wins; if none is marked,
                     // No_InterfaseRobotica keeps its earlier value, which is 0 on first use.
-                    if (VariablesGlobal.Flag_IsRobot[ibntra] == true)
+                    if (VariablesGlobal.Flag_IsRobot[noInterfase] == true)
                     {
                         
-                        No_InterfaseRobotica = ibntra;
+                        No_InterfaseRobotica = noInterfase;
                         break;
                     }
                 }
@@ -712,7 +712,7 @@ namespace ALDEREX
 
                         VariablesGlobal.Btn_Universo[i].FlatStyle = System.Windows.Forms.FlatStyle.Popup;
                         //Btn_NormalOff
-                        VariablesGlobal.Btn_Universo[i].BackgroundImage = imgn[8].Image;
+                        VariablesGlobal.Btn_Universo[i].BackgroundImage = imgn[Btn_off].Image;
                         VariablesGlobal.Btn_Universo[i].BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
                         VariablesGlobal.Btn_Universo[i].Name = i.ToString();
                         VariablesGlobal.Btn_Universo[i].ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
