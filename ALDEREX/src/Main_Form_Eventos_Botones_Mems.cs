@@ -17,10 +17,10 @@ namespace ALDEREX
             // Button size and spacing scale by porcentajeX only, so buttons keep their shape; only
             // the first row's top offset uses porcentajeY.
             int Distancia_btn = System.Convert.ToInt16(3 * porcentajeX);//distancia entre cada boton
-            int coordenada_x_btn = 0;//serian las coordenadas en "x" de cada boton
+            int indice_btn = 0;//indice de cada boton en Btn_Mem2
             int Btn_ancho = System.Convert.ToInt16(98 * porcentajeX);
             int Btn_alto = System.Convert.ToInt16(62 * porcentajeX);
-            int coordenada_y_btn;
+            int coordenada_x_btn;
             int posicion_y = System.Convert.ToInt16(20 * porcentajeY);
 
             // Lays out Btn_Mem2 as a grid five buttons wide. Total_Botones / 5 is integer
@@ -28,19 +28,17 @@ namespace ALDEREX
             // never positioned. Example: 100 buttons give 20 rows of 5.
             for (int j = 0; j < VariablesGlobal.Total_Botones / 5; j++)
             {
-                // Despite its name, coordenada_y_btn holds the horizontal position. It is reset to
-                // the left margin at the start of every row.
-                coordenada_y_btn = System.Convert.ToInt16(20 * porcentajeX);//coordenada "y" inicial que es la misma para todos los botones
+                // coordenada_x_btn is reset to the left margin at the start of every row.
+                coordenada_x_btn = System.Convert.ToInt16(20 * porcentajeX);//coordenada "x" inicial que es la misma para todas las filas
                 for (int i = 0; i < 5; i++)
                 {
-                    VariablesGlobal.Btn_Mem2[coordenada_x_btn].Size = new System.Drawing.Size(Btn_ancho, Btn_alto);
-                    VariablesGlobal.Btn_Mem2[coordenada_x_btn].Location = new System.Drawing.Point(coordenada_y_btn, posicion_y);
+                    VariablesGlobal.Btn_Mem2[indice_btn].Size = new System.Drawing.Size(Btn_ancho, Btn_alto);
+                    VariablesGlobal.Btn_Mem2[indice_btn].Location = new System.Drawing.Point(coordenada_x_btn, posicion_y);
                     // Each next button starts one button width plus one gap to the right. Example
                     // with porcentajeX = 1: x goes 20, 121, 222, 323, 424.
-                    coordenada_y_btn = (coordenada_y_btn + Btn_ancho) + Distancia_btn;
-                    // Despite its name, coordenada_x_btn is the running index into Btn_Mem2. It is
-                    // never reset, so row j holds buttons 5*j to 5*j+4.
-                    coordenada_x_btn = coordenada_x_btn + 1;
+                    coordenada_x_btn = (coordenada_x_btn + Btn_ancho) + Distancia_btn;
+                    // indice_btn is never reset, so row j holds buttons 5*j to 5*j+4.
+                    indice_btn = indice_btn + 1;
                 }
                 // Moves to the next row, one button height plus one gap lower. With porcentajeX =
                 // porcentajeY = 1 the rows sit at y = 20, 85, 150 and so on.
