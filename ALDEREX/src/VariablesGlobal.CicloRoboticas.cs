@@ -132,9 +132,9 @@ namespace ALDEREX
                                                         case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                                                             {
                                                                 // Manual effects inside a sequence are looked up
-                                                                // with obtieneIndexFxCuadroSecuencia, and only a
+                                                                // with obtieneIndexFxManualRobotSecuencia, and only a
                                                                 // result other than -1 lets the effect run.
-                                                                k = obtieneIndexFxCuadroSecuencia(VariablesGlobal.LayerRbticaSecuencia, l, i, x);
+                                                                k = obtieneIndexFxManualRobotSecuencia(VariablesGlobal.LayerRbticaSecuencia, l, i, x);
                                                                 if (k != -1)
                                                                 {
                                                                     ManualRobot(x, l, i, k);
@@ -343,9 +343,9 @@ namespace ALDEREX
                                                             case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
                                                                 {
                                                                     // The same index rules apply here as in non-cycle
-                                                                    // playback: manual effects use the square sequence
+                                                                    // playback: manual effects use the manual sequence
                                                                     // lookup, and a -1 result skips the effect.
-                                                                    k = obtieneIndexFxCuadroSecuencia(VariablesGlobal.LayerRbticaSecuencia, l, i, x);
+                                                                    k = obtieneIndexFxManualRobotSecuencia(VariablesGlobal.LayerRbticaSecuencia, l, i, x);
                                                                     if (k != -1)
                                                                     {
                                                                         ManualRobot(x, l, i, k);

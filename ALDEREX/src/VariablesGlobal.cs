@@ -470,10 +470,7 @@ namespace ALDEREX
             return LayerRbtica.FindIndex(var => ((((var.No_OUT == nout) && (var.No_Interfaz == noint)) && (var.No_escena == nscna)) && (var.No_Grupo == ngrp)) && (string.Compare(var.NameRobot.Trim(), namerbt.Trim()) == 0));
         }
 
-        /// <summary>
-        /// Despite its name, this searches the manual effect list of the sequence layer.
-        /// </summary>
-        public static int obtieneIndexFxCuadroSecuencia(List<LayerRobotSecuencia> layerrbtsecu, int indicesecu, int indice, int nlyr)
+        public static int obtieneIndexFxManualRobotSecuencia(List<LayerRobotSecuencia> layerrbtsecu, int indicesecu, int indice, int nlyr)
         {
             int num = layerrbtsecu[indicesecu].LayerRobot[indice].EfxManualRobot.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
             return num;
