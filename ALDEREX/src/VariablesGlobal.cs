@@ -279,72 +279,57 @@ namespace ALDEREX
 
         public static int Indice()
         {
-            int num = 0;
-            return num;
+            return 0;
         }
 
         public static int IndiceB()
         {
-            int num = 0;
-            return num;
+            return 0;
         }
 
         public static int IndiceSelected()
         {
-            int num = 0;
-            return num;
+            return 0;
         }
 
         public static int IndiceSelectedB()
         {
-            int num = 0;
-            return num;
+            return 0;
         }
 
         public int IndiceSet(int nl, int nb)
         {
-            int num = 0;
-            return num;
+            return 0;
         }
 
         public int IndiceSetB(int nl, int nb)
         {
-            int num = 0;
-            return num;
+            return 0;
         }
 
         public int IndiceSelected_Btn(int nb)
         {
-            int num = -1;
-            num = 0;
-            return num;
+            return 0;
         }
 
         public int IndiceSelected_BtnB(int nb)
         {
-            int num = -1;
-            num = 0;
-            return num;
+            return 0;
         }
 
         public int ObtieneIndiceRoboticaTest(int nint)
         {
-            int num = -1;
-            num = RoboticaTest.FindIndex(var => ((var.No_Robotica == 0) && (var.No_Interfase == nint)));
-            return num;
+            return RoboticaTest.FindIndex(var => ((var.No_Robotica == 0) && (var.No_Interfase == nint)));
         }
 
         public static int ObtieneIndiceBtnRobot(string modelo)
         {
-            int num = -1;
-            num = Botones.boton.FindIndex(var => string.Compare(var.NombreModelo.Trim(), modelo.Trim()) == 0);
-            return num;
+            return Botones.boton.FindIndex(var => string.Compare(var.NombreModelo.Trim(), modelo.Trim()) == 0);
         }
 
         public static int BUSCARINDICE_MatrizPixeles(int x, int y)
         {
-            int num = MatrizPixeles.FindIndex(var => ((var.X == x) && (var.Y == y)));
-            return num;
+            return MatrizPixeles.FindIndex(var => ((var.X == x) && (var.Y == y)));
         }
 
         /// <summary>
@@ -388,47 +373,37 @@ namespace ALDEREX
 
         public static int ObtieneIndiceCanalesDMX(int noint, int position, int nouniv)
         {
-            int num = -1;
-            num = CanalesDMX.FindIndex(var => (((var.No_interfase == noint) && (var.Position == position)) && (var.No_Universo == nouniv)));
-            return num;
+            return CanalesDMX.FindIndex(var => (((var.No_interfase == noint) && (var.Position == position)) && (var.No_Universo == nouniv)));
         }
 
         public static int ObtieneIndiceGrupo(int ngrp)
         {
-            int num = -1;
-            num = GrupoEscenas.FindIndex(var => var.No_Grupo == ngrp);
-            return num;
+            return GrupoEscenas.FindIndex(var => var.No_Grupo == ngrp);
         }
 
         public static int ObtieneIndiceCanalesDMXFade(int noint, int position, int nouniv)
         {
-            int num = -1;
-            num = CanalesDMXFade.FindIndex(var => (((var.No_interfase == noint) && (var.Position == position)) && (var.No_Universo == nouniv)));
-            return num;
+            return CanalesDMXFade.FindIndex(var => (((var.No_interfase == noint) && (var.Position == position)) && (var.No_Universo == nouniv)));
         }
 
         public static int ObtieneIndiceGenMatrix(int nint)
         {
-            int num = GenMatrix.FindIndex(var => var.No_interfase == nint);
-            return num;
+            return GenMatrix.FindIndex(var => var.No_interfase == nint);
         }
 
         public static int ObtieneIndiceRoboticaGenerarRobotica(int nint, int nouniv, int nrbt)
         {
-            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
-            return num;
+            return Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
         }
 
         public static int ObtieneIndiceRoboticaUniverso(int nint, int nouniv, int nrbt)
         {
-            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
-            return num;
+            return Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
         }
 
         public static int ObtieneIndiceRobotica(int nint, int nouniv, int nrbt)
         {
-            int num = Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
-            return num;
+            return Robotica.FindIndex(var => ((var.No_interfase == nint) && (var.No_Universo == nouniv)) && (var.No_Robotica == nrbt));
         }
 
         public static int obtieneIndexFxCircRobot(List<EfxCirculoRobot> efxcirc, int nlyr)
@@ -472,44 +447,37 @@ namespace ALDEREX
 
         public static int obtieneIndexFxManualRobotSecuencia(List<LayerRobotSecuencia> layerrbtsecu, int indicesecu, int indice, int nlyr)
         {
-            int num = layerrbtsecu[indicesecu].LayerRobot[indice].EfxManualRobot.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
-            return num;
+            return layerrbtsecu[indicesecu].LayerRobot[indice].EfxManualRobot.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
         }
 
         public static int obtieneIndexFxSenoRobotSecuencia(List<LayerRobotSecuencia> layerrbtsecu, int indicesecu, int indice, int nlyr)
         {
-            int num = layerrbtsecu[indicesecu].LayerRobot[indice].EfxSenRbt.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
-            return num;
+            return layerrbtsecu[indicesecu].LayerRobot[indice].EfxSenRbt.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
         }
 
         public static int obtieneIndexFxCirculoRobotSecuencia(List<LayerRobotSecuencia> layerrbtsecu, int indicesecu, int indice, int nlyr)
         {
-            int num = layerrbtsecu[indicesecu].LayerRobot[indice].EfxCircRbt.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
-            return num;
+            return layerrbtsecu[indicesecu].LayerRobot[indice].EfxCircRbt.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
         }
 
         public static int obtieneIndexFxCuadroRobotSecuencia(List<LayerRobotSecuencia> layerrbtsecu, int indicesecu, int indice, int nlyr)
         {
-            int num = layerrbtsecu[indicesecu].LayerRobot[indice].EfxCuadroRbt.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
-            return num;
+            return layerrbtsecu[indicesecu].LayerRobot[indice].EfxCuadroRbt.FindIndex(var => var.No_Btn_LayerEfect == nlyr);
         }
 
         public static int obtieneIndexLayerRobotSecuencia(int nscna, int nsecu)
         {
-            int num = LayerRbticaSecuencia.FindIndex(var => (var.No_escena == nscna) && (var.No_Secuencia == nsecu));
-            return num;
+            return LayerRbticaSecuencia.FindIndex(var => (var.No_escena == nscna) && (var.No_Secuencia == nsecu));
         }
 
         public static int obtieneIndexLayerRobotSecuenciaEfecto(int indice, int nscna, int nout, int ngrp)
         {
-            int num = LayerRbticaSecuencia[indice].LayerRobot.FindIndex(var => ((var.No_OUT == nout) && (var.No_escena == nscna)) && (var.No_Grupo == ngrp));
-            return num;
+            return LayerRbticaSecuencia[indice].LayerRobot.FindIndex(var => ((var.No_OUT == nout) && (var.No_escena == nscna)) && (var.No_Grupo == ngrp));
         }
 
         public static int INDICESNAOUTGRP(int noint, int nscna, int nout, int ngrp, int nobtnmdlo, string namemodelo)
         {
-            int num = obtieneIndexLayerRobot(noint, nscna, nout, ngrp, namemodelo);
-            return num;
+            return obtieneIndexLayerRobot(noint, nscna, nout, ngrp, namemodelo);
         }
 
         public static int ObtieneIndiceAsignarDMX(int noint, int nuniv)
