@@ -289,7 +289,7 @@ namespace ALDEREX
                     VariablesGlobal.Btn_Mem2[index].TextAlign = ContentAlignment.MiddleCenter;
                     VariablesGlobal.Btn_Mem2[index].ForeColor = Color.White;
                     VariablesGlobal.Btn_Mem2[index].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Pixel, 6);
-                    VariablesGlobal.Btn_Mem2[index].Text = Convert.ToString((int)(index + 1));
+                    VariablesGlobal.Btn_Mem2[index].Text = Convert.ToString(index + 1);
                     VariablesGlobal.Btn_Mem2[index].FlatStyle = FlatStyle.Popup;
                     VariablesGlobal.Btn_Mem2[index].BackgroundImage = this.Btn_Image_List.Images[0];
                     VariablesGlobal.Btn_Mem2[index].BackgroundImageLayout = this.BackgroundImageLayout;

@@ -100,7 +100,7 @@ namespace ALDEREX
             { return; }
             if (Counter_Play >= Cuantos_Elementos)
             { Counter_Play = 0; }
-            Frm_Config_Play.frmconfigplay.Cmb_Cue_list.SelectedIndex = (int)Counter_Play;
+            Frm_Config_Play.frmconfigplay.Cmb_Cue_list.SelectedIndex = Counter_Play;
 
             string[] Contenido_Elemento = VariablesGlobal.Mem_Saved_Cuelist.Split('-');
             if (Contenido_Elemento[1] == "2")

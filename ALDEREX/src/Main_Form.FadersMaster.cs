@@ -261,7 +261,7 @@ namespace ALDEREX
             VariablesGlobal.ValBrillomaster = this.Master_Fader.Value;
             // The master fader is inverted. With Maximum 255, a slider value of 55 gives
             // Volumen_Master 200. Convert.ToByte throws if the difference falls outside 0..255.
-            VariablesGlobal.Volumen_Master = Convert.ToByte((int)(this.Master_Fader.Maximum - val));
+            VariablesGlobal.Volumen_Master = Convert.ToByte(this.Master_Fader.Maximum - val);
             VariablesGlobal.MtcsTrabajo.PantallaMaster.SetFaderBrilloMaster(VariablesGlobal.Volumen_Master);
             int num = 0;
             // The meter height scales the inverted value over 255. With Maximum 255, value 55 and
@@ -321,7 +321,7 @@ namespace ALDEREX
             }
             // The balance sent on is also inverted, Maximum minus value. Convert.ToByte throws if
             // that leaves 0..255.
-            VariablesGlobal.Fader_Master = Convert.ToByte((int)(this.Fader_Balance.Maximum - this.Fader_Balance.Value));
+            VariablesGlobal.Fader_Master = Convert.ToByte(this.Fader_Balance.Maximum - this.Fader_Balance.Value);
             VariablesGlobal.MtcsTrabajo.PantallaMaster.SetFaderBalance(this.Fader_Balance.Maximum - this.Fader_Balance.Value);
         }
 
@@ -437,7 +437,7 @@ namespace ALDEREX
                 this.Off_Faders();
                 // The faders are reloaded from the clone so the controls show the duplicated
                 // layer's values, not the previous ones.
-                this.Fader_Brillo1.Value = Convert.ToByte((byte) VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].FaderBrillo);
+                this.Fader_Brillo1.Value = Convert.ToByte(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].FaderBrillo);
                 this.Fader_Speed.Value = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Fader_Speed;
                 // A speed of zero is skipped to avoid dividing by zero. The cloned FaderVelocidad
                 // then stays as copied.

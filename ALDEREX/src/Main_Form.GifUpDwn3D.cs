@@ -578,7 +578,7 @@ namespace ALDEREX
             { return; }
             // Counter_Play must be a valid index into Cmb_Cue_list. An index at or past
             // Items.Count throws. The tick only reads Counter_Play and never advances it.
-            Frm_Config_Play.frmconfigplay.Cmb_Cue_list.SelectedIndex = (int)Counter_Play;
+            Frm_Config_Play.frmconfigplay.Cmb_Cue_list.SelectedIndex = Counter_Play;
 
             string Elemento_Actual_Mem = "";
             string[] Contenido_Elemento;

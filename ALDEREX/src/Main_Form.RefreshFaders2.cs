@@ -265,7 +265,7 @@ namespace ALDEREX
                     // The size is given in pixels, so the text height stays fixed while the button
                     // size scales with porcentajeX.
                     VariablesGlobal.Btn_Mem[index].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Pixel, 6);
-                    VariablesGlobal.Btn_Mem[index].Text = Convert.ToString((int) (index + 1));
+                    VariablesGlobal.Btn_Mem[index].Text = Convert.ToString(index + 1);
                     VariablesGlobal.Btn_Mem[index].FlatStyle = FlatStyle.Popup;
                     // The background image must be at index 0 of Btn_Image_List. An empty list
                     // throws here.

@@ -479,7 +479,7 @@ namespace ALDEREX
         {
             // 0xffff / 10 is 6553, or 0x1999. The next line puts that level in both 16-bit halves,
             // giving 0x19991999.
-            int vol = ((int)0xffff) / 10;//10 % of Volume
+            int vol = 0xffff / 10;//10 % of Volume
             System.UInt32 volAll = (uint)(vol & 0x0000ffff) | ((uint)vol << 16);
         }
         #endregion Volumen

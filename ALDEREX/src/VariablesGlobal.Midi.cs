@@ -415,7 +415,7 @@ namespace ALDEREX
             i_totalchled = br.ReadInt32();
             while (K < i_totalchled)
             {
-                FlagChLED.Add((bool)br.ReadBoolean());
+                FlagChLED.Add(br.ReadBoolean());
                 K++;
             }
 

@@ -177,7 +177,7 @@ namespace ALDEREX
                            // The graph gets the same derived frequency as the slider, so the two
                            // stay in step.
                            frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Pulso;
-                           frmefectorobotica.DisplayGraf.MeTimer.SetValorPulsoGrafica((int)OffsetY_Cuadro, (int)AmplitudCuadro, (int)(360f / XLong_Cuadro), (int)StepCuadro, (int)Fasecuadro, (int)Desfasecuadro);
+                           frmefectorobotica.DisplayGraf.MeTimer.SetValorPulsoGrafica(OffsetY_Cuadro, AmplitudCuadro, (int)(360f / XLong_Cuadro), StepCuadro, Fasecuadro, Desfasecuadro);
                            break;
                         case LAYERDATOS.Numerador.FuncionMoverRobotica.Circulo:
                             indicefx = obtieneIndexFxCirculoRobotSecuencia(LayerRbticaSecuencia, indice_Secuencia, indicetime, PointerLayer);
@@ -218,7 +218,7 @@ namespace ALDEREX
 
                             Apuntarfuncion = 3;
                             LblFunction = "Pasos";
-                            Datofunction = (int)StepGrados;
+                            Datofunction = StepGrados;
                             MinFunction = 1;
                             MaxFunction = 50;
                             Thread th15 = new Thread(SliderConValores());
@@ -238,7 +238,7 @@ namespace ALDEREX
                             // The circle graph gets no phase offset, only radius, centre, step and
                             // direction.
                             frmefectorobotica.DisplayGraf.MeTimer.TypeEfect = LAYERROBOTICA.Numerador.FuncionMoverRobotica.Circulo;
-                            frmefectorobotica.DisplayGraf.MeTimer.SetValorCirculoGrafica((int)Radio, (int)OffsetX_Circ, (int)OffsetY_Circ, (int)StepGrados, (int)SentidoCirculo);
+                            frmefectorobotica.DisplayGraf.MeTimer.SetValorCirculoGrafica(Radio, OffsetX_Circ, OffsetY_Circ, StepGrados, SentidoCirculo);
                             // The pan and tilt channels are fetched again so the circle's output
                             // can be applied to those two channels.
                             frmefectorobotica.PAN = frmefectorobotica.GetCanal(LAYERDATOS.Numerador.FuncionesRoboticas.Pan);
@@ -376,11 +376,11 @@ namespace ALDEREX
                                                      if (seconds < 0)
                                                      {
                                                          LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].SeñalCuadrada = 0;
-                                                         LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].X_Cuadro = (int)LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].XLong_Cuadro - (int)Math.Abs(seconds);
+                                                         LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].X_Cuadro = LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].XLong_Cuadro - Math.Abs(seconds);
                                                      }
                                                      else
                                                      {
-                                                         LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].X_Cuadro = (int)Math.Abs(seconds);
+                                                         LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].X_Cuadro = Math.Abs(seconds);
                                                          if (LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].SeñalCuadrada == 1)
                                                              LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].SeñalCuadrada = 0;
                                                          else
@@ -395,7 +395,7 @@ namespace ALDEREX
                                                  // back to the raw phase, with the signal low.
                                                  if (seconds < 0)
                                                  {
-                                                     LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].X_Cuadro = (int)LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].Fase;
+                                                     LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].X_Cuadro = LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].Fase;
                                                      LayerRbticaSecuencia[indice_Secuenciatime].LayerRobot[indicetime].EfxCuadroRbt[indicefx].SeñalCuadrada = 0;
                                                      break;
                                                  }

@@ -248,7 +248,7 @@ namespace ALDEREX
                     int ii = br.ReadInt32();
                     while (j < ii)
                     {
-                        m_nombreEtiqueta.Add((String)br.ReadString());
+                        m_nombreEtiqueta.Add(br.ReadString());
                         j++;
                     }
 

@@ -1094,11 +1094,11 @@ namespace ALDEREX
                                         lyr_borrar.LayerAjedrez.LyrAj1.TypeEffect = (Numerador.Effect_Type)binaryReader.ReadByte();
                                         lyr_borrar.LayerAjedrez.LyrAj2.TypeEffect = (Numerador.Effect_Type)binaryReader.ReadByte();
 
-                                        lyr_borrar.LayerAjedrez.LyrAj1.Size_X = (int)binaryReader.ReadInt32();
-                                        lyr_borrar.LayerAjedrez.LyrAj1.Size_Y = (int)binaryReader.ReadInt32();
+                                        lyr_borrar.LayerAjedrez.LyrAj1.Size_X = binaryReader.ReadInt32();
+                                        lyr_borrar.LayerAjedrez.LyrAj1.Size_Y = binaryReader.ReadInt32();
 
-                                        lyr_borrar.LayerAjedrez.LyrAj2.Size_X = (int)binaryReader.ReadInt32(); 
-                                        lyr_borrar.LayerAjedrez.LyrAj2.Size_Y = (int)binaryReader.ReadInt32();
+                                        lyr_borrar.LayerAjedrez.LyrAj2.Size_X = binaryReader.ReadInt32(); 
+                                        lyr_borrar.LayerAjedrez.LyrAj2.Size_Y = binaryReader.ReadInt32();
 
                                         switch (lyr_borrar.LayerAjedrez.LyrAj1.TypeEffect)
                                         {
