@@ -266,20 +266,20 @@ namespace ALDEREX
 
         public void Posicion_Botones_memoria2()
         {
-            int num = Convert.ToInt16((Single)(3f * this.porcentajeX));
+            int separacion = Convert.ToInt16((Single)(3f * this.porcentajeX));
             int index = 0;
-            int num4 = Convert.ToInt16((Single)(30f * this.porcentajeX));
-            int num5 = Convert.ToInt16((Single)(20f * this.porcentajeY));
+            int lado = Convert.ToInt16((Single)(30f * this.porcentajeX));
+            int posY = Convert.ToInt16((Single)(20f * this.porcentajeY));
             VariablesGlobal.Btn_Mem2 = new Button[VariablesGlobal.Total_Botones];
             for (int i = 0; i < (VariablesGlobal.Total_Botones / 15); i++)
             {
-                int num3 = Convert.ToInt16((Single)(20f * this.porcentajeX));
+                int posX = Convert.ToInt16((Single)(20f * this.porcentajeX));
                 for (int j = 0; j < 15; j++)
                 {
                     VariablesGlobal.Btn_Mem2[index] = new Button();
                     VariablesGlobal.Btn_Mem2[index].BackColor = Color.Black;
-                    VariablesGlobal.Btn_Mem2[index].Size = new Size(num4, num4);
-                    VariablesGlobal.Btn_Mem2[index].Location = new Point(num3, num5);
+                    VariablesGlobal.Btn_Mem2[index].Size = new Size(lado, lado);
+                    VariablesGlobal.Btn_Mem2[index].Location = new Point(posX, posY);
                     this.Grupo_Memorias2.Controls.Add(VariablesGlobal.Btn_Mem2[index]);
                     VariablesGlobal.Btn_Mem2[index].Click += new EventHandler(this.Btn_Mem2_Click);
                     VariablesGlobal.Btn_Mem2[index].MouseHover += new EventHandler(this.Btn_Mem2_MouseHover);
@@ -293,10 +293,10 @@ namespace ALDEREX
                     VariablesGlobal.Btn_Mem2[index].FlatStyle = FlatStyle.Popup;
                     VariablesGlobal.Btn_Mem2[index].BackgroundImage = this.Btn_Image_List.Images[0];
                     VariablesGlobal.Btn_Mem2[index].BackgroundImageLayout = this.BackgroundImageLayout;
-                    num3 += num4 + num;
+                    posX += lado + separacion;
                     index++;
                 }
-                num5 += num4 + num;
+                posY += lado + separacion;
             }
         }
 

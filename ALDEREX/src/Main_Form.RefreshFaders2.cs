@@ -231,10 +231,10 @@ namespace ALDEREX
             // Convert.ToInt16 rounds the scaled float to the nearest integer, with halves going to
             // the even value, and throws OverflowException above 32767. Gap, button side and
             // margins all scale with porcentajeX, except the top margin, which uses porcentajeY.
-            int num = Convert.ToInt16((Single) (3f * this.porcentajeX));
+            int separacion = Convert.ToInt16((Single) (3f * this.porcentajeX));
             int index = 0;
-            int num4 = Convert.ToInt16((Single) (30f * this.porcentajeX));
-            int num5 = Convert.ToInt16((Single) (20f * this.porcentajeY));
+            int lado = Convert.ToInt16((Single) (30f * this.porcentajeX));
+            int posY = Convert.ToInt16((Single) (20f * this.porcentajeY));
             // This replaces Btn_Mem with a new array on every call. Buttons created by an earlier
             // call stay in Grupo_Memorias1 with their handlers still attached.
             VariablesGlobal.Btn_Mem = new Button[VariablesGlobal.Total_Botones];
@@ -243,13 +243,13 @@ namespace ALDEREX
             // with no buttons.
             for (int i = 0; i < (VariablesGlobal.Total_Botones / 15); i++)
             {
-                int num3 = Convert.ToInt16((Single) (20f * this.porcentajeX));
+                int posX = Convert.ToInt16((Single) (20f * this.porcentajeX));
                 for (int j = 0; j < 15; j++)
                 {
                     VariablesGlobal.Btn_Mem[index] = new Button();
                     VariablesGlobal.Btn_Mem[index].BackColor = Color.Black;
-                    VariablesGlobal.Btn_Mem[index].Size = new Size(num4, num4);
-                    VariablesGlobal.Btn_Mem[index].Location = new Point(num3, num5);
+                    VariablesGlobal.Btn_Mem[index].Size = new Size(lado, lado);
+                    VariablesGlobal.Btn_Mem[index].Location = new Point(posX, posY);
                     // Each button joins Grupo_Memorias1 and gets the click and hover handlers, so
                     // the buttons keep those handlers when the other methods rearrange them.
                     this.Grupo_Memorias1.Controls.Add(VariablesGlobal.Btn_Mem[index]);
@@ -273,36 +273,36 @@ namespace ALDEREX
                     VariablesGlobal.Btn_Mem[index].BackgroundImageLayout = this.BackgroundImageLayout;
                     // The pitch between columns is the button side plus the gap. With porcentajeX
                     // 1 that is 30 + 3 = 33 pixels, starting at x = 20.
-                    num3 += num4 + num;
+                    posX += lado + separacion;
                     index++;
                 }
                 // Rows advance by the same pitch as columns, so the grid stays square.
-                num5 += num4 + num;
+                posY += lado + separacion;
             }
         }
 
         public void Posicion_Botones_memoriaProgramador()
         {
-            int num = Convert.ToInt16((Single) (3f * this.porcentajeX));
+            int separacion = Convert.ToInt16((Single) (3f * this.porcentajeX));
             int index = 0;
             // Width and height both scale with porcentajeX, so the buttons stay square even when
             // the X and Y scales differ.
-            int num4 = Convert.ToInt16((Single) (30f * this.porcentajeX));
-            int num5 = Convert.ToInt16((Single) (30f * this.porcentajeX));
-            int num6 = Convert.ToInt16((Single) (20f * this.porcentajeY));
+            int ancho = Convert.ToInt16((Single) (30f * this.porcentajeX));
+            int alto = Convert.ToInt16((Single) (30f * this.porcentajeX));
+            int posY = Convert.ToInt16((Single) (20f * this.porcentajeY));
             // This only moves and resizes the existing Btn_Mem buttons. Posicion_Botones_memoria
             // must have filled the array first. A null or missing entry throws here.
             for (int i = 0; i < (VariablesGlobal.Total_Botones / 15); i++)
             {
-                int num3 = Convert.ToInt16((Single) (20f * this.porcentajeX));
+                int posX = Convert.ToInt16((Single) (20f * this.porcentajeX));
                 for (int j = 0; j < 15; j++)
                 {
-                    VariablesGlobal.Btn_Mem[index].Size = new Size(num4, num5);
-                    VariablesGlobal.Btn_Mem[index].Location = new Point(num3, num6);
-                    num3 += num4 + num;
+                    VariablesGlobal.Btn_Mem[index].Size = new Size(ancho, alto);
+                    VariablesGlobal.Btn_Mem[index].Location = new Point(posX, posY);
+                    posX += ancho + separacion;
                     index++;
                 }
-                num6 += num5 + num;
+                posY += alto + separacion;
             }
         }
 
@@ -312,22 +312,22 @@ namespace ALDEREX
         /// </summary>
         public void Posicion_Botones_memoriaProgramador2()
         {
-            int num = Convert.ToInt16((Single) (3f * this.porcentajeX));
+            int separacion = Convert.ToInt16((Single) (3f * this.porcentajeX));
             int index = 0;
-            int num4 = Convert.ToInt16((Single) (30f * this.porcentajeX));
-            int num5 = Convert.ToInt16((Single) (30f * this.porcentajeX));
-            int num6 = Convert.ToInt16((Single) (20f * this.porcentajeY));
+            int ancho = Convert.ToInt16((Single) (30f * this.porcentajeX));
+            int alto = Convert.ToInt16((Single) (30f * this.porcentajeX));
+            int posY = Convert.ToInt16((Single) (20f * this.porcentajeY));
             for (int i = 0; i < (VariablesGlobal.Total_Botones / 15); i++)
             {
-                int num3 = Convert.ToInt16((Single) (20f * this.porcentajeX));
+                int posX = Convert.ToInt16((Single) (20f * this.porcentajeX));
                 for (int j = 0; j < 15; j++)
                 {
-                    VariablesGlobal.Btn_Mem2[index].Size = new Size(num4, num5);
-                    VariablesGlobal.Btn_Mem2[index].Location = new Point(num3, num6);
-                    num3 += num4 + num;
+                    VariablesGlobal.Btn_Mem2[index].Size = new Size(ancho, alto);
+                    VariablesGlobal.Btn_Mem2[index].Location = new Point(posX, posY);
+                    posX += ancho + separacion;
                     index++;
                 }
-                num6 += num5 + num;
+                posY += alto + separacion;
             }
         }
 
@@ -338,23 +338,23 @@ namespace ALDEREX
         /// </summary>
         public void Posicion_Botones_memoriaLightJockey()
         {
-            int num = Convert.ToInt16((Single) (3f * this.porcentajeX));
+            int separacion = Convert.ToInt16((Single) (3f * this.porcentajeX));
             int index = 0;
-            int num4 = Convert.ToInt16((Single) (98f * this.porcentajeX));
-            int num5 = Convert.ToInt16((Single) (62f * this.porcentajeX));
-            int num6 = Convert.ToInt16((Single) (20f * this.porcentajeY));
+            int ancho = Convert.ToInt16((Single) (98f * this.porcentajeX));
+            int alto = Convert.ToInt16((Single) (62f * this.porcentajeX));
+            int posY = Convert.ToInt16((Single) (20f * this.porcentajeY));
             for (int i = 0; i < (VariablesGlobal.Total_Botones / 5); i++)
             {
-                int num3 = Convert.ToInt16((Single) (20f * this.porcentajeX));
+                int posX = Convert.ToInt16((Single) (20f * this.porcentajeX));
                 for (int j = 0; j < 5; j++)
                 {
-                    VariablesGlobal.Btn_Mem[index].Size = new Size(num4, num5);
-                    VariablesGlobal.Btn_Mem[index].Location = new Point(num3, num6);
-                    num3 += num4 + num;
+                    VariablesGlobal.Btn_Mem[index].Size = new Size(ancho, alto);
+                    VariablesGlobal.Btn_Mem[index].Location = new Point(posX, posY);
+                    posX += ancho + separacion;
                     index++;
                 }
                 // The row pitch here is button height plus gap: 62 + 3 = 65 at scale 1.
-                num6 += num5 + num;
+                posY += alto + separacion;
             }
         }
     }
