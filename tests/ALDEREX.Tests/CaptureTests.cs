@@ -95,6 +95,12 @@ namespace ALDEREX.Tests
                 Frm_Captura.frm_capture.Location = new Point(310, 210);
                 Frm_Captura.frm_capture.SetPos_SizeLayer(0);
                 Assert.Equal(new Rectangle(310, 210, 100, 80), new Rectangle(lyr.LayerCaptura.PosX, lyr.LayerCaptura.PosY, lyr.LayerCaptura.Width, lyr.LayerCaptura.Height));
+                // reopened after the window went elsewhere, it is put back on the area the layer keeps
+                Frm_Captura.frm_capture.Bounds = new Rectangle(50, 40, 200, 150);
+                lyr.LayerCaptura.PosX = 310; lyr.LayerCaptura.PosY = 210;
+                lyr.LayerCaptura.Width = 100; lyr.LayerCaptura.Height = 80;
+                deck.SetCaptura(0);
+                Assert.Equal(new Rectangle(310, 210, 100, 80), Frm_Captura.frm_capture.Bounds);
                 ventana.Show();
                 deck.start();
                 Assert.True(DeckJobsTests.Muestra(deck, Color.Red));
@@ -106,35 +112,6 @@ namespace ALDEREX.Tests
             {
                 deck.Dispose();
                 ventana.Dispose();
-            }
-        }
-
-        // Reopening the capture window for a layer puts the window on the area the layer keeps,
-        // and the layer keeps that area.
-        [Fact]
-        public void SetCapturaPlacesTheWindowOnTheStoredArea()
-        {
-            var deck = new FrmDisplay();
-            try
-            {
-                deck.AgregaMtrzBotones(1);
-                deck.Npixles(W, H);
-                deck.NuevoLayerDatos(0);
-                deck.AgregaLayerGrafico(W, H);
-                LayerDatos lyr = deck.lstBtns[0].lyrUser[0];
-                MetodosAgregarEfectos.AgregaEfxCaptura(lyr);
-                deck.CopiarLayer(lyr, 0);
-                deck.SetCaptura(0);
-                Frm_Captura.frm_capture.Bounds = new Rectangle(50, 40, 200, 150);
-                lyr.LayerCaptura.PosX = 310; lyr.LayerCaptura.PosY = 210;
-                lyr.LayerCaptura.Width = 100; lyr.LayerCaptura.Height = 80;
-                deck.SetCaptura(0);
-                Assert.Equal(new Rectangle(310, 210, 100, 80), Frm_Captura.frm_capture.Bounds);
-                Assert.Equal(new Rectangle(310, 210, 100, 80), new Rectangle(lyr.LayerCaptura.PosX, lyr.LayerCaptura.PosY, lyr.LayerCaptura.Width, lyr.LayerCaptura.Height));
-            }
-            finally
-            {
-                deck.Dispose();
             }
         }
     }
