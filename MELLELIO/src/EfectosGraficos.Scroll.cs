@@ -82,7 +82,8 @@ namespace MELLELIO
                            lyr.LayerScroll.Sizey = 1;
 
                      // FaderZoom 100 makes Zoom exactly 0. The radial, Chebyshev and line
-                     // functions receive that 0 as given, and the SENOIDAL case divides by Zoom.
+                     // functions receive that 0 as given, and the SENOIDAL case takes 0 in place of
+                     // the distance over Zoom, so all four draw one flat colour.
                      lyr.LayerScroll.Zoom = (100 - lyr.LayerScroll.FaderZoom) / 4f/ lyr.LayerScroll.Sizey;
                      // The rotation radius is a percentage of the matrix height or width, and a
                      // result of 0 is bumped to 1. For example, FaderRoty 50 on a 200-high matrix
@@ -404,9 +405,9 @@ namespace MELLELIO
 					                    break;
                                     case Numerador.BotonDireccion.CircDentroFuera:
 					                    if (lyr.LayerScroll.Rotar != 0f)
-						                    scr = (int)(128 + 128 * Math.Sin(Math.Sqrt(((x - (PixelX - T) / 2f + ((float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)))) * (x - (PixelX - T) / 2f + ((float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)))) + (y - (PixelY - SX) / 2f + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) * (y - (PixelY - SX) / 2f + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))))) / lyr.LayerScroll.Zoom) + lyr.LayerScroll.Avance2);
+						                    scr = (int)(128 + 128 * Math.Sin(Math.Sqrt(((x - (PixelX - T) / 2f + ((float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)))) * (x - (PixelX - T) / 2f + ((float)(lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)))) + (y - (PixelY - SX) / 2f + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) * (y - (PixelY - SX) / 2f + (float)(lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))))) * (lyr.LayerScroll.Zoom == 0 ? 0 : 1 / lyr.LayerScroll.Zoom)) + lyr.LayerScroll.Avance2);
 					                    else
-						                    scr = (int)(128 + 128 * Math.Sin(Math.Sqrt((x - (PixelX - T) / 2f) * (x - (PixelX - T) / 2f) + (y - (PixelY - SX) / 2f) * (y - (PixelY - SX) / 2f)) / lyr.LayerScroll.Zoom) + lyr.LayerScroll.Avance2);
+						                    scr = (int)(128 + 128 * Math.Sin(Math.Sqrt((x - (PixelX - T) / 2f) * (x - (PixelX - T) / 2f) + (y - (PixelY - SX) / 2f) * (y - (PixelY - SX) / 2f)) * (lyr.LayerScroll.Zoom == 0 ? 0 : 1 / lyr.LayerScroll.Zoom)) + lyr.LayerScroll.Avance2);
 					                    break;
 				    } 
                     // Any case not covered in the switch leaves scr with the value from the

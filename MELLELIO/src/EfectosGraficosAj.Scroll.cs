@@ -512,14 +512,15 @@ namespace MELLELIO
                         case Numerador.BotonDireccion.CircDentroFuera:
                             if (lyr.LayerScroll.Rotar != 0)
                             {
-                                // The sine of distance over Zoom gives concentric ripples. The 128
+                                // The sine of distance over Zoom gives concentric ripples (Zoom 0
+                                // gives a flat colour, as in the other cases). The 128
                                 // + 128·sin part lies between 0 and 256, and the palette offset is
                                 // added after that.
-                                addr = (int)(128 + 128 * Math.Sin(Math.Sqrt((x - (sx - lx) / 2 + lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)) * (x - (sx - lx) / 2 + lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)) + (y - (sy - ly) / 2 + lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)) * (y - (sy - ly) / 2 + lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) / lyr.LayerScroll.Zoom) + lyr.LayerScroll.Avance2);
+                                addr = (int)(128 + 128 * Math.Sin(Math.Sqrt((x - (sx - lx) / 2 + lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)) * (x - (sx - lx) / 2 + lyr.LayerScroll.Rotx * Math.Sin(lyr.LayerScroll.Avance)) + (y - (sy - ly) / 2 + lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance)) * (y - (sy - ly) / 2 + lyr.LayerScroll.Roty * Math.Cos(lyr.LayerScroll.Avance))) * (lyr.LayerScroll.Zoom == 0 ? 0 : 1 / lyr.LayerScroll.Zoom)) + lyr.LayerScroll.Avance2);
                             }
                             else
                             {
-                                addr = (int)(128 + 128 * Math.Sin(Math.Sqrt((x - (sx - lx) / 2) * (x - (sx - lx) / 2) + (y - (sy - ly) / 2) * (y - (sy - ly) / 2)) / lyr.LayerScroll.Zoom) + lyr.LayerScroll.Avance2);
+                                addr = (int)(128 + 128 * Math.Sin(Math.Sqrt((x - (sx - lx) / 2) * (x - (sx - lx) / 2) + (y - (sy - ly) / 2) * (y - (sy - ly) / 2)) * (lyr.LayerScroll.Zoom == 0 ? 0 : 1 / lyr.LayerScroll.Zoom)) + lyr.LayerScroll.Avance2);
                             }
                             break;
                     }

@@ -120,6 +120,28 @@ namespace ALDEREX.Tests
                     MELLELIO.EfectosGraficos.DrawFuego(g, lyr);
         }
 
+        // Scroll in sine ripples with the width fader at its top (Zoom 0), on a deck layer and on
+        // a chessboard sub-layer: the frames are drawn without an exception.
+        [Fact]
+        public void ScrollRipplesDrawWithTheWidthFaderAtItsTop()
+        {
+            var lyr = new LayerDatos { Size_X = W, Size_Y = H };
+            MetodosAgregarEfectos.AgregEfxScroll(lyr);
+            var aj = new LayerDatosAj();
+            AgregarEfx.AgregEfxScroll(aj);
+            aj.Size_X = W;
+            aj.Size_Y = H;
+            lyr.LayerScroll.FaderZoom = aj.LayerScroll.FaderZoom = 100;
+            lyr.LayerScroll.Direction = aj.LayerScroll.Direction = Numerador.BotonDireccion.CircDentroFuera;
+            using (var bmp = new Bitmap(W, H))
+            using (var g = Graphics.FromImage(bmp))
+                for (int i = 0; i < 3; i++)
+                {
+                    MELLELIO.EfectosGraficos.Draw_Scroll(g, lyr, W, H);
+                    MELLELIO.EfectosGraficosAj.Draw_Scroll(g, aj, W, H);
+                }
+        }
+
         // Each deck has its own layers: deck 1 red and deck 2 blue at the same time, and the
         // master mixes the two by its crossfader, brightness and blackout.
         [Fact]
