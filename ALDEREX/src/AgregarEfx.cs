@@ -587,6 +587,7 @@ namespace ALDEREX
         public static void AgregaEfxOrbita(LayerDatosAj lyr)
         {            
             lyr.Fader_Speed = 1500;
+            lyr.TypeEffect = Numerador.Effect_Type.Orbitando;
             lyr.FaderVelocidad = 133333;
             lyr.Flag_Init = false;
             lyr.Flag_GiroFigura = false;

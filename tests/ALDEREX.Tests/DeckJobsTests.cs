@@ -220,6 +220,8 @@ namespace ALDEREX.Tests
                 for (int y = 0; y < H; y++)
                     for (int x = 0; x < W; x++)
                         Assert.Equal(((x / 4 + y / 4) % 2 == 0 ? azul : rojo).ToArgb(), Pixel(b, x, y).ToArgb());
+                AgregarEfx.AgregaEfxOrbita(lyr.LayerAjedrez.LyrAj1);   // a sub-effect changed to orbit
+                Assert.Equal(Numerador.Effect_Type.Orbitando, lyr.LayerAjedrez.LyrAj1.TypeEffect);
             }
             finally
             {
