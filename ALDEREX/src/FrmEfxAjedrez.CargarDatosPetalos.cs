@@ -200,10 +200,9 @@ namespace ALDEREX
 			rb3DNormal.Location = new Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X+SliderA[0].Width+60)*porcentajeX),Convert.ToInt16(70*porcentajeY));
 			rb3DX.Location = new Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X+SliderA[0].Width+60)*porcentajeX),Convert.ToInt16(90*porcentajeY));
 			rb3DY.Location = new Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X+SliderA[0].Width+60)*porcentajeX),Convert.ToInt16(110*porcentajeY));
-			// rb3DXY is parked, but it can still be checked below when TypeVision is XY.
+			// rb3DXY is parked: the whirl has no XY view.
 			rb3DXY.Location = new Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));
-            // There is no else branch: any other value, such as Y, leaves the radio checks as they
-            // were before this method ran.
+            // Any value other than Normal or X, such as Y, checks the Y radio.
             if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
 			{
 				rb3DNormal.Checked = true;
@@ -212,9 +211,9 @@ namespace ALDEREX
 			{
 				rb3DX.Checked = true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy)
+			else
 			{
-				rb3DXY.Checked = true;
+				rb3DY.Checked = true;
 			}
 			
 			CbTipoFade.Location = new Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));

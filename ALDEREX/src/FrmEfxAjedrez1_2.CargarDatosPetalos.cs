@@ -257,13 +257,11 @@ namespace ALDEREX
             rb3DNormal.Location = new Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X + SliderA[0].Width + 60) * porcentajeX), Convert.ToInt16(70 * porcentajeY));
             rb3DX.Location = new Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X + SliderA[0].Width + 60) * porcentajeX), Convert.ToInt16(90 * porcentajeY));
             rb3DY.Location = new Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X + SliderA[0].Width + 60) * porcentajeX), Convert.ToInt16(110 * porcentajeY));
-            // rb3DXY is parked but can still be checked by the TresDXY branch below.
+            // rb3DXY is parked: the hurricane has no XY view.
             rb3DXY.Location = new Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));
 
 
-            // There is no else branch. If TypeVision is none of Normal, X or XY, the radios keep
-            // whatever check they had before. Note that TresDY has no branch here, although rb3DY
-            // is placed.
+            // Any TypeVision other than Normal or X, such as TresDY, checks rb3DY.
             if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
             {
                 rb3DNormal.Checked = true;
@@ -272,9 +270,9 @@ namespace ALDEREX
             {
                 rb3DX.Checked = true;
             }
-            else if (VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy)
+            else
             {
-                rb3DXY.Checked = true;
+                rb3DY.Checked = true;
             }
 
             CbTipoFade.Location = new Point(Convert.ToInt16(1000 * porcentajeX), Convert.ToInt16(1000 * porcentajeY));

@@ -201,12 +201,10 @@ namespace ALDEREX
 			rb3DNormal.Location=new System.Drawing.Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X+SliderA[0].Width+60)*porcentajeX),Convert.ToInt16(70*porcentajeY));
 			rb3DX.Location=new System.Drawing.Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X+SliderA[0].Width+60)*porcentajeX),Convert.ToInt16(90*porcentajeY));
 			rb3DY.Location=new System.Drawing.Point(Convert.ToInt16(Convert.ToInt16(SliderA[0].Location.X+SliderA[0].Width+60)*porcentajeX),Convert.ToInt16(110*porcentajeY));
-			// Hurricane shows only three view options. rb3DXY is moved to the hidden offset, yet
-			// it is still checked for _3Dsimple.
+			// Hurricane shows only three view options. rb3DXY is moved to the hidden offset.
 			rb3DXY.Location=new System.Drawing.Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));
 			
-			// There is no else branch here. When TypeVision matches none of the three tests, the
-			// radio buttons keep whatever state they already had.
+			// When TypeVision is neither Normal nor X, such as Y, the Y radio is checked.
 			if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision==LAYERDATOS.Numerador.TypeTresd.Normal)
 			{
 				rb3DNormal.Checked=true;
@@ -215,9 +213,9 @@ namespace ALDEREX
 			{
 				rb3DX.Checked=true;
 			}
-			else if(VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj2.LayerHuracan.TypeVision==LAYERDATOS.Numerador.TypeTresd.Tresdxy)
+			else
 			{
-				rb3DXY.Checked=true;
+				rb3DY.Checked=true;
 			}
 			
 			CbTipoFade.Location=new System.Drawing.Point(Convert.ToInt16(1000*porcentajeX),Convert.ToInt16(1000*porcentajeY));

@@ -208,8 +208,7 @@ namespace ALDEREX
 			this.rb3DY.Location = new Point((int)Convert.ToInt16((Convert.ToInt16(this.SliderA[0].Location.X + this.SliderA[0].Width + 60)) * this.porcentajeX), (int)Convert.ToInt16(110 * this.porcentajeY));
 			// Hurricane puts only three of the 3D options on screen.
 			this.rb3DXY.Location = new Point((int)Convert.ToInt16(1000 * this.porcentajeX), (int)Convert.ToInt16(1000 * this.porcentajeY));
-			// No final else here. If the stored type matches none of the three tests, the checked
-			// option stays as the last effect left it.
+			// Any stored type other than Normal or X, such as Y, checks the Y option.
 			if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Normal)
 			{
 				this.rb3DNormal.Checked = true;
@@ -218,9 +217,9 @@ namespace ALDEREX
 			{
 				this.rb3DX.Checked = true;
 			}
-			else if (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerAjedrez.LyrAj1.LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy)
+			else
 			{
-				this.rb3DXY.Checked = true;
+				this.rb3DY.Checked = true;
 			}
 			this.CbTipoFade.Location = new Point((int)Convert.ToInt16(1000 * this.porcentajeX), (int)Convert.ToInt16(1000 * this.porcentajeY));
 			this.BtnTipoFade.Location = new Point((int)Convert.ToInt16(1000 * this.porcentajeX), (int)Convert.ToInt16(1000 * this.porcentajeY));

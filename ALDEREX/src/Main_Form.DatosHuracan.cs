@@ -223,16 +223,15 @@ namespace ALDEREX {
             this.rb3DNormal.Location = new Point(Convert.ToInt16(310 * porcentajeX), Convert.ToInt16(70 * porcentajeY));
             this.rb3DX.Location = new Point(Convert.ToInt16(310 * porcentajeX), Convert.ToInt16(90 * porcentajeY));
             this.rb3DY.Location = new Point(Convert.ToInt16(310 * porcentajeX), Convert.ToInt16(110 * porcentajeY));
-            // The XY button is moved to the 1000,1000 point. It can still be checked below from
-            // the stored value.
+            // The XY button is moved to the 1000,1000 point; the hurricane has no XY view.
             this.rb3DXY.Location = new Point((Convert.ToInt16(1000 * porcentajeX)), (Convert.ToInt16(1000 * porcentajeY)));
-            // There is no final else, so a TypeVision of Y leaves every radio button as it was.
+            // Any TypeVision other than Normal or X checks the Y button, as on screen 2.
             if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.Normal) {
                 this.rb3DNormal.Checked = true;
             } else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdx) {
                 this.rb3DX.Checked = true;
-            } else if(VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerHuracan.TypeVision == Numerador.TypeTresd.Tresdxy) {
-                this.rb3DXY.Checked = true;
+            } else {
+                this.rb3DY.Checked = true;
             }
 
             this.CbTipoFade.Location = new Point((Convert.ToInt16(1000 * porcentajeX)), (Convert.ToInt16(1000 * porcentajeY)));

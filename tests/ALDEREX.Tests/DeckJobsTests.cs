@@ -220,6 +220,27 @@ namespace ALDEREX.Tests
                 for (int y = 0; y < H; y++)
                     for (int x = 0; x < W; x++)
                         Assert.Equal(((x / 4 + y / 4) % 2 == 0 ? azul : rojo).ToArgb(), Pixel(b, x, y).ToArgb());
+
+                // Each of the four sub-effect editors shows a hurricane stored with 3D Y on its Y radio.
+                Main_Form f = Decks();
+                f.OprimirBoton1(7);
+                f.OprimirBoton2(7);
+                foreach (LayerDatos capa in new[] { VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[7].lyrUser[VariablesGlobal.No_Layer_Selected], VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[7].lyrUser[VariablesGlobal.No_Layer_Selected2] })
+                {
+                    MetodosAgregarEfectos.AgregaEfxAjedrez(capa);
+                    foreach (LayerDatosAj sub in new[] { capa.LayerAjedrez.LyrAj1, capa.LayerAjedrez.LyrAj2 })
+                    {
+                        sub.TypeEffect = Numerador.Effect_Type.Huracan;
+                        sub.LayerHuracan.TypeVision = Numerador.TypeTresd.Tresdy;
+                    }
+                }
+                foreach (Form editor in new Form[] { FrmEfxAjedrez.frmexafaj1, FrmEfxAjedrez1_2.frmexafaj1_2, FrmEfxAjedrez_2.frmexafaj_2, FrmEfxAjedrez1_2_2.frmexafaj1_2_2 })
+                {
+                    Func<string, RadioButton> radio = n => (RadioButton)editor.GetType().GetField(n, Privado).GetValue(editor);
+                    radio("rb3DNormal").Checked = true;
+                    editor.GetType().GetMethod("Carga_DatosLayers").Invoke(editor, new object[] { Numerador.Effect_Type.Huracan });
+                    Assert.True(radio("rb3DY").Checked, editor.GetType().Name);
+                }
             }
             finally
             {
@@ -423,6 +444,12 @@ namespace ALDEREX.Tests
                 brillo.Value = 50;
                 brillo.OnScroll();
                 Assert.Equal(new byte[] { 50, brillos[2] }, deck.lstBtns[9].lyrUser.Select(c => c.FaderBrillo).ToArray());
+
+                efecto.SelectedIndex = (int)Numerador.Effect_Type.Huracan;   // a hurricane stored as 3D Y shows Y
+                deck.lstBtns[9].lyrUser[seleccionada()].LayerHuracan.TypeVision = Numerador.TypeTresd.Tresdy;
+                Llamar(f, uno ? "CargarDatosHuracan" : "CargarDatosHuracan2");
+                Assert.True(((RadioButton)campo(uno ? "rb3DY" : "rb3DY2")).Checked);
+                Assert.Equal(Numerador.TypeTresd.Tresdy, deck.lstBtns[9].lyrUser[seleccionada()].LayerHuracan.TypeVision);
             }
         }
 
