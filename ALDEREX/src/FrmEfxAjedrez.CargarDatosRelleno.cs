@@ -142,9 +142,8 @@ namespace ALDEREX
 		{
 			RefrescaRGBW1();
 			
-				// The angle selector stays in the same column as in fill mode, but with Y scaled
-				// from 10 it is brought back near the top. The angle button then follows it to the
-				// same point.
+				// The angle selector stays off screen in the same column as in fill mode, with Y
+				// scaled from 10. The angle button then follows it to the same point.
 				Select_Angulo.Location = new System.Drawing.Point((int)System.Convert.ToInt16(1000*porcentajeX),(int)System.Convert.ToInt16(10*porcentajeY) );
 				Btn_TextAngulo.Location = new System.Drawing.Point(Select_Angulo.Location.X,  Select_Angulo.Location.Y );
 				AgregaSlider(0, "Fade",0,0,100);

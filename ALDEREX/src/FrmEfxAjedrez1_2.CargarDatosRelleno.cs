@@ -8,9 +8,9 @@ namespace ALDEREX
     {
 
 		/// <summary>
-		/// Sets up the zoom mode: shows the angle selector and the figure picker, adds five sliders
-		/// loaded from the selected layer's zoom data, and parks every control this mode does not
-		/// use.
+		/// Sets up the zoom mode: shows the figure picker, adds five sliders loaded from the
+		/// selected layer's zoom data, and parks every control this mode does not use, the angle
+		/// selector included (zoom has no angle setting).
 		/// </summary>
 		private void CargarDatosAcercamiento( )
 		{

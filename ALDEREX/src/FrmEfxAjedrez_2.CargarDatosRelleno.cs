@@ -129,17 +129,17 @@ namespace ALDEREX
 
         /// <summary>
         /// Lays out the editor for the chessboard zoom mode. It defines five sliders from
-        /// LayerObjetoZoom, keeps the angle and figure controls visible, and parks the rest off
-        /// screen.
+        /// LayerObjetoZoom, keeps the figure controls visible, and parks the rest off screen,
+        /// the angle controls included (zoom has no angle setting).
         /// </summary>
         private void CargarDatosAcercamiento()
         {
             RefrescaRGBW1();
-            // In zoom mode the angle selector stays on screen. Only its X uses the off-screen
-            // factor, while Y = 10 * porcentajeY, so porcentajeY 1.0 gives Y = 10.
+            // In zoom mode the angle selector is hidden: only its X uses the off-screen factor,
+            // which is enough, while Y = 10 * porcentajeY.
             Select_Angulo.Location = new Point((int)Convert.ToInt16(1000 * porcentajeX), (int)Convert.ToInt16(10 * porcentajeY));
             // The angle text button is stacked exactly on the angle selector, so it follows
-            // whatever position line 112 computes.
+            // whatever position the line above computes.
             Btn_TextAngulo.Location = new Point(Select_Angulo.Location.X, Select_Angulo.Location.Y);
             AgregaSlider(0, "Fade", 0, 0, 100);
             AgregaSlider(1, "Tam", 4, 1, 100);
