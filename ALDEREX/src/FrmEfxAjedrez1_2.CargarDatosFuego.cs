@@ -198,7 +198,7 @@ namespace ALDEREX
                     rb3DX.Checked = true;
                     break;
                 case Numerador.TypeInout.dentro:
-                    rb3DX.Checked = true;
+                    rb3DY.Checked = true;
                     break;
             }
             // The swing button's colour shows the stored BanderaVaiven state: ColorActive when

@@ -234,7 +234,7 @@ namespace ALDEREX
                     break;
                 //inoutY
                 case LAYERDATOS.Numerador.TypeInout.dentro: 
-                    rb3DX.Checked = true;
+                    rb3DY.Checked = true;
                     break;
                 //inoutX
                 case LAYERDATOS.Numerador.TypeInout.fuera:

@@ -137,15 +137,16 @@ namespace ALDEREX
 
             Cb_EfectMosaico2.Location = new Point((short)Convert.ToInt16(1000 * porcentajeX), (short)Convert.ToInt16(1000 * porcentajeY));
 
-            // Marks the radio button that matches the stored TipoInOut. LEFT and RIGHT both select
-            // rb3DX2. Any value not listed leaves the buttons as they were.
+            // Marks the radio button that matches the stored TipoInOut: dentro selects rb3DY2
+            // ("Dentro") and fuera rb3DX2 ("Fuera"). Any value not listed leaves the buttons as
+            // they were.
             switch (VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut)
             {
                 case Numerador.TypeInout.Normal:
                     rb3DNormal2.Checked = true;
                     break;
                 case Numerador.TypeInout.dentro:
-                    rb3DX2.Checked = true;
+                    rb3DY2.Checked = true;
                     break;
                 case Numerador.TypeInout.fuera:
                     rb3DX2.Checked = true;

@@ -519,5 +519,30 @@ namespace ALDEREX.Tests
                 VariablesGlobal.banderaActivarTeclado = false;
             }
         }
+
+        // The orbit panels of deck 2 and of the chessboard's second sub-effect (decks 1 and 2)
+        // check the radio button of the stored in/out mode, and deck 2's keeps the mode.
+        [Fact]
+        public void OrbitPanelsCheckTheStoredInOutMode()
+        {
+            Main_Form f = Decks();
+            f.OprimirBoton1(3);
+            f.OprimirBoton2(3);
+            LayerDatos uno = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[3].lyrUser[VariablesGlobal.No_Layer_Selected];
+            LayerDatos dos = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[3].lyrUser[VariablesGlobal.No_Layer_Selected2];
+            dos.TypeEffect = Numerador.Effect_Type.Orbitando;
+            var paneles = new[] {
+                (form: (object)f, cargar: "CargarDatosOrbitando2", sufijo: "2", orbita: dos.LayerOrbita),
+                (form: FrmEfxAjedrez1_2.frmexafaj1_2, cargar: "CargarDatosOrbitando", sufijo: "", orbita: uno.LayerAjedrez.LyrAj2.LayerOrbita),
+                (form: FrmEfxAjedrez1_2_2.frmexafaj1_2_2, cargar: "CargarDatosOrbitando", sufijo: "", orbita: dos.LayerAjedrez.LyrAj2.LayerOrbita) };
+            foreach (var p in paneles)
+                foreach (var (modo, boton) in new[] { (Numerador.TypeInout.dentro, "rb3DY"), (Numerador.TypeInout.fuera, "rb3DX") })
+                {
+                    p.orbita.TipoInOut = modo;
+                    Llamar(p.form, p.cargar);
+                    Assert.True(((RadioButton)p.form.GetType().GetField(boton + p.sufijo, Privado).GetValue(p.form)).Checked, p.form + " " + modo);
+                    Assert.Equal(modo, p.orbita.TipoInOut);
+                }
+        }
     }
 }
