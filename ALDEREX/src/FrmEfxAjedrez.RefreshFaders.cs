@@ -139,9 +139,9 @@ namespace ALDEREX
 			SliderA[No_Slider].Height = 20;
 			SliderA[No_Slider].BackColor = Color.Transparent;
 			SliderA[No_Slider].TextLabel = label;
-			SliderA[No_Slider].Value = DataIn;
 			SliderA[No_Slider].Minimum = MinimoValor;
 			SliderA[No_Slider].Maximum = MaximoValor;
+			SliderA[No_Slider].Value = DataIn;
 			SliderA[No_Slider].NumSlider = No_Slider;
 			int x = 10;
 			int pixEntreSliders = 4;

@@ -104,11 +104,11 @@ namespace ALDEREX {
             SliderA[No_Slider].Height = 20;
             SliderA[No_Slider].BackColor = Color.Transparent;
             SliderA[No_Slider].TextLabel = label;
-            // Value is assigned before Minimum and Maximum, so it is checked against whatever
-            // range the slider held before this call, not the new one.
-            SliderA[No_Slider].Value = DataIn;
+            // Minimum and Maximum are assigned before Value, so DataIn is checked against the new
+            // range, not whatever range the slider held before this call.
             SliderA[No_Slider].Minimum = MinimoValor;
             SliderA[No_Slider].Maximum = MaximoValor;
+            SliderA[No_Slider].Value = DataIn;
             SliderA[No_Slider].NumSlider = No_Slider;
             int LocX = 10;
             int EspacioS = 4;

@@ -127,11 +127,11 @@ namespace ALDEREX
 			SliderA[No_Slider].Height = 20;
 			SliderA[No_Slider].BackColor = Color.Transparent;
 			SliderA[No_Slider].TextLabel = label;
-			// Value is set before Minimum and Maximum. This means DataIn is applied while the
-			// previous range is still in force.
-			SliderA[No_Slider].Value = DataIn;
+			// Minimum and Maximum are set before Value. This means DataIn is applied with the new
+			// range already in force.
 			SliderA[No_Slider].Minimum = MinimoValor;
 			SliderA[No_Slider].Maximum = MaximoValor;
+			SliderA[No_Slider].Value = DataIn;
 			SliderA[No_Slider].NumSlider = No_Slider;
 			int left = 10;
 			int spacing = 4;

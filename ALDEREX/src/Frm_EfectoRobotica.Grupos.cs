@@ -173,9 +173,9 @@ namespace ALDEREX
             this.panelFadersFunciones.Controls.Add(SliderA[No_Slider]);
             SliderA[No_Slider].BackColor = System.Drawing.Color.Transparent;
             SliderA[No_Slider].TextLabel = label;
-            SliderA[No_Slider].Value = DataIn;
             SliderA[No_Slider].Minimum = MinimoValor;
             SliderA[No_Slider].Maximum = MaximoValor;
+            SliderA[No_Slider].Value = DataIn;
             SliderA[No_Slider].NumSlider = No_Slider;
             int offset_X = 2;
             int offset_Y = 1;

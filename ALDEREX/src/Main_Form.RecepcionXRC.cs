@@ -465,9 +465,9 @@ namespace ALDEREX
 			SliderA[No_Slider].Height = 20;
 			SliderA[No_Slider].BackColor = Color.Transparent;
 			SliderA[No_Slider].TextLabel = label;
-			SliderA[No_Slider].Value = DataIn;
 			SliderA[No_Slider].Minimum = MinimoValor;
 			SliderA[No_Slider].Maximum = MaximoValor;
+			SliderA[No_Slider].Value = DataIn;
 			SliderA[No_Slider].NumSlider = No_Slider;
 
 
@@ -512,9 +512,9 @@ namespace ALDEREX
 			SliderB[No_Slider].Height = 20;
 			SliderB[No_Slider].BackColor = Color.Transparent;
 			SliderB[No_Slider].TextLabel = label;
-			SliderB[No_Slider].Value = DataIn;
 			SliderB[No_Slider].Minimum = MinimoValor;
 			SliderB[No_Slider].Maximum = MaximoValor;
+			SliderB[No_Slider].Value = DataIn;
 			SliderB[No_Slider].NumSlider = No_Slider;
 
 

@@ -544,5 +544,31 @@ namespace ALDEREX.Tests
                     Assert.Equal(modo, p.orbita.TipoInOut);
                 }
         }
+
+        // An effect editor's slider takes the value given with its new range, wherever the range
+        // it had: 200 of 0..255 after 0..10, then -50 of -100..100; a new robotics slider
+        // (1..100) takes 200 of 0..255.
+        [Fact]
+        public void EditorSliderTakesAValueOfItsNewRange()
+        {
+            Main_Form f = Decks();
+            var editores = new[] { (f, "AgregaSlider", "SliderA"), (f, "AgregaSliderB", "SliderB"),
+                ((object)FrmEfxAjedrez.frmexafaj1, "AgregaSlider", "SliderA"), (FrmEfxAjedrez_2.frmexafaj_2, "AgregaSlider", "SliderA"),
+                (FrmEfxAjedrez1_2.frmexafaj1_2, "AgregaSlider", "SliderA"), (FrmEfxAjedrez1_2_2.frmexafaj1_2_2, "AgregaSlider", "SliderA") };
+            foreach (var (editor, agrega, sliders) in editores)
+            {
+                Deslizable s() => ((Deslizable[])editor.GetType().GetField(sliders).GetValue(editor))[0];
+                Llamar(editor, agrega, 0, "Prueba", 5, 0, 10);
+                Llamar(editor, agrega, 0, "Prueba", 200, 0, 255);
+                Assert.Equal(200, s().Value);
+                Llamar(editor, agrega, 0, "Prueba", -50, -100, 100);
+                Assert.Equal(-50, s().Value);
+            }
+            Frm_EfectoRobotica robot = VariablesGlobal.frmefectorobotica;
+            robot.SliderA.Clear();
+            robot.AgregaSliderFunction(0, "Posicion", 200, 0, 255);
+            Assert.Equal(200, robot.SliderA[0].Value);
+            robot.SliderA.Clear();
+        }
     }
 }
