@@ -548,5 +548,56 @@ namespace ALDEREX.Tests
                 VariablesGlobal.banderaActivarTeclado = false;
             }
         }
+
+        // The orbit panels of deck 2 and of the chessboard's second sub-effect (decks 1 and 2)
+        // check the radio button of the stored in/out mode, and deck 2's keeps the mode.
+        [Fact]
+        public void OrbitPanelsCheckTheStoredInOutMode()
+        {
+            Main_Form f = Decks();
+            f.OprimirBoton1(3);
+            f.OprimirBoton2(3);
+            LayerDatos uno = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[3].lyrUser[VariablesGlobal.No_Layer_Selected];
+            LayerDatos dos = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[3].lyrUser[VariablesGlobal.No_Layer_Selected2];
+            dos.TypeEffect = Numerador.Effect_Type.Orbitando;
+            var paneles = new[] {
+                (form: (object)f, cargar: "CargarDatosOrbitando2", sufijo: "2", orbita: dos.LayerOrbita),
+                (form: FrmEfxAjedrez1_2.frmexafaj1_2, cargar: "CargarDatosOrbitando", sufijo: "", orbita: uno.LayerAjedrez.LyrAj2.LayerOrbita),
+                (form: FrmEfxAjedrez1_2_2.frmexafaj1_2_2, cargar: "CargarDatosOrbitando", sufijo: "", orbita: dos.LayerAjedrez.LyrAj2.LayerOrbita) };
+            foreach (var p in paneles)
+                foreach (var (modo, boton) in new[] { (Numerador.TypeInout.dentro, "rb3DY"), (Numerador.TypeInout.fuera, "rb3DX") })
+                {
+                    p.orbita.TipoInOut = modo;
+                    Llamar(p.form, p.cargar);
+                    Assert.True(((RadioButton)p.form.GetType().GetField(boton + p.sufijo, Privado).GetValue(p.form)).Checked, p.form + " " + modo);
+                    Assert.Equal(modo, p.orbita.TipoInOut);
+                }
+        }
+
+        // An effect editor's slider takes the value given with its new range, wherever the range
+        // it had: 200 of 0..255 after 0..10, then -50 of -100..100; a new robotics slider
+        // (1..100) takes 200 of 0..255.
+        [Fact]
+        public void EditorSliderTakesAValueOfItsNewRange()
+        {
+            Main_Form f = Decks();
+            var editores = new[] { (f, "AgregaSlider", "SliderA"), (f, "AgregaSliderB", "SliderB"),
+                ((object)FrmEfxAjedrez.frmexafaj1, "AgregaSlider", "SliderA"), (FrmEfxAjedrez_2.frmexafaj_2, "AgregaSlider", "SliderA"),
+                (FrmEfxAjedrez1_2.frmexafaj1_2, "AgregaSlider", "SliderA"), (FrmEfxAjedrez1_2_2.frmexafaj1_2_2, "AgregaSlider", "SliderA") };
+            foreach (var (editor, agrega, sliders) in editores)
+            {
+                Deslizable s() => ((Deslizable[])editor.GetType().GetField(sliders).GetValue(editor))[0];
+                Llamar(editor, agrega, 0, "Prueba", 5, 0, 10);
+                Llamar(editor, agrega, 0, "Prueba", 200, 0, 255);
+                Assert.Equal(200, s().Value);
+                Llamar(editor, agrega, 0, "Prueba", -50, -100, 100);
+                Assert.Equal(-50, s().Value);
+            }
+            Frm_EfectoRobotica robot = VariablesGlobal.frmefectorobotica;
+            robot.SliderA.Clear();
+            robot.AgregaSliderFunction(0, "Posicion", 200, 0, 255);
+            Assert.Equal(200, robot.SliderA[0].Value);
+            robot.SliderA.Clear();
+        }
     }
 }
