@@ -425,9 +425,9 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerPetalos.TypeVision = Numerador.TypeTresd.Normal;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Orbitando:
-                    // For Spiral1 the same three radio buttons choose TipoInOut instead of
-                    // TypeVision: Normal sets In, X sets Out and Y sets OutIn.
-                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.dentro;
+                    // For the orbit the same three radio buttons choose TipoInOut instead of
+                    // TypeVision: Normal sets Normal, X sets fuera and Y sets dentro.
+                    VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].LayerOrbita.TipoInOut = Numerador.TypeInout.Normal;
                     break;
                 default:
                     break;
@@ -488,7 +488,7 @@ namespace ALDEREX
                     VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerPetalos.TypeVision = Numerador.TypeTresd.Normal;
                     break;
                 case LAYERDATOS.Numerador.Effect_Type.Orbitando:
-                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.dentro;
+                    VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].LayerOrbita.TipoInOut = Numerador.TypeInout.Normal;
                     break;
                 default:
                     break;

@@ -549,8 +549,8 @@ namespace ALDEREX.Tests
             }
         }
 
-        // The orbit panels of deck 2 and of the chessboard's second sub-effect (decks 1 and 2)
-        // check the radio button of the stored in/out mode, and deck 2's keeps the mode.
+        // The orbit panels of both decks and of the chessboard's second sub-effect (decks 1 and 2)
+        // check the radio button of the stored in/out mode, and the decks' panels keep the mode.
         [Fact]
         public void OrbitPanelsCheckTheStoredInOutMode()
         {
@@ -559,13 +559,14 @@ namespace ALDEREX.Tests
             f.OprimirBoton2(3);
             LayerDatos uno = VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[3].lyrUser[VariablesGlobal.No_Layer_Selected];
             LayerDatos dos = VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[3].lyrUser[VariablesGlobal.No_Layer_Selected2];
-            dos.TypeEffect = Numerador.Effect_Type.Orbitando;
+            uno.TypeEffect = dos.TypeEffect = Numerador.Effect_Type.Orbitando;
             var paneles = new[] {
-                (form: (object)f, cargar: "CargarDatosOrbitando2", sufijo: "2", orbita: dos.LayerOrbita),
+                (form: (object)f, cargar: "CargarDatosOrbitando", sufijo: "", orbita: uno.LayerOrbita),
+                (form: f, cargar: "CargarDatosOrbitando2", sufijo: "2", orbita: dos.LayerOrbita),
                 (form: FrmEfxAjedrez1_2.frmexafaj1_2, cargar: "CargarDatosOrbitando", sufijo: "", orbita: uno.LayerAjedrez.LyrAj2.LayerOrbita),
                 (form: FrmEfxAjedrez1_2_2.frmexafaj1_2_2, cargar: "CargarDatosOrbitando", sufijo: "", orbita: dos.LayerAjedrez.LyrAj2.LayerOrbita) };
             foreach (var p in paneles)
-                foreach (var (modo, boton) in new[] { (Numerador.TypeInout.dentro, "rb3DY"), (Numerador.TypeInout.fuera, "rb3DX") })
+                foreach (var (modo, boton) in new[] { (Numerador.TypeInout.dentro, "rb3DY"), (Numerador.TypeInout.fuera, "rb3DX"), (Numerador.TypeInout.Normal, "rb3DNormal") })
                 {
                     p.orbita.TipoInOut = modo;
                     Llamar(p.form, p.cargar);
