@@ -466,11 +466,12 @@ namespace ALDEREX
 				object selectedItem = Select_Funcion.SelectedItem;
 				Btn_VerEfecto.Text = selectedItem.ToString();
 			}
-			// A scale change always forces centring on, and RefreshCentrarGiro then recomputes the
-			// positions.
+			// A scale change always forces centring on. RefreshAutoEfectosMap first brings
+			// ScaleMapX and ScaleMapY to the new scale, and RefreshCentrarGiro then recomputes the
+			// positions from them.
 			VariablesGlobal.MtcsTrabajo.pantalla1.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla1.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected].Flag_CentrarGiroAnguloMap = true;
-			RefreshCentrarGiro();
 			RefreshAutoEfectosMap();
+			RefreshCentrarGiro();
 		}
 
 		/// <summary>

@@ -614,8 +614,8 @@ namespace ALDEREX
                     Btn_VerEfectoB.Text = item.ToString();
                 }
                 VariablesGlobal.MtcsTrabajo.pantalla2.lstBtns[VariablesGlobal.MtcsTrabajo.pantalla2.No_Boton].lyrUser[VariablesGlobal.No_Layer_Selected2].Flag_CentrarGiroAnguloMap = true;
-                RefreshCentrarGiroB();
                 RefreshAutoEfectosMapB();
+                RefreshCentrarGiroB();
             }
         }
 

@@ -180,6 +180,16 @@ namespace ALDEREX.Tests
                 Assert.Equal(W / 2, lyr.Size_X);
                 Assert.True(Muestra(lado1, Color.Black, W - 2));
                 Assert.True(Muestra(lado1, verde, 1));
+
+                // The repeat amount (Frm_Efecto) at 40 halves the tile; centring uses that new scale.
+                Frm_Efecto efx = Frm_Efecto.FrmEfecto;
+                ((Deslizable)typeof(Frm_Efecto).GetField("Slider_Scale", Privado).GetValue(efx)).Value = 40;
+                Llamar(efx, "Slider_Scale_Scroll", efx, EventArgs.Empty);
+                Assert.Equal(0.5f, lyr.ScaleMapX);
+                Assert.Equal((int)((1f - lyr.ScaleMapX) * lyr.Size_X / 2f), lyr.Fader_PosMapX);
+                float posX = lyr.PosMapX;
+                Llamar(efx, "Slider_Scale_Scroll", efx, EventArgs.Empty);
+                Assert.Equal(posX, lyr.PosMapX);
             }
             finally
             {
