@@ -143,10 +143,22 @@ namespace ALDEREX.Tests
             Assert.Equal(3, VariablesGlobal.rbt_canalesSD_Save.Count);
 
             string ruta = Path.Combine(Path.GetTempPath(), "alderex_sd.rxd");
+            string ruta1 = Path.Combine(Path.GetTempPath(), "alderex_sd_1.rxd"), ruta2 = Path.Combine(Path.GetTempPath(), "alderex_sd_2.rxd");
             File.Delete(ruta);
+            File.Delete(ruta1);
+            File.Delete(ruta2);
+            ConfiguraMODE int2 = VariablesGlobal.ConfigMODE[VariablesGlobal.ObtieneIndiceConfigMODE(1)];
+            int2.Total_Pix = 2;                                        // a second interface, 6 channels on output 1
+            int2.No_PixelesOUT[0] = 6;
             MatrixLibraryTests.Dialogos(ruta, () => Llamar(f, "Btn_guardaSD_Click"));
+            int2.Total_Pix = 0;
+            int2.No_PixelesOUT[0] = 0;
 
-            byte[] b = File.ReadAllBytes(ruta);
+            // one file per interface, named by its number
+            byte[] b2 = File.ReadAllBytes(ruta2);
+            Assert.Equal(512 + 3 * 512, b2.Length);
+            Assert.Equal(new byte[] { 6, 0 }, new[] { b2[20], b2[21] });
+            byte[] b = File.ReadAllBytes(ruta1);
             Assert.Equal(512 + 3 * 512, b.Length);                     // header, then one block per frame and used output
             Assert.Equal("SDFLD Ver 7.10 ", System.Text.Encoding.ASCII.GetString(b, 0, 15));
             Assert.Equal(new byte[] { 1, 0, 0, 12, 0 }, new[] { b[17], b[18], b[19], b[20], b[21] });
