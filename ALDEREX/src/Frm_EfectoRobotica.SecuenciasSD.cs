@@ -418,14 +418,15 @@ namespace ALDEREX
                                 {
                                     string filenameinter = saveFileDialog1.FileName;
 
-                                    // Each interface gets its own file: its number as shown (from
-                                    // 1) goes before the dot, so "show.rxd" gives "show_1.rxd",
-                                    // "show_2.rxd". Only the text before the first dot and the
-                                    // piece after it are kept. A name like "a.b.rxd" becomes
-                                    // "a_1.b". A path with no dot makes parts[1] throw.
+                                    // With more than one interface each gets its own file: its
+                                    // number as shown (from 1) goes before the dot, so "show.rxd"
+                                    // gives "show_1.rxd", "show_2.rxd". Only the text before the
+                                    // first dot and the piece after it are kept. A name like
+                                    // "a.b.rxd" becomes "a.b". A path with no dot makes parts[1]
+                                    // throw.
                                     string[] parts = filenameinter.Split('.');
 
-                                    string filenamedefinitive = parts[0] + "_" + (contInterfase + 1) + "." + parts[1];
+                                    string filenamedefinitive = parts[0] + (NoInterfase > 1 ? "_" + (contInterfase + 1) : "") + "." + parts[1];
 
                                     // FileMode.Create truncates an existing file with this name.
                                     FileStream SaveRCX = new FileStream(filenamedefinitive, FileMode.Create, FileAccess.ReadWrite);
