@@ -422,6 +422,9 @@ namespace ALDEREX
             VariablesGlobal.MtcsTrabajo.pantalla2.start();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.AjusteZoom();
             VariablesGlobal.MtcsTrabajo.PantallaMaster.CentroDisplay();
+            // Removed first: this runs again on every reset (Init_Valores), and the handler must
+            // stay subscribed once.
+            MeTimer.NewFrame -= new EVVAVEL.EventoTimerPropio.NewTimerEventHandler(Pantallamaster_NewFrame);
             MeTimer.NewFrame += new EVVAVEL.EventoTimerPropio.NewTimerEventHandler(Pantallamaster_NewFrame);
             // The displays are shown only after being zoomed, centred and, for the two decks,
             // started.

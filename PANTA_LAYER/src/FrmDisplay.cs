@@ -67,6 +67,7 @@ namespace PANTA_LAYER
         //Area dibujable, metodos e hilos
         public void start()
         {
+            MeTimer.NewFrame -= new EventoTimerPropioPanta.NewTimerEventHandler(MeTimer_NewFrame); // once, however often start runs
             MeTimer.NewFrame += new EventoTimerPropioPanta.NewTimerEventHandler(MeTimer_NewFrame);
             MeTimer.Start();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using EVVAVEL;
 using LAYERDATOS;
@@ -192,6 +193,35 @@ namespace ALDEREX.Tests
             finally
             {
                 Fin(deck);
+            }
+        }
+
+        // Each reset (Init_Valores) runs RedimensionarPantalla again: the master's frame handler
+        // and each deck's stay subscribed once, so a tick draws each display once.
+        [Fact]
+        public void ResizedAgainEachFrameHandlerIsSubscribedOnce()
+        {
+            const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+            MatricesTrabajo trabajo = VariablesGlobal.MtcsTrabajo;
+            System.Windows.Forms.Button[] mem = VariablesGlobal.Btn_Mem, mem2 = VariablesGlobal.Btn_Mem2;
+            VariablesGlobal.MtcsTrabajo = new MatricesTrabajo();   // fresh displays, ended with f below
+            var f = new Main_Form { porcentajeX = 1, porcentajeY = 1 };   // the 1536 x 854 layout
+            try
+            {
+                f.RedimensionarPantalla();
+                f.RedimensionarPantalla();
+                var master = (Delegate)typeof(EVVAVEL.EventoTimerPropio).GetField("NewFrame", Privado).GetValue(f.MeTimer);
+                Assert.Single(master.GetInvocationList());
+                object reloj = typeof(FrmDisplay).GetField("MeTimer", Privado).GetValue(VariablesGlobal.MtcsTrabajo.pantalla1);
+                var deck = (Delegate)typeof(EventoTimerPropioPanta).GetField("newFrameHandler", Privado).GetValue(reloj);
+                Assert.Single(deck.GetInvocationList());
+            }
+            finally
+            {
+                f.Dispose();
+                VariablesGlobal.MtcsTrabajo = trabajo;
+                VariablesGlobal.Btn_Mem = mem;
+                VariablesGlobal.Btn_Mem2 = mem2;
             }
         }
     }
