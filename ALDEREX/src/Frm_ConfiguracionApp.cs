@@ -264,6 +264,7 @@ namespace ALDEREX
             }
             //============ Cliente recibe igual mismo IP del broadcast ===========
             VariablesGlobal.clientXRCAPP = new UdpClient();
+            Flag_Conectar = false; // the new client is not connected yet
            // ========================== Recibe de todos ===============
             start = new ThreadStart(MulticastListener);
             // The listener thread is not a background thread when it starts. Closing the form does
@@ -936,6 +937,7 @@ namespace ALDEREX
             hilo2.Start();
             Frm_IPAddress.frm_IPAddress.ShowDialog();
             VariablesGlobal.clientXRCAPP = new UdpClient();
+            Flag_Conectar = false; // the new client is not connected yet
             // The listener is started again only 4 seconds after the dialog closes. The new
             // address must already be assigned to the adapter, or the bind fails.
             Thread.Sleep(4000);
