@@ -359,120 +359,125 @@ namespace ALDEREX
                         }
                     }
                 }
-                int indexPixel = global::ALDEREX.VariablesGlobal.ConfigMODE[num5].Total_Pix;
-                // The block origin is the first copied pixel. This reads index 0, so the selection
-                // must have contained at least one pixel.
-                int menorX = global::ALDEREX.VariablesGlobal.CopiarMatriz[0].X;
-                int menorY = global::ALDEREX.VariablesGlobal.CopiarMatriz[0].Y;
-                int num9 = Math.Abs(this.PosicionMouse[0].X - this.PosicionMouse[1].X) + 1;
-                int num10 = Math.Abs(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y) + 1;
-                // The dialog defaults are how many whole copies fit across the grid. For example,
-                // 32 columns with a block 5 wide gives 32 / 5 = 6.
-                CuantosW = global::ALDEREX.VariablesGlobal.No_Pixeles_X / num9;
-                CuantosH = global::ALDEREX.VariablesGlobal.No_Pixeles_Y / num10;
-                Frm_MultiplicarMatriz.frmMul.Sel_SizeX.Value = (decimal)CuantosW;
-                Frm_MultiplicarMatriz.frmMul.Sel_SizeY.Value = (decimal)CuantosH;
-                Frm_MultiplicarMatriz.frmMul.ShowDialog();
-                // The copies are laid out only if the dialog was accepted. Flag_Mul stays set
-                // after a cancel, so the next release opens the dialog again.
-                if (this.Flag_MulAceptar && !this.Flag_SaveLibrary)
+                // With an empty selection the copy buffer is empty, so the dialog is not shown and
+                // nothing is laid out. Flag_Mul stays set, so the next release selects again.
+                if (global::ALDEREX.VariablesGlobal.CopiarMatriz.Count > 0)
                 {
-                    // TipoConexionMUL picks the wiring: 0 simple rows, 1 snake rows, 2 simple
-                    // columns, 3 snake columns. Sel_EsquinaMUL picks the start corner: 0 top-left,
-                    // 1 top-right, 2 bottom-left, 3 bottom-right, going by the method names.
-                    switch (TipoConexionMUL)
+                    int indexPixel = global::ALDEREX.VariablesGlobal.ConfigMODE[num5].Total_Pix;
+                    // The block origin is the first copied pixel. Index 0 exists, as the buffer is not
+                    // empty here.
+                    int menorX = global::ALDEREX.VariablesGlobal.CopiarMatriz[0].X;
+                    int menorY = global::ALDEREX.VariablesGlobal.CopiarMatriz[0].Y;
+                    int num9 = Math.Abs(this.PosicionMouse[0].X - this.PosicionMouse[1].X) + 1;
+                    int num10 = Math.Abs(this.PosicionMouse[0].Y - this.PosicionMouse[1].Y) + 1;
+                    // The dialog defaults are how many whole copies fit across the grid. For example,
+                    // 32 columns with a block 5 wide gives 32 / 5 = 6.
+                    CuantosW = global::ALDEREX.VariablesGlobal.No_Pixeles_X / num9;
+                    CuantosH = global::ALDEREX.VariablesGlobal.No_Pixeles_Y / num10;
+                    Frm_MultiplicarMatriz.frmMul.Sel_SizeX.Value = (decimal)CuantosW;
+                    Frm_MultiplicarMatriz.frmMul.Sel_SizeY.Value = (decimal)CuantosH;
+                    Frm_MultiplicarMatriz.frmMul.ShowDialog();
+                    // The copies are laid out only if the dialog was accepted. Flag_Mul stays set
+                    // after a cancel, so the next release opens the dialog again.
+                    if (this.Flag_MulAceptar && !this.Flag_SaveLibrary)
                     {
-                        case 0:
-                            switch (Sel_EsquinaMUL)
-                            {
-                                case 0:
-                                    this.ConexionMUL_LineSimple(num9, num10, indexPixel);
-                                    break;
+                        // TipoConexionMUL picks the wiring: 0 simple rows, 1 snake rows, 2 simple
+                        // columns, 3 snake columns. Sel_EsquinaMUL picks the start corner: 0 top-left,
+                        // 1 top-right, 2 bottom-left, 3 bottom-right, going by the method names.
+                        switch (TipoConexionMUL)
+                        {
+                            case 0:
+                                switch (Sel_EsquinaMUL)
+                                {
+                                    case 0:
+                                        this.ConexionMUL_LineSimple(num9, num10, indexPixel);
+                                        break;
 
-                                case 1:
-                                    this.ConexionMUL_LineSimpleDerUp(num9, num10, indexPixel);
-                                    break;
+                                    case 1:
+                                        this.ConexionMUL_LineSimpleDerUp(num9, num10, indexPixel);
+                                        break;
 
-                                case 2:
-                                    this.ConexionMUL_LineSimpleIzqDwn(num9, num10, indexPixel);
-                                    break;
+                                    case 2:
+                                        this.ConexionMUL_LineSimpleIzqDwn(num9, num10, indexPixel);
+                                        break;
 
-                                case 3:
-                                    this.ConexionMUL_LineSimpleDerDwn(num9, num10, indexPixel);
-                                    break;
-                            }
-                            break;
+                                    case 3:
+                                        this.ConexionMUL_LineSimpleDerDwn(num9, num10, indexPixel);
+                                        break;
+                                }
+                                break;
 
-                        case 1:
-                            switch (Sel_EsquinaMUL)
-                            {
-                                case 0:
-                                    this.ConexionMUL_LineSnake(num9, num10, indexPixel);
-                                    break;
+                            case 1:
+                                switch (Sel_EsquinaMUL)
+                                {
+                                    case 0:
+                                        this.ConexionMUL_LineSnake(num9, num10, indexPixel);
+                                        break;
 
-                                case 1:
-                                    this.ConexionMUL_LineSnakeDerUp(num9, num10, indexPixel);
-                                    break;
+                                    case 1:
+                                        this.ConexionMUL_LineSnakeDerUp(num9, num10, indexPixel);
+                                        break;
 
-                                case 2:
-                                    this.ConexionMUL_LineSnakeIzqDwn(num9, num10, indexPixel);
-                                    break;
+                                    case 2:
+                                        this.ConexionMUL_LineSnakeIzqDwn(num9, num10, indexPixel);
+                                        break;
 
-                                case 3:
-                                    this.ConexionMUL_LineSnakeDerDwn(num9, num10, indexPixel);
-                                    break;
-                            }
-                            break;
+                                    case 3:
+                                        this.ConexionMUL_LineSnakeDerDwn(num9, num10, indexPixel);
+                                        break;
+                                }
+                                break;
 
-                        case 2:
-                            switch (Sel_EsquinaMUL)
-                            {
-                                case 0:
-                                    this.ConexionMUL_ColSimple(num9, num10, indexPixel);
-                                    break;
+                            case 2:
+                                switch (Sel_EsquinaMUL)
+                                {
+                                    case 0:
+                                        this.ConexionMUL_ColSimple(num9, num10, indexPixel);
+                                        break;
 
-                                case 1:
-                                    this.ConexionMUL_ColSimpleDerUp(num9, num10, indexPixel);
-                                    break;
+                                    case 1:
+                                        this.ConexionMUL_ColSimpleDerUp(num9, num10, indexPixel);
+                                        break;
 
-                                case 2:
-                                    this.ConexionMUL_ColSimpleIzqDwn(num9, num10, indexPixel);
-                                    break;
+                                    case 2:
+                                        this.ConexionMUL_ColSimpleIzqDwn(num9, num10, indexPixel);
+                                        break;
 
-                                case 3:
-                                    this.ConexionMUL_ColSimpleDerDwn(num9, num10, indexPixel);
-                                    break;
-                            }
-                            break;
+                                    case 3:
+                                        this.ConexionMUL_ColSimpleDerDwn(num9, num10, indexPixel);
+                                        break;
+                                }
+                                break;
 
-                        case 3:
-                            switch (Sel_EsquinaMUL)
-                            {
-                                case 0:
-                                    this.ConexionMUL_ColSnake(num9, num10, indexPixel);
-                                    break;
+                            case 3:
+                                switch (Sel_EsquinaMUL)
+                                {
+                                    case 0:
+                                        this.ConexionMUL_ColSnake(num9, num10, indexPixel);
+                                        break;
 
-                                case 1:
-                                    this.ConexionMUL_ColSnakeDerUp(num9, num10, indexPixel);
-                                    break;
+                                    case 1:
+                                        this.ConexionMUL_ColSnakeDerUp(num9, num10, indexPixel);
+                                        break;
 
-                                case 2:
-                                    this.ConexionMUL_ColSnakeIzqDwn(num9, num10, indexPixel);
-                                    break;
+                                    case 2:
+                                        this.ConexionMUL_ColSnakeIzqDwn(num9, num10, indexPixel);
+                                        break;
 
-                                case 3:
-                                    this.ConexionMUL_ColSnakeDerDwn(num9, num10, indexPixel);
-                                    break;
-                            }
-                            break;
+                                    case 3:
+                                        this.ConexionMUL_ColSnakeDerDwn(num9, num10, indexPixel);
+                                        break;
+                                }
+                                break;
+                        }
+                        global::ALDEREX.VariablesGlobal.OrdenaMatriz();
+                        this.ShowValoresText();
+                        this.AplicarCfg_Matriz();
+                        Main_Form.frmMain.LimitarPixeles_ArchivoLoad();
+                        this.FunctionUndo();
+                        this.Flag_MulAceptar = false;
+                        this.Flag_Mul = false;
                     }
-                    global::ALDEREX.VariablesGlobal.OrdenaMatriz();
-                    this.ShowValoresText();
-                    this.AplicarCfg_Matriz();
-                    Main_Form.frmMain.LimitarPixeles_ArchivoLoad();
-                    this.FunctionUndo();
-                    this.Flag_MulAceptar = false;
-                    this.Flag_Mul = false;
                 }
             }
             else if ((this.Flag_EditPixel && !this.Flag_InitPixel) && !this.Flag_SaveLibrary)

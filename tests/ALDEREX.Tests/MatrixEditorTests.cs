@@ -80,6 +80,14 @@ namespace ALDEREX.Tests
 
                 Assert.Equal(4, VariablesGlobal.MatrizPixeles.Count);
                 Assert.Equal(1024, VariablesGlobal.ConfigMODE[0].No_PixelesOUT[0]);
+
+                // Multiply over empty rows 2-3 copies nothing, so it lays out nothing and stays armed.
+                MatrixLibraryTests.Clic(editor, "toolMultiplica");
+                editor.mousedown(null, izquierdo, new Point(0, 2));
+                editor.Mouseup(izquierdo, new Point(0, 2), new Point(3, 3));
+                Assert.Equal(4, VariablesGlobal.MatrizPixeles.Count);
+                Assert.True(editor.Flag_Mul);
+                editor.Flag_Mul = false;
             }
         }
 
