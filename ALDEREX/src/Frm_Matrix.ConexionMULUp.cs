@@ -54,7 +54,7 @@ namespace ALDEREX
                     this.No_InterfasePosicion = VariablesGlobal.MatrizPixeles[Busca_Interface].No_Interfase;
                     int selmode = VariablesGlobal.MatrizPixeles[Busca_Interface].Select_Mode;
                     /// Luces moviles invertida
-                    if ((int)VariablesGlobal.ConfigMODE[VariablesGlobal.No_Interface].TipoChip > 25)
+                    if ((int)VariablesGlobal.ConfigMODE[VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface)].TipoChip > 25)
                     {
                         // Modes for chips above 25 are numbered from 31, so they are shifted by 24
                         // onto the same table as plain chips. For example, Select_Mode 31 becomes

@@ -585,9 +585,9 @@ namespace ALDEREX
         }
         private void refrescaSelFrecChip() 
         {
-            // ConfigMODE is indexed here directly by No_Interface, not through
-            // ObtieneIndiceConfigMODE. Any value other than 800 kHz selects 400 kHz.
-            if (VariablesGlobal.ConfigMODE[VariablesGlobal.No_Interface].SelFrecChip == LAYERDATOS.Numerador.FrecuenciaChip.F800KHZ)
+            // The ConfigMODE entry is looked up by interface number, as elsewhere in the form.
+            // Any value other than 800 kHz selects 400 kHz.
+            if (VariablesGlobal.ConfigMODE[VariablesGlobal.ObtieneIndiceConfigMODE(VariablesGlobal.No_Interface)].SelFrecChip == LAYERDATOS.Numerador.FrecuenciaChip.F800KHZ)
             {
                 this.Rdo400khz.Checked = false;
                 this.Rdo800khz.Checked = true;            

@@ -97,8 +97,11 @@ namespace ALDEREX.Tests
         [Fact]
         public void QuickTestStepsTheLitPixelBetweenTheBoundsAndStops()
         {
+            VariablesGlobal.ConfigMODE.Clear();
+            VariablesGlobal.AgregaConfigMODE(1);                  // interface 1's entry first, so entry 0 is not interface 0
             for (int i = 0; i < VariablesGlobal.TOTAL_INTERFACE; i++)
                 VariablesGlobal.AgregaConfigMODE(i);
+            VariablesGlobal.ConfigMODE[VariablesGlobal.ObtieneIndiceConfigMODE(1)].SelFrecChip = Numerador.FrecuenciaChip.F400KHZ;
             VariablesGlobal.No_Interface = 0;
             Frm_Matrix editor = Frm_Matrix.frm_matrix;
             var campos = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -126,6 +129,7 @@ namespace ALDEREX.Tests
                     paso.Stop();
                     try
                     {
+                        Assert.True(((RadioButton)campo("Rdo800khz")).Checked);   // interface 0's 800 kHz, not interface 1's
                         editor.Sel_InitTest.Value = 2;
                         editor.Sel_EndTest.Value = 4;
                         editor.SelTimeTest.Value = 6;
