@@ -293,7 +293,7 @@ namespace ALDEREX
                 {
                     foreach (varRobotic item in items)
                     {
-                        var dataArr = item.Serialize();
+                        var dataArr = item.SerializeRobot();
                         bw.Write(dataArr.Length);
                         bw.Write(dataArr);
                     }

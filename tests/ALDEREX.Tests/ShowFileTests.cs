@@ -239,6 +239,12 @@ namespace ALDEREX.Tests
             r = VariablesGlobal.LeerArchivo(archivo);
             Assert.True(r.FlagEsLED);
             Assert.Equal("Par", r.Modelo);
+
+            // A list of fixture records written by the list serializer reads back record for record.
+            var fijo = new varRobotic("v", 1, 2, 10, 4, 5, 1, 3, 6, 3, 12, 8, 0, "Marca X", "Cabeza 7", new System.Collections.ArrayList { "Pan", "Tilt" }, 2);
+            List<varRobotic> leidos = varRoboticSerializer.DeserializeRobotic(new List<varRobotic> { fijo, fijo }.Serialize());
+            Assert.Equal(2, leidos.Count);
+            Assert.Equal(fijo.SerializeRobot(), leidos[1].SerializeRobot());
         }
 
         // Guardar in the fixture editor, opened modally as the matrix editor opens it, writes each
