@@ -788,14 +788,11 @@ namespace ALDEREX
 
 
         /// <summary>
-        /// Both arguments are overwritten with 0, so this always opens device 0 and sets the volume
-        /// to 0. It returns false on any failure and closes the handle on each exit path after the
-        /// open.
+        /// Opens mixer mxid and sets the volume to percentage (0-100). It returns false on any
+        /// failure and closes the handle on each exit path after the open.
         /// </summary>
         public static bool setMicVolumeNew(int mxid, int percentage)
 		{
-            mxid=0;
-            percentage=0;
                     bool mixerFound;
 				 int hwmixer,newVol;
                 

@@ -121,6 +121,9 @@ namespace ALDEREX.Tests
             Assert.True(lyr.Flag_AudioActive);
             // The mixer stand-in keeps the mic volume the master set: 655 per cent (0-65535).
             Assert.Equal(655 * 50, AudioMixerHelper.GetVolume(AudioMixerHelper.MIXERCONTROL_CONTROLTYPE_VOLUME, AudioMixerHelper.MIXERLINE_COMPONENTTYPE_SRC_MICROPHONE));
+            // The other setter takes the device and percentage it is given (line type 7).
+            Assert.True(AudioMixerHelper.setMicVolumeNew(0, 40));
+            Assert.Equal(655 * 40, AudioMixerHelper.GetVolume(AudioMixerHelper.MIXERCONTROL_CONTROLTYPE_VOLUME, 7));
         }
     }
 }
