@@ -436,9 +436,7 @@ namespace ALDEREX
 			switch (VariablesGlobal.LayerRbtica[l].TypeEfect[VariablesGlobal.LayerRbtica[l].No_LayerEfect])
 			{
 				case LAYERDATOS.Numerador.FuncionMoverRobotica.Manual:
-					// A manual effect is handed to EliminaLayerEfectoSeno, the same call as a sine
-					// effect.
-					EliminaLayerEfectoSeno(VariablesGlobal.LayerRbtica, l, VariablesGlobal.LayerRbtica[l].No_LayerEfect);
+					EliminaLayerEfectoManual(VariablesGlobal.LayerRbtica, l, VariablesGlobal.LayerRbtica[l].No_LayerEfect);
 					break;
 				case LAYERDATOS.Numerador.FuncionMoverRobotica.Seno:
 					EliminaLayerEfectoSeno(VariablesGlobal.LayerRbtica, l, VariablesGlobal.LayerRbtica[l].No_LayerEfect);

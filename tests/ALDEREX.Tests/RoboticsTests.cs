@@ -75,6 +75,16 @@ namespace ALDEREX.Tests
             }
             // dimmer and colour channels are not driven by the circle
             Assert.Equal(-1, VariablesGlobal.ObtieneIndiceCanalesDMX(0, 2, 0));
+
+            // a manual effect added after the circle and selected, as the delete-layer button
+            // (Btn_Eliminar_Click) first hands it to RemueveLayerEfecto: its manual record goes,
+            // the circle's stays
+            layer.TypeEfect.Add(Numerador.FuncionMoverRobotica.Manual);
+            VariablesGlobal.AgregaLayerEfectoManual(VariablesGlobal.LayerRbtica, l, 1);
+            layer.No_LayerEfect = 1;
+            VariablesGlobal.RemueveLayerEfecto();
+            Assert.Empty(layer.EfxManualRobot);
+            Assert.Single(layer.EfxCircRbt);
         }
 
         static void Llamar(object o, string metodo)
