@@ -43,7 +43,7 @@ namespace ALDEREX
                 int OffSetX = VariablesGlobal.LayerRbtica[indice].EfxCircRbt[IndexCirculo].OffsetX_Circ;
                 int Step = VariablesGlobal.LayerRbtica[indice].EfxCircRbt[IndexCirculo].StepGrados;
                 List<int> angulo = new List<int>();               
-                int Signo = 1;
+                int Signo = VariablesGlobal.LayerRbtica[indice].EfxCircRbt[IndexCirculo].SentidoCirculo;
                 string modeloEje = VariablesGlobal.Btn_ModeloRobot[No_BtnModeloRobot].Text;
                 int CuantasRbt = CuantasRoboticasSonVerdad(indice);// por si hay Robotica con mismo modelo pero son diferentes robos
                 List<int> ValDesfase=new List<int>();
@@ -92,8 +92,8 @@ namespace ALDEREX
                       }
                     else
                     {
-                        // The reverse branch runs only when Signo is negative. Signo is set to 1
-                        // here and never changed in this method, so the angle always grows.
+                        // A layer with SentidoCirculo -1 turns in reverse and wraps from below 0
+                        // to 360.
                         if (angulo[i] < 0)
                         {  angulo[i] = 360;  }
                      }

@@ -324,9 +324,8 @@ namespace ALDEREX
                 int YOFFSET = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].EfxCircRbt[indice_layer].OffsetY_Circ;
                 int XOFFSET = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].EfxCircRbt[indice_layer].OffsetX_Circ;
                 int STEP_GRADOS_CIRCULO = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].EfxCircRbt[indice_layer].StepGrados;
-                // Direction is always clockwise here; the counter-clockwise branches below only
-                // run with a negative value.
-                int HORARIO = 1;
+                // SentidoCirculo 1 turns forward, -1 in reverse.
+                int HORARIO = LayerRbticaSecuencia[indice_Secuencia].LayerRobot[indice].EfxCircRbt[indice_layer].SentidoCirculo;
 
                 int QueRoboticasSonVerdad = CuantasRoboticasSonVerdad(indice);
                 List<int> Gra_Circ = new List<int>();
@@ -377,7 +376,7 @@ namespace ALDEREX
                         {
                             if (Gra_Circ[rbtc] < 0)
                             {
-                                Gra_Circ[rbtc] = 360;
+                                Gra_Circ[rbtc] += 360;
                             }
                         }
 

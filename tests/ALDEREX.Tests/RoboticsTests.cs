@@ -76,6 +76,21 @@ namespace ALDEREX.Tests
             // dimmer and colour channels are not driven by the circle
             Assert.Equal(-1, VariablesGlobal.ObtieneIndiceCanalesDMX(0, 2, 0));
 
+            // a layer turning in reverse (SentidoCirculo -1) steps down and wraps below 0 to 360,
+            // in the sequence and in the effect window
+            var cs = VariablesGlobal.LayerRbticaSecuencia[s].LayerRobot[l].EfxCircRbt[kc];
+            cs.SentidoCirculo = -1;
+            cs.GradosCirculo = 0;
+            VariablesGlobal.CirculoRobot(0, s, l, kc);
+            Assert.Equal(270, cs.GradosCirculo);
+            layer.EfxCircRbt[k].SentidoCirculo = -1;
+            VariablesGlobal.Robotica[0].CodeCanalDMX = new List<Numerador.FuncionesRoboticas>(new Numerador.FuncionesRoboticas[6]);
+            VariablesGlobal.frmefectorobotica.ShowFaders(0, 0, 0, 0);        // the six faders of the window
+            VariablesGlobal.frmefectorobotica.CirculoRobot(0, l);
+            Assert.Equal(360, layer.EfxCircRbt[k].GradosCirculo);
+            VariablesGlobal.frmefectorobotica.CirculoRobot(0, l);
+            Assert.Equal(270, layer.EfxCircRbt[k].GradosCirculo);
+
             // a manual effect added after the circle and selected, as the delete-layer button
             // (Btn_Eliminar_Click) first hands it to RemueveLayerEfecto: its manual record goes,
             // the circle's stays
