@@ -74,7 +74,7 @@ namespace ALDEREX
         /// Escucha en el IP del adaptador elegido, puerto 9001, mientras terminado() sea falso:
         /// cada trama queda en recibir y refrescar la atiende en un hilo nuevo. abierto recibe el
         /// socket, que la ventana cierra para reiniciar la escucha; entonces el hilo termina sin
-        /// mensaje.
+        /// mensaje. Otro error del socket (p. ej. el puerto ocupado al enlazar) se muestra.
         /// </summary>
         public static void Escuchar(IPAddress ip, byte[] recibir, Action<Socket> abierto, Func<bool> terminado, ThreadStart refrescar)
         {
@@ -95,7 +95,9 @@ namespace ALDEREX
             }
             catch (Exception error)
             {
-                if (terminado())
+                // el cierre a proposito (Interrupted; TimedOut en Mono, u ObjectDisposed) termina
+                // sin mensaje; cualquier otro error del socket, como el puerto 9001 ya ocupado, se muestra
+                if (error is SocketException errorred && errorred.SocketErrorCode != SocketError.Interrupted && errorred.SocketErrorCode != SocketError.TimedOut)
                 {
                     MessageBox.Show(error.ToString(), "Error recibiendo datos");
                 }

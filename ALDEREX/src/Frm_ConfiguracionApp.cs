@@ -316,9 +316,10 @@ namespace ALDEREX
             }
             catch (Exception error)
             {
-                // Receive errors are shown only when done is set. The error caused by closing the
-                // socket to restart the listener therefore ends the thread silently.
-                if (done)
+                // Closing the socket on purpose (restart, Escape, Salir) ends ReceiveFrom with
+                // Interrupted (TimedOut under Mono) or ObjectDisposed, and ends the thread
+                // silently. Any other socket error, such as port 9001 already held at Bind, is shown.
+                if (error is SocketException errorred && errorred.SocketErrorCode != SocketError.Interrupted && errorred.SocketErrorCode != SocketError.TimedOut)
                 {
                     MessageBox.Show(error.ToString(), "Error recibiendo datos");                    
                 }
@@ -815,6 +816,8 @@ namespace ALDEREX
         /// </summary>
         private void BtnSalir_Click(object sender, EventArgs e)
         {
+            if (socket != null)
+                socket.Close(); // ends ReceiveFrom: the listener thread ends and port 9001 is free
             Close();
 
         }

@@ -72,6 +72,51 @@ namespace ALDEREX.Tests
             Assert.Equal(new byte[] { 255, 0, 0, 0 }, datos.SubArtNetInt);
             Assert.Equal(2, datos.CantidadUniversosDMX);
             Assert.Equal(16, datos.CantidadUniversosSPI);
+
+            // The app form listens on its Wi-Fi adapter's IP (here 127.0.0.1), port 9001. A port
+            // held by another program is reported; Salir closes the listener, so its thread ends.
+            using (var otro = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                otro.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                otro.Bind(new IPEndPoint(IPAddress.Loopback, 9001));
+                Assert.Contains("Error recibiendo datos", Avisos(() => Abrir(new Frm_ConfiguracionApp())));
+                // the same in Frm_Configuracion (and Frm_ConfiguracionMaster), on its adapter's IP
+                Assert.Contains("Error recibiendo datos", Avisos(() =>
+                {
+                    var cfg = new Frm_Configuracion();
+                    cfg.adaptador_red.MeIP = IPAddress.Loopback;
+                    Llamar(cfg, "InicializaRed");
+                }));
+            }
+            var app = new Frm_ConfiguracionApp();
+            Assert.Empty(Avisos(() => Abrir(app)));
+            var escucha = (System.Threading.Thread)typeof(Frm_ConfiguracionApp).GetField("listener", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app);
+            Assert.True(escucha.IsAlive);
+            app.GetType().GetMethod("BtnSalir_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, new object[] { app, System.EventArgs.Empty });
+            Assert.True(escucha.Join(2000));
+        }
+
+        // Opens the app form on 127.0.0.1
+        static void Abrir(Frm_ConfiguracionApp app)
+        {
+            app.adaptador_redwifi.MeIP = IPAddress.Loopback;
+            app.adaptador_redwifi.MeSub = IPAddress.Parse("255.0.0.0");
+            app.GetType().GetMethod("Frm_Configuracion_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, new object[] { app, System.EventArgs.Empty });
+        }
+
+        // Captions of the message boxes shown within a second of abrir (closing them).
+        static System.Collections.Generic.List<string> Avisos(System.Action abrir)
+        {
+            var avisos = new System.Collections.Generic.List<string>();
+            abrir();
+            for (int i = 0; i < 100; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm") { avisos.Add(f.Text); f.Close(); }
+                System.Threading.Thread.Sleep(10);
+            }
+            return avisos;
         }
 
         [Fact]
