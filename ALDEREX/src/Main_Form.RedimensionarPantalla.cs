@@ -318,12 +318,12 @@ namespace ALDEREX
             //***********************************
             //* Botones Principales Panel_Master
             Int32 lo_w = Panel_Master.Width / 3 - 25;
-            Btn_Cue.Size = new Size((int)Convert.ToInt16(lo_w * porcentajeX), (int)Convert.ToInt16(30f * porcentajeY));
+            Btn_Cue.Size = new Size(lo_w, (int)Convert.ToInt16(30f * porcentajeY));
             Btn_Cue.Location = new Point((int)Convert.ToInt16(2 * porcentajeX), (int)Convert.ToInt16(5* porcentajeY));
-            Btn_Play.Size = new Size((int)Convert.ToInt16(lo_w * porcentajeX), (int)Convert.ToInt16(30f * porcentajeY));
-            Btn_Play.Location = new Point((int)Convert.ToInt16(((Panel_Master.Width-Btn_Play.Size.Width-8)) * porcentajeX), (int)Convert.ToInt16(5 * porcentajeY));
-            Btn_Apagar.Size = new Size((int)Convert.ToInt16(lo_w * porcentajeX), (int)Convert.ToInt16(25f * porcentajeY));
-            Btn_Apagar.Location = new Point((int)Convert.ToInt16(((Panel_Master.Width / 2)-(Btn_Apagar.Size.Width/2)) * porcentajeX), (int)Convert.ToInt16(5 * porcentajeY));
+            Btn_Play.Size = new Size(lo_w, (int)Convert.ToInt16(30f * porcentajeY));
+            Btn_Play.Location = new Point((int)Convert.ToInt16(((Panel_Master.Width-Btn_Play.Size.Width-8))), (int)Convert.ToInt16(5 * porcentajeY));
+            Btn_Apagar.Size = new Size(lo_w, (int)Convert.ToInt16(25f * porcentajeY));
+            Btn_Apagar.Location = new Point((int)Convert.ToInt16(((Panel_Master.Width / 2)-(Btn_Apagar.Size.Width/2))), (int)Convert.ToInt16(5 * porcentajeY));
 
             Btn_Strobe.Size = new Size((int)Convert.ToInt16(80f * porcentajeX), (int)Convert.ToInt16(18f * porcentajeY));
             // Strobe is centred in the master panel just below the Cue row. The grid button sits

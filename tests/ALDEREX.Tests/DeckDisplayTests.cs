@@ -237,6 +237,12 @@ namespace ALDEREX.Tests
                 object reloj = typeof(FrmDisplay).GetField("MeTimer", Privado).GetValue(VariablesGlobal.MtcsTrabajo.pantalla1);
                 var deck = (Delegate)typeof(EventoTimerPropioPanta).GetField("newFrameHandler", Privado).GetValue(reloj);
                 Assert.Single(deck.GetInvocationList());
+                // At scale 1.5 the master panel's buttons stay inside it: Play at its right edge,
+                // Apagar centred.
+                f.porcentajeX = 1.5f;
+                f.RedimensionarPantalla();
+                Assert.Equal(f.Panel_Master.Width - 8, f.Btn_Play.Right);
+                Assert.Equal(f.Panel_Master.Width / 2, f.Btn_Apagar.Left + f.Btn_Apagar.Width / 2);
             }
             finally
             {
