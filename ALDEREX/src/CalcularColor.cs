@@ -246,13 +246,13 @@ namespace ALDEREX
                     }
                     resultado = Color.FromArgb(r, g, b);
                     break;
-                // A black color1 stays black in this mode.
+                // A black color1 passes color2 through, as in Nand and Nor.
                 case Numerador.MixEfectType.Nxor:
                     if (color1.R == 0 && color1.G == 0 && color1.B == 0)
                     {
-                        r = color1.R;
-                        g = color1.G;
-                        b = color1.B;
+                        r = color2.R;
+                        g = color2.G;
+                        b = color2.B;
                         resultado = Color.FromArgb(r, g, b);
                     }
                     else

@@ -212,9 +212,9 @@ namespace PANTA_LAYER
                 case MixEfectType.Nxor:
                     if ((color1.R == 0 && color1.G == 0 && color1.B == 0))
                     {
-                        R = color1.R;
-                        G = color1.G;
-                        B = color1.B;
+                        R = color2.R;
+                        G = color2.G;
+                        B = color2.B;
                         color = Color.FromArgb(R, G, B);
                     }
                     else

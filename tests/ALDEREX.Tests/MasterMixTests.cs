@@ -25,6 +25,9 @@ namespace ALDEREX.Tests
             var half = Solid(Color.FromArgb(200, 0, 0)).MezclarImagen(Solid(Color.FromArgb(0, 0, 100)), 127.5).GetPixel(1, 1);
             Assert.Equal(100, half.R);
             Assert.Equal(50, half.B);
+            // Nxor with a black color1 passes color2 through, like Nand and Nor.
+            Assert.Equal(Color.FromArgb(0, 0, 100).ToArgb(), PANTA_LAYER.FuncionLogica.Calculate(Color.Black, Color.FromArgb(0, 0, 100), PANTA_LAYER.Numerador.MixEfectType.Nxor).ToArgb());
+            Assert.Equal(Color.FromArgb(0, 0, 100).ToArgb(), CalcularColor.Calculate(Color.Black, Color.FromArgb(0, 0, 100), LAYERDATOS.Numerador.MixEfectType.Nxor).ToArgb());
         }
     }
 }
