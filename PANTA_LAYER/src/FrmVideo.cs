@@ -47,8 +47,7 @@ namespace PANTA_LAYER
             }
         }
         /// <summary>
-        /// Frames go to the layer at pantalla.NLYR, not to the nlyr passed to IniciarVideo, so the
-        /// current layer index decides where pictures land.
+        /// Frames go to the layer whose LayerVideo.Video raised the event (sender).
         /// </summary>
         private static void video_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
@@ -61,16 +60,17 @@ namespace PANTA_LAYER
                 if (_elapsedtick >= 1000)
                 {
                     _centuryBegin = DateTime.Now;
-                    if (EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.Video != null)
+                    int nlyr = EventoTimerPropioPanta.pantalla.Metdslyr.FindIndex(m => m.Lyrd.LayerVideo.Video == sender);
+                    if (EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.Video != null)
                     {
-                        if (EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.Video.FramesReceived != 0)
+                        if (EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.Video.FramesReceived != 0)
                         {
                             // The frame is copied into a new Bitmap so the layer keeps an image it
                             // owns after the event returns.
-                            Image imagenAnterior = EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.miImage;
-                            EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.miImage = new Bitmap(eventArgs.Frame);
+                            Image imagenAnterior = EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.miImage;
+                            EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.miImage = new Bitmap(eventArgs.Frame);
                             if (imagenAnterior != null) imagenAnterior.Dispose();
-                            Graphics g = Graphics.FromImage(EventoTimerPropioPanta.pantalla.Metdslyr[EventoTimerPropioPanta.pantalla.NLYR].Lyrd.LayerVideo.miImage);
+                            Graphics g = Graphics.FromImage(EventoTimerPropioPanta.pantalla.Metdslyr[nlyr].Lyrd.LayerVideo.miImage);
                             g.DrawImage(eventArgs.Frame, 0, 0);
                             g.Dispose();
                         }

@@ -71,7 +71,7 @@ namespace PRIVILIN
 		// video_NewFrame replaces and disposes miImage while Draw may be drawing it.
 		private static readonly object bloqueoVideo = new object();
 		/// <summary>
-		/// Layer index used by video_NewFrame; Draw writes it for Video layers.
+		/// Index of the last layer Draw rendered as Video.
 		/// </summary>
 		public int NLYR;
 		bool _banderaunaveziniciaefecto = false;
@@ -780,31 +780,31 @@ namespace PRIVILIN
 		}
 		/// <summary>
 		/// Handles frames from every FileVideoSource started by IniciarVideo. It writes into the
-		/// layer at NLYR, which Draw sets when it renders a Video layer. Frames therefore go to the
-		/// last layer drawn as Video, not necessarily the one whose source raised the event. The
-		/// handler runs on the video source's thread, and any exception is swallowed.
+		/// layer whose LayerVideo.Video raised the event (sender). The handler runs on the video
+		/// source's thread, and any exception is swallowed.
 		/// </summary>
 		private void video_NewFrame(object sender, AForge.Video.NewFrameEventArgs eventArgs)
 		{
 			// get new frame
 			try 
 			{
-				if (Metdslyr[NLYR].Lyrd.LayerVideo.Video != null)
+				int nlyr = Metdslyr.FindIndex(m => m.Lyrd.LayerVideo.Video == sender);
+				if (Metdslyr[nlyr].Lyrd.LayerVideo.Video != null)
 				{
 					// AForge's FramesReceived returns the count since the last read and resets it.
 					// A frame is copied only when at least one was counted since the previous
 					// read.
-					int cuentaframe = Metdslyr[NLYR].Lyrd.LayerVideo.Video.FramesReceived;
+					int cuentaframe = Metdslyr[nlyr].Lyrd.LayerVideo.Video.FramesReceived;
 					if (cuentaframe != 0)
 					{
 						// The event's frame belongs to the source, which disposes it after
 						// notifying its handlers, so DrawVideo gets a copy.
 						lock (bloqueoVideo)
 						{
-						var anterior = Metdslyr[NLYR].Lyrd.LayerVideo.miImage;
-						Metdslyr[NLYR].Lyrd.LayerVideo.miImage = new Bitmap(eventArgs.Frame);
+						var anterior = Metdslyr[nlyr].Lyrd.LayerVideo.miImage;
+						Metdslyr[nlyr].Lyrd.LayerVideo.miImage = new Bitmap(eventArgs.Frame);
 
-						Graphics g = Graphics.FromImage(Metdslyr[NLYR].Lyrd.LayerVideo.miImage);
+						Graphics g = Graphics.FromImage(Metdslyr[nlyr].Lyrd.LayerVideo.miImage);
 						g.DrawImage(eventArgs.Frame, 0, 0);
 						g.Dispose();
 						if (anterior != null) anterior.Dispose();
@@ -1295,8 +1295,8 @@ namespace PRIVILIN
 
 							break;
 						case LAYERDATOS.Numerador.Effect_Type.Video:
-									// NLYR routes video_NewFrame to this layer. It is set even
-									// when the audio gate skips drawing.
+									// NLYR records this as the last Video layer drawn. It is set
+									// even when the audio gate skips drawing.
 									NLYR= nlyr;
 							if (Metdslyr[nlyr].Lyrd.Flag_AudioLayer)
 							{

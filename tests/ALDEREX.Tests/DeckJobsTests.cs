@@ -144,6 +144,22 @@ namespace ALDEREX.Tests
                 using (var img = new Bitmap(ruta)) azul = img.GetPixel(1, 1);
                 Assert.True(azul.B > 200 && azul.R == 0 && azul.G == 0);
                 Assert.True(Muestra(deck, azul));
+                // A video started on layer 1 (not drawn as Video, so NLYR stays 0) lands in layer 1,
+                // here and through FrmVideo.
+                deck.NuevoLayerDatos(0);
+                deck.AgregaLayerGrafico(W, H);
+                deck.lstBtns[0].lyrUser[1].LayerVideo.RutaVideo = ruta;
+                deck.CopiarLayer(deck.lstBtns[0].lyrUser[1], 1);
+                var reloj = (EventoTimerPropioPanta)typeof(FrmDisplay).GetField("MeTimer", Privado).GetValue(deck);
+                EfxVideo video1 = reloj.pantalla.Metdslyr[1].Lyrd.LayerVideo;
+                deck.IniciarVideo(1);
+                for (int t = 0; t < 100 && video1.miImage == null; t++) Thread.Sleep(50);
+                Assert.NotNull(video1.miImage);
+                video1.miImage = null;
+                FrmVideo.EventoTimerPropioPanta = reloj;
+                FrmVideo.IniciarVideo(1);
+                for (int t = 0; t < 100 && video1.miImage == null; t++) Thread.Sleep(50);
+                Assert.NotNull(video1.miImage);
             }
             finally
             {
