@@ -1428,8 +1428,9 @@ namespace ALDEREX
         private void DrawArea_MouseDown(object sender, MouseEventArgs e)
         {
             this.movantemouse = e.Location;
-            // Math.Abs keeps the size non-negative if the paste block is larger than the grid.
-            this.recAreaDibujo = new Rectangle(0, 0, Math.Abs(VariablesGlobal.No_Pixeles_X - this.w + 1), Math.Abs(VariablesGlobal.No_Pixeles_Y - this.h + 1));
+            // Math.Abs keeps the size non-negative if the paste block is larger than the grid. With
+            // no paste (w = h = 0) the area is the grid, as for a 1-cell block.
+            this.recAreaDibujo = new Rectangle(0, 0, Math.Abs(VariablesGlobal.No_Pixeles_X - Math.Max(this.w, 1) + 1), Math.Abs(VariablesGlobal.No_Pixeles_Y - Math.Max(this.h, 1) + 1));
             this.lastPoint = this.BackTrackMouse(e.Location);
             // Clamped before being stored as PointMouseIni, so the start of a selection or line is
             // always inside recAreaDibujo.
@@ -1456,7 +1457,7 @@ namespace ALDEREX
         {
             this.difmovmouse = new Point(Math.Abs(this.movantemouse.X - e.Location.X), Math.Abs(this.movantemouse.Y - e.Location.Y));
             this.Cursor = this.Cursormine;
-            this.recAreaDibujo = new Rectangle(0, 0, Math.Abs(VariablesGlobal.No_Pixeles_X - this.w + 1), Math.Abs(VariablesGlobal.No_Pixeles_Y - this.h + 1));
+            this.recAreaDibujo = new Rectangle(0, 0, Math.Abs(VariablesGlobal.No_Pixeles_X - Math.Max(this.w, 1) + 1), Math.Abs(VariablesGlobal.No_Pixeles_Y - Math.Max(this.h, 1) + 1));
             if (this.difmovmouse.X > 5 || this.difmovmouse.Y > 5)
             {
                 Point tmp_PointMove = this.BackTrackMouse(e.Location);

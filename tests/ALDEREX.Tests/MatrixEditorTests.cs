@@ -52,6 +52,13 @@ namespace ALDEREX.Tests
             Assert.Equal(128, modo.No_PixelesOUT[0]);
             Assert.Equal(Numerador.ChipType.UCS1903, modo.TipoChip);
             Assert.Equal(Numerador.CombinacionType.GRB, modo.CombiRGB[0]);
+
+            // A press on the grid one cell past the right edge is taken as the last column (16).
+            var campos = BindingFlags.NonPublic | BindingFlags.Instance;
+            object rejilla = typeof(Frm_Matrix).GetField("drawArea", campos).GetValue(editor);
+            var fuera = (Point)rejilla.GetType().GetMethod("BackTrackMouseInvert").Invoke(rejilla, new object[] { new Point(16, 3) });
+            rejilla.GetType().GetMethod("DrawArea_MouseDown", campos).Invoke(rejilla, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, fuera.X, fuera.Y, 0) });
+            Assert.Equal(new Point(16, 4), new Point(Frm_Matrix.PXClick, Frm_Matrix.PYClick));
         }
 
         // A stroke on an output whose chip is WS2811 or WS2812 adds pixels until the output holds
