@@ -238,7 +238,7 @@ namespace ALDEREX
         /// <summary>
         /// Same placement as AplicarLibreriaRoboticaLoad with these differences: the pixel count
         /// comes from R_NopixlesRobot, output pixels are counted
-        /// only in DMX mode, and the next address is set without the 512 check.
+        /// only in DMX mode, and the fixture flag is set even when the next address is past 512.
         /// </summary>
         public void AplicarLibreriaRoboticaTest(int PX, int PY)
         {
@@ -426,9 +426,13 @@ namespace ALDEREX
             Main_Form.frmMain.LimitarPixeles_ArchivoLoad();
 
             //SE SETEA SIGUIENTE DIRECCION PARA SIGUIENTE MODELO AGREGA.
-            Frm_Address.frmAddress.Sel_AdressDMX_Init.Value =
-                (VariablesGlobal.Robotica[indexMatrixRobot].CodeCanalDMX.Count +
-                VariablesGlobal.AsignarDMX[indexMatrixAsignarDMX].DireccionDMX + 1);
+            if ((VariablesGlobal.Robotica[indexMatrixRobot].CodeCanalDMX.Count +
+                VariablesGlobal.AsignarDMX[indexMatrixAsignarDMX].DireccionDMX + 1) < 512)
+            {
+                Frm_Address.frmAddress.Sel_AdressDMX_Init.Value =
+                    (VariablesGlobal.Robotica[indexMatrixRobot].CodeCanalDMX.Count +
+                    VariablesGlobal.AsignarDMX[indexMatrixAsignarDMX].DireccionDMX + 1);
+            }
 
 
             VariablesGlobal.Flag_IsRobot[VariablesGlobal.No_Interface] = true;

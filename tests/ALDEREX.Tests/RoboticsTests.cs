@@ -294,6 +294,13 @@ namespace ALDEREX.Tests
                 VariablesGlobal.RejXvalor = VariablesGlobal.RejYvalor = 1;   // grid blocks, as Main_Form.Init_Valores sets them
                 var rejilla = (Control)typeof(Frm_Matrix).GetField("drawArea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
                 using (var imagen = new Bitmap(320, 160)) rejilla.DrawToBitmap(imagen, new Rectangle(0, 0, 320, 160));
+
+                // Placed again by the Test variant with its channels ending at 512: no next address, the fixture flag set.
+                VariablesGlobal.No_Robotica = r.No_Robotica;
+                VariablesGlobal.Flag_IsRobot[0] = false;
+                VariablesGlobal.AsignarDMX[VariablesGlobal.ObtieneIndiceAsignarDMX(0, Frm_Matrix.No_Out)].DireccionDMX = 512 - r.CodeCanalDMX.Count;
+                editor.AplicarLibreriaRoboticaTest(4, 2);
+                Assert.True(VariablesGlobal.Flag_IsRobot[0]);
             }
             finally
             {
